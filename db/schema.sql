@@ -1,0 +1,257 @@
+-- SyneRex database: the tables the start, the login and the load window read and write.
+-- Column names are the ones the code names. Loaded by db/start; every statement can run again.
+-- Each part appends its own tables below (CREATE TABLE IF NOT EXISTS), or new columns with
+-- ALTER TABLE ... ADD COLUMN IF NOT EXISTS.
+-- No licence row ships here: with no tblListItems 'ELNEBEX_New' row the login says expired.
+
+CREATE TABLE IF NOT EXISTS tblThisCo (
+  CompanyID INT AUTO_INCREMENT PRIMARY KEY,
+  MC_Number VARCHAR(64), CoName VARCHAR(255), CoDBA_Name VARCHAR(255),
+  CoAddress VARCHAR(255), CoCity VARCHAR(255), CoState VARCHAR(64), CoZip VARCHAR(32),
+  CoAddress2 VARCHAR(255), CoCity2 VARCHAR(255), CoState2 VARCHAR(64), CoZip2 VARCHAR(32),
+  CoTelephone VARCHAR(64), CoTelephone2 VARCHAR(64), CoFax VARCHAR(64),
+  CoEmail VARCHAR(255), CoEmail2 VARCHAR(255), CoEmail_POD VARCHAR(255), CoWebsite VARCHAR(255),
+  CoNumber VARCHAR(64), CoFactorRate VARCHAR(64), ColorChoice VARCHAR(64),
+  CoContactName VARCHAR(255), CoContactTitle VARCHAR(255), CoContactPhone VARCHAR(64), CoContactEmail VARCHAR(255),
+  CoEIN VARCHAR(64), CoStateEIN VARCHAR(64), CoDOT VARCHAR(64), CoIRP VARCHAR(64),
+  InvoiceNickName VARCHAR(255),
+  thisCo1 VARCHAR(255), thisCo2 VARCHAR(255), thisCo3 VARCHAR(255), thisCo4 VARCHAR(255), thisCo5 VARCHAR(255),
+  Company_Logo VARCHAR(255), IFTA_Tax_Payer_Number VARCHAR(64), IFTA_Number VARCHAR(64), CoIFTA_Jurisdiction VARCHAR(64),
+  PromoCode VARCHAR(64), NumberOfTrucks VARCHAR(32),
+  CoKentuckyNumber VARCHAR(64), CoNewMexicoNumber VARCHAR(64), CoNewYorkNumber VARCHAR(64), CoOregonNumber VARCHAR(64),
+  invoiceBeforeSettle VARCHAR(16), factorBeforeSettle VARCHAR(16),
+  submittedDateTime DATETIME DEFAULT CURRENT_TIMESTAMP, webDriverAppFormWebKey VARCHAR(255),
+  KEY (MC_Number)
+);
+-- The start reads CURRENT_TIMESTAMP() FROM tblThisCo LIMIT 1, so one row must stand. It belongs
+-- to no carrier (MC_Number NULL), so it passes no check.
+INSERT IGNORE INTO tblThisCo (CompanyID) VALUES (1);
+
+CREATE TABLE IF NOT EXISTS tblThisCoEmail (
+  ThisCoEmailID INT AUTO_INCREMENT PRIMARY KEY,
+  email VARCHAR(255), emailDomain VARCHAR(255), emailCredentials VARCHAR(255), emailDept VARCHAR(255),
+  emailPOPorIMAP VARCHAR(64), MC_Number VARCHAR(64), submittedBy VARCHAR(255)
+);
+
+CREATE TABLE IF NOT EXISTS tblListItems (
+  ListItemsID INT AUTO_INCREMENT PRIMARY KEY,
+  Category VARCHAR(255), Description VARCHAR(255), ListItem TEXT, Amount DOUBLE,
+  MC_Number VARCHAR(64), Other1 VARCHAR(255),
+  KEY (Category)
+);
+
+CREATE TABLE IF NOT EXISTS tblPwaosrsd (
+  IP_ID INT AUTO_INCREMENT PRIMARY KEY,
+  staffNum VARCHAR(64), UserName VARCHAR(255), Password VARCHAR(255), UserLevel VARCHAR(64),
+  MC VARCHAR(64), Locked VARCHAR(64), LockingIP VARCHAR(255), SetupIP VARCHAR(255),
+  DateSetup VARCHAR(64), LoggedIn VARCHAR(255), unik_User_ID VARCHAR(255),
+  UNIQUE KEY (unik_User_ID)
+);
+
+CREATE TABLE IF NOT EXISTS tblComputers (
+  ComputersID INT AUTO_INCREMENT PRIMARY KEY,
+  MC_Number VARCHAR(64), ComputerName VARCHAR(255), ComputerUserName VARCHAR(255), ComputerVersion VARCHAR(64)
+);
+
+CREATE TABLE IF NOT EXISTS tblAPI (
+  APIID INT AUTO_INCREMENT PRIMARY KEY,
+  MC_Number VARCHAR(64), API TEXT, Provider VARCHAR(64)
+);
+
+CREATE TABLE IF NOT EXISTS tblRegCodes (
+  RegCodesID INT AUTO_INCREMENT PRIMARY KEY,
+  MC VARCHAR(64), AccountNumber VARCHAR(64), BillingEmail VARCHAR(255)
+);
+
+CREATE TABLE IF NOT EXISTS tblAuthorizedMC (
+  AuthorizedMCID INT AUTO_INCREMENT PRIMARY KEY,
+  MC_Number VARCHAR(64), MC_Status VARCHAR(64), MC_CompanyName VARCHAR(255),
+  Monthly_Fee DOUBLE, Last_Pmt_Date VARCHAR(64), Start_Date DATETIME, Past_Due_Amount VARCHAR(64),
+  Last_Pmt_Amount VARCHAR(64), Monthly_Fee_PerTruck DOUBLE, trialExpires DATETIME, TBYB VARCHAR(64),
+  PromoCode VARCHAR(64), promotionExpires DATETIME, fixedMonthlyPmt VARCHAR(64),
+  fixedMonthlyPmtAmount DOUBLE, fixedMonthlyPmtAmount_Base DOUBLE, fixedMonthlyPmtAmount_Safety DOUBLE,
+  fixedMonthlyPmtAmount_Safety_PerTruckOrDriver DOUBLE,
+  fee_By_Truck_Or_Driver_Invoicing VARCHAR(64), fee_By_Truck_Or_Driver_Safety VARCHAR(64),
+  Pmt_Block VARCHAR(16), Pmt_Block_Date DATE, twilio_phones VARCHAR(255)
+);
+
+CREATE TABLE IF NOT EXISTS tblCustomerTransactions (
+  CustomerTransactionsID INT AUTO_INCREMENT PRIMARY KEY,
+  Date DATE, Reference VARCHAR(255), Description VARCHAR(255), Amount DOUBLE, RunningBalance DOUBLE,
+  MC_Number VARCHAR(64), Account_Number VARCHAR(64), Subscription_ID VARCHAR(64), ChartOfAccount VARCHAR(255),
+  Month INT, Quarter INT, Year INT, submittedDateTime DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+
+CREATE TABLE IF NOT EXISTS tblSubscriptionsDue (
+  SubscriptionsDueID INT AUTO_INCREMENT PRIMARY KEY,
+  AccountNumber VARCHAR(64), Amount DOUBLE, Date DATE, Month INT, Year INT
+);
+
+CREATE TABLE IF NOT EXISTS tblSubscriptionsPaid (
+  SubscriptionsPaidID INT AUTO_INCREMENT PRIMARY KEY,
+  AccountNumber VARCHAR(64), MC_Number VARCHAR(64), PmtAmount DOUBLE, PmtDate DATE
+);
+
+CREATE TABLE IF NOT EXISTS tblSubscriptionIDHolder (
+  SubscriptionIDHolderID INT AUTO_INCREMENT PRIMARY KEY,
+  SubscriptionID VARCHAR(64), AccountNumber VARCHAR(64), SubscriptionAmount DOUBLE,
+  SubscriptionDate DATETIME, SubscriptionSubmittedBy VARCHAR(255), SubscriptionError TEXT
+);
+
+CREATE TABLE IF NOT EXISTS tblBankSettings (
+  BankSettingsID INT AUTO_INCREMENT PRIMARY KEY,
+  BankName VARCHAR(255), BankOfficialName VARCHAR(255), BankAddress_Full VARCHAR(500),
+  BankRoutingNumber VARCHAR(64), BankAccountNumber VARCHAR(64), BankLineID VARCHAR(64),
+  BankLogoSettings VARCHAR(255), MC_Number VARCHAR(64), BankAcc_Key VARCHAR(255), AccountType VARCHAR(64),
+  UNIQUE KEY (BankAcc_Key)
+);
+
+CREATE TABLE IF NOT EXISTS tblLoads1 (
+  LoadID INT AUTO_INCREMENT PRIMARY KEY,
+  LoadNumber VARCHAR(64), LoadThisCo VARCHAR(64), loadKey VARCHAR(255),
+  LoadBroker VARCHAR(255), LoadBrokerContact VARCHAR(255), LoadBrokerPhone VARCHAR(64),
+  LoadBrokerEmail VARCHAR(255), LoadBrokerInvoiceEmail VARCHAR(255), LoadBrokerInvoiceAddress TEXT,
+  LoadDispatcher VARCHAR(64), LoadDispatchFee DOUBLE DEFAULT 0, LoadDispatchPercent DOUBLE DEFAULT 0,
+  LoadDriver1 VARCHAR(64), LoadDriver2 VARCHAR(64), LoadTruck VARCHAR(64), LoadTrailer VARCHAR(64),
+  LoadAmount DOUBLE DEFAULT 0, LoadLumper DOUBLE DEFAULT 0, LoadDetention DOUBLE DEFAULT 0,
+  LoadLabor DOUBLE DEFAULT 0, LoadTONU DOUBLE DEFAULT 0, LoadOtherTitle1 VARCHAR(255),
+  LoadOther1 DOUBLE DEFAULT 0, LoadOther3 DOUBLE DEFAULT 0, LoadDriverPaidLumper DOUBLE DEFAULT 0,
+  Stop1 VARCHAR(255), Stop1_Date DATE, Stop1_Time TIME, Stop1_TimeZone VARCHAR(64), Stop1_LatLon VARCHAR(64),
+  Stop2 VARCHAR(255), Stop2_Date DATE, Stop2_Time TIME, Stop2_TimeZone VARCHAR(64), Stop2_LatLon VARCHAR(64),
+  Stop3 VARCHAR(255), Stop3_Date DATE, Stop3_Time TIME, Stop3_TimeZone VARCHAR(64), Stop3_LatLon VARCHAR(64),
+  Stop4 VARCHAR(255), Stop4_Date DATE, Stop4_Time TIME, Stop4_TimeZone VARCHAR(64), Stop4_LatLon VARCHAR(64),
+  Stop5 VARCHAR(255), Stop5_Date DATE, Stop5_Time TIME, Stop5_TimeZone VARCHAR(64), Stop5_LatLon VARCHAR(64),
+  Stop6 VARCHAR(255), Stop6_Date DATE, Stop6_Time TIME, Stop6_TimeZone VARCHAR(64), Stop6_LatLon VARCHAR(64),
+  Stop7 VARCHAR(255), Stop7_Date DATE, Stop7_Time TIME, Stop7_TimeZone VARCHAR(64), Stop7_LatLon VARCHAR(64),
+  Stop8 VARCHAR(255), Stop8_Date DATE, Stop8_Time TIME, Stop8_TimeZone VARCHAR(64), Stop8_LatLon VARCHAR(64),
+  Stop9 VARCHAR(255), Stop9_Date DATE, Stop9_Time TIME, Stop9_TimeZone VARCHAR(64), Stop9_LatLon VARCHAR(64),
+  Stop10 VARCHAR(255), Stop10_Date DATE, Stop10_Time TIME, Stop10_TimeZone VARCHAR(64), Stop10_LatLon VARCHAR(64),
+  Stop11 VARCHAR(255), Stop11_Date DATE, Stop11_Time TIME, Stop11_TimeZone VARCHAR(64), Stop11_LatLon VARCHAR(64),
+  Stop12 VARCHAR(255), Stop12_Date DATE, Stop12_Time TIME, Stop12_TimeZone VARCHAR(64), Stop12_LatLon VARCHAR(64),
+  LoadDate DATE, LoadTime TIME, LoadLastStopDate DATE, LoadLastStopTime TIME, LoadLastDelivery VARCHAR(255),
+  LoadMappedMileage DOUBLE DEFAULT 0, LoadMappedDeadHeadMileage DOUBLE DEFAULT 0, deadHeadStartStop VARCHAR(255),
+  LoadShipper VARCHAR(255), LoadShipperContact VARCHAR(255), LoadShipperPhone VARCHAR(64),
+  LoadFreight VARCHAR(255), LoadWeight VARCHAR(64), LoadPickUpNumber VARCHAR(255), LoadNotes TEXT,
+  RateConfirmation VARCHAR(64), BOL VARCHAR(64), LumperDoc VARCHAR(64), ReadyToInvoice VARCHAR(64),
+  Cancelled VARCHAR(255), doNotInvoice VARCHAR(16), doNotFactor VARCHAR(16), MarkedForFactoring VARCHAR(64),
+  LoadInvoiceNumber VARCHAR(64), LoadInvoiceAddress TEXT, LoadInvoiceDate DATE,
+  LoadInvoiceAmount DOUBLE DEFAULT 0, LoadInvoiceSettleAmounts TEXT,
+  LoadFactoredDate DATE, LoadFactoredAmount DOUBLE DEFAULT 0, LoadFactoredAmountFee DOUBLE DEFAULT 0,
+  LoadFactoringCompany VARCHAR(255), LoadFactoringStatementAddress VARCHAR(500),
+  LoadFactoredAmountReceipt DOUBLE DEFAULT 0, LoadFactoredAmountReceiptDate DATE,
+  LoadBrokerAmountReceipt DOUBLE DEFAULT 0, LoadBrokerAmountReceiptDate DATE,
+  LoadReserveAmountReceipt DOUBLE DEFAULT 0, LoadReserveAmountReceiptDate DATE,
+  DirectBillingAmount DOUBLE DEFAULT 0, DirectBillingDate DATE, DirectBillingStatementAddress VARCHAR(500),
+  LoadDriver1SettleDate DATE, LoadDriver1SettleAddress VARCHAR(500), LoadDriver1SettleDateAddress VARCHAR(500), LoadDriver1SettleAmounts TEXT,
+  LoadDriver2SettleDate DATE, LoadDriver2SettleAddress VARCHAR(500), LoadDriver2SettleDateAddress VARCHAR(500), LoadDriver2SettleAmounts TEXT,
+  LoadDispatcherSettleDate DATE, LoadDispatcherSettleAddress VARCHAR(500), LoadDispatcherSettleAmounts TEXT,
+  LoadOwnerSettleDate DATE, LoadOwnerSettleAddress VARCHAR(500), LoadOwnerSettleAmounts TEXT,
+  LoadSaveAmountTracker TEXT, dispatcher_Capture TEXT, broker_emails_phones_from_rate_con TEXT,
+  is_new VARCHAR(64), is_duplicate VARCHAR(255),
+  System_Time DATETIME DEFAULT CURRENT_TIMESTAMP, loadSubmissionTimes DATETIME,
+  UNIQUE KEY (loadKey),
+  KEY (LoadThisCo, LoadNumber)
+);
+
+CREATE TABLE IF NOT EXISTS tblTestDocs (
+  Doc_ID INT AUTO_INCREMENT PRIMARY KEY,
+  Doc_Name VARCHAR(255), Doc_Size BIGINT, Doc_Date DATE, LoadNumber VARCHAR(64), OtherIDNumber VARCHAR(64),
+  Doc_Dept VARCHAR(16), Doc_MC VARCHAR(64), Doc_Title VARCHAR(255),
+  Other1 VARCHAR(255), Other2 VARCHAR(255), Other3 VARCHAR(255),
+  submittedBy VARCHAR(255), dateSubmitted DATETIME DEFAULT CURRENT_TIMESTAMP, DocKey VARCHAR(700),
+  UNIQUE KEY (DocKey),
+  KEY (Doc_MC, LoadNumber)
+);
+
+CREATE TABLE IF NOT EXISTS tblDrivers (
+  DriverID INT AUTO_INCREMENT PRIMARY KEY,
+  DriverNumber VARCHAR(64), FirstName VARCHAR(255), LastName VARCHAR(255), FullName VARCHAR(255),
+  DOB DATE, DriverLicense VARCHAR(64), DriverLicenseState VARCHAR(16), ExpDate DATE, CDL_Since DATE,
+  MedicalCardExpDate DATE, MVR_ExpDate DATE, DrugClearingHouseDate DATE, CertificationOfViolationsDate DATE,
+  CellPhone VARCHAR(64), CellPhoneProvider VARCHAR(64), EmailAddress VARCHAR(255),
+  StartDate DATE, EndDate DATE, DriverPayPercent DOUBLE, AppPassword VARCHAR(255),
+  ELD_DriverID_Number VARCHAR(64), ELD_UserName VARCHAR(255),
+  FuelCard VARCHAR(64), FuelCard_By VARCHAR(64), FuelCard_2 VARCHAR(64), FuelCard_2_By VARCHAR(64),
+  OwnerID VARCHAR(64), MC_Number VARCHAR(64), unik_Field_Added VARCHAR(255),
+  UNIQUE KEY (unik_Field_Added)
+);
+
+CREATE TABLE IF NOT EXISTS tblStaff (
+  StaffID INT AUTO_INCREMENT PRIMARY KEY,
+  sFirstName VARCHAR(255), sLastName VARCHAR(255), sAddress VARCHAR(255), sCity VARCHAR(255),
+  sState VARCHAR(64), sZip VARCHAR(32), sPhone VARCHAR(64), sStaffNumber VARCHAR(64), sEmailAddress VARCHAR(255),
+  sStartDate DATE, sEndDate DATE, unik_Field_Added VARCHAR(255), DateOfBirth DATE, SSN VARCHAR(64), EIN VARCHAR(64),
+  MC_Number VARCHAR(64), sAddressSingleLine VARCHAR(500), sStaffPayPercent DOUBLE, sStaffWorkEmail VARCHAR(255),
+  sStaffPayPlan VARCHAR(64), sStaffSalary DOUBLE, sStaffHourlyRate DOUBLE, cellPhoneProvider VARCHAR(64),
+  UNIQUE KEY (unik_Field_Added)
+);
+
+CREATE TABLE IF NOT EXISTS tblOwners (
+  OwnerID INT AUTO_INCREMENT PRIMARY KEY,
+  sFirstName VARCHAR(255), sLastName VARCHAR(255), sAddress VARCHAR(255), sCity VARCHAR(255),
+  sState VARCHAR(64), sZip VARCHAR(32), sPhone VARCHAR(64), sStaffNumber VARCHAR(64), sEmailAddress VARCHAR(255),
+  sStartDate DATE, sEndDate DATE, unik_Field_Added VARCHAR(255), DateOfBirth DATE, SSN VARCHAR(64), EIN VARCHAR(64),
+  MC_Number VARCHAR(64), sAddressSingleLine VARCHAR(500), sStaffWorkEmail VARCHAR(255), cellPhoneProvider VARCHAR(64),
+  UNIQUE KEY (unik_Field_Added)
+);
+
+CREATE TABLE IF NOT EXISTS tblTrucks (
+  TruckID INT AUTO_INCREMENT PRIMARY KEY,
+  TrVIN VARCHAR(64), TrMake VARCHAR(64), TrModel VARCHAR(64), TrRegistration VARCHAR(64), TrStateReg VARCHAR(16),
+  TrExpDate DATE, TrYear VARCHAR(16), TrNumber VARCHAR(64), OwnerID VARCHAR(64), OwnerID2 VARCHAR(64),
+  TrInsuredThru DATE, TrInsuredLiabilityThru DATE, TrMC VARCHAR(64), TrKey VARCHAR(255),
+  TrStartDate DATE, TrEndDate DATE, TrInspectionDate DATE, TrInspectionStateDate DATE,
+  TrTireSize VARCHAR(64), TrTireCount VARCHAR(16), TrServiceIntervals VARCHAR(64),
+  ELD_ID VARCHAR(64), ELD_Provider VARCHAR(64), ELD_TruckID_Number VARCHAR(64),
+  UNIQUE KEY (TrKey)
+);
+
+CREATE TABLE IF NOT EXISTS tblTrailers (
+  TrailerID INT AUTO_INCREMENT PRIMARY KEY,
+  TrailVIN VARCHAR(64), TrailMake VARCHAR(64), TrailModel VARCHAR(64), TrailType VARCHAR(64),
+  TrailRegNumber VARCHAR(64), TrailStateReg VARCHAR(16), TrailRegExpDate DATE, TrailYear VARCHAR(16),
+  TrailNumber VARCHAR(64), OwnerID VARCHAR(64), TrailInsuredThru DATE, TrailInsuredLiabilityThru DATE,
+  TrailMC VARCHAR(64), TrailKey VARCHAR(255), TrailStartDate DATE, TrailEndDate DATE,
+  TrailInspectionDate DATE, TrailInspectionStateDate DATE, TrailTireSize VARCHAR(64), TrailTireCount VARCHAR(16),
+  TrailServiceIntervals VARCHAR(64),
+  UNIQUE KEY (TrailKey)
+);
+
+CREATE TABLE IF NOT EXISTS tblBrokers (
+  BrokerID INT AUTO_INCREMENT PRIMARY KEY,
+  BrokerNumber VARCHAR(64), BrName VARCHAR(255), BrDBA_Name VARCHAR(255),
+  BrAddress VARCHAR(255), BrCity VARCHAR(255), BrState VARCHAR(64), BrZip VARCHAR(32),
+  BrInvoiceAddress VARCHAR(255), BrInvoiceCity VARCHAR(255), BrInvoiceState VARCHAR(64), BrInvoiceZip VARCHAR(32),
+  BrEmailAddress VARCHAR(255), BrInvoiceEmailAddress VARCHAR(255), BrNameAlphaNumeric VARCHAR(255),
+  BrokerLineAddress VARCHAR(500), BrokerLineAddressInvoice VARCHAR(500),
+  BrTelephone VARCHAR(64), BrFax VARCHAR(64), submittedBy VARCHAR(255)
+);
+
+CREATE TABLE IF NOT EXISTS tblFactoringCompany (
+  FactoringCompanyID INT AUTO_INCREMENT PRIMARY KEY,
+  FName VARCHAR(255), FAddress VARCHAR(255), FCity VARCHAR(255), FState VARCHAR(64), FZip VARCHAR(32),
+  FTelephone VARCHAR(64), FFax VARCHAR(64), FEmail VARCHAR(255),
+  FAddressCo VARCHAR(255), FCityCo VARCHAR(255), FStateCo VARCHAR(64), FZipCo VARCHAR(32),
+  FTelephoneCo VARCHAR(64), FEmailCo VARCHAR(255),
+  FContactName VARCHAR(255), FContactTitle VARCHAR(255), FContactPhone VARCHAR(64), FContactEmail VARCHAR(255),
+  FStatement1 VARCHAR(255), FStatement2 VARCHAR(255), FStatement3 VARCHAR(255), FStatement4 VARCHAR(255), FStatement5 VARCHAR(255),
+  FStatementDate VARCHAR(64), FStatementFirstInputCell VARCHAR(64), FStatementColumnsNumber VARCHAR(64),
+  FStatementTemplateLocation VARCHAR(500), DDocNameString VARCHAR(255),
+  FactorRate DOUBLE NOT NULL DEFAULT 0, FNumber VARCHAR(16), WireFee DOUBLE DEFAULT 0, OtherFee DOUBLE DEFAULT 0,
+  MC VARCHAR(64), ftpUserName VARCHAR(255), ftpPassword VARCHAR(255), ftpWebPath VARCHAR(500),
+  FactorReserve DOUBLE NOT NULL DEFAULT 0, CompanyIDCode VARCHAR(64), useIntergrationToSubmit VARCHAR(16)
+);
+
+CREATE TABLE IF NOT EXISTS tblConfiguredFactoringCo (
+  ConfiguredFactoringCoID INT AUTO_INCREMENT PRIMARY KEY,
+  FNumber VARCHAR(16), FName VARCHAR(255), FAddress VARCHAR(255), FCity VARCHAR(255), FState VARCHAR(64), FZip VARCHAR(32),
+  FTelephone VARCHAR(64), FFax VARCHAR(64), FEmail VARCHAR(255), FContactName VARCHAR(255), FContactTitle VARCHAR(255),
+  FStatement1 VARCHAR(255), FStatement2 VARCHAR(255), FStatement3 VARCHAR(255), FStatement4 VARCHAR(255), FStatement5 VARCHAR(255),
+  FStatementDate VARCHAR(64), FStatementFirstInputCell VARCHAR(64), FStatementColumnsNumber VARCHAR(64),
+  FStatementTemplateLocation VARCHAR(500), DDocNameString VARCHAR(255),
+  FactorRate DOUBLE NOT NULL DEFAULT 0, FactorReserve DOUBLE NOT NULL DEFAULT 0, WireFee DOUBLE DEFAULT 0, OtherFee DOUBLE DEFAULT 0,
+  ftpUserName VARCHAR(255), ftpPassword VARCHAR(255), ftpWebPath VARCHAR(500), ftp_API_Path VARCHAR(500),
+  CompanyIDCode VARCHAR(64), useIntergrationToSubmit VARCHAR(16),
+  PurchasePaymentReport TEXT, BrokerPaymentReport TEXT,
+  MaxNoOfInvoicesPerSchedule DOUBLE NOT NULL DEFAULT 0
+);
