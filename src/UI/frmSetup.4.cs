@@ -15,7 +15,7 @@ using SyneRex.BusinessLogic.states;
 using SyneRex.BusinessLogic.dates_Times;
 using SyneRex.BusinessLogic.Setups.EmployeeQualification;
 using Files_;
-using static SyneRex.BusinessLogic.formats;
+using SyneRex.BusinessLogic.formats;
 
 namespace SyneRex.UI
 {
