@@ -12,7 +12,7 @@ using SyneRex.BusinessLogic.Notes;
 using MaterialSkin.Controls;
 using SyneRex.DataAccess;
 using SyneRex.BusinessLogic.edits;
-using SyneRex.BusinessLogic.Load_Data;
+using static SyneRex.BusinessLogic.Load_Data;
 using SyneRex.BusinessLogic.request;
 using SyneRex.BusinessLogic.logging;
 using SyneRex.BusinessLogic.validate;

@@ -13,6 +13,9 @@ namespace SyneRex.DataAccess
 {
     public static class Helper
     {
+        public enum myDateTypes { Other }
+        public enum myDB_Types { BackEnd }
+
         #region fields
         private static Dictionary<int,string> number_to_code = new Dictionary<int, string>();
         private static Dictionary<string,int> code_to_number = new Dictionary<string,int>();

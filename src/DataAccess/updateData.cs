@@ -10,14 +10,8 @@ using SyneRex.BusinessLogic.time_settings;
 using SyneRex.BusinessLogic.files_ftp;
 using SyneRex.BusinessLogic.invoices;
 using SyneRex.BusinessLogic.companyCarrier;
-using SyneRex.BusinessLogic.send_email;
 using SyneRex.UI;
-using SyneRex.BusinessLogic.driver_messages;
-using SyneRex.BusinessLogic.tblTestDocs;
-using SyneRex.BusinessLogic.login_info;
-using SyneRex.BusinessLogic.other;
-using SyneRex.BusinessLogic.accounting;
-using SyneRex.BusinessLogic.Load_Data;
+using static SyneRex.BusinessLogic.Load_Data;
 
 namespace SyneRex.DataAccess
 {
@@ -182,7 +176,7 @@ namespace SyneRex.DataAccess
 			return last_id_affected;
 		}
 
-		public static query_Results update_with_Parameters(string query_, List<string> parameters_, List<object> values_obj, List<string> values_str_, List<List<object>> valueList = null)
+		public static query_Results update_with_Parameters(string query_, List<string> parameters_, List<object> values_obj, List<string> values_str_ = null, List<List<object>> valueList = null)
 		{
 			query_Results qr = new query_Results();
 			long lastInsertedRow = -10;

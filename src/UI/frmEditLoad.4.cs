@@ -3,7 +3,7 @@ using SyneRex.BusinessLogic.emails;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic.print;
-using SyneRex.BusinessLogic.Load_Data;
+using static SyneRex.BusinessLogic.Load_Data;
 using SyneRex.BusinessLogic.read_documents;
 using SyneRex.BusinessLogic.validate;
 using SyneRex.DataAccess;

@@ -13,7 +13,7 @@ using System.Data.OleDb;
 using SyneRex.BusinessLogic.emails.composeEmail;
 using SyneRex.BusinessLogic.messages.twilio;
 using SyneRex.BusinessLogic.emails.sendTextMessage;
-using SyneRex.BusinessLogic.Load_Data;
+using static SyneRex.BusinessLogic.Load_Data;
 using MySql.Data.MySqlClient;
 
 namespace SyneRex.UI {

@@ -28,7 +28,7 @@ using System.Text.RegularExpressions;
 using SyneRex.BusinessLogic.classes.Drivers;
 using HtmlAgilityPack;
 using DataTable = System.Data.DataTable;
-using SyneRex.BusinessLogic.Load_Data;
+using static SyneRex.BusinessLogic.Load_Data;
 using SyneRex.BusinessLogic.hyperSprintv2;
 using SyneRex.UI.TruckCarrier_Forms.Invoices;
 using System.Windows.Media;

@@ -15,7 +15,7 @@ using SyneRex.BusinessLogic.time_settings;
 using System.Linq;
 using SyneRex.BusinessLogic.messages;
 using System.IO;
-using SyneRex.BusinessLogic.Load_Data;
+using static SyneRex.BusinessLogic.Load_Data;
 using SyneRex.BusinessLogic.import_export_data;
 using SyneRex.BusinessLogic.lookUps;
 using SyneRex.BusinessLogic.sendDocs;

@@ -1,5 +1,3 @@
-using SyneRex.BusinessLogic.Services;
-using SyneRex.DataLogic.PrintingBLL;
 using MaterialSkin;
 using MaterialSkin.Controls;
 using MySql.Data.MySqlClient;
@@ -8,8 +6,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static SyneRex.Global;
-using static SyneRex.Misc.extensions;
 using static SyneRex.frmELNEBEX;
 
 namespace SyneRex.BusinessLogic.formats

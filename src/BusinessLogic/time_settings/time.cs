@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using SyneRex;
 using SyneRex.DataAccess;
 using Dapper;
-using SyneRex.BusinessLogic.truck_managment;
 
 namespace SyneRex.BusinessLogic.time_settings
 {

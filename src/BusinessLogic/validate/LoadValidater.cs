@@ -1,5 +1,5 @@
 using FluentValidation;
-using Load_Data;
+using static SyneRex.BusinessLogic.Load_Data;
 using System;
 using System.Linq;
 using System.Data;

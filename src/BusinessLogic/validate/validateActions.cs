@@ -1,7 +1,6 @@
 using SyneRex;
 using System;
 using System.Collections.Generic;
-using SyneRex.BusinessLogic.variables;
 using SyneRex.DataAccess;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.UI;

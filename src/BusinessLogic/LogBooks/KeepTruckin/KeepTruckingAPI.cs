@@ -7,7 +7,7 @@ using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic.time_settings;
 using SyneRex.DataAccess;
 using SyneRex.UI;
-using Load_Data;
+using static SyneRex.BusinessLogic.Load_Data;
 using Newtonsoft.Json;
 using RestSharp;
 using System;

@@ -1,0 +1,323 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using MySql.Data.MySqlClient;
+using Dapper;
+using SyneRex.BusinessLogic;
+using SyneRex.BusinessLogic.emails;
+
+namespace SyneRex.DataAccess
+{
+    /// <summary>
+    /// Reads from the database. The carrier's working tables (loads, drivers, trucks...) are held
+    /// in a cache by name; the login fills it from several threads at once, so it is a
+    /// concurrent dictionary. Each cached table belongs to the carrier in frmELNEBEX._MC at the
+    /// time it was read.
+    /// </summary>
+    public class getData
+    {
+        private static readonly ConcurrentDictionary<string, DataTable> tablesHeld = new ConcurrentDictionary<string, DataTable>();
+
+        /// <summary>
+        /// Runs a query and returns its rows. A failed query comes back as an empty table and the
+        /// error is reported.
+        /// </summary>
+        public static DataTable get_dt(string qry_)
+        {
+            DataTable dt = new DataTable();
+            using (MySqlDataAdapter adapt = new MySqlDataAdapter(qry_, Helper.ConnectionString))
+            {
+                try
+                {
+                    adapt.Fill(dt);
+                }
+                catch (Exception e)
+                {
+                    reportError(qry_, e.Message);
+                }
+            }
+
+            return dt;
+        }
+
+        /// <summary>
+        /// Runs one or more queries separated by ';' and returns one table per query, in order.
+        /// </summary>
+        public static DataSet get_DataSet(string qry_)
+        {
+            DataSet ds = new DataSet();
+            using (MySqlDataAdapter adapt = new MySqlDataAdapter(qry_, Helper.ConnectionString))
+            {
+                try
+                {
+                    adapt.Fill(ds);
+                }
+                catch (Exception e)
+                {
+                    reportError(qry_, e.Message);
+                }
+            }
+
+            return ds;
+        }
+
+        /// <summary>
+        /// Appends the failed SQL and its message to a text file in the temp folder.
+        /// </summary>
+        public static void reportError(string qry_, string errorMessage)
+        {
+            try
+            {
+                File.AppendAllText(Path.Combine(Path.GetTempPath(), "SyneRex_sql_errors.txt"),
+                    DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " | " + errorMessage + " | " + qry_ + Environment.NewLine);
+            }
+            catch
+            {
+            }
+        }
+
+        #region table cache
+        /// <summary>
+        /// The query behind each cached table, for the current carrier. numberX is how many of the
+        /// carrier's latest loads the "Loads" table (and its documents) holds.
+        /// </summary>
+        public static Dictionary<string, string> xmlTableQueryDictionary(string numberX = "1500")
+        {
+            string mc = MySqlHelper.EscapeString(frmELNEBEX._MC ?? "");
+            int latest;
+            if (!int.TryParse(numberX, out latest) || latest < 1)
+                latest = 1500;
+            string latestLoads = "SELECT LoadNumber FROM tblLoads1 WHERE LoadThisCo = '" + mc + "' ORDER BY LoadDate DESC, LoadID DESC LIMIT " + latest;
+
+            return new Dictionary<string, string>()
+            {
+                { "Loads", "SELECT " + Helper.masterSelectLoad + " FROM tblLoads1 WHERE LoadThisCo = '" + mc + "' ORDER BY LoadDate DESC, LoadID DESC LIMIT " + latest },
+                { "Loads_All", "SELECT " + Helper.masterSelectLoad + " FROM tblLoads1 WHERE LoadThisCo = '" + mc + "' ORDER BY LoadDate DESC, LoadID DESC" },
+                { "Load_Documents", "SELECT d.* FROM tblTestDocs d INNER JOIN (" + latestLoads + ") l ON l.LoadNumber = d.LoadNumber WHERE d.Doc_MC = '" + mc + "' ORDER BY d.Doc_ID DESC" },
+                { "Load_Documents_All", "SELECT * FROM tblTestDocs WHERE Doc_MC = '" + mc + "' AND LoadNumber IS NOT NULL AND LoadNumber <> '' ORDER BY Doc_ID DESC" },
+                { "Safety_Documents_All", "SELECT * FROM tblTestDocs WHERE Doc_MC = '" + mc + "' ORDER BY Doc_ID DESC" },
+                { "Factor", "SELECT * FROM tblConfiguredFactoringCo ORDER BY FName ASC" },
+                { "Dispatchers", "SELECT * FROM tblStaff WHERE MC_Number = '" + mc + "'" },
+                { "Brokers", "SELECT * FROM tblBrokers ORDER BY BrName ASC" },
+                { "Drivers", "SELECT * FROM tblDrivers WHERE MC_Number = '" + mc + "'" },
+                { "Owners", "SELECT * FROM tblOwners WHERE MC_Number = '" + mc + "'" },
+                { "Trucks", "SELECT * FROM tblTrucks WHERE TrMC = '" + mc + "'" },
+                { "Trailers", "SELECT * FROM tblTrailers WHERE TrailMC = '" + mc + "'" },
+                { "TruckMaintenance", "SELECT * FROM tblTruckMaintenance WHERE MC_Number = '" + mc + "'" },
+                { "ListItems", "SELECT * FROM tblListItems" },
+                { "Company", "SELECT * FROM tblThisCo WHERE MC_Number = '" + mc + "'" },
+            };
+        }
+
+        /// <summary>
+        /// Returns the query for the named table. With returnSQL_only "Yes" nothing else happens;
+        /// otherwise dtx, or the query's rows when dtx is null, becomes the cached table.
+        /// </summary>
+        public static string getTablesFromDB(string dataTableName, DataTable dtx = null, string returnSQL_only = "")
+        {
+            string sql;
+            xmlTableQueryDictionary().TryGetValue(dataTableName, out sql);
+            if (returnSQL_only == "Yes")
+                return sql;
+
+            DataTable dt = dtx;
+            if (dt == null)
+                dt = sql == null ? new DataTable() : get_dt(sql);
+            dt.TableName = dataTableName;
+            tablesHeld[dataTableName] = dt;
+            return sql;
+        }
+
+        /// <summary>
+        /// The cached table of that name; a table not read yet is read first.
+        /// </summary>
+        public static DataTable getTableData(string dataTableName)
+        {
+            DataTable dt;
+            if (!tablesHeld.TryGetValue(dataTableName, out dt) || dt == null)
+            {
+                getTablesFromDB(dataTableName);
+                tablesHeld.TryGetValue(dataTableName, out dt);
+            }
+            return dt;
+        }
+        #endregion
+
+        /// <summary>
+        /// One column per public property of T (nullable types by their underlying type), one row
+        /// per item. A null list gives an empty table with the columns.
+        /// </summary>
+        public static DataTable CreateDataTable<T>(IEnumerable<T> list)
+        {
+            PropertyDescriptorCollection props = TypeDescriptor.GetProperties(typeof(T));
+            DataTable dt = new DataTable(typeof(T).Name);
+            foreach (PropertyDescriptor prop in props)
+                dt.Columns.Add(prop.Name, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
+
+            if (list != null)
+            {
+                foreach (T item in list)
+                {
+                    DataRow row = dt.NewRow();
+                    foreach (PropertyDescriptor prop in props)
+                        row[prop.Name] = prop.GetValue(item) ?? DBNull.Value;
+                    dt.Rows.Add(row);
+                }
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// Load numbers of the carrier's live loads that share broker, load date and amount with
+        /// another live load under a different number.
+        /// </summary>
+        public static List<string> duplicatePossible()
+        {
+            string mc = MySqlHelper.EscapeString(frmELNEBEX._MC ?? "");
+            DataTable dt = get_dt("SELECT DISTINCT a.LoadNumber FROM tblLoads1 a INNER JOIN tblLoads1 b ON b.LoadThisCo = a.LoadThisCo" +
+                " AND b.LoadBroker = a.LoadBroker AND b.LoadDate = a.LoadDate AND b.LoadAmount = a.LoadAmount AND b.LoadNumber <> a.LoadNumber AND b.Cancelled IS NULL" +
+                " WHERE a.LoadThisCo = '" + mc + "' AND a.Cancelled IS NULL");
+            return dt.AsEnumerable().Select(dr => dr["LoadNumber"].ToString()).ToList();
+        }
+
+        /// <summary>
+        /// The carrier's latest loads (see xmlTableQueryDictionary), read fresh.
+        /// </summary>
+        public static DataTable get_loads_table(string numberX)
+        {
+            string sql;
+            xmlTableQueryDictionary(numberX).TryGetValue("Loads", out sql);
+            return get_dt(sql);
+        }
+
+        /// <summary>
+        /// Rereads the driver and truck tables when a driver is chosen, so that the truck and
+        /// dispatcher assignments read next are current.
+        /// </summary>
+        public static void checkTrucksDataAssociatedWithDriver(string driverNumber)
+        {
+            if (string.IsNullOrWhiteSpace(driverNumber))
+                return;
+            getTablesFromDB("Drivers");
+            getTablesFromDB("Trucks");
+        }
+
+        #region load
+        /// <summary>
+        /// The load with its stops, documents, notes, adjustments, IFTA miles and stop check-ins.
+        /// </summary>
+        public static Load_Data load_Data(string loadNumber, string mc_)
+        {
+            var ld = new Load_Data();
+            using (MySqlConnection conn = new MySqlConnection(Helper.ConnectionString))
+            {
+                try
+                {
+                    var p = new { LoadNumber = loadNumber, MC = mc_ };
+                    ld.Load_All = rowsTo<Load_Data.Load>(conn, "SELECT " + Helper.masterSelectLoad + " FROM tblLoads1 WHERE LoadNumber = @LoadNumber AND LoadThisCo = @MC", p);
+                    ld.Stop_All = rowsTo<Load_Data.Stop>(conn, "SELECT * FROM tblStops WHERE Load_Number = @LoadNumber AND MC_Number = @MC ORDER BY Stop_Number", p);
+                    ld.Documents_All = rowsTo<Load_Data.Documents>(conn, "SELECT * FROM tblTestDocs WHERE LoadNumber = @LoadNumber AND Doc_MC = @MC ORDER BY Doc_ID", p);
+                    ld.Notes_All = rowsTo<Load_Data.Notes>(conn, "SELECT * FROM tblNotes WHERE LoadNumber = @LoadNumber AND MC_Number = @MC ORDER BY NoteID", p);
+                    ld.Adjustments_All = rowsTo<Load_Data.Adjustments>(conn, "SELECT * FROM tblIncomeAdjustments WHERE LoadNumber = @LoadNumber AND MC_Number = @MC", p);
+                    ld.IFTA_All = rowsTo<Load_Data.IFTA>(conn, "SELECT * FROM tblIFTA WHERE LoadNumber = @LoadNumber AND MC_Number = @MC", p);
+                    ld.Accepts_All = rowsTo<Load_Data.Accepts>(conn, "SELECT * FROM tblAcceptPickUpDelivery WHERE LoadNumber = @LoadNumber AND MC_Number = @MC", p);
+                    foreach (var l in ld.Load_All)
+                        l.Stop_All = ld.Stop_All;
+                }
+                catch (Exception ex)
+                {
+                    reportError("load_Data " + loadNumber, ex.Message);
+                }
+            }
+            ld.loadFound = ld.Load_All.Count > 0;
+            return ld;
+        }
+
+        public static Load_Data get_load_data(string loadNumber)
+        {
+            return load_Data(loadNumber, frmELNEBEX._MC);
+        }
+
+        /// <summary>
+        /// Copies each row into a new T by column name. Dates become "yyyy-MM-dd" (with the time
+        /// when it is not midnight) so that they can be written back as they are.
+        /// </summary>
+        private static List<T> rowsTo<T>(MySqlConnection conn, string sql, object param) where T : new()
+        {
+            var list = new List<T>();
+            var props = typeof(T).GetProperties().Where(pp => pp.CanWrite).ToDictionary(pp => pp.Name, StringComparer.OrdinalIgnoreCase);
+            foreach (IDictionary<string, object> row in conn.Query(sql, param))
+            {
+                var item = new T();
+                foreach (var col in row)
+                {
+                    System.Reflection.PropertyInfo pi;
+                    if (col.Value == null || col.Value is DBNull || !props.TryGetValue(col.Key, out pi))
+                        continue;
+                    object v = col.Value;
+                    if (pi.PropertyType == typeof(string))
+                    {
+                        if (v is DateTime)
+                            v = ((DateTime)v).TimeOfDay == TimeSpan.Zero ? ((DateTime)v).ToString("yyyy-MM-dd") : ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss");
+                        else if (v is TimeSpan)
+                            v = ((TimeSpan)v).ToString(@"hh\:mm\:ss");
+                        else
+                            v = Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                    else
+                        v = Convert.ChangeType(v, Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType, System.Globalization.CultureInfo.InvariantCulture);
+                    pi.SetValue(item, v);
+                }
+                list.Add(item);
+            }
+            return list;
+        }
+        #endregion
+
+        #region carrier
+        /// <summary>
+        /// The current carrier's tblThisCo row with the names the company class reads.
+        /// </summary>
+        public static DataTable getCarrierInfo()
+        {
+            DataTable dt = new DataTable();
+            string sql = "SELECT *, CoName AS CompanyName, CoAddress AS CompanyAddress, CoCity AS CompanyCity, CoState AS CompanyState, CoZip AS CompanyZip," +
+                " CoTelephone AS CompanyPhone, CoEmail AS CompanyEmail, CoContactName AS OfficerName, CoContactTitle AS OfficerTitle," +
+                " CoEIN AS CompanyEIN, CoDOT AS CompanyDOT FROM tblThisCo WHERE MC_Number = @MC LIMIT 1";
+            using (MySqlDataAdapter adapt = new MySqlDataAdapter(sql, Helper.ConnectionString))
+            {
+                adapt.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC ?? "");
+                try
+                {
+                    adapt.Fill(dt);
+                }
+                catch (Exception e)
+                {
+                    reportError(sql, e.Message);
+                }
+            }
+            return dt;
+        }
+
+        public static List<emailClass> companyEmailList()
+        {
+            using (MySqlConnection conn = new MySqlConnection(Helper.ConnectionString))
+            {
+                try
+                {
+                    return conn.Query<emailClass>("SELECT * FROM tblThisCoEmail WHERE MC_Number = @MC", new { MC = frmELNEBEX._MC ?? "" }).ToList();
+                }
+                catch (Exception e)
+                {
+                    reportError("SELECT * FROM tblThisCoEmail", e.Message);
+                    return new List<emailClass>();
+                }
+            }
+        }
+        #endregion
+    }
+}
