@@ -206,6 +206,29 @@ namespace SyneRex.DataAccess
             getTablesFromDB("Trucks");
         }
 
+        /// <summary>
+        /// The driver's notes marked for print (forPrint set), newest first.
+        /// </summary>
+        public static DataTable getDriverSettlementNotesToPrint(string driverNumber)
+        {
+            DataTable dt = new DataTable();
+            string sql = "SELECT * FROM tblNotes WHERE MC_Number = @MC AND Other_ID = @Other_ID AND forPrint IS NOT NULL ORDER BY dateSubmitted DESC";
+            using (MySqlDataAdapter adapt = new MySqlDataAdapter(sql, Helper.ConnectionString))
+            {
+                adapt.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC ?? "");
+                adapt.SelectCommand.Parameters.AddWithValue("@Other_ID", driverNumber ?? "");
+                try
+                {
+                    adapt.Fill(dt);
+                }
+                catch (Exception e)
+                {
+                    reportError(sql, e.Message);
+                }
+            }
+            return dt;
+        }
+
         #region load
         /// <summary>
         /// The load with its stops, documents, notes, adjustments, IFTA miles and stop check-ins.
