@@ -48,6 +48,7 @@ namespace SyneRex.UI
             // 
             this.btnMessageOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnMessageOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnMessageOk.BackColor = System.Drawing.SystemColors.Control;
             this.btnMessageOk.Font = new System.Drawing.Font("Segoe UI", 10F);
             this.btnMessageOk.Location = new System.Drawing.Point(420, 255);
             this.btnMessageOk.Name = "btnMessageOk";

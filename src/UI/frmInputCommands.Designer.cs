@@ -85,6 +85,7 @@ namespace SyneRex.UI
             // btnInputOk
             // 
             this.btnInputOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnInputOk.BackColor = System.Drawing.SystemColors.Control;
             this.btnInputOk.Font = new System.Drawing.Font("Segoe UI", 10F);
             this.btnInputOk.Location = new System.Drawing.Point(266, 230);
             this.btnInputOk.Name = "btnInputOk";
@@ -98,6 +99,7 @@ namespace SyneRex.UI
             // 
             this.btnInputCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnInputCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnInputCancel.BackColor = System.Drawing.SystemColors.Control;
             this.btnInputCancel.Font = new System.Drawing.Font("Segoe UI", 10F);
             this.btnInputCancel.Location = new System.Drawing.Point(360, 230);
             this.btnInputCancel.Name = "btnInputCancel";

@@ -210,6 +210,7 @@ namespace SyneRex.UI
             // 
             // btnPayNow
             // 
+            this.btnPayNow.BackColor = System.Drawing.SystemColors.Control;
             this.btnPayNow.Font = new System.Drawing.Font("Segoe UI", 10F);
             this.btnPayNow.Location = new System.Drawing.Point(206, 378);
             this.btnPayNow.Name = "btnPayNow";
@@ -222,6 +223,7 @@ namespace SyneRex.UI
             // btnPayCancel
             // 
             this.btnPayCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnPayCancel.BackColor = System.Drawing.SystemColors.Control;
             this.btnPayCancel.Font = new System.Drawing.Font("Segoe UI", 10F);
             this.btnPayCancel.Location = new System.Drawing.Point(300, 378);
             this.btnPayCancel.Name = "btnPayCancel";
