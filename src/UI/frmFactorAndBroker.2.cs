@@ -12,7 +12,6 @@ using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.companyCarrier;
 using SyneRex.DataAccess;
 using SyneRex.BusinessLogic.FactoringCompanies.InvoicesReceipts.Invoices;
-using SyneRex.Documents;
 using System.Windows.Forms;
 using static SyneRex.Extras.draggable_datagridview_dragClick;
 using SyneRex.BusinessLogic.dates;

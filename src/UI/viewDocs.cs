@@ -45,7 +45,7 @@ namespace SyneRex.UI
             frmELNEBEX.doc_Destination = frmELNEBEX.pre_doc_Destination + frmELNEBEX._MC;
             // A placeholder PDF is shown when the list is empty; it is downloaded once if not
             // already on disk, and download failures are ignored.
-            string dummyFile = frmELNEBEX.doc_Destination + "\\1029\\20210115_NoDocumentToView.pdf";
+            string dummyFile = Path.Combine(frmELNEBEX.doc_Destination, "1029", "20210115_NoDocumentToView.pdf");
             string doc_to_show = dummyFile;
             if (cmbDocSelector.SelectedValue != null) { doc_to_show = cmbDocSelector.SelectedValue.ToString(); }
             if (!File.Exists(dummyFile))
@@ -142,7 +142,7 @@ namespace SyneRex.UI
                 if (docDirName.Substring(0, (frmELNEBEX._MC + "-1").Length) == (frmELNEBEX._MC + "-1"))
                 {
                     string docType = docDirName.Substring((frmELNEBEX._MC + "-1001-").Length);
-                    _1001Doc = (docDir + "\\" + docType);
+                    _1001Doc = Path.Combine(docDir, docType);
                 }
                 // The unprefixed copy is preferred over the full path when both exist.
                 if (File.Exists(_1001Doc)) { try { ManageDocuments.displayThisPdfDocument(_1001Doc, pdfViewer1); } catch { } }
@@ -153,7 +153,7 @@ namespace SyneRex.UI
                     // checked again; the rebuilt path assumes the download lands under
                     // doc_Destination\department.
                     new ftp_Download_Doc(docDirName, docDept);
-                    fullDestinationPath = frmELNEBEX.doc_Destination + "\\" + docDept + "\\" + docDirName;
+                    fullDestinationPath = Path.Combine(frmELNEBEX.doc_Destination, docDept, docDirName);
                     if (File.Exists(_1001Doc)) { try { ManageDocuments.displayThisPdfDocument(_1001Doc, pdfViewer1); fileShowPub = _1001Doc; } catch { } }
                     else if (File.Exists(fullDestinationPath)) { try { ManageDocuments.displayThisPdfDocument(fullDestinationPath, pdfViewer1); fileShowPub = fullDestinationPath; } catch { } }
                 }

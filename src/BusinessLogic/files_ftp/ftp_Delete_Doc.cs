@@ -43,7 +43,7 @@ namespace SyneRex.BusinessLogic.files_ftp
 
                 // This is only the local path reported back in FileToDelete. It is set only when
                 // the server answers the delete.
-                string doc_Destination_Name = frmELNEBEX.doc_Destination + "\\" + doc_Dept + "\\" + docNameNew;
+                string doc_Destination_Name = System.IO.Path.Combine(frmELNEBEX.doc_Destination, doc_Dept, docNameNew);
 
 
                 
@@ -94,7 +94,7 @@ namespace SyneRex.BusinessLogic.files_ftp
                 }
 
                 // Built from frmELNEBEX.doc_Destination, not from the doc_Destination argument.
-                string doc_Destination_Name = frmELNEBEX.doc_Destination + "\\" + doc_Dept + "\\" + docNameNew;
+                string doc_Destination_Name = System.IO.Path.Combine(frmELNEBEX.doc_Destination, doc_Dept, docNameNew);
   
                 //[formulate the ftp uri]
                 FtpWebRequest getrequest 

@@ -76,8 +76,8 @@ namespace SyneRex.BusinessLogic.files_ftp
                 }
 
 
-                string doc_Destination_Folder = frmELNEBEX.doc_Destination + "\\" + doc_Dept;
-                string doc_Destination_FullFilePath = doc_Destination_Folder + "\\" + srcFielNameWithoutTieNumber;
+                string doc_Destination_Folder = Path.Combine(frmELNEBEX.doc_Destination, doc_Dept);
+                string doc_Destination_FullFilePath = Path.Combine(doc_Destination_Folder, srcFielNameWithoutTieNumber);
                 // Runs before any folder is created, so a rejected name leaves nothing on disk and
                 // ends in the outer catch as "Failed".
                 EnsureInsideFolder(doc_Destination_Folder, doc_Destination_FullFilePath);
@@ -281,8 +281,8 @@ namespace SyneRex.BusinessLogic.files_ftp
                 {
                     preDocName = "";
                 }
-                string doc_Destination_Folder = doc_Destination + "\\" + doc_Dept;
-                string doc_Destination_FullFilePath = doc_Destination_Folder + "\\" + srcFielNameWithoutTieNumber;
+                string doc_Destination_Folder = Path.Combine(doc_Destination, doc_Dept);
+                string doc_Destination_FullFilePath = Path.Combine(doc_Destination_Folder, srcFielNameWithoutTieNumber);
                 // A caller-supplied full download path skips the folder check and is used exactly
                 // as given.
                 if (!string.IsNullOrWhiteSpace(fulDownloadPath))

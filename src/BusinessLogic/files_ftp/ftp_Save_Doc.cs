@@ -238,8 +238,8 @@ namespace SyneRex.BusinessLogic.files_ftp
                 }
 
                 string ftpFullPath = string.Format("{0}{1}/{2}", "ftp://", ConfigurationManager.ConnectionStrings["ftpServerForDocs"].ConnectionString, preDocName + docDept);
-                string doc_Destination_Folder = frmELNEBEX.doc_Destination + "\\" + dept;
-                string doc_Destination_FullFilePath = doc_Destination_Folder + "\\" + docDept;
+                string doc_Destination_Folder = Path.Combine(frmELNEBEX.doc_Destination, dept);
+                string doc_Destination_FullFilePath = Path.Combine(doc_Destination_Folder, docDept);
                 EnsureInsideFolder(doc_Destination_Folder, doc_Destination_FullFilePath);
                 _savedFilePath = doc_Destination_FullFilePath;
 
@@ -304,8 +304,8 @@ namespace SyneRex.BusinessLogic.files_ftp
                 string docDept = doc_Name;
 
                 string ftpFullPath = string.Format("{0}{1}/{2}", "ftp://", ConfigurationManager.ConnectionStrings["ftpServerForDocs"].ConnectionString, preDocName + docDept);
-                string doc_Destination_Folder = doc_Destination + "\\" + dept;
-                string doc_Destination_FullFilePath = doc_Destination_Folder + "\\" + docDept;
+                string doc_Destination_Folder = Path.Combine(doc_Destination, dept);
+                string doc_Destination_FullFilePath = Path.Combine(doc_Destination_Folder, docDept);
                 EnsureInsideFolder(doc_Destination_Folder, doc_Destination_FullFilePath);
                 _savedFilePath = doc_Destination_FullFilePath;
 
