@@ -15,14 +15,12 @@ using iText = iTextSharp.text;
 using iTextPdf = iTextSharp.text.pdf;
 using SyneRex.DataAccess;
 using SyneRex.BusinessLogic.messages;
-using SyneRex.BusinessLogic.TMS;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.companyCarrier;
 using SyneRex.BusinessLogic.emails;
 using SyneRex.BusinessLogic.FactoringCompanies;
 using SyneRex.BusinessLogic.files_ftp;
 using static SyneRex.BusinessLogic.files_ftp.uploadFiles;
-using SyneRex.BusinessLogic.UserFilePermissions;
 
 
 namespace SyneRex.BusinessLogic.invoices
@@ -586,11 +584,11 @@ namespace SyneRex.BusinessLogic.invoices
                                             // Lets iTextSharp read owner-password-protected PDFs.
                                             // It is a static flag, set after the reader is opened,
                                             // so it affects later readers.
-                                            iTextPdf.PdfReader.unethicalreading = true;
+                                            iTextPdf.PdfReader.AllowOpenWithFullPermissions = true;
 
                                             if (!string.IsNullOrWhiteSpace(invoiceFull))
                                             {
-                                                pdf.AddDocument(reader1);
+                                                for (int pg = 1; pg <= reader1.NumberOfPages; pg++) pdf.AddPage(pdf.GetImportedPage(reader1, pg));
                                                 i.invoiceFullPath_Final = invoiceFull;
 
                                                 if (File.Exists(noaLetter))
@@ -608,8 +606,8 @@ namespace SyneRex.BusinessLogic.invoices
                                                     if (!string.IsNullOrWhiteSpace(send_minimumDaysForNOA_Letter))
                                                     {
                                                         iTextPdf.PdfReader reader2 = new iTextPdf.PdfReader(noaLetter);
-                                                        iTextPdf.PdfReader.unethicalreading = true;
-                                                        pdf.AddDocument(reader2);
+                                                        iTextPdf.PdfReader.AllowOpenWithFullPermissions = true;
+                                                        for (int pg = 1; pg <= reader2.NumberOfPages; pg++) pdf.AddPage(pdf.GetImportedPage(reader2, pg));
                                                         ppgs = ppgs + reader2.NumberOfPages;
                                                     }
                                                 }
@@ -630,8 +628,8 @@ namespace SyneRex.BusinessLogic.invoices
                                                         {
                                                             i.invPODsFullPath.Add(s);
                                                             iTextPdf.PdfReader reader2 = new iTextPdf.PdfReader(s);
-                                                            iTextPdf.PdfReader.unethicalreading = true;
-                                                            pdf.AddDocument(reader2);
+                                                            iTextPdf.PdfReader.AllowOpenWithFullPermissions = true;
+                                                            for (int pg = 1; pg <= reader2.NumberOfPages; pg++) pdf.AddPage(pdf.GetImportedPage(reader2, pg));
                                                             ppgs = ppgs + reader2.NumberOfPages;
                                                         }
                                                         catch (Exception)
@@ -739,8 +737,8 @@ namespace SyneRex.BusinessLogic.invoices
                                 // save the invoice completely to use in another circumstance
                                 i.invoiceFullPath_Final = invPDF;
                                 iTextPdf.PdfReader reader = new iTextPdf.PdfReader(invPDF);
-                                iTextPdf.PdfReader.unethicalreading = true;
-                                pdf.AddDocument(reader);
+                                iTextPdf.PdfReader.AllowOpenWithFullPermissions = true;
+                                for (int pg = 1; pg <= reader.NumberOfPages; pg++) pdf.AddPage(pdf.GetImportedPage(reader, pg));
                             }
                         }
                         if (document != null)
@@ -815,7 +813,7 @@ namespace SyneRex.BusinessLogic.invoices
                 }
 
                 float[] widths_factoringStatement = new float[] { 10f, 3.5f, 3.5f, 5f, 6f };
-                iText.Document doc_fcoSt = new iText.Document(iText.PageSize.LETTER, 20, 20, 55, 35);
+                iText.Document doc_fcoSt = new iText.Document(iText.PageSize.Letter, 20, 20, 55, 35);
 
                 FileStream fsSt_fcoSt = new FileStream(factoringStatement, FileMode.Create);
                 iTextPdf.PdfWriter writerSt_fcoSt = iTextPdf.PdfWriter.GetInstance(doc_fcoSt, fsSt_fcoSt);
@@ -848,7 +846,7 @@ namespace SyneRex.BusinessLogic.invoices
                 iTextPdf.PdfPCell cell = null;
                 iTextPdf.PdfPTable table = null;
 
-                phrase = new iText.Phrase("                                                                                                                 SCHEDULE OF ACCOUNTS", new iText.Font(iText.Font.FontFamily.HELVETICA, 12, iText.Font.BOLD, iText.BaseColor.BLACK));
+                phrase = new iText.Phrase("                                                                                                                 SCHEDULE OF ACCOUNTS", new iText.Font(iText.Font.HELVETICA, 12, iText.Font.BOLD, iText.BaseColor.Black));
                 doc_fcoSt.Add(new iText.Paragraph(phrase));
 
                 var pageTable = new iTextPdf.PdfPTable(5);
@@ -859,7 +857,7 @@ namespace SyneRex.BusinessLogic.invoices
                 // Page total is the merged invoice and document page count plus the schedule page
                 // itself. For example, ppgs 7 prints "Page 1 of 8". The 1002 company name always
                 // prints 1.
-                var _pageTable = new iTextPdf.PdfPCell(new iText.Phrase($"Page 1 of {(factoringCompName == "TRIUMPH BUSINESS CAPITAL LLC" ? 1 : ppgs + 1)}", new iText.Font(iText.Font.FontFamily.HELVETICA, 11, iText.Font.BOLD, iText.BaseColor.BLACK)));
+                var _pageTable = new iTextPdf.PdfPCell(new iText.Phrase($"Page 1 of {(factoringCompName == "TRIUMPH BUSINESS CAPITAL LLC" ? 1 : ppgs + 1)}", new iText.Font(iText.Font.HELVETICA, 11, iText.Font.BOLD, iText.BaseColor.Black)));
                 _pageTable.BackgroundColor = new iText.BaseColor(255, 255, 255);
                 _pageTable.BorderColor = new iText.BaseColor(255, 255, 255);
                 _pageTable.Colspan = 5;
@@ -868,7 +866,7 @@ namespace SyneRex.BusinessLogic.invoices
 
                 if (factoringCompName != "TRIUMPH BUSINESS CAPITAL LLC")
                 {
-                    _pageTable = new iTextPdf.PdfPCell(new iText.Phrase($"TO: {factoringCompName}           FROM:  {compNameFactorSt}", new iText.Font(iText.Font.FontFamily.HELVETICA, 11, iText.Font.BOLD, iText.BaseColor.BLACK)));
+                    _pageTable = new iTextPdf.PdfPCell(new iText.Phrase($"TO: {factoringCompName}           FROM:  {compNameFactorSt}", new iText.Font(iText.Font.HELVETICA, 11, iText.Font.BOLD, iText.BaseColor.Black)));
                     _pageTable.BackgroundColor = new iText.BaseColor(255, 255, 255);
                     _pageTable.BorderColor = new iText.BaseColor(255, 255, 255);
                     _pageTable.Colspan = 5;
@@ -887,8 +885,8 @@ namespace SyneRex.BusinessLogic.invoices
                 table.SpacingAfter = 4f;
 
                 // Header --- Header --- Header
-                var f1 = new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK);
-                var f1Br = new iText.Font(iText.Font.FontFamily.HELVETICA, 10, iText.Font.NORMAL, iText.BaseColor.BLACK);
+                var f1 = new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black);
+                var f1Br = new iText.Font(iText.Font.HELVETICA, 10, iText.Font.NORMAL, iText.BaseColor.Black);
                 string[] t_hdr_fcoSt = { "DTR_NAME", "INVOICE#", "INV_DATE", "PO", "INVAMT" };
 
                 if (FNumberID != "1002")
@@ -920,7 +918,7 @@ namespace SyneRex.BusinessLogic.invoices
                         default:
                             {
                                 cellDetailHdr = new iTextPdf.PdfPCell(new iText.Phrase(t_hdr_fcoSt[i], f1));
-                                cellDetailHdr.BackgroundColor = iText.BaseColor.LIGHT_GRAY;
+                                cellDetailHdr.BackgroundColor = iText.BaseColor.LightGray;
                                 if (FNumberID != "1002")
                                 {
                                     cellDetailHdr.HorizontalAlignment = 0;
@@ -950,25 +948,25 @@ namespace SyneRex.BusinessLogic.invoices
                     {
                         invoice ky = factorCo.invoiceItems[k - 1];
 
-                        cell = new iTextPdf.PdfPCell(new iText.Phrase(ky.invBroker, new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                        cell = new iTextPdf.PdfPCell(new iText.Phrase(ky.invBroker, new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black)));
                         cell.Indent = 2f;
                         table.AddCell(cell);
 
-                        cell = new iTextPdf.PdfPCell(new iText.Phrase(ky.invNumber, new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                        cell = new iTextPdf.PdfPCell(new iText.Phrase(ky.invNumber, new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black)));
                         cell.Indent = 2f;
                         table.AddCell(cell);
 
-                        cell = new iTextPdf.PdfPCell(new iText.Phrase(ky.invDate, new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                        cell = new iTextPdf.PdfPCell(new iText.Phrase(ky.invDate, new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black)));
                         cell.Indent = 2f;
                         table.AddCell(cell);
 
-                        cell = new iTextPdf.PdfPCell(new iText.Phrase(ky.lodNumber, new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                        cell = new iTextPdf.PdfPCell(new iText.Phrase(ky.lodNumber, new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black)));
                         cell.Indent = 2f;
                         table.AddCell(cell);
 
                         // Amount text may carry '$'. It is stripped before parsing and reformatted
                         // in the current culture's currency.
-                        cell = new iTextPdf.PdfPCell(new iText.Phrase(Convert.ToDouble((ky.invAmount.Replace("$", "").Trim())).ToString("C2"), new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                        cell = new iTextPdf.PdfPCell(new iText.Phrase(Convert.ToDouble((ky.invAmount.Replace("$", "").Trim())).ToString("C2"), new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black)));
                         cell.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
                         cell.RightIndent = 10f;
                         table.AddCell(cell);
@@ -977,7 +975,7 @@ namespace SyneRex.BusinessLogic.invoices
                     {
                         for (int r = 1; r <= 5; r++)
                         {
-                            cell = new iTextPdf.PdfPCell(new iText.Phrase(" ", new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                            cell = new iTextPdf.PdfPCell(new iText.Phrase(" ", new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black)));
                             table.AddCell(cell);
                         }
                     }
@@ -1003,7 +1001,7 @@ namespace SyneRex.BusinessLogic.invoices
                 cell.Colspan = 1;
                 table.AddCell(cell);
 
-                iText.Phrase ph = new iText.Phrase("For valuable consideration, receipt of which is hereby acknowledged, the undersigned hereby SELLS, assigns, sets over and transfers to " + (factoringCompName == "TRIUMPH BUSINESS CAPITAL LLC" ? "Advance Business Capital LLC d/b/a Triumph Business Capital (\"TRIUMPH\")" : factoringCompName) + ", its successors or assigns, all its rights, title and interest in and to the invoices listed above, including all monies due or to become due thereon, all in accordance with and pursuant to the Factoring and Security Agreement now existing by and between the undersigned and " + (factoringCompName == "TRIUMPH BUSINESS CAPITAL LLC" ? "TRIUMPH" : factoringCompName) + ", the conditions, representations, warranties and agreements of which are made part of this SALE and assignment and incorporated herein by reference.", new iText.Font(iText.Font.FontFamily.HELVETICA, 8.25f, iText.Font.NORMAL, iText.BaseColor.BLACK));
+                iText.Phrase ph = new iText.Phrase("For valuable consideration, receipt of which is hereby acknowledged, the undersigned hereby SELLS, assigns, sets over and transfers to " + (factoringCompName == "TRIUMPH BUSINESS CAPITAL LLC" ? "Advance Business Capital LLC d/b/a Triumph Business Capital (\"TRIUMPH\")" : factoringCompName) + ", its successors or assigns, all its rights, title and interest in and to the invoices listed above, including all monies due or to become due thereon, all in accordance with and pursuant to the Factoring and Security Agreement now existing by and between the undersigned and " + (factoringCompName == "TRIUMPH BUSINESS CAPITAL LLC" ? "TRIUMPH" : factoringCompName) + ", the conditions, representations, warranties and agreements of which are made part of this SALE and assignment and incorporated herein by reference.", new iText.Font(iText.Font.HELVETICA, 8.25f, iText.Font.NORMAL, iText.BaseColor.Black));
                 cell = new iTextPdf.PdfPCell(new iText.Phrase(" "));
                 cell.Colspan = 5;
                 cell.Border = 0;
@@ -1020,7 +1018,7 @@ namespace SyneRex.BusinessLogic.invoices
                 cell.Border = 0;
                 table.AddCell(cell);
 
-                cell = new iTextPdf.PdfPCell(new iText.Phrase("Company Name", new iText.Font(iText.Font.FontFamily.HELVETICA, 7.50f, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                cell = new iTextPdf.PdfPCell(new iText.Phrase("Company Name", new iText.Font(iText.Font.HELVETICA, 7.50f, iText.Font.NORMAL, iText.BaseColor.Black)));
                 cell.Colspan = 5;
                 cell.Border = 0;
                 table.AddCell(cell);
@@ -1035,7 +1033,7 @@ namespace SyneRex.BusinessLogic.invoices
                 cell.Border = 0;
                 table.AddCell(cell);
 
-                cell = new iTextPdf.PdfPCell(new iText.Phrase("Authorization Signature", new iText.Font(iText.Font.FontFamily.HELVETICA, 7.50f, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                cell = new iTextPdf.PdfPCell(new iText.Phrase("Authorization Signature", new iText.Font(iText.Font.HELVETICA, 7.50f, iText.Font.NORMAL, iText.BaseColor.Black)));
                 cell.Colspan = 2;
                 cell.Border = 0;
                 table.AddCell(cell);
@@ -1045,7 +1043,7 @@ namespace SyneRex.BusinessLogic.invoices
                 cell.Border = 0;
                 table.AddCell(cell);
 
-                cell = new iTextPdf.PdfPCell(new iText.Phrase("Date of Assignment", new iText.Font(iText.Font.FontFamily.HELVETICA, 7.50f, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                cell = new iTextPdf.PdfPCell(new iText.Phrase("Date of Assignment", new iText.Font(iText.Font.HELVETICA, 7.50f, iText.Font.NORMAL, iText.BaseColor.Black)));
                 cell.Colspan = 2;
                 cell.Border = 0;
                 table.AddCell(cell);
@@ -1113,7 +1111,7 @@ namespace SyneRex.BusinessLogic.invoices
                 }
 
                 float[] widths = new float[] { 10f, 3.5f, 3.5f, 5f, 6f };
-                iText.Document doc = new iText.Document(iText.PageSize.LETTER, 20, 20, 55, 35);
+                iText.Document doc = new iText.Document(iText.PageSize.Letter, 20, 20, 55, 35);
 
                 FileStream fs = new FileStream(reFactorPath, FileMode.Create);
                 iTextPdf.PdfWriter writer = iTextPdf.PdfWriter.GetInstance(doc, fs);
@@ -1146,7 +1144,7 @@ namespace SyneRex.BusinessLogic.invoices
                 iTextPdf.PdfPCell _cell = null;
                 iTextPdf.PdfPTable _table = null;
 
-                _phrase = new iText.Phrase("                                                                                                                 SCHEDULE OF ACCOUNTS", new iText.Font(iText.Font.FontFamily.HELVETICA, 12, iText.Font.BOLD, iText.BaseColor.BLACK));
+                _phrase = new iText.Phrase("                                                                                                                 SCHEDULE OF ACCOUNTS", new iText.Font(iText.Font.HELVETICA, 12, iText.Font.BOLD, iText.BaseColor.Black));
                 doc.Add(new iText.Paragraph(_phrase));
 
                 var _pageTable = new iTextPdf.PdfPTable(5);
@@ -1154,7 +1152,7 @@ namespace SyneRex.BusinessLogic.invoices
                 _pageTable.TotalWidth = 500f;
                 _pageTable.LockedWidth = true;
 
-                _cell = new iTextPdf.PdfPCell(new iText.Phrase($"Page 1 of {(factoringCompName == "TRIUMPH BUSINESS CAPITAL LLC" ? 1 : ppgs + 1)}", new iText.Font(iText.Font.FontFamily.HELVETICA, 11, iText.Font.BOLD, iText.BaseColor.BLACK)));
+                _cell = new iTextPdf.PdfPCell(new iText.Phrase($"Page 1 of {(factoringCompName == "TRIUMPH BUSINESS CAPITAL LLC" ? 1 : ppgs + 1)}", new iText.Font(iText.Font.HELVETICA, 11, iText.Font.BOLD, iText.BaseColor.Black)));
                 _cell.BackgroundColor = new iText.BaseColor(255, 255, 255);
                 _cell.BorderColor = new iText.BaseColor(255, 255, 255);
                 _cell.Colspan = 5;
@@ -1163,7 +1161,7 @@ namespace SyneRex.BusinessLogic.invoices
 
                 if (factoringCompName != "TRIUMPH BUSINESS CAPITAL LLC")
                 {
-                    _cell = new iTextPdf.PdfPCell(new iText.Phrase($"TO: {factoringCompName}           FROM:  {compNameFactorSt}", new iText.Font(iText.Font.FontFamily.HELVETICA, 11, iText.Font.BOLD, iText.BaseColor.BLACK)));
+                    _cell = new iTextPdf.PdfPCell(new iText.Phrase($"TO: {factoringCompName}           FROM:  {compNameFactorSt}", new iText.Font(iText.Font.HELVETICA, 11, iText.Font.BOLD, iText.BaseColor.Black)));
                     _cell.BackgroundColor = new iText.BaseColor(255, 255, 255);
                     _cell.BorderColor = new iText.BaseColor(255, 255, 255);
                     _cell.Colspan = 5;
@@ -1181,8 +1179,8 @@ namespace SyneRex.BusinessLogic.invoices
                 _table.SpacingAfter = 4f;
 
                 // Header --- Header --- Header
-                var fc1 = new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK);
-                var fc1Br = new iText.Font(iText.Font.FontFamily.HELVETICA, 10, iText.Font.NORMAL, iText.BaseColor.BLACK);
+                var fc1 = new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black);
+                var fc1Br = new iText.Font(iText.Font.HELVETICA, 10, iText.Font.NORMAL, iText.BaseColor.Black);
                 string[] t_hdr = { "DTR_NAME", "INVOICE#", "INV_DATE", "PO", "INVAMT" };
 
                 if (FNumberID != "1002")
@@ -1212,7 +1210,7 @@ namespace SyneRex.BusinessLogic.invoices
                         default:
                             {
                                 cellDetailHdr = new iTextPdf.PdfPCell(new iText.Phrase(t_hdr[i], fc1));
-                                cellDetailHdr.BackgroundColor = iText.BaseColor.LIGHT_GRAY;
+                                cellDetailHdr.BackgroundColor = iText.BaseColor.LightGray;
                                 if (FNumberID != "1002")
                                 {
                                     cellDetailHdr.HorizontalAlignment = 0;
@@ -1246,23 +1244,23 @@ namespace SyneRex.BusinessLogic.invoices
                         // the constructor.
                         invoice i = t_Invoices[k - 1];
 
-                        _cell = new iTextPdf.PdfPCell(new iText.Phrase(i.invBroker, new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                        _cell = new iTextPdf.PdfPCell(new iText.Phrase(i.invBroker, new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black)));
                         _cell.Indent = 2f;
                         _table.AddCell(_cell);
 
-                        _cell = new iTextPdf.PdfPCell(new iText.Phrase(i.invNumber, new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                        _cell = new iTextPdf.PdfPCell(new iText.Phrase(i.invNumber, new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black)));
                         _cell.Indent = 2f;
                         _table.AddCell(_cell);
 
-                        _cell = new iTextPdf.PdfPCell(new iText.Phrase(i.invDate, new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                        _cell = new iTextPdf.PdfPCell(new iText.Phrase(i.invDate, new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black)));
                         _cell.Indent = 2f;
                         _table.AddCell(_cell);
 
-                        _cell = new iTextPdf.PdfPCell(new iText.Phrase(i.lodNumber, new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                        _cell = new iTextPdf.PdfPCell(new iText.Phrase(i.lodNumber, new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black)));
                         _cell.Indent = 2f;
                         _table.AddCell(_cell);
 
-                        _cell = new iTextPdf.PdfPCell(new iText.Phrase(Convert.ToDouble((i.invAmount.Replace("$", "").Trim())).ToString("C2"), new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                        _cell = new iTextPdf.PdfPCell(new iText.Phrase(Convert.ToDouble((i.invAmount.Replace("$", "").Trim())).ToString("C2"), new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black)));
                         _cell.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
                         _cell.RightIndent = 10f;
                         _table.AddCell(_cell);
@@ -1271,7 +1269,7 @@ namespace SyneRex.BusinessLogic.invoices
                     {
                         for (int r = 1; r <= 5; r++)
                         {
-                            _cell = new iTextPdf.PdfPCell(new iText.Phrase(" ", new iText.Font(iText.Font.FontFamily.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                            _cell = new iTextPdf.PdfPCell(new iText.Phrase(" ", new iText.Font(iText.Font.HELVETICA, 9, iText.Font.NORMAL, iText.BaseColor.Black)));
                             _table.AddCell(_cell);
                         }
                     }
@@ -1296,7 +1294,7 @@ namespace SyneRex.BusinessLogic.invoices
                 _cell.Colspan = 1;
                 _table.AddCell(_cell);
 
-                iText.Phrase ph = new iText.Phrase("For valuable consideration, receipt of which is hereby acknowledged, the undersigned hereby SELLS, assigns, sets over and transfers to " + (factoringCompName == "TRIUMPH BUSINESS CAPITAL LLC" ? "Advance Business Capital LLC d/b/a Triumph Business Capital (\"TRIUMPH\")" : factoringCompName) + ", its successors or assigns, all its rights, title and interest in and to the invoices listed above, including all monies due or to become due thereon, all in accordance with and pursuant to the Factoring and Security Agreement now existing by and between the undersigned and " + (factoringCompName == "TRIUMPH BUSINESS CAPITAL LLC" ? "TRIUMPH" : factoringCompName) + ", the conditions, representations, warranties and agreements of which are made part of this SALE and assignment and incorporated herein by reference.", new iText.Font(iText.Font.FontFamily.HELVETICA, 8.25f, iText.Font.NORMAL, iText.BaseColor.BLACK));
+                iText.Phrase ph = new iText.Phrase("For valuable consideration, receipt of which is hereby acknowledged, the undersigned hereby SELLS, assigns, sets over and transfers to " + (factoringCompName == "TRIUMPH BUSINESS CAPITAL LLC" ? "Advance Business Capital LLC d/b/a Triumph Business Capital (\"TRIUMPH\")" : factoringCompName) + ", its successors or assigns, all its rights, title and interest in and to the invoices listed above, including all monies due or to become due thereon, all in accordance with and pursuant to the Factoring and Security Agreement now existing by and between the undersigned and " + (factoringCompName == "TRIUMPH BUSINESS CAPITAL LLC" ? "TRIUMPH" : factoringCompName) + ", the conditions, representations, warranties and agreements of which are made part of this SALE and assignment and incorporated herein by reference.", new iText.Font(iText.Font.HELVETICA, 8.25f, iText.Font.NORMAL, iText.BaseColor.Black));
                 _cell = new iTextPdf.PdfPCell(new iText.Phrase(" "));
                 _cell.Colspan = 5;
                 _cell.Border = 0;
@@ -1313,7 +1311,7 @@ namespace SyneRex.BusinessLogic.invoices
                 _cell.Border = 0;
                 _table.AddCell(_cell);
 
-                _cell = new iTextPdf.PdfPCell(new iText.Phrase("Company Name", new iText.Font(iText.Font.FontFamily.HELVETICA, 7.50f, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                _cell = new iTextPdf.PdfPCell(new iText.Phrase("Company Name", new iText.Font(iText.Font.HELVETICA, 7.50f, iText.Font.NORMAL, iText.BaseColor.Black)));
                 _cell.Colspan = 5;
                 _cell.Border = 0;
                 _table.AddCell(_cell);
@@ -1328,7 +1326,7 @@ namespace SyneRex.BusinessLogic.invoices
                 _cell.Border = 0;
                 _table.AddCell(_cell);
 
-                _cell = new iTextPdf.PdfPCell(new iText.Phrase("Authorization Signature", new iText.Font(iText.Font.FontFamily.HELVETICA, 7.50f, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                _cell = new iTextPdf.PdfPCell(new iText.Phrase("Authorization Signature", new iText.Font(iText.Font.HELVETICA, 7.50f, iText.Font.NORMAL, iText.BaseColor.Black)));
                 _cell.Colspan = 2;
                 _cell.Border = 0;
                 _table.AddCell(_cell);
@@ -1338,7 +1336,7 @@ namespace SyneRex.BusinessLogic.invoices
                 _cell.Border = 0;
                 _table.AddCell(_cell);
 
-                _cell = new iTextPdf.PdfPCell(new iText.Phrase("Date of Assignment", new iText.Font(iText.Font.FontFamily.HELVETICA, 7.50f, iText.Font.NORMAL, iText.BaseColor.BLACK)));
+                _cell = new iTextPdf.PdfPCell(new iText.Phrase("Date of Assignment", new iText.Font(iText.Font.HELVETICA, 7.50f, iText.Font.NORMAL, iText.BaseColor.Black)));
                 _cell.Colspan = 2;
                 _cell.Border = 0;
                 _table.AddCell(_cell);
