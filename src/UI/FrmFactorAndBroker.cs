@@ -17,7 +17,7 @@ namespace SyneRex.UI
 
         private long minutesWhileTopMost;
         private int _minute = -1;
-        companyCarrier.factoringCompany f = new companyCarrier.factoringCompany();
+        BusinessLogic.companyCarrier.factoringCompany f = new BusinessLogic.companyCarrier.factoringCompany();
 
         #region items for dgv_factor_full
 
@@ -229,20 +229,20 @@ namespace SyneRex.UI
             // on.
             try
             {
-                getFactorRate = f.factorPercent.ToString();
+                frmELNEBEX.getFactorRate = f.factorPercent.ToString();
             }
             catch
             {
-                getFactorRate = "0.00";
+                frmELNEBEX.getFactorRate = "0.00";
             }
 
             try
             {
-                getReserveRate = f.factorReserve.ToString();
+                frmELNEBEX.getReserveRate = f.factorReserve.ToString();
             }
             catch
             {
-                getReserveRate = "0.00";
+                frmELNEBEX.getReserveRate = "0.00";
             }
 
             #endregion getFactorRate and getFactorReserveRate
@@ -432,7 +432,7 @@ namespace SyneRex.UI
         {
             #region ticker
 
-            txtInvoicingAndFactoring.Text = processingInvoice;
+            txtInvoicingAndFactoring.Text = frmELNEBEX.processingInvoice;
             txtInvoicingAndFactoring.ForeColor = Color.Red;
             txtInvoicingAndFactoring.BackColor = Color.White;
 

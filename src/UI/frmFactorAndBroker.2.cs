@@ -301,7 +301,7 @@ namespace SyneRex.UI
         }
         
 
-        private void showFactorAndBroker(string factoredDate, List<string> loadNumbers)
+        private void showFactorAndBroker(string factoredDate, List<string> loadNumbers, bool b_NewDataSearch = true)
         {
             try
             {

@@ -83,10 +83,9 @@ namespace SyneRex.UI
                         string fr = f.factorPercent.ToString();
                         string rr = f.factorReserve.ToString();
 
-                        getReserveRate = rr;
-                        getFactorRate = fr;
+                        frmELNEBEX.getReserveRate = rr;
+                        frmELNEBEX.getFactorRate = fr;
 
-                        getFactoringCompanyName = f.factorCompName;
 
                         frmELNEBEX.getFactorRate = fr;
                         frmELNEBEX.getReserveRate = rr;
@@ -102,7 +101,7 @@ namespace SyneRex.UI
 
                     //  ================================== RTS ===================================
 
-                    if (getFactoringCompanyName == "RTS FINANCIAL SERVICE, INC.")
+                    if (f.factorCompName == "RTS FINANCIAL SERVICE, INC.")
                     {
 
                         RTSFinancial rTSFinancial = new RTSFinancial();
@@ -110,7 +109,7 @@ namespace SyneRex.UI
 
                     //  ================================== TRIUMPH BUSINESS CAPITAL ===================================
 
-                    else if (getFactoringCompanyName == "TRIUMPH BUSINESS CAPITAL LLC")
+                    else if (f.factorCompName == "TRIUMPH BUSINESS CAPITAL LLC")
                     {
                         triumphBusinessCapital triumphBusiness = new triumphBusinessCapital();
 

@@ -143,7 +143,7 @@ namespace SyneRex.UI
             try
             {
                 btnFactoringAndBrokerPmtsEnterReceiptFactor.Enabled = false;
-                double getEntry = format.toDouble_string(getFactorRate);
+                double getEntry = format.toDouble_string(frmELNEBEX.getFactorRate);
                 string receiptDate = format.dateFormat_to_db(dtpFactoringAndBrokerPmtsReceiptDateFactor.Text);
                 string reservePercent = txtFactoringAndBrokerPmtsReservePercent.Text;
                 string factorCompany = f.factorCompName;
@@ -186,13 +186,12 @@ namespace SyneRex.UI
             {
                 string receiptDate = format.dateFormat_to_db(dtpFactoringAndBrokerPmtsReceiptDateBroker.Text);
                 bool updateDB = true;
-                getFactoringCompanyName = f.factorCompName;
 
-                if (getFactoringCompanyName == "RTS FINANCIAL SERVICE, INC.")
+                if (f.factorCompName == "RTS FINANCIAL SERVICE, INC.")
                 {
                     return;
                 }
-                else if (getFactoringCompanyName == "TRIUMPH BUSINESS CAPITAL LLC")
+                else if (f.factorCompName == "TRIUMPH BUSINESS CAPITAL LLC")
                 {
                     if (showAlert.msg_Question("Would you like to upload an Excel spreadsheet for this update?", "USE SPREADSHEET TO UPDATE") == "Yes")
                     {
@@ -207,7 +206,7 @@ namespace SyneRex.UI
                 else if (showAlert.msg_Question("Would you like to upload an Excel spreadsheet for this update?", "USE SPREADSHEET TO UPDATE") == "Yes")
                 {
                     frmUploadSpreadsheet.department = "Broker Receipts";
-                    frmUploadSpreadsheet.cardProviderOrFactoringCompany = getFactoringCompanyName;
+                    frmUploadSpreadsheet.cardProviderOrFactoringCompany = f.factorCompName;
                     frmUploadSpreadsheet instance = new frmUploadSpreadsheet();
                     instance.Show();
                 }
@@ -354,7 +353,7 @@ namespace SyneRex.UI
         {
             try
             {
-                showAlert.getProcessingCounter("View All Balances By Date Range", "Getting balances, please wait...", 500, "");
+                showAlert.getProcessingCounter("View All Balances By Date Range", "Getting balances, please wait...", 500);
                 DataTable dt = (DataTable)dgvFactor_Holder_All_Loads.DataSource;
                 string firstDate = format.dateFormat_to_db(dateTimePicker1.Text);
                 string secondDate = format.dateFormat_to_db(dateTimePicker2.Text);

@@ -190,7 +190,7 @@ namespace SyneRex.UI
                     Task.Factory.StartNew(() =>
                     {
                         protectFiles.mcGet();
-                        createInvoices.createInvoicesNew(null, invoiceNumbersForInvoices: invoiceNumbersForInvoices);
+                        createInvoices.createInvoicesNew(null, invoiceNumber: invoiceNumbersForInvoices);
 
                         // Flags the loads for refresh once the invoice is regenerated.
                         updateLoadsNow = "Yes";
