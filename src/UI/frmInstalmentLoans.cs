@@ -314,7 +314,7 @@ namespace SyneRex.UI
                         pdfPTable3.AddCell(pdfPCell2);
                         // The tick count keeps repeated saves for the same driver and account from
                         // overwriting each other.
-                        string text11 = frmELNEBEX.ifta_path + DateTime.Now.Ticks + "_" + frmELNEBEX._MC + "_" + text + "_" + text3 + "_LoanSchedule.pdf";
+                        string text11 = BusinessLogic.companyCarrier.company.ifta_path + DateTime.Now.Ticks + "_" + frmELNEBEX._MC + "_" + text + "_" + text3 + "_LoanSchedule.pdf";
                         // Letter page with 10-point margins. Every table below is placed with
                         // WriteSelectedRows at absolute coordinates, so these margins do not
                         // affect their position.

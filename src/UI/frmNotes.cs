@@ -35,7 +35,7 @@ namespace SyneRex.UI
         public frmNotes()
         {
             InitializeComponent();
-            this._MC = SyneRex.UI.frmELNEBEX._MC;
+            this._MC = SyneRex.frmELNEBEX._MC;
             this.deptAndOwner = new Dictionary<string, string>();
             this.deptAndOwner.Add("1001", "Load");
             this.deptAndOwner.Add("1002", "Driver");
@@ -57,12 +57,12 @@ namespace SyneRex.UI
            
             // The note table, department, ID and user all come from static fields on frmELNEBEX, which
             // must be set before this form loads.
-            this.master_Notes = SyneRex.UI.frmELNEBEX.dt_Notes_Notes;
+            this.master_Notes = SyneRex.frmELNEBEX.dt_Notes_Notes;
 
             this.dept_for_note = frmELNEBEX.note_dept;
             this.id_number_for_note = frmELNEBEX.note_owner_id_number;
             this.elnebex_user_for_note = frmELNEBEX.note_elnebex_user_id;
-            view_all_notes = SyneRex.UI.frmELNEBEX.user_to_view_all_notes;
+            view_all_notes = SyneRex.frmELNEBEX.user_to_view_all_notes;
 
             var use_id_number = id_number_for_note ;
 
@@ -77,7 +77,7 @@ namespace SyneRex.UI
                 this.notesDisplay_automatic(this.richTextNotes, "", use_id_number, dept_for_note);
             }
             
-            this.BackColor = SyneRex.UI.frmELNEBEX.lightNavy2;
+            this.BackColor = SyneRex.frmELNEBEX.lightNavy2;
 
         }
 
@@ -222,7 +222,7 @@ namespace SyneRex.UI
                 // screen it was made from.
                 if(viewAllNotes == "Yes")
                 {
-                    //   this.master_Notes refers to "SyneRex.UI.frmELNEBEX.dt_Notes_Notes", the master list of notes for the
+                    //   this.master_Notes refers to "SyneRex.frmELNEBEX.dt_Notes_Notes", the master list of notes for the
                     //   specific screen (owner, driver, truck/trailer), but as this one is specific to the load and mc number, 
                     //    can go back to seeing all other notes, but within the MC 
                     f_Filter = "LoadNumber = '" + load_number + "'";

@@ -27,7 +27,7 @@ namespace SyneRex.UI
         {
             // The same escaped number goes into every query below, so a missing number becomes an
             // empty string, and each filter then simply finds no rows.
-            string _mc = MySqlHelper.EscapeString(UI.frmELNEBEX._MC ?? "");
+            string _mc = MySqlHelper.EscapeString(frmELNEBEX._MC ?? "");
 
             string _qry = "SELECT sStaffNumber AS ID_Number,CONCAT_WS(' ',sStaffNumber,'-',sFirstName,sLastName) AS Full_Name,sEndDate AS Last_Date FROM tblOwners WHERE MC_Number = '" + _mc + "' ORDER BY sFirstName";
             string _qry2 = "SELECT sStaffNumber AS ID_Number,CONCAT_WS(' ',sStaffNumber,'-',sFirstName,sLastName) AS Full_Name,sEndDate AS Last_Date FROM tblStaff WHERE MC_Number = '" + _mc + "' ORDER BY sFirstName";

@@ -453,7 +453,7 @@ namespace SyneRex.UI
 
                 // The combo list is reloaded when it is empty or holds no driver for the current
                 // MC number.
-                if (cmbSettleDriver.DataSource == null || cmbSettleDriver.DataSource != null && ((System.Data.DataTable)cmbSettleDriver.DataSource).Select("MC_Number = '" + UI.frmELNEBEX._MC + "'").Count() < 1)
+                if (cmbSettleDriver.DataSource == null || cmbSettleDriver.DataSource != null && ((System.Data.DataTable)cmbSettleDriver.DataSource).Select("MC_Number = '" + frmELNEBEX._MC + "'").Count() < 1)
                 {
                     SyneRex.DataAccess.getData.getTablesFromDB("Drivers");
                     System.Data.DataTable dt = SyneRex.DataAccess.getData.getTableData("Drivers");

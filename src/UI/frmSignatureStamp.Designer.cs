@@ -192,7 +192,7 @@ namespace SyneRex.UI
         public static string loadNumberForSignature = "";
         private void frmSignatureStamp_Load(object sender, EventArgs e)
         {
-            lblStampCarrier.Text = SyneRex.UI.frmELNEBEX.thisCompName;
+            lblStampCarrier.Text = SyneRex.frmELNEBEX.thisCompName;
             lblStampMC.Text = "MC# " + frmELNEBEX._MC;
             lblStampDispatch.Text = "DISPATCH DEPT.   DATE: " + System.DateTime.Now.ToString("MM/dd/yyyy");
             lblStampDriver.Text = "DRIVER: " + new SyneRex.BusinessLogic.formats.spaceFormat(frmRateConReadMessage.driverFirstName.Substring(0, ((frmRateConReadMessage.driverFirstName.Length>9) ? 9 : frmRateConReadMessage.driverFirstName.Length)), 10).RetStringWithSpaces_PostStr + " CELL: " + frmRateConReadMessage.driverNumCellPhone;

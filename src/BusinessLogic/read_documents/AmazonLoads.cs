@@ -1110,14 +1110,14 @@ namespace SyneRex.BusinessLogic.read_documents
             string pmtDate = this._AmzPmtDate;
 
             _AmzPmtUpload_LocalTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            DataTable dt_amzLoads = SyneRex.DataAccess.getData.get_dt("SELECT * FROM tblRateConData WHERE LoadMC = '" + SyneRex.UI.frmELNEBEX._MC + "' AND LoadBroker LIKE 'AMAZON%' AND (RawData LIKE '%|%' OR LENGTH(RawData) > 4)");
+            DataTable dt_amzLoads = SyneRex.DataAccess.getData.get_dt("SELECT * FROM tblRateConData WHERE LoadMC = '" + SyneRex.frmELNEBEX._MC + "' AND LoadBroker LIKE 'AMAZON%' AND (RawData LIKE '%|%' OR LENGTH(RawData) > 4)");
             DataTable dt_amazonPayments = new DataTable();
             dt_amazonPayments = readExcelAndCSV.readDataToTable("", "Payment Details");
             try
             {
                 if (dt_amazonPayments != null && dt_amazonPayments.Rows.Count > 0)
                 {
-                    DataTable dt_pmtStatus = SyneRex.DataAccess.getData.get_dt("SELECT LoadNumber,LoadAmount,LoadInvoiceAmount,LoadInvoiceDate,LoadBrokerAmountReceipt,LoadBrokerAmountReceiptDate FROM tblLoads1 WHERE LoadThisCo = '" + SyneRex.UI.frmELNEBEX._MC + "' LIMIT 4000");
+                    DataTable dt_pmtStatus = SyneRex.DataAccess.getData.get_dt("SELECT LoadNumber,LoadAmount,LoadInvoiceAmount,LoadInvoiceDate,LoadBrokerAmountReceipt,LoadBrokerAmountReceiptDate FROM tblLoads1 WHERE LoadThisCo = '" + SyneRex.frmELNEBEX._MC + "' LIMIT 4000");
                     AmazonLoads pymnts = new AmazonLoads("payments", dt_amazonPayments, dt_amzLoads);
 
                     if (string.IsNullOrWhiteSpace(pymnts.AmzPmtDate == null ? "" : pymnts.AmzPmtDate) == false)
@@ -1125,7 +1125,7 @@ namespace SyneRex.BusinessLogic.read_documents
                         pmtDate = pymnts.AmzPmtDate;
 
                     }
-                    DataTable dt_MainFactoringCo = SyneRex.DataAccess.getData.get_dt("SELECT * FROM tblBrokerFactoringPmtsMain WHERE MC_Number = '" + SyneRex.UI.frmELNEBEX._MC + "'");
+                    DataTable dt_MainFactoringCo = SyneRex.DataAccess.getData.get_dt("SELECT * FROM tblBrokerFactoringPmtsMain WHERE MC_Number = '" + SyneRex.frmELNEBEX._MC + "'");
                     foreach (AmazonLoads.amazonLoadNumberPayment amzPmt in pymnts.New_Load_Payments)
                     {
                         string Data = amzPmt.trip_ID;
@@ -1188,13 +1188,13 @@ namespace SyneRex.BusinessLogic.read_documents
                                 {
                                     string ins_sql = "INSERT IGNORE INTO tblBrokerFactoringPmtsMain (BrokerFactoringPmtID,Date,brokerName,brokerNumber,pmtRefNumber,pmtAmount,Payer,LoadNumber,MC_Number,InvoiceNumber,InvoiceNumberFactoringCo,payingFor,pmtKey,submittedBy,submittedLocalTime) VALUES(@BrokerFactoringPmtID,@Date,@brokerName,@brokerNumber,@pmtRefNumber,@pmtAmount,@Payer,@LoadNumber,@MC_Number,@InvoiceNumber,@InvoiceNumberFactoringCo,@payingFor,@pmtKey,@submittedBy,@submittedLocalTime);";
                                     var lst_ins_para = "@BrokerFactoringPmtID,@Date,@brokerName,@brokerNumber,@pmtRefNumber,@pmtAmount,@Payer,@LoadNumber,@MC_Number,@InvoiceNumber,@InvoiceNumberFactoringCo,@payingFor,@pmtKey,@submittedBy,@submittedLocalTime".Split(',').ToList();
-                                    var lst_ins_VAL = new List<string>() { null, pmt_Info.brokerPmtDate_forDB, pmt_Info.broker, null, pmt_Info.checkOrReferenceNumber, pmt_Info.brokerPmtAmount_forDB == "0.00" ? pmt_Info.invoiceAmount_forDB : pmt_Info.brokerPmtAmount_forDB, "Broker", pmt_Info.loadNum, SyneRex.UI.frmELNEBEX._MC, pmt_Info.invoiceNum, pmt_Info.invoiceNumFactoringCo, pmt_Info.activityTypeOrName, _pmtKey_, SyneRex.BusinessLogic.time_settings.time.getUserName(), _AmzPmtUpload_LocalTime };
+                                    var lst_ins_VAL = new List<string>() { null, pmt_Info.brokerPmtDate_forDB, pmt_Info.broker, null, pmt_Info.checkOrReferenceNumber, pmt_Info.brokerPmtAmount_forDB == "0.00" ? pmt_Info.invoiceAmount_forDB : pmt_Info.brokerPmtAmount_forDB, "Broker", pmt_Info.loadNum, SyneRex.frmELNEBEX._MC, pmt_Info.invoiceNum, pmt_Info.invoiceNumFactoringCo, pmt_Info.activityTypeOrName, _pmtKey_, SyneRex.BusinessLogic.time_settings.time.getUserName(), _AmzPmtUpload_LocalTime };
 
                                     SyneRex.DataAccess.updateData.update_with_Parameters(ins_sql, lst_ins_para, null, lst_ins_VAL, null);
-                                    SyneRex.DataAccess.updateData.updateQRY("UPDATE tblLoads1 SET LoadAmount = (SELECT IFNULL(SUM(pmtAmount),0) FROM tblBrokerFactoringPmtsMain WHERE MC_Number = tblLoads1.LoadThisCo AND tblBrokerFactoringPmtsMain.LoadNumber = tblLoads1.LoadNumber AND Payer = 'Broker'), LoadBrokerAmountReceipt = (SELECT IFNULL(SUM(pmtAmount),0) FROM tblBrokerFactoringPmtsMain WHERE MC_Number = tblLoads1.LoadThisCo AND tblBrokerFactoringPmtsMain.LoadNumber = tblLoads1.LoadNumber AND Payer = 'Broker'), LoadBrokerAmountReceiptDate = '" + pmt_Info.brokerPmtDate_forDB + "' WHERE LoadThisCo = '" + SyneRex.UI.frmELNEBEX._MC + "' AND LoadNumber = '" + escapeSql(pmt_Info.loadNum) + "'");
+                                    SyneRex.DataAccess.updateData.updateQRY("UPDATE tblLoads1 SET LoadAmount = (SELECT IFNULL(SUM(pmtAmount),0) FROM tblBrokerFactoringPmtsMain WHERE MC_Number = tblLoads1.LoadThisCo AND tblBrokerFactoringPmtsMain.LoadNumber = tblLoads1.LoadNumber AND Payer = 'Broker'), LoadBrokerAmountReceipt = (SELECT IFNULL(SUM(pmtAmount),0) FROM tblBrokerFactoringPmtsMain WHERE MC_Number = tblLoads1.LoadThisCo AND tblBrokerFactoringPmtsMain.LoadNumber = tblLoads1.LoadNumber AND Payer = 'Broker'), LoadBrokerAmountReceiptDate = '" + pmt_Info.brokerPmtDate_forDB + "' WHERE LoadThisCo = '" + SyneRex.frmELNEBEX._MC + "' AND LoadNumber = '" + escapeSql(pmt_Info.loadNum) + "'");
                                     DateTime pmtDateForNotes;
                                     DateTime.TryParse(pmt_Info.brokerPmtDate_forDB, out pmtDateForNotes);
-                                    SyneRex.BusinessLogic.Notes.enterNotes notes = new SyneRex.BusinessLogic.Notes.enterNotes(SyneRex.UI.frmELNEBEX._MC, pmt_Info.loadNum, "", "1022", "Broker paid " + recAmt.ToString("$ #,##0.00") + " on " + pmtDateForNotes.ToString("MM/dd/yyyy"), time.getUserName(), "");
+                                    SyneRex.BusinessLogic.Notes.enterNotes notes = new SyneRex.BusinessLogic.Notes.enterNotes(SyneRex.frmELNEBEX._MC, pmt_Info.loadNum, "", "1022", "Broker paid " + recAmt.ToString("$ #,##0.00") + " on " + pmtDateForNotes.ToString("MM/dd/yyyy"), time.getUserName(), "");
                                     Amount = "Load Number: " + (new spaceFormat(pmt_Info.loadNum, 12).RetStringWithSpaces_PostStr) + "  Load Amount Before Update: " + (new spaceFormat(SyneRex.BusinessLogic.formats.format.moneyFormat_to_display(Amount.ToString()), 12).RetStringWithSpaces) + " : Paid Amount: " + (new spaceFormat(SyneRex.BusinessLogic.formats.format.moneyFormat_to_display(recAmt.ToString()), 12).RetStringWithSpaces);
                                 }
                                 else if (drPmts.Count() > 0)
@@ -1409,7 +1409,7 @@ namespace SyneRex.BusinessLogic.read_documents
                     }
 
                     string user = time.getUserName();
-                    string str = "INSERT IGNORE INTO tblNotes (NoteID,NoteText,LoadNumber,MC_Number,dateSubmitted,Other_ID,Dept,submittedBy) VALUES(NULL,@NoteText,@LoadNumber,'" + SyneRex.UI.frmELNEBEX._MC + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',@Other_ID,@Dept,@submittedBy)";
+                    string str = "INSERT IGNORE INTO tblNotes (NoteID,NoteText,LoadNumber,MC_Number,dateSubmitted,Other_ID,Dept,submittedBy) VALUES(NULL,@NoteText,@LoadNumber,'" + SyneRex.frmELNEBEX._MC + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',@Other_ID,@Dept,@submittedBy)";
                     string NoteForLoad = load.LoadNumber;
                     string Other_ID = "";
                     string Dept = "";
@@ -1638,8 +1638,8 @@ namespace SyneRex.BusinessLogic.read_documents
                     #region DOCS
 
 
-                    string sql_Docs1 = "INSERT IGNORE INTO tblTestDocs (Doc_ID,Doc_Name,Doc_Size,Doc_Date,LoadNumber,Doc_Dept,Doc_MC,Doc_Title,submittedBy,DocKey,dateSubmitted) VALUES(NULL,'" + escapeSql(docs_standard.documentDB_Name) + "','125','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + escapeSql(docs_standard.documentLoadNumber) + "','1001','" + SyneRex.UI.frmELNEBEX._MC + "','Confirmation','" + escapeSql(time.getUserName()) + "','" + escapeSql(docs_standard.documentDB_Name) + "_125_" + DateTime.Now.ToString("yyyy-MM-dd") + "_" + escapeSql(docs_standard.documentLoadNumber) + "_1001_" + SyneRex.UI.frmELNEBEX._MC + "_Confirmation','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')";
-                    string sql_Docs2 = "INSERT IGNORE INTO tblTestDocs (Doc_ID,Doc_Name,Doc_Size,Doc_Date,LoadNumber,Doc_Dept,Doc_MC,Doc_Title,submittedBy,DocKey,dateSubmitted) VALUES(NULL,'" + escapeSql(docs_BOL.documentDB_Name) + "','125','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + escapeSql(docs_BOL.documentLoadNumber) + "','1001','" + SyneRex.UI.frmELNEBEX._MC + "','BOL','" + escapeSql(time.getUserName()) + "','" + escapeSql(docs_BOL.documentDB_Name) + "_125_" + DateTime.Now.ToString("yyyy-MM-dd") + "_" + escapeSql(docs_BOL.documentLoadNumber) + "_1001_" + SyneRex.UI.frmELNEBEX._MC + "_BOL','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')";
+                    string sql_Docs1 = "INSERT IGNORE INTO tblTestDocs (Doc_ID,Doc_Name,Doc_Size,Doc_Date,LoadNumber,Doc_Dept,Doc_MC,Doc_Title,submittedBy,DocKey,dateSubmitted) VALUES(NULL,'" + escapeSql(docs_standard.documentDB_Name) + "','125','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + escapeSql(docs_standard.documentLoadNumber) + "','1001','" + SyneRex.frmELNEBEX._MC + "','Confirmation','" + escapeSql(time.getUserName()) + "','" + escapeSql(docs_standard.documentDB_Name) + "_125_" + DateTime.Now.ToString("yyyy-MM-dd") + "_" + escapeSql(docs_standard.documentLoadNumber) + "_1001_" + SyneRex.frmELNEBEX._MC + "_Confirmation','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')";
+                    string sql_Docs2 = "INSERT IGNORE INTO tblTestDocs (Doc_ID,Doc_Name,Doc_Size,Doc_Date,LoadNumber,Doc_Dept,Doc_MC,Doc_Title,submittedBy,DocKey,dateSubmitted) VALUES(NULL,'" + escapeSql(docs_BOL.documentDB_Name) + "','125','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + escapeSql(docs_BOL.documentLoadNumber) + "','1001','" + SyneRex.frmELNEBEX._MC + "','BOL','" + escapeSql(time.getUserName()) + "','" + escapeSql(docs_BOL.documentDB_Name) + "_125_" + DateTime.Now.ToString("yyyy-MM-dd") + "_" + escapeSql(docs_BOL.documentLoadNumber) + "_1001_" + SyneRex.frmELNEBEX._MC + "_BOL','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')";
                     updupdDocs.Add(sql_Docs1);
 
                     if (addAmazonBOL == true)
@@ -1726,7 +1726,7 @@ namespace SyneRex.BusinessLogic.read_documents
                     sql_realDate = "UPDATE tblLoads1 SET " + ((driverNum != "") ? "LoadDriver1 = '" + escapeSql(driverNum) + "',LoadTrailer = '" + escapeSql(trailerName) + "'," : "") + ((lstTruckNum.Count > 0) ? "LoadTruck = '" + escapeSql(lstTruckNum[0]) + "'," : "") + ((dispatcherNum != "") ? "LoadDispatcher = '" + escapeSql(dispatcherNum) + "'," : "") + "RateConfirmation = 'Confirmation'," + (addAmazonBOL == true ? "BOL = 'BOL'," : "") + "LoadDispatchPercent = '" + escapeSql(dispatchFractionX) + "',doNotFactor = 'Yes',LoadMappedMileage = '" + new_load.Estimate_Distance + "', is_new = 'Yes' WHERE LoadNumber = '" + escapeSql(new_load.trip_ID) + "' And LoadThisCo = '" + frmELNEBEX._MC + "'";
                     updupd.Add(sql_realDate);
 
-                    string str = "INSERT IGNORE INTO tblNotes (NoteID,NoteText,LoadNumber,MC_Number,dateSubmitted,Other_ID,Dept,submittedBy) VALUES(NULL,@NoteText,@LoadNumber,'" + SyneRex.UI.frmELNEBEX._MC + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',@Other_ID,@Dept,@submittedBy)";
+                    string str = "INSERT IGNORE INTO tblNotes (NoteID,NoteText,LoadNumber,MC_Number,dateSubmitted,Other_ID,Dept,submittedBy) VALUES(NULL,@NoteText,@LoadNumber,'" + SyneRex.frmELNEBEX._MC + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',@Other_ID,@Dept,@submittedBy)";
                     string NoteForLoad = new_load.trip_ID;
                     string Other_ID = "";
                     string Dept = "";
@@ -1756,7 +1756,7 @@ namespace SyneRex.BusinessLogic.read_documents
                 foreach (var ftp in docs_for_ftp)
                 {
                     SyneRex.UI.frmProcessCounter.processingStatement = String.Format("Processing {0} of {1}", ++cur, tot);
-                    SyneRex.BusinessLogic.files_ftp.ftp_Save_Doc newfiles_ = new SyneRex.BusinessLogic.files_ftp.ftp_Save_Doc(ftp.documentFullPathSrc, ftp.documentDB_Name, ftp.documentLoadNumber, "", ftp.documentTitle, ftp.documentDept, SyneRex.UI.frmELNEBEX._MC, SyneRex.UI.frmELNEBEX.doc_Destination);
+                    SyneRex.BusinessLogic.files_ftp.ftp_Save_Doc newfiles_ = new SyneRex.BusinessLogic.files_ftp.ftp_Save_Doc(ftp.documentFullPathSrc, ftp.documentDB_Name, ftp.documentLoadNumber, "", ftp.documentTitle, ftp.documentDept, SyneRex.frmELNEBEX._MC, SyneRex.frmELNEBEX.doc_Destination);
                 }
             });
             bw_par.RunWorkerCompleted += new RunWorkerCompletedEventHandler(
