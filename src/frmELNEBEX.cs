@@ -130,12 +130,13 @@ namespace SyneRex
 
             // The login is a borderless child: it shows itself with BringToFront and hides behind
             // the start panel with SendToBack.
-            loginWindow = new frmLogin { TopLevel = false };
+            loginWindow = new frmLogin { TopLevel = false, StartPosition = FormStartPosition.Manual };
             Controls.Add(loginWindow);
             loginWindow.Show();
             loginWindow.BringToFront();
 
             Resize += (s, e) => layoutShell();
+            loginWindow.SizeChanged += (s, e) => layoutShell();
             layoutShell();
             shellTimer.Tick += shellTimer_Tick;
             shellTimer.Start();
@@ -156,7 +157,7 @@ namespace SyneRex
             formWidth = Width;
             start_panel = appColorMode.StartPanel_Dimensions(pnlStart);
             if (loginWindow != null)
-                loginWindow.Location = new Point(Math.Max(0, (pnlStart.Width - loginWindow.Width) / 2), Math.Max(0, (pnlStart.Height - loginWindow.Height) / 2));
+                loginWindow.Location = new Point(Math.Max(0, (ClientSize.Width - loginWindow.Width) / 2), Math.Max(0, (ClientSize.Height - loginWindow.Height) / 2));
         }
 
         /// <summary>

@@ -62,9 +62,9 @@ namespace SyneRex.UI
 
             // Binding a non-empty table selects its first row and raises SelectedIndexChanged,
             // which fills the MC number box.
-            cmbNewCarrier.DataSource = availableMC;
             cmbNewCarrier.DisplayMember = "CoNameDisplay";
             cmbNewCarrier.ValueMember = "MC_Number";
+            cmbNewCarrier.DataSource = availableMC;
         }
 
         private void cmbNewCarrier_SelectedIndexChanged(object sender, EventArgs e)
@@ -139,7 +139,7 @@ namespace SyneRex.UI
                         company.setupFiles();
 
                         //Save files for availability of carrier
-                        validate.protectFiles.mcSave(mc_Number);
+                        BusinessLogic.validate.protectFiles.mcSave(mc_Number);
 
                         //SET APP DATE
 
