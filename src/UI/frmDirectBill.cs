@@ -9,7 +9,6 @@ using SyneRex.BusinessLogic.formats;
 using System.Collections.Generic;
 using SyneRex.BusinessLogic.time_settings;
 using static SyneRex.BusinessLogic.time_settings.time;
-using SyneRex.services.elnebex;
 using Font = System.Drawing.Font;
 using Color = System.Drawing.Color;
 using System.ComponentModel;

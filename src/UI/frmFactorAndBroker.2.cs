@@ -11,14 +11,7 @@ using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.companyCarrier;
 using SyneRex.DataAccess;
-using SyneRex.BusinessLogic.FactoringCompanies.InvoicesReceipts.Invoices;
 using System.Windows.Forms;
-using static SyneRex.Extras.draggable_datagridview_dragClick;
-using SyneRex.BusinessLogic.dates;
-using SyneRex.Controls.DevEx.controlActions;
-using SyneRex.BusinessLogic.telerik_parameters;
-using SyneRex.Extras;
-using SyneRex.BusinessLogic.documents;
 using SyneRex.BusinessLogic.files;
 using SyneRex.BusinessLogic.FactoringCompanies.Funding;
 

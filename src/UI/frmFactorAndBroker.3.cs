@@ -18,21 +18,14 @@ using System.ComponentModel;
 using SyneRex.BusinessLogic.Notes;
 using SyneRex.DataAccess;
 
-using SyneRex.BusinessLogic.displayForms;
 using SyneRex.BusinessLogic.invoices;
 using SyneRex.BusinessLogic.companyCarrier;
 using SyneRex.BusinessLogic.files;
 using SyneRex.BusinessLogic.files_ftp;
-using SyneRex.BusinessLogic.print;
-using SyneRex.BusinessLogic.formats.googleMaps;
 
 using SyneRex.BusinessLogic.delete;
 using SyneRex.BusinessLogic.edits;
-using SyneRex.BusinessLogic.files_transform;
-using SyneRex.BusinessLogic.files_general;
 using SyneRex.BusinessLogic.FactoringCompanies.Funding;
-using SyneRex.BusinessLogic.FactoringCompanies.CreditReport;
-using SyneRex.BusinessLogic.FactoringCompanies.Signing;
 
 namespace SyneRex.UI
 {

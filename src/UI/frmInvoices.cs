@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Threading;
 using SyneRex.BusinessLogic.messages;
 using System.ComponentModel;
-using AxWMPLib;
 
 namespace SyneRex.UI
 {

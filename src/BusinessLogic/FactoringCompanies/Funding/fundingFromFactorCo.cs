@@ -12,9 +12,7 @@ using SyneRex.DataAccess;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic.read_documents;
-using SyneRex.BusinessLogic.rates;
 using SyneRex.BusinessLogic.time_settings;
-using SyneRex.BusinessLogic.custom_message_boxes;
 
 namespace SyneRex.BusinessLogic.FactoringCompanies.Funding
 {
