@@ -330,7 +330,7 @@ namespace SyneRex.UI
                 updateData.updateQRY(q1 + ";" + q2);
             }
 
-            dgvAmazonPriorUploads.DataSource = getData.get_dt("SELECT Date AS Pmt_Date,SUM(pmtAmount) AS Total_Pmt, submittedLocalTime AS Uploaded_Time FROM tblBrokerFactoringPmtsMain WHERE MC_Number = '"+frmELNEBEX._MC+"' GROUP BY submittedLocalTime ORDER BY submittedTime DESC");
+            dgvAmazonPriorUploads.DataSource = getData.get_dt("SELECT Date AS Pmt_Date,SUM(pmtAmount) AS Total_Pmt, submittedLocalTime AS Uploaded_Time FROM tblBrokerFactoringPmtsMain WHERE MC_Number = '"+frmELNEBEX._MC+"' GROUP BY submittedLocalTime ORDER BY submittedLocalTime DESC");
         }
         private void dgvDisplayAmountDifferences_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
