@@ -702,7 +702,7 @@ namespace SyneRex.BusinessLogic.invoices
                 return;
             }
             
-            Process.Start(factorCo.factorPackageFolder);
+            try { Process.Start(factorCo.factorPackageFolder); } catch { } // no shell to show the folder on every host
 
             // save the new package
             string combinedDocPath1 = factoringPackFolder + "\\InvoicesOnly.pdf"; //InvoicesOnly
@@ -1931,7 +1931,7 @@ namespace SyneRex.BusinessLogic.invoices
                             // Opens the upload log with its default handler. The log holds one
                             // line per upload attempt, then a separator and the count of files
                             // that were queued.
-                            Process.Start(uploadRecorder);
+                            try { Process.Start(uploadRecorder); } catch { }
                             // The total is computed but not shown. The dialog lists only files
                             // that failed after the retry.
                             double sumTotal = this.factorCo.invoiceItems.Select(dd => Convert.ToDouble(dd.invAmount.Replace("$", "").Trim())).ToList().Sum();

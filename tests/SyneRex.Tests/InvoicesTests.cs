@@ -1,0 +1,321 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SyneRex.BusinessLogic.invoices;
+using SyneRex.BusinessLogic.Reports;
+using SyneRex.UI;
+using Xunit;
+
+namespace SyneRex.Tests
+{
+    /// <summary>
+    /// Invoicing, factoring, direct billing, payments, collections, accounts and the FMCSA lookup,
+    /// each through the program's own code, behind the account check (the tests set the answer a
+    /// passed check leaves, as the login does).
+    /// </summary>
+    [Collection("ui")]
+    public class InvoicesTests
+    {
+        const string MC = "880088";
+        static string today => DateTime.Today.ToString("yyyy-MM-dd");
+
+        static void Start(string factorNumber = null, string ftp = "")
+        {
+            TestSession.LogIn(MC, "Invoice Test Carrier");
+            foreach (string t in new[] { "tblLoads1 WHERE LoadThisCo", "tblTestDocs WHERE Doc_MC", "tblFactoringCompany WHERE MC", "tblBrokerFactoringPmtsMain WHERE MC_Number", "tblExpenseForm WHERE MC_Number" })
+                TestDb.Exec("DELETE FROM " + t + " = @mc", "@mc", MC);
+            TestDb.Exec("DELETE FROM tblListItems WHERE Category = 'FileCheckTimeDelayMilliSeconds'");
+            TestDb.Exec("INSERT INTO tblListItems (Category, ListItem) VALUES ('FileCheckTimeDelayMilliSeconds', '50')");
+            if (factorNumber != null)
+            {
+                TestDb.Exec("DELETE FROM tblConfiguredFactoringCo WHERE FNumber = @f", "@f", factorNumber);
+                TestDb.Exec("INSERT INTO tblConfiguredFactoringCo (FNumber, MaxNoOfInvoicesPerSchedule) VALUES (@f, 30)", "@f", factorNumber);
+                TestDb.Exec("INSERT INTO tblFactoringCompany (FName, FAddress, FCity, FState, FZip, FEmail, FNumber, FactorRate, FactorReserve, MC, ftpWebPath, ftpUserName, ftpPassword, useIntergrationToSubmit) " +
+                    "VALUES ('TEST FACTOR LLC', '1 Factor Way', 'Austin', 'TX', '78701', 'factor@test', @f, 0.03, 0.1, @mc, @ftp, 'synerex', 'synerex', @use)",
+                    "@f", factorNumber, "@mc", MC, "@ftp", ftp, "@use", ftp == "" ? "No" : "Yes");
+            }
+            frmELNEBEX.f = new BusinessLogic.companyCarrier.factoringCompany();
+            frmELNEBEX._now_CST_fromDB = today;
+            frmELNEBEX.isAccountUpToDateAnswer = "Yes - " + today;
+            frmELNEBEX.running_a_test_or_training_on_factoring = false;
+            frmInvoices.nextInvoiceNumber = "1001";
+        }
+
+        /// <summary>A load with its rate confirmation and BOL filed, ready to invoice.</summary>
+        static void ReadyLoad(string load, double amount, double lumper = 0)
+        {
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadBrokerInvoiceAddress, LoadBrokerInvoiceEmail, LoadDriver1, LoadTruck, LoadTrailer, LoadAmount, LoadLumper, " +
+                "RateConfirmation, BOL, LoadDate, Stop1, Stop2) VALUES (@l, @mc, 'ACME BROKERS', '100 Main St, Dallas, TX 75001', 'ar@acme.test', 'D1', 'T1', 'TR1', @a, @lu, 'Confirmation', 'BOL', @d, 'Austin, TX', 'Dallas, TX')",
+                "@l", load, "@mc", MC, "@a", amount, "@lu", lumper, "@d", today);
+            foreach (string title in new[] { "Confirmation", "BOL" })
+            {
+                string name = DateTime.Now.Ticks + "-" + load + "-" + title + ".pdf";
+                Pdf(Path.Combine(frmELNEBEX.doc_Destination, "1001", name), title + " " + load);
+                TestDb.Exec("INSERT INTO tblTestDocs (Doc_Name, Doc_Dept, Doc_MC, Doc_Title, LoadNumber, Doc_Date) VALUES (@n, '1001', @mc, @t, @l, NOW())", "@n", name, "@mc", MC, "@t", title, "@l", load);
+            }
+        }
+
+        static void Pdf(string path, string text)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (var fs = new FileStream(path, FileMode.Create))
+            {
+                var doc = new iTextSharp.text.Document();
+                iTextSharp.text.pdf.PdfWriter.GetInstance(doc, fs);
+                doc.Open();
+                doc.Add(new iTextSharp.text.Paragraph(text));
+                doc.Close();
+            }
+        }
+
+        static string PdfText(string path)
+        {
+            using (var pdf = UglyToad.PdfPig.PdfDocument.Open(path.Replace('\\', '/')))
+                return string.Join("\n", pdf.GetPages().Select(p => p.Text));
+        }
+
+        static DataRow Load(string load) => TestDb.Table("SELECT * FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = @l", "@mc", MC, "@l", load).Rows[0];
+
+        static string Invoice(string load) => Directory.GetFiles(Path.Combine(frmELNEBEX.doc_Destination, "1001"), "*-" + Load(load)["LoadInvoiceNumber"] + "-Invoice.pdf").OrderBy(f => f).Last();
+
+        /// <summary>Runs the action on the UI thread, typing the keyword into each confirmation and closing message boxes.</summary>
+        static void Answering(string keyword, Action action)
+        {
+            Ui.Run(() =>
+            {
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f is frmInputCommands input)
+                        {
+                            Ui.Get<TextBox>(input, "txtInputCommand").Text = keyword;
+                            Ui.Get<Button>(input, "btnInputOk").PerformClick();
+                        }
+                        else if (f.Modal && !(f is frmInputCommands)) { f.DialogResult = DialogResult.Yes; f.Close(); }
+                    }
+                };
+                t.Start();
+                try { action(); } finally { t.Stop(); }
+            });
+        }
+
+        [Fact]
+        public void Invoicing_ready_loads_numbers_them_draws_the_pdf_records_and_uploads_it()
+        {
+            Start();
+            ReadyLoad("INV-1", 1500, 100);
+            ReadyLoad("INV-2", 900);
+            Assert.Equal("", createInvoices.createInvoicesNew(new List<string> { "INV-1", "INV-2" }));
+
+            DataRow one = Load("INV-1");
+            Assert.Equal(1600.0, Convert.ToDouble(one["LoadInvoiceAmount"]));
+            Assert.Equal(new[] { "1001", "1002" }, new[] { "INV-1", "INV-2" }.Select(l => Load(l)["LoadInvoiceNumber"].ToString()).OrderBy(n => n));
+            string pdf = PdfText(Invoice("INV-1"));
+            Assert.Contains("ACME BROKERS", pdf);
+            Assert.Contains("$ 1,600.00", pdf);
+            Assert.Contains("Lumper", pdf);
+            string docName = TestDb.Scalar("SELECT Doc_Name FROM tblTestDocs WHERE Doc_MC = @mc AND Doc_Title = 'Invoice' AND LoadNumber = 'INV-1'", "@mc", MC).ToString();
+            Assert.Equal(one["LoadInvoiceAddress"].ToString(), docName);
+            Assert.True(BusinessLogic.files_ftp.ftp_Save_Doc.CheckIfFileExistsOnServer_Light(docName, "1001"));
+            // An invoiced load is not invoiced again.
+            Assert.Equal("No qualifying invoices were found", createInvoices.createInvoicesNew(new List<string> { "INV-1" }));
+        }
+
+        [Fact]
+        public void Invoicing_stops_at_the_account_check_and_at_missing_documents()
+        {
+            Start();
+            ReadyLoad("INV-3", 700);
+            frmELNEBEX.isAccountUpToDateAnswer = "";
+            Assert.Equal("Not Authorized", createInvoices.createInvoicesNew(new List<string> { "INV-3" }));
+            Assert.Equal(DBNull.Value, Load("INV-3")["LoadInvoiceNumber"]);
+
+            Start();
+            ReadyLoad("INV-3", 700);
+            TestDb.Exec("DELETE FROM tblTestDocs WHERE Doc_MC = @mc AND Doc_Title = 'BOL'", "@mc", MC);
+            string result = "";
+            Answering("", () => result = createInvoices.createInvoicesNew(new List<string> { "INV-3" }));
+            Assert.Equal("Missing Documents", result);
+            Assert.Equal(DBNull.Value, Load("INV-3")["LoadInvoiceNumber"]);
+        }
+
+        [Fact]
+        public void Recreating_keeps_the_number_marks_it_revised_and_do_not_invoice_holds_a_load_back()
+        {
+            Start();
+            ReadyLoad("INV-4", 1200);
+            ReadyLoad("INV-5", 800);
+            createInvoices.createInvoicesNew(new List<string> { "INV-4" });
+            string number = Load("INV-4")["LoadInvoiceNumber"].ToString();
+
+            createInvoices.invoiceToReCreate = new createInvoices.reCreateInvoice { LoadNumber = "INV-4", InvoiceNumber = number, InvoiceDate = "01/15/2025", markAsRevised = true };
+            createInvoices.createInvoicesNew(null, new List<string> { number });
+            Assert.Null(createInvoices.invoiceToReCreate);
+            Assert.Equal(number, Load("INV-4")["LoadInvoiceNumber"].ToString());
+            Assert.Equal(new DateTime(2025, 1, 15), Convert.ToDateTime(Load("INV-4")["LoadInvoiceDate"]));
+            Assert.Contains("REVISED INVOICE", PdfText(Invoice("INV-4")));
+
+            Ui.Run(() =>
+            {
+                var form = new frmInvoices();
+                Ui.Call(form, "editLoadInvoiceInfo", "doNotInvoice = 'Yes'", "INV-5", "Loads");
+                form.Dispose();
+            });
+            Assert.Equal("No qualifying invoices were found", createInvoices.createInvoicesNew(new List<string> { "INV-5" }));
+        }
+
+        [Fact]
+        public void Factoring_merges_each_invoice_schedules_marks_the_loads_and_submits_by_sftp()
+        {
+            Start("1002", "127.0.0.1:2222");
+            foreach (string f in Directory.GetFiles("/srv/synerex-sftp/TMS_Input")) File.Delete(f);
+            ReadyLoad("FAC-1", 2000);
+            createInvoices.createInvoicesNew(new List<string> { "FAC-1" });
+            string number = Load("FAC-1")["LoadInvoiceNumber"].ToString();
+
+            string result = "";
+            Answering("", () => result = createFactoringPackage.createFactoringPackageNew());
+            Assert.Equal("Complete", result);
+
+            DataRow row = Load("FAC-1");
+            Assert.Equal(2000.0, Convert.ToDouble(row["LoadFactoredAmount"]));
+            Assert.Equal("TEST FACTOR LLC", row["LoadFactoringCompany"]);
+            Assert.NotEqual(DBNull.Value, row["LoadFactoredDate"]);
+            string statement = row["LoadFactoringStatementAddress"].ToString();
+            Assert.Equal(1L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblTestDocs WHERE Doc_MC = @mc AND Doc_Dept = '1022' AND Doc_Name LIKE @n", "@mc", MC, "@n", "%" + statement)));
+            // The invoice and the schedule reach the factor's SFTP folder under their final names.
+            var sent = Directory.GetFiles("/srv/synerex-sftp/TMS_Input").Select(Path.GetFileName).ToList();
+            Assert.Contains(number + ".pdf", sent);
+            Assert.Contains(sent, f => f.EndsWith("FactoringSchedule.xlsx"));
+            Assert.DoesNotContain(sent, f => f.EndsWith(".tmp"));
+        }
+
+        [Fact]
+        public void Refactoring_resends_and_reversing_clears_the_factored_columns()
+        {
+            Start("1015");
+            ReadyLoad("FAC-2", 1000);
+            createInvoices.createInvoicesNew(new List<string> { "FAC-2" });
+            Answering("", () => createFactoringPackage.createFactoringPackageNew());
+            string first = Load("FAC-2")["LoadFactoringStatementAddress"].ToString();
+            Assert.NotEqual("", first);
+
+            string result = "";
+            Answering("", () => result = createFactoringPackage.createFactoringPackageReFactor(new List<string> { "FAC-2" }));
+            Assert.Equal("Complete", result);
+            Assert.NotEqual(first, Load("FAC-2")["LoadFactoringStatementAddress"].ToString());
+
+            Answering("YES", () =>
+            {
+                var form = new frmFactorAndBroker();
+                Ui.Get<DataGridView>(form, "dgvFactorAndBrokerPmtsFactoredInvoices").DataSource = TestDb.Table("SELECT LoadNumber FROM tblLoads1 WHERE LoadNumber = 'FAC-2'");
+                Ui.Call(form, "btnReverseFactoring_Click", form, EventArgs.Empty);
+                form.Dispose();
+            });
+            Assert.Equal(DBNull.Value, Load("FAC-2")["LoadFactoredDate"]);
+            Assert.Equal(0.0, Convert.ToDouble(Load("FAC-2")["LoadFactoredAmount"]));
+        }
+
+        [Fact]
+        public void Direct_billing_a_broker_writes_its_schedule_and_marks_the_loads()
+        {
+            Start();
+            ReadyLoad("DB-1", 640);
+            createInvoices.createInvoicesNew(new List<string> { "DB-1" });
+            string result = "";
+            Answering("", () => result = createFactoringPackage.createFactoringPackageNew(new List<string> { "DB-1" }));
+            Assert.Equal("Complete", result);
+            DataRow row = Load("DB-1");
+            Assert.Equal(640.0, Convert.ToDouble(row["DirectBillingAmount"]));
+            Assert.NotEqual(DBNull.Value, row["DirectBillingDate"]);
+            Assert.Equal(DBNull.Value, row["LoadFactoredDate"]);
+            string folder = Directory.GetDirectories(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "TalneVik"), "*DirectBillingPackage").OrderBy(d => Directory.GetCreationTime(d)).Last();
+            string schedule = Directory.GetFiles(folder, "*DirectBillingSchedule.xlsx").Single();
+            using (var s = File.OpenRead(schedule))
+            using (var reader = ExcelDataReader.ExcelReaderFactory.CreateReader(s))
+            {
+                reader.Read();
+                Assert.Equal("BROKER NAME", reader.GetString(0));
+                reader.Read();
+                Assert.Equal("ACME BROKERS", reader.GetString(0));
+                Assert.Equal(640.0, reader.GetDouble(5));
+            }
+        }
+
+        [Fact]
+        public void A_broker_payment_entered_on_the_grid_is_saved_to_the_load()
+        {
+            Start("1015");
+            ReadyLoad("PAY-1", 1100);
+            createInvoices.createInvoicesNew(new List<string> { "PAY-1" });
+            Answering("", () =>
+            {
+                var form = new frmFactorAndBroker();
+                form.Show();
+                Ui.Call(form, "showFactorAndBroker", "", new List<string> { "PAY-1" }, true);
+                var grid = Ui.Get<DataGridView>(form, "dgvFactorAndBrokerPmtsFactoredInvoices");
+                grid["FundedAmount_Broker", 0].Value = 1100.0;
+                grid["FundedDate_Broker", 0].Value = new DateTime(2025, 2, 3);
+                Ui.Click(form, "btnFactoringAndBrokerPmtsSaveInfo");
+                Assert.True(Ui.PumpUntil(() => Convert.ToDouble(Load("PAY-1")["LoadBrokerAmountReceipt"]) == 1100.0));
+                form.Close();
+            });
+            Assert.Equal(new DateTime(2025, 2, 3), Convert.ToDateTime(Load("PAY-1")["LoadBrokerAmountReceiptDate"]));
+        }
+
+        [Fact]
+        public void Collections_drafts_an_inquiry_for_each_unpaid_invoice_in_the_window()
+        {
+            Start();
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadBrokerInvoiceEmail, LoadInvoiceNumber, LoadInvoiceAmount, LoadInvoiceDate, LoadFactoredDate, LoadFactoringCompany) VALUES " +
+                "('COL-1', @mc, 'ACME', 'ar@acme.test', '5001', 900, @d, DATE_SUB(CURDATE(), INTERVAL 30 DAY), 'TEST FACTOR LLC'), " +
+                "('COL-2', @mc, 'ACME', 'ar@acme.test', '5002', 900, @d, DATE_SUB(CURDATE(), INTERVAL 10 DAY), 'TEST FACTOR LLC')", "@mc", MC, "@d", today);
+            var drafts = createInvoices.sendInvoiceFollowUpEmails(25, 35);
+            Assert.Equal("Load Number COL-1 Payment Inquiry", drafts.Single().emailSubject);
+            Assert.Contains("Invoice Number: 5001", File.ReadAllText(frmELNEBEX.doc_Destination + "\\invEmails.txt"));
+        }
+
+        [Fact]
+        public void Accounts_codes_a_driver_expense_type_to_a_chart_account()
+        {
+            Start();
+            TestDb.Exec("INSERT INTO tblExpenseForm (DriverID, dExpenseDate, dSelectExpenseType, dExpenseAmount, MC_Number) VALUES ('D1', @d, 'Fuel', 250, @mc), ('D1', @d, 'Tolls', 20, @mc)", "@d", today, "@mc", MC);
+            Ui.Run(() =>
+            {
+                var form = new frmAccounts();
+                form.Show();
+                Ui.Get<DateTimePicker>(form, "dtpChartStart").Value = DateTime.Today.AddDays(-1);
+                Ui.Get<DateTimePicker>(form, "dtpChartEnd").Value = DateTime.Today.AddDays(1);
+                Ui.Click(form, "btnGetChartExpenses");
+                var table = (DataTable)Ui.Get<DataGridView>(form, "dgvChartOfAccAssign").DataSource;
+                table.AsEnumerable().Single(r => r["dSelectExpenseType"].ToString() == "Fuel")["ChartOfAccNumber"] = "6100";
+                Ui.Click(form, "btnUpdateChartingExpenses");
+                form.Close();
+            });
+            Assert.Equal("6100", TestDb.Scalar("SELECT ChartOfAccNumber FROM tblExpenseForm WHERE MC_Number = @mc AND dSelectExpenseType = 'Fuel'", "@mc", MC));
+            Assert.Equal(DBNull.Value, TestDb.Scalar("SELECT ChartOfAccNumber FROM tblExpenseForm WHERE MC_Number = @mc AND dSelectExpenseType = 'Tolls'", "@mc", MC));
+        }
+
+        [Fact]
+        public void The_carrier_snapshot_page_is_parsed_into_the_company_data()
+        {
+            Func<string, string, string> label = (t, v) => $"<TR><TH><A class=\"querylabel\" href=\"saferhelp.aspx#x\">{t}</A></TH><TD class=\"queryfield\">{v}</TD></TR>";
+            string html = "<TABLE border=1>" + label("Legal Name:", "ACME TRUCKING LLC") + label("Phone:", "(512) 555-0100") +
+                label("MC/MX/FF Number(s):", "<a href=\"q\">MC-123456</a>") + label("MCS-150 Mileage (Year):", "100,000 (2024)") + "</TABLE>" +
+                string.Concat(Enumerable.Range(1, 6).Select(i => "<!-- BEGIN: part --><TABLE class=s><TR><TH>" +
+                    (i == 5 ? "\r\n Type\r\n Inspections\r\n Out of Service\r\n Out of Service %\r\n Nat'l Average %\r\n Vehicle\r\n 4\r\n 1\r\n 25%\r\n 21%" : "part") + "</TH></TR></TABLE>"));
+            var data = new FMCSA_Carrier_Or_Broker_Data(html);
+            Assert.Equal("ACME TRUCKING LLC", data.FMCSA_Data.Legal_Name);
+            Assert.Equal("(512) 555-0100", data.FMCSA_Data.Phone);
+            Assert.Equal("MC-123456", data.FMCSA_Data.MC_MX_FF_Numbers);
+            DataTable inspections = data.DtQuery.Tables["Company_Inspections"];
+            Assert.Equal("Inspections", inspections.Columns[1].ColumnName);
+            Assert.Equal("4", inspections.Rows[0]["Inspections"]);
+        }
+    }
+}
