@@ -149,6 +149,8 @@ namespace SyneRex
             mainMenu.Items.Add(windows);
             windows.DropDownItems.Add("Change Carrier (Login)", null, (s, e) => changeCarrier());
             windows.DropDownItems.Add("Switch Carrier", null, (s, e) => new frmSwitchMC().Show());
+            windows.DropDownItems.Add("Factor And Broker Payments", null, (s, e) => new frmFactorAndBroker().Show());
+            windows.DropDownItems.Add("Accounts", null, (s, e) => new frmAccounts().Show());
         }
 
         private void layoutShell()
