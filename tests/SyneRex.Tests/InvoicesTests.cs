@@ -25,6 +25,8 @@ namespace SyneRex.Tests
         static void Start(string factorNumber = null, string ftp = "")
         {
             TestSession.LogIn(MC, "Invoice Test Carrier");
+            string packages = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "TalneVik");
+            if (Directory.Exists(packages)) Directory.Delete(packages, true);
             foreach (string t in new[] { "tblLoads1 WHERE LoadThisCo", "tblTestDocs WHERE Doc_MC", "tblFactoringCompany WHERE MC", "tblBrokerFactoringPmtsMain WHERE MC_Number", "tblExpenseForm WHERE MC_Number" })
                 TestDb.Exec("DELETE FROM " + t + " = @mc", "@mc", MC);
             TestDb.Exec("DELETE FROM tblListItems WHERE Category = 'FileCheckTimeDelayMilliSeconds'");
@@ -42,6 +44,20 @@ namespace SyneRex.Tests
             frmELNEBEX.isAccountUpToDateAnswer = "Yes - " + today;
             frmELNEBEX.running_a_test_or_training_on_factoring = false;
             frmInvoices.nextInvoiceNumber = "1001";
+        }
+
+        // createInvoices is internal to the program: reached by name, as the windows call it.
+        static readonly Type CI = typeof(createFactoringPackage).Assembly.GetType("SyneRex.BusinessLogic.invoices.createInvoices");
+
+        static string CreateInvoices(List<string> loads, List<string> invoices = null) =>
+            (string)CI.GetMethod("createInvoicesNew").Invoke(null, new object[] { loads, invoices, "" });
+
+        static void ReCreate(string load, string number, string date)
+        {
+            object r = Activator.CreateInstance(CI.GetNestedType("reCreateInvoice"));
+            foreach (var (name, value) in new (string, object)[] { ("LoadNumber", load), ("InvoiceNumber", number), ("InvoiceDate", date), ("markAsRevised", true) })
+                r.GetType().GetProperty(name).SetValue(r, value);
+            CI.GetField("invoiceToReCreate").SetValue(null, r);
         }
 
         /// <summary>A load with its rate confirmation and BOL filed, ready to invoice.</summary>
@@ -110,7 +126,7 @@ namespace SyneRex.Tests
             Start();
             ReadyLoad("INV-1", 1500, 100);
             ReadyLoad("INV-2", 900);
-            Assert.Equal("", createInvoices.createInvoicesNew(new List<string> { "INV-1", "INV-2" }));
+            Assert.Equal("", CreateInvoices(new List<string> { "INV-1", "INV-2" }));
 
             DataRow one = Load("INV-1");
             Assert.Equal(1600.0, Convert.ToDouble(one["LoadInvoiceAmount"]));
@@ -123,7 +139,7 @@ namespace SyneRex.Tests
             Assert.Equal(one["LoadInvoiceAddress"].ToString(), docName);
             Assert.True(BusinessLogic.files_ftp.ftp_Save_Doc.CheckIfFileExistsOnServer_Light(docName, "1001"));
             // An invoiced load is not invoiced again.
-            Assert.Equal("No qualifying invoices were found", createInvoices.createInvoicesNew(new List<string> { "INV-1" }));
+            Assert.Equal("No qualifying invoices were found", CreateInvoices(new List<string> { "INV-1" }));
         }
 
         [Fact]
@@ -132,14 +148,14 @@ namespace SyneRex.Tests
             Start();
             ReadyLoad("INV-3", 700);
             frmELNEBEX.isAccountUpToDateAnswer = "";
-            Assert.Equal("Not Authorized", createInvoices.createInvoicesNew(new List<string> { "INV-3" }));
+            Assert.Equal("Not Authorized", CreateInvoices(new List<string> { "INV-3" }));
             Assert.Equal(DBNull.Value, Load("INV-3")["LoadInvoiceNumber"]);
 
             Start();
             ReadyLoad("INV-3", 700);
             TestDb.Exec("DELETE FROM tblTestDocs WHERE Doc_MC = @mc AND Doc_Title = 'BOL'", "@mc", MC);
             string result = "";
-            Answering("", () => result = createInvoices.createInvoicesNew(new List<string> { "INV-3" }));
+            Answering("", () => result = CreateInvoices(new List<string> { "INV-3" }));
             Assert.Equal("Missing Documents", result);
             Assert.Equal(DBNull.Value, Load("INV-3")["LoadInvoiceNumber"]);
         }
@@ -150,12 +166,12 @@ namespace SyneRex.Tests
             Start();
             ReadyLoad("INV-4", 1200);
             ReadyLoad("INV-5", 800);
-            createInvoices.createInvoicesNew(new List<string> { "INV-4" });
+            CreateInvoices(new List<string> { "INV-4" });
             string number = Load("INV-4")["LoadInvoiceNumber"].ToString();
 
-            createInvoices.invoiceToReCreate = new createInvoices.reCreateInvoice { LoadNumber = "INV-4", InvoiceNumber = number, InvoiceDate = "01/15/2025", markAsRevised = true };
-            createInvoices.createInvoicesNew(null, new List<string> { number });
-            Assert.Null(createInvoices.invoiceToReCreate);
+            ReCreate("INV-4", number, "01/15/2025");
+            CreateInvoices(null, new List<string> { number });
+            Assert.Null(CI.GetField("invoiceToReCreate").GetValue(null));
             Assert.Equal(number, Load("INV-4")["LoadInvoiceNumber"].ToString());
             Assert.Equal(new DateTime(2025, 1, 15), Convert.ToDateTime(Load("INV-4")["LoadInvoiceDate"]));
             Assert.Contains("REVISED INVOICE", PdfText(Invoice("INV-4")));
@@ -166,7 +182,7 @@ namespace SyneRex.Tests
                 Ui.Call(form, "editLoadInvoiceInfo", "doNotInvoice = 'Yes'", "INV-5", "Loads");
                 form.Dispose();
             });
-            Assert.Equal("No qualifying invoices were found", createInvoices.createInvoicesNew(new List<string> { "INV-5" }));
+            Assert.Equal("No qualifying invoices were found", CreateInvoices(new List<string> { "INV-5" }));
         }
 
         [Fact]
@@ -175,7 +191,7 @@ namespace SyneRex.Tests
             Start("1002", "127.0.0.1:2222");
             foreach (string f in Directory.GetFiles("/srv/synerex-sftp/TMS_Input")) File.Delete(f);
             ReadyLoad("FAC-1", 2000);
-            createInvoices.createInvoicesNew(new List<string> { "FAC-1" });
+            CreateInvoices(new List<string> { "FAC-1" });
             string number = Load("FAC-1")["LoadInvoiceNumber"].ToString();
 
             string result = "";
@@ -200,11 +216,12 @@ namespace SyneRex.Tests
         {
             Start("1015");
             ReadyLoad("FAC-2", 1000);
-            createInvoices.createInvoicesNew(new List<string> { "FAC-2" });
+            CreateInvoices(new List<string> { "FAC-2" });
             Answering("", () => createFactoringPackage.createFactoringPackageNew());
             string first = Load("FAC-2")["LoadFactoringStatementAddress"].ToString();
             Assert.NotEqual("", first);
 
+            System.Threading.Thread.Sleep(1100); // a later run gets its own package folder
             string result = "";
             Answering("", () => result = createFactoringPackage.createFactoringPackageReFactor(new List<string> { "FAC-2" }));
             Assert.Equal("Complete", result);
@@ -213,9 +230,10 @@ namespace SyneRex.Tests
             Answering("YES", () =>
             {
                 var form = new frmFactorAndBroker();
-                Ui.Get<DataGridView>(form, "dgvFactorAndBrokerPmtsFactoredInvoices").DataSource = TestDb.Table("SELECT LoadNumber FROM tblLoads1 WHERE LoadNumber = 'FAC-2'");
-                Ui.Call(form, "btnReverseFactoring_Click", form, EventArgs.Empty);
-                form.Dispose();
+                form.Show();
+                Ui.Call(form, "showFactorAndBroker", "", new List<string> { "FAC-2" }, true);
+                Ui.Call(form, "btnReverseFactoring_Click", form, EventArgs.Empty); // its tab is not the one shown
+                form.Close();
             });
             Assert.Equal(DBNull.Value, Load("FAC-2")["LoadFactoredDate"]);
             Assert.Equal(0.0, Convert.ToDouble(Load("FAC-2")["LoadFactoredAmount"]));
@@ -226,7 +244,7 @@ namespace SyneRex.Tests
         {
             Start();
             ReadyLoad("DB-1", 640);
-            createInvoices.createInvoicesNew(new List<string> { "DB-1" });
+            CreateInvoices(new List<string> { "DB-1" });
             string result = "";
             Answering("", () => result = createFactoringPackage.createFactoringPackageNew(new List<string> { "DB-1" }));
             Assert.Equal("Complete", result);
@@ -252,7 +270,7 @@ namespace SyneRex.Tests
         {
             Start("1015");
             ReadyLoad("PAY-1", 1100);
-            createInvoices.createInvoicesNew(new List<string> { "PAY-1" });
+            CreateInvoices(new List<string> { "PAY-1" });
             Answering("", () =>
             {
                 var form = new frmFactorAndBroker();
@@ -275,8 +293,8 @@ namespace SyneRex.Tests
             TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadBrokerInvoiceEmail, LoadInvoiceNumber, LoadInvoiceAmount, LoadInvoiceDate, LoadFactoredDate, LoadFactoringCompany) VALUES " +
                 "('COL-1', @mc, 'ACME', 'ar@acme.test', '5001', 900, @d, DATE_SUB(CURDATE(), INTERVAL 30 DAY), 'TEST FACTOR LLC'), " +
                 "('COL-2', @mc, 'ACME', 'ar@acme.test', '5002', 900, @d, DATE_SUB(CURDATE(), INTERVAL 10 DAY), 'TEST FACTOR LLC')", "@mc", MC, "@d", today);
-            var drafts = createInvoices.sendInvoiceFollowUpEmails(25, 35);
-            Assert.Equal("Load Number COL-1 Payment Inquiry", drafts.Single().emailSubject);
+            var drafts = ((System.Collections.IList)CI.GetMethod("sendInvoiceFollowUpEmails").Invoke(null, new object[] { 25.0, 35.0 })).Cast<object>().ToList();
+            Assert.Equal("Load Number COL-1 Payment Inquiry", drafts.Single().GetType().GetProperty("emailSubject").GetValue(drafts[0]));
             Assert.Contains("Invoice Number: 5001", File.ReadAllText(frmELNEBEX.doc_Destination + "\\invEmails.txt"));
         }
 

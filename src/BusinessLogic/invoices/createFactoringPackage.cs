@@ -1009,7 +1009,6 @@ namespace SyneRex.BusinessLogic.invoices
 
                 cell = new iTextPdf.PdfPCell(ph);
                 cell.Colspan = 5;
-                cell.Rowspan = 5;
                 cell.Border = 0;
                 table.AddCell(cell);
 
@@ -1302,7 +1301,6 @@ namespace SyneRex.BusinessLogic.invoices
 
                 _cell = new iTextPdf.PdfPCell(ph);
                 _cell.Colspan = 5;
-                _cell.Rowspan = 5;
                 _cell.Border = 0;
                 _table.AddCell(_cell);
 

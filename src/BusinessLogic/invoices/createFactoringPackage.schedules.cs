@@ -110,6 +110,7 @@ namespace SyneRex.BusinessLogic.invoices
         {
             List<invoice> items = factorCo.invoiceItems;
             string xls = factoringPackFolder + "\\" + stmtPath.Replace("Statement-2.pdf", "Statement.pdf").Replace("Statement.pdf", "Schedule.xlsx");
+            File.Delete(xls);
             using (ExcelPackage package = new ExcelPackage(new FileInfo(xls.Replace('\\', Path.DirectorySeparatorChar))))
             {
                 ExcelWorksheet ws = package.Workbook.Worksheets.Add("Schedule");
