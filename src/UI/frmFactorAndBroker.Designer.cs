@@ -46,13 +46,13 @@ namespace SyneRex.UI
             Panel p = panelFactorAndBrokerPmts;
             lblFactorAndBrokerPmts = put(new Label { AutoSize = true, Font = new Font("Segoe UI", 14, FontStyle.Bold), ForeColor = Color.White, Cursor = Cursors.Hand }, p, 10, 6, 0, 0, "FACTOR AND BROKER PAYMENTS");
             lblFactorAndBrokerPmts.Click += btnFactorAndBrokerPmts_Click;
-            lblLastReconciledStatement = put(new Label { AutoSize = true, ForeColor = Color.White }, p, 400, 12);
-            lblFactoringProcessNotifier = put(new Label { AutoSize = true, ForeColor = Color.OrangeRed }, p, 750, 12);
-            lblDataError = put(new Label { AutoSize = true, ForeColor = Color.OrangeRed }, p, 1100, 12);
-            pictureBox3 = put(new PictureBox { SizeMode = PictureBoxSizeMode.Zoom }, p, 1450, 4, 28, 28);
+            lblLastReconciledStatement = put(new Label { AutoSize = true, ForeColor = Color.White }, p, 480, 775);
+            lblFactoringProcessNotifier = put(new Label { AutoSize = true, ForeColor = Color.OrangeRed }, p, 900, 775);
+            lblDataError = put(new Label { AutoSize = true, ForeColor = Color.OrangeRed }, p, 1200, 775);
+            pictureBox3 = put(new PictureBox { SizeMode = PictureBoxSizeMode.Zoom }, p, 440, 4, 28, 28);
 
-            // Left: the four working tabs.
-            tabControl3 = put(new TabControl(), p, 10, 40, 360, 340);
+            // Left: the factored dates (the code keeps that grid at the left edge) and the four working tabs.
+            tabControl3 = put(new TabControl(), p, 110, 40, 360, 340);
             tabPage11 = page(tabControl3, "Look Up");
             tabPage12 = page(tabControl3, "Receipts");
             tabPage13 = page(tabControl3, "Load Details");
@@ -136,47 +136,47 @@ namespace SyneRex.UI
             btnFactoringAndBrokerPmtsViewBrokerPmts = put(new Button(), groupBox4, 240, 20, 90, 36, "View");
             btnFactoringAndBrokerPmtsViewBrokerPmts.Click += btnFactoringAndBrokerPmtsViewBrokerPmts_Click;
 
-            dgvFactorAndBrokerPmtsFactoredDates = grid(p, 10, 390, 360, 300);
+            dgvFactorAndBrokerPmtsFactoredDates = grid(p, 3, 40, 101, 680);
             dgvFactorAndBrokerPmtsFactoredDates.CellContentClick += DgvFactorAndBrokerPmtsFactoredDates_CellContentClick;
 
             // Amazon code updates and the four spare boxes are not used by the window's code.
-            groupBoxUpdateAmazonCodes = box(p, 10, 700, 360, 130, "Update Amazon Codes");
+            groupBoxUpdateAmazonCodes = box(p, 110, 390, 360, 130, "Update Amazon Codes");
             groupBoxUpdateAmazonCodes.Visible = false;
             label555 = put(new Label { AutoSize = true }, groupBoxUpdateAmazonCodes, 10, 20);
             label556 = put(new Label { AutoSize = true }, groupBoxUpdateAmazonCodes, 120, 20);
             label557 = put(new Label { AutoSize = true }, groupBoxUpdateAmazonCodes, 230, 20);
             dataGridView14 = grid(groupBoxUpdateAmazonCodes, 10, 40, 240, 80);
             btnUpdateAmazonCodesNow = put(new Button(), groupBoxUpdateAmazonCodes, 260, 40, 90, 30, "Update");
-            label562 = put(new Label { AutoSize = true, Visible = false }, p, 10, 840);
-            textBox20 = put(new TextBox { Visible = false }, p, 60, 840, 60, 24);
-            textBox21 = put(new TextBox { Visible = false }, p, 130, 840, 60, 24);
-            textBox22 = put(new TextBox { Visible = false }, p, 200, 840, 60, 24);
-            textBox23 = put(new TextBox { Visible = false }, p, 270, 840, 60, 24);
+            label562 = put(new Label { AutoSize = true, Visible = false }, p, 110, 800);
+            textBox20 = put(new TextBox { Visible = false }, p, 160, 800, 60, 24);
+            textBox21 = put(new TextBox { Visible = false }, p, 230, 800, 60, 24);
+            textBox22 = put(new TextBox { Visible = false }, p, 300, 800, 60, 24);
+            textBox23 = put(new TextBox { Visible = false }, p, 370, 800, 60, 24);
 
-            // Right: the invoices, their totals and the actions.
-            dgvFactorAndBrokerPmtsFactoredInvoices = grid(p, 380, 40, 1100, 480);
+            // Right: the totals (the code keeps that grid at the top), the invoices and the actions.
+            dgvFactorAndBrokerPmtsFactoredInvoices = grid(p, 480, 62, 1000, 458);
             dgvFactorAndBrokerPmtsFactoredInvoices.ReadOnly = false;
             dgvFactorAndBrokerPmtsFactoredInvoices.CellContentClick += dgvFactorAndBrokerPmtsFactoredInvoices_CellContentClick;
             dgvFactorAndBrokerPmtsFactoredInvoices.SelectionChanged += dgvFactorAndBrokerPmtsFactoredInvoices_SelectionChanged;
             dgvFactorAndBrokerPmtsFactoredInvoices.Click += dgvFactorAndBrokerPmtsFactoredInvoices_Click;
             dgvFactorAndBrokerPmtsFactoredInvoices.CellValueChanged += dgvFactorAndBrokerPmtsFactoredInvoices_CellValueChanged;
-            label57 = put(new Label { AutoSize = true, ForeColor = Color.White }, p, 380, 528);
-            label333 = put(new Label { AutoSize = true, ForeColor = Color.White }, p, 520, 528);
-            label171 = put(new Label { AutoSize = true, ForeColor = Color.White }, p, 380, 552);
-            label216 = put(new Label { AutoSize = true, ForeColor = Color.White }, p, 700, 552);
-            label395 = put(new Label { AutoSize = true, ForeColor = Color.White }, p, 1020, 552);
-            dgvFactorSummary = grid(p, 380, 580, 700, 130);
-            groupBox13 = box(p, 1100, 580, 380, 75, "Save Receipts");
+            label57 = put(new Label { AutoSize = true, ForeColor = Color.White }, p, 480, 528);
+            label333 = put(new Label { AutoSize = true, ForeColor = Color.White }, p, 600, 528);
+            label171 = put(new Label { AutoSize = true, ForeColor = Color.White }, p, 480, 552);
+            label216 = put(new Label { AutoSize = true, ForeColor = Color.White }, p, 800, 552);
+            label395 = put(new Label { AutoSize = true, ForeColor = Color.White }, p, 1120, 552);
+            dgvFactorSummary = grid(p, 480, 2, 1000, 56);
+            groupBox13 = box(p, 1100, 585, 380, 75, "Save Receipts");
             groupBox13.ForeColor = Color.White;
             btnFactoringAndBrokerPmtsSaveInfo = put(new Button(), groupBox13, 10, 22, 175, 40, "Save");
             btnFactoringAndBrokerPmtsSaveInfo.Click += btnFactoringAndBrokerPmtsSaveInfo_Click;
             btnFactoringAndBrokerPmtsClearInvoices = put(new Button(), groupBox13, 195, 22, 175, 40, "Clear");
             btnFactoringAndBrokerPmtsClearInvoices.Click += btnFactoringAndBrokerPmtsClearInvoices_Click;
-            btnFactoringAndBrokerPmtsNotes = put(new Button(), p, 380, 725, 150, 36, "Notes");
+            btnFactoringAndBrokerPmtsNotes = put(new Button(), p, 480, 725, 150, 36, "Notes");
             btnFactoringAndBrokerPmtsNotes.Click += btnFactoringAndBrokerPmtsNotes_Click;
-            btnFactorSaveAsExcel = put(new Button(), p, 540, 725, 150, 36, "Save As Excel");
+            btnFactorSaveAsExcel = put(new Button(), p, 640, 725, 150, 36, "Save As Excel");
             btnFactorSaveAsExcel.Click += btnFactorSaveAsExcel_Click;
-            btnSendPmtReminder = put(new Button(), p, 700, 725, 180, 36, "Payment Reminders");
+            btnSendPmtReminder = put(new Button(), p, 800, 725, 180, 36, "Payment Reminders");
             btnSendPmtReminder.Click += btnSendPmtReminder_Click;
             btnFactoringAndBrokerPmtsExit = put(new Button(), p, 1330, 725, 150, 36, "Exit");
             btnFactoringAndBrokerPmtsExit.Click += btnFactoringAndBrokerPmtsExit_Click;

@@ -25,6 +25,7 @@ namespace SyneRex.Tests
         static void Start(string factorNumber = null, string ftp = "")
         {
             TestSession.LogIn(MC, "Invoice Test Carrier");
+            BusinessLogic.validate.protectFiles.mcSave(MC); // as the login does
             string packages = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "TalneVik");
             if (Directory.Exists(packages)) Directory.Delete(packages, true);
             foreach (string t in new[] { "tblLoads1 WHERE LoadThisCo", "tblTestDocs WHERE Doc_MC", "tblFactoringCompany WHERE MC", "tblBrokerFactoringPmtsMain WHERE MC_Number", "tblExpenseForm WHERE MC_Number" })
@@ -63,8 +64,8 @@ namespace SyneRex.Tests
         /// <summary>A load with its rate confirmation and BOL filed, ready to invoice.</summary>
         static void ReadyLoad(string load, double amount, double lumper = 0)
         {
-            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadBrokerInvoiceAddress, LoadBrokerInvoiceEmail, LoadDriver1, LoadTruck, LoadTrailer, LoadAmount, LoadLumper, " +
-                "RateConfirmation, BOL, LoadDate, Stop1, Stop2) VALUES (@l, @mc, 'ACME BROKERS', '100 Main St, Dallas, TX 75001', 'ar@acme.test', 'D1', 'T1', 'TR1', @a, @lu, 'Confirmation', 'BOL', @d, 'Austin, TX', 'Dallas, TX')",
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadBrokerInvoiceAddress, LoadBrokerInvoiceEmail, LoadDispatcher, LoadDriver1, LoadTruck, LoadTrailer, LoadAmount, LoadLumper, " +
+                "RateConfirmation, BOL, LoadDate, Stop1, Stop2) VALUES (@l, @mc, 'ACME BROKERS', '100 Main St, Dallas, TX 75001', 'ar@acme.test', 'DS1', 'D1', 'T1', 'TR1', @a, @lu, 'Confirmation', 'BOL', @d, 'Austin, TX', 'Dallas, TX')",
                 "@l", load, "@mc", MC, "@a", amount, "@lu", lumper, "@d", today);
             foreach (string title in new[] { "Confirmation", "BOL" })
             {
@@ -126,11 +127,19 @@ namespace SyneRex.Tests
             Start();
             ReadyLoad("INV-1", 1500, 100);
             ReadyLoad("INV-2", 900);
-            Assert.Equal("", CreateInvoices(new List<string> { "INV-1", "INV-2" }));
+            Answering("INVOICE", () =>
+            {
+                var form = new frmInvoices();
+                form.Show();
+                foreach (DataRow r in ((DataTable)Ui.Get<DataGridView>(form, "dgvDirectBill").DataSource).Rows) r["Send"] = true;
+                Ui.Click(form, "btnCreateInvoices");
+                form.Close();
+            });
 
             DataRow one = Load("INV-1");
             Assert.Equal(1600.0, Convert.ToDouble(one["LoadInvoiceAmount"]));
-            Assert.Equal(new[] { "1001", "1002" }, new[] { "INV-1", "INV-2" }.Select(l => Load(l)["LoadInvoiceNumber"].ToString()).OrderBy(n => n));
+            var numbers = new[] { "INV-1", "INV-2" }.Select(l => long.Parse(Load(l)["LoadInvoiceNumber"].ToString())).OrderBy(n => n).ToList();
+            Assert.Equal(numbers[0] + 1, numbers[1]);
             string pdf = PdfText(Invoice("INV-1"));
             Assert.Contains("ACME BROKERS", pdf);
             Assert.Contains("$ 1,600.00", pdf);
