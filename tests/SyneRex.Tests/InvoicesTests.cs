@@ -296,7 +296,7 @@ namespace SyneRex.Tests
         }
 
         [Fact]
-        public void Collections_drafts_an_inquiry_for_each_unpaid_invoice_in_the_window()
+        public void Collections_drafts_an_inquiry_for_each_unpaid_invoice_in_the_window_and_notices_count_ready_loads()
         {
             Start();
             TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadBrokerInvoiceEmail, LoadInvoiceNumber, LoadInvoiceAmount, LoadInvoiceDate, LoadFactoredDate, LoadFactoringCompany) VALUES " +
@@ -305,6 +305,12 @@ namespace SyneRex.Tests
             var drafts = ((System.Collections.IList)CI.GetMethod("sendInvoiceFollowUpEmails").Invoke(null, new object[] { 25.0, 35.0 })).Cast<object>().ToList();
             Assert.Equal("Load Number COL-1 Payment Inquiry", drafts.Single().GetType().GetProperty("emailSubject").GetValue(drafts[0]));
             Assert.Contains("Invoice Number: 5001", File.ReadAllText(frmELNEBEX.doc_Destination + "\\invEmails.txt"));
+
+            // The main window's counts: one load ready to invoice.
+            ReadyLoad("COL-3", 700);
+            var notices = generalNotices.get_the_ready_reports(MC);
+            Assert.Equal(1, notices.readyToInvoiceCount);
+            Assert.Equal(700.0, notices.readyToInvoiceAmount);
         }
 
         [Fact]
