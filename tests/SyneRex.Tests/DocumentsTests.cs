@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using iTextSharp.text.pdf.parser;
+using SyneRex.BusinessLogic;
+using SyneRex.BusinessLogic.files_ftp;
+using SyneRex.BusinessLogic.formats;
+using SyneRex.UI;
+using Xunit;
+
+namespace SyneRex.Tests
+{
+    /// <summary>The documents jobs: add, split, view, delete, email and combine PDFs.</summary>
+    public class DocumentsTests
+    {
+        const string MC = "DOCS1";
+        const string FtpFolder = "/tmp/synerex/ftp";
+
+        static string Pdf(params string[] pages)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            var doc = new Document(PageSize.Letter);
+            using (var fs = new FileStream(path, FileMode.Create))
+            {
+                PdfWriter.GetInstance(doc, fs);
+                doc.Open();
+                foreach (var p in pages) { doc.Add(new Paragraph(p)); doc.NewPage(); }
+                doc.Close();
+            }
+            return path;
+        }
+
+        static List<string> Pages(string pdf)
+        {
+            using (var r = new PdfReader(pdf))
+                return Enumerable.Range(1, r.NumberOfPages).Select(i => PdfTextExtractor.GetTextFromPage(r, i, new LocationTextExtractionStrategy()).Trim()).ToList();
+        }
+
+        /// <summary>Types the word into the next typed-command dialog and presses OK.</summary>
+        static void Answer(string word)
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<frmInputCommands>().FirstOrDefault();
+                if (f == null || !f.Visible) return;
+                t.Stop();
+                Ui.Get<TextBox>(f, "txtInputCommand").Text = word;
+                Ui.Click(f, "btnInputOk");
+            };
+            t.Start();
+        }
+
+        static void NewLoad(string load)
+        {
+            TestSession.LogIn(MC);
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = @l", "@mc", MC, "@l", load);
+            TestDb.Exec("DELETE FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = @l", "@mc", MC, "@l", load);
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo) VALUES (@l, @mc)", "@l", load, "@mc", MC);
+        }
+
+        static object LoadValue(string load, string column) =>
+            TestDb.Scalar("SELECT " + column + " FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = @l", "@mc", MC, "@l", load);
+
+        [Fact]
+        public void AddDocument_GoesToServerFolderAndDatabase_AndMarksTheLoadReady()
+        {
+            NewLoad("D100");
+            TestDb.Exec("UPDATE tblLoads1 SET RateConfirmation = 'Confirmation' WHERE LoadThisCo = @mc AND LoadNumber = 'D100'", "@mc", MC);
+            string src = Pdf("bill of lading");
+            Ui.Run(() =>
+            {
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    var f = Application.OpenForms.OfType<frmManageDocuments>().FirstOrDefault();
+                    if (f == null || !f.Visible) return;
+                    t.Stop();
+                    Ui.Get<ComboBox>(f, "cmbDisplaySaveDocument").Text = "BOL";
+                    Answer("SAVE");
+                    Ui.Click(f, "btnDisplaySaveDocument");
+                };
+                t.Start();
+                ManageDocuments.getNewDocument(new ManageDocuments.documentDisplaySetup { id_number = "D100", file_path = src });
+            });
+
+            var rows = TestDb.Table("SELECT Doc_Name FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'D100' AND Doc_Dept = '1001' AND Doc_Title = 'BOL'", "@mc", MC);
+            Assert.Equal(1, rows.Rows.Count);
+            string name = rows.Rows[0][0].ToString();
+            Assert.True(File.Exists(Path.Combine(FtpFolder, MC + "-1001-" + name)));
+            Assert.True(File.Exists(Path.Combine(frmELNEBEX.doc_Destination, "1001", name)));
+            Assert.Equal("BOL", LoadValue("D100", "BOL"));
+            Assert.Equal("Yes", LoadValue("D100", "ReadyToInvoice"));
+        }
+
+        [Fact]
+        public void PageRange_BuildsTheNewDocumentFromTheChosenPagesInTypedOrder()
+        {
+            TestSession.LogIn(MC);
+            string src = Pdf("page one", "page two", "page three");
+            string made = null;
+            Ui.Run(() =>
+            {
+                frmManageDocuments.incomingFile = "";
+                var f = new frmManageDocuments();
+                f.Show();
+                Ui.Get<Label>(f, "lblGetThisFileAsSourceDoc").Text = src;
+                Ui.Get<TextBox>(f, "txtManageDocumentsPageRange").Text = "3, 1";
+                Ui.Call(f, "txtManageDocumentsPageRange_Leave", f, EventArgs.Empty);
+                made = Ui.Get<Label>(f, "lblDisplayDoc_Path").Text;
+                f.Close();
+            });
+            Assert.Equal(new[] { "page three", "page one" }, Pages(made));
+        }
+
+        [Fact]
+        public void ViewDocuments_FetchesAMissingFileFromTheServerAndShowsIt()
+        {
+            TestSession.LogIn(MC);
+            string name = DateTime.Now.Ticks + "-D300-Confirmation.pdf";
+            new ftp_Save_Doc(Pdf("rate confirmation"), name, "D300", "", "Confirmation", "1001", MC);
+            string local = Path.Combine(frmELNEBEX.doc_Destination, "1001", name);
+            File.Delete(local);
+            Ui.Run(() =>
+            {
+                ManageDocuments.docViewerMultiple(new List<Load_Data.Documents> { new Load_Data.Documents { Doc_Name = name, Doc_Dept = "1001", Doc_Title = "Confirmation", LoadNumber = "D300", Doc_Date = "2024-03-05" } });
+                var v = Application.OpenForms.OfType<viewDocs>().Last();
+                Assert.Equal("3/5/2024 D300 - Confirmation", Ui.Get<ComboBox>(v, "cmbDocSelector").Text);
+                Assert.True(Ui.Get<PdfViewerNet.PdfViewer>(v, "pdfViewer1").IsDocumentLoaded);
+                v.Close();
+            });
+            Assert.True(File.Exists(local));
+        }
+
+        [Fact]
+        public void DeleteDocument_RemovesServerFileAndRow_AndRecomputesTheFlags()
+        {
+            NewLoad("D400");
+            new uploadFiles(Pdf("rate confirmation"), "D400", "", "2024-03-05", "", "Confirmation", "1001");
+            var bol = new uploadFiles(Pdf("bill of lading"), "D400", "", "2024-03-05", "", "BOL", "1001");
+            Assert.Equal("Yes", LoadValue("D400", "ReadyToInvoice"));
+            Ui.Run(() =>
+            {
+                ManageDocuments.docViewerMultiple(new List<Load_Data.Documents> { new Load_Data.Documents { Doc_Name = bol.Doc_Name, Doc_Dept = "1001", Doc_Title = "BOL", LoadNumber = "D400", Doc_Date = "2024-03-05" } });
+                var v = Application.OpenForms.OfType<viewDocs>().Last();
+                Answer("DELETE");
+                Ui.Call(v, "btnDeleteSelectedDocument_Click", v, EventArgs.Empty);
+                v.Close();
+            });
+            Assert.False(File.Exists(Path.Combine(FtpFolder, MC + "-1001-" + bol.Doc_Name)));
+            Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'D400' AND Doc_Title = 'BOL'", "@mc", MC)));
+            Assert.Equal(DBNull.Value, LoadValue("D400", "BOL"));
+            Assert.Equal(DBNull.Value, LoadValue("D400", "ReadyToInvoice"));
+            Assert.Equal("Confirmation", LoadValue("D400", "RateConfirmation"));
+        }
+
+        [Fact]
+        public void CombineDocuments_JoinsPagesInListOrder_SkippingFilesThatCannotBeRead()
+        {
+            TestSession.LogIn(MC);
+            string broken = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            File.WriteAllText(broken, "not a pdf");
+            string combined = ManageDocuments.combineDocuments(new List<string> { Pdf("a1", "a2"), broken, "/nonexistent.pdf", Pdf("b1") });
+            Assert.Equal(new[] { "a1", "a2", "b1" }, Pages(combined));
+            Assert.Equal("", ManageDocuments.combineDocuments(new List<string> { broken }));
+        }
+
+        [Fact]
+        public void PageRange_ExpandsNumberRangesAndKeepsOtherEntries()
+        {
+            Assert.Equal("1,2,3,7,5", ManageDocuments.PageRange("1-3, 7,5"));
+            Assert.Equal("A12,13,12,11", ManageDocuments.PageRange("A12, 13-11,, "));
+        }
+    }
+}
