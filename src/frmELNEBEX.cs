@@ -89,11 +89,6 @@ namespace SyneRex
         public static List<string> previewTextEmails = new List<string>();
         public static string errorReadingFile = "", processingInvoice = "", get_last_reconciled_statement = "";
         public static void notice_time(int ms) { Thread.Sleep(ms); }
-        /// <summary>Shows one stored document (a path, or a name under doc_Destination\dept) in viewDocs.</summary>
-        public static void docViewerNewDoc(string document, string dept, string MC, string destination, string showDeleteButton, string showDocSelectionControls, string isNewRateCon)
-        {
-            BusinessLogic.formats.ManageDocuments.docViewerNewDoc(document, dept, MC, destination, showDeleteButton, showDocSelectionControls, isNewRateCon);
-        }
         #endregion
 
         #region loads and settlements
