@@ -159,6 +159,36 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void EmailDocuments_HandsTheFilesAndOneCombinedPdfToTheEmailWindow()
+        {
+            NewLoad("D500");
+            var bol = new uploadFiles(Pdf("bill of lading"), "D500", "", "2024-03-05", "", "BOL", "1001");
+            var conf = new uploadFiles(Pdf("rate confirmation"), "D500", "", "2024-03-05", "", "Confirmation", "1001");
+            List<string> attached = null;
+            Ui.Run(() =>
+            {
+                ManageDocuments.docViewerMultiple(new[] { bol, conf }.Select(u => new Load_Data.Documents { Doc_Name = u.Doc_Name, Doc_Dept = "1001", Doc_Title = u.Doc_Name.Contains("BOL") ? "BOL" : "Confirmation", LoadNumber = "D500", Doc_Date = "2024-03-05" }).ToList());
+                var v = Application.OpenForms.OfType<viewDocs>().Last();
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    var f = Application.OpenForms.OfType<frmEmail>().FirstOrDefault();
+                    if (f == null) return;
+                    t.Stop();
+                    attached = frmEmail.emailAttachments.ToList();
+                    f.Close();
+                };
+                t.Start();
+                Ui.Click(v, "btnEmailDocuments");
+                v.Close();
+            });
+            Assert.Equal("Load Number D500 Documents", frmEmail.emailSubject);
+            Assert.Equal(3, attached.Count);
+            // The combined copy puts the Confirmation before the BOL.
+            Assert.Equal(new[] { "rate confirmation", "bill of lading" }, Pages(attached.Last()));
+        }
+
+        [Fact]
         public void CombineDocuments_JoinsPagesInListOrder_SkippingFilesThatCannotBeRead()
         {
             TestSession.LogIn(MC);

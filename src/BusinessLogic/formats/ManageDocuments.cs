@@ -238,6 +238,10 @@ namespace SyneRex.BusinessLogic.formats
             if (delete != null && setup != null) { delete.Visible = setup.showDeleteButton == "Yes"; }
             if (setup != null) { viewer.Left += setup.extraLeftAdjustment; }
             viewer.Show();
+            // Selects the first document as a user would, so the window's selection handler runs
+            // (Mono does not raise it when the list is bound).
+            ComboBox selector = viewer.Controls.Find("cmbDocSelector", true).FirstOrDefault() as ComboBox;
+            if (selector != null && selector.Items.Count > 0) { selector.SelectedIndex = -1; selector.SelectedIndex = 0; }
         }
 
         /// <summary>Shows one document in viewDocs; a stored name is fetched from the server first.</summary>
