@@ -8,6 +8,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
+using MySql.Data.MySqlClient;
 using PdfViewerNet;
 using SyneRex.BusinessLogic.files;
 using SyneRex.BusinessLogic.files_ftp;
@@ -302,8 +303,14 @@ namespace SyneRex.BusinessLogic.formats
             List<string> files = new List<string>();
             foreach (string title in new[] { "Authority Letter", "Form W-9", "Insurance Certificate" })
             {
-                DataTable dt = getData.get_dt("SELECT Doc_Name FROM tblTestDocs WHERE Doc_MC = '" + frmELNEBEX._MC.Replace("'", "''") + "' AND Doc_Dept = '1018' AND Doc_Title = '" + title + "' ORDER BY Doc_ID DESC LIMIT 1");
-                if (dt != null && dt.Rows.Count > 0)
+                DataTable dt = new DataTable();
+                using (MySqlDataAdapter da = new MySqlDataAdapter("SELECT Doc_Name FROM tblTestDocs WHERE Doc_MC = @mc AND Doc_Dept = '1018' AND Doc_Title = @title ORDER BY Doc_ID DESC LIMIT 1", Helper.ConnectionString))
+                {
+                    da.SelectCommand.Parameters.AddWithValue("@mc", frmELNEBEX._MC);
+                    da.SelectCommand.Parameters.AddWithValue("@title", title);
+                    da.Fill(dt);
+                }
+                if (dt.Rows.Count > 0)
                 {
                     string path = localDocument(dt.Rows[0]["Doc_Name"].ToString(), "1018");
                     if (File.Exists(path)) { files.Add(path); }
