@@ -96,8 +96,8 @@ namespace SyneRex.UI
             string MC = frmELNEBEX._MC;
             // The pickers' text is reparsed and written as yyyy-MM-dd so the SQL BETWEEN compares
             // ISO dates. Both ends are inclusive.
-            string startDate = DateTime.Parse(dtpChartStart.Text).ToString("yyyy-MM-dd");
-            string endDate = DateTime.Parse(dtpChartEnd.Text).ToString("yyyy-MM-dd");
+            string startDate = dtpChartStart.Value.ToString("yyyy-MM-dd");
+            string endDate = dtpChartEnd.Value.ToString("yyyy-MM-dd");
 
             // The chart list is reloaded on each fetch so that code validation and the code search
             // see current entries.
@@ -154,8 +154,8 @@ namespace SyneRex.UI
             // update queries into their own query that is singular and can be passed to the updateData.updateQRY() method
 
             string MC = frmELNEBEX._MC;
-            string startDate = DateTime.Parse(dtpChartStart.Text).ToString("yyyy-MM-dd");
-            string endDate = DateTime.Parse(dtpChartEnd.Text).ToString("yyyy-MM-dd");
+            string startDate = dtpChartStart.Value.ToString("yyyy-MM-dd");
+            string endDate = dtpChartEnd.Value.ToString("yyyy-MM-dd");
 
             DataTable thisDGVSource = (DataTable)this.dgvChartOfAccAssign.DataSource;
             List<string> numOfUpdates = new List<string>();
@@ -366,8 +366,8 @@ namespace SyneRex.UI
            
 
 
-            string startDate = DateTime.Parse(this.dtpChartStart.Text).ToString("yyyy-MM-dd");
-            string endDate = DateTime.Parse(this.dtpChartEnd.Text).ToString("yyyy-MM-dd");
+            string startDate = this.dtpChartStart.Value.ToString("yyyy-MM-dd");
+            string endDate = this.dtpChartEnd.Value.ToString("yyyy-MM-dd");
 
             // Only chart codes actually used on this carrier's driver expenses are added as extra
             // columns, ordered by title.
@@ -648,8 +648,8 @@ namespace SyneRex.UI
         {
             // dateTimePicker2 is the start of the range and dateTimePicker1 the end, matching the
             // From/To labels.
-            string dStart = DateTime.Parse(this.dateTimePicker2.Text).ToString("yyyy-MM-dd");
-            string dEnd = DateTime.Parse(this.dateTimePicker1.Text).ToString("yyyy-MM-dd");
+            string dStart = this.dateTimePicker2.Value.ToString("yyyy-MM-dd");
+            string dEnd = this.dateTimePicker1.Value.ToString("yyyy-MM-dd");
 
             // Income lines have no indent and expense lines are prefixed with four spaces, so they
             // read as nested under the statement. Coded expenses are titled by the first chart
@@ -761,8 +761,8 @@ namespace SyneRex.UI
             // Header clicks (index -1) and the placeholder new row are ignored.
             if(e.RowIndex > -1 && e.ColumnIndex > -1 && !this.dgvDraftIncomeStatement.Rows[e.RowIndex].IsNewRow)
             {
-                string dStart = DateTime.Parse(this.dateTimePicker2.Text).ToString("yyyy-MM-dd");
-                string dEnd = DateTime.Parse(this.dateTimePicker1.Text).ToString("yyyy-MM-dd");
+                string dStart = this.dateTimePicker2.Value.ToString("yyyy-MM-dd");
+                string dEnd = this.dateTimePicker1.Value.ToString("yyyy-MM-dd");
 
                 DataTable holderDT = (DataTable)this.dgvIncomeStatementDetail.DataSource;
                 string thisTile = this.dgvDraftIncomeStatement["Title", e.RowIndex].Value.ToString();

@@ -884,8 +884,8 @@ namespace SyneRex.UI
 
                 DataTable dt = (DataTable)dgvFactor_Holder_All_Loads.DataSource;
 
-                DateTime start_Date = DateTime.Parse(dtpFactoringAndBrokerPmtsViewAllBalancesRangeStart.Text);
-                DateTime end_Date = DateTime.Parse(dtpFactoringAndBrokerPmtsViewAllBalancesRangeEnd.Text);
+                DateTime start_Date = dtpFactoringAndBrokerPmtsViewAllBalancesRangeStart.Value.Date;
+                DateTime end_Date = dtpFactoringAndBrokerPmtsViewAllBalancesRangeEnd.Value.Date;
 
                 // Both ends of the range are inclusive. If factored dates carry a time of day,
                 // rows later than the end value's time on the last day are left out.

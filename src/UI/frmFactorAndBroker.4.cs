@@ -144,7 +144,7 @@ namespace SyneRex.UI
             {
                 btnFactoringAndBrokerPmtsEnterReceiptFactor.Enabled = false;
                 double getEntry = format.toDouble_string(frmELNEBEX.getFactorRate);
-                string receiptDate = format.dateFormat_to_db(dtpFactoringAndBrokerPmtsReceiptDateFactor.Text);
+                string receiptDate = dtpFactoringAndBrokerPmtsReceiptDateFactor.Value.ToString("yyyy-MM-dd");
                 string reservePercent = txtFactoringAndBrokerPmtsReservePercent.Text;
                 string factorCompany = f.factorCompName;
 
@@ -184,7 +184,7 @@ namespace SyneRex.UI
             btnFactoringAndBrokerPmtsEnterReceiptBroker.Enabled = false;
             try
             {
-                string receiptDate = format.dateFormat_to_db(dtpFactoringAndBrokerPmtsReceiptDateBroker.Text);
+                string receiptDate = dtpFactoringAndBrokerPmtsReceiptDateBroker.Value.ToString("yyyy-MM-dd");
                 bool updateDB = true;
 
                 if (f.factorCompName == "RTS FINANCIAL SERVICE, INC.")
@@ -355,8 +355,8 @@ namespace SyneRex.UI
             {
                 showAlert.getProcessingCounter("View All Balances By Date Range", "Getting balances, please wait...", 500);
                 DataTable dt = (DataTable)dgvFactor_Holder_All_Loads.DataSource;
-                string firstDate = format.dateFormat_to_db(dateTimePicker1.Text);
-                string secondDate = format.dateFormat_to_db(dateTimePicker2.Text);
+                string firstDate = dateTimePicker1.Value.ToString("yyyy-MM-dd");
+                string secondDate = dateTimePicker2.Value.ToString("yyyy-MM-dd");
                 string dateType = comboBox1.Text;
 
                 if (!comboBox1.Items.Contains(dateType))
