@@ -24,6 +24,10 @@ namespace SyneRex.Tests
 
         static void Start(string factorNumber = null, string ftp = "")
         {
+            // Windows an earlier test left open would go on acting on the shared state.
+            Ui.Run(() => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); });
+            string carrierFolder = frmELNEBEX.pre_doc_Destination + MC;
+            if (Directory.Exists(carrierFolder)) Directory.Delete(carrierFolder, true);
             TestSession.LogIn(MC, "Invoice Test Carrier");
             BusinessLogic.validate.protectFiles.mcSave(MC); // as the login does
             string packages = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "TalneVik");

@@ -17,8 +17,10 @@ namespace SyneRex.BusinessLogic.invoices
     {
         public createInvoiceDocument(invoice inv, company c, factoringCompany f)
         {
-            string path = inv.invoiceFullPath;
-            Directory.CreateDirectory(Path.GetDirectoryName(path.Replace('\\', Path.DirectorySeparatorChar)));
+            // The path is built with '\\'; on a host whose separator is '/' it is normalised so the
+            // file name read back from it (the document's name) is the name alone.
+            string path = inv.invoiceFullPath.Replace('\\', Path.DirectorySeparatorChar);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
 
             iText.Font title = new iText.Font(iText.Font.HELVETICA, 20, iText.Font.BOLD, iText.BaseColor.Black);
             iText.Font bold = new iText.Font(iText.Font.HELVETICA, 10, iText.Font.BOLD, iText.BaseColor.Black);
