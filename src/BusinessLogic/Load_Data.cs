@@ -132,7 +132,7 @@ namespace SyneRex.BusinessLogic
         public class Stop
         {
             public string StopsID { get; set; }
-            public string Stop_Number { get; set; }
+            public int Stop_Number { get; set; }
             public string Stop_Address { get; set; }
             public string Stop_Date { get; set; }
             public string Stop_Time { get; set; }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using SyneRex.BusinessLogic.files;
+using SyneRex.BusinessLogic.print;
 using SyneRex.BusinessLogic.read_documents;
 using SyneRex.DataAccess;
 using SyneRex.UI;
