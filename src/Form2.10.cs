@@ -6,10 +6,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using static SyneRex.General;
-using static SyneRex.Variables;
-using static Tools.HTML;
-using Tools;
 
 namespace SyneRex
 {

@@ -12,7 +12,6 @@ using PdfPrintingNet;
 using MySql.Data.MySqlClient;
 using System.Diagnostics.Eventing.Reader;
 using System.Security.Cryptography;
-using Squirrel;
 
 namespace SyneRex
 {

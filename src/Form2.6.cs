@@ -1,7 +1,5 @@
-using SyneRex.Code;
 using SyneRex.DataAccess;
 using SyneRex.UI;
-using SyneRex.Utils;
 using MaterialSkin;
 using MaterialSkin.Controls;
 using System;

@@ -1,5 +1,4 @@
 using SyneRex.BusinessLogic;
-using SyneRex.BusinessLogic.cacheing.MT.Models;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic.searchFor;
@@ -16,7 +15,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using static SyneRex.BusinessLogic.formats.EmailManagement;
 
 namespace SyneRex
 {
@@ -835,6 +833,58 @@ namespace SyneRex
                     dgvLoadSelector.Columns["LoadBroker"].FillWeight = ttWid * 2.5f;
                 }
             }
+        }
+    
+        private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Updates are installed with the setup program; the menu tells which version runs.
+            showAlert.msg_Info("You are running version " + elnebex_update.version_new + ".\nNew versions are installed with the setup program.", "CHECK FOR UPDATES");
+        }
+
+        private void btnColumnOrder_Click(object sender, EventArgs e)
+        {
+            // The folded panel shows only this button over the grid's corner: the first click
+            // opens the list of shown columns with their places, the second saves the order.
+            if (panelColumnOrder.Height < 100)
+            {
+                DataTable order = new DataTable();
+                order.Columns.Add("Column", typeof(string));
+                order.Columns.Add("Place", typeof(int));
+                order.Columns.Add("Name", typeof(string));
+                foreach (DataGridViewColumn c in dgvLoadSelector.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex))
+                {
+                    order.Rows.Add(c.HeaderText, c.DisplayIndex, c.Name);
+                }
+                dgvColumnOrder.DataSource = order;
+                dgvColumnOrder.Columns["Name"].Visible = false;
+                dgvColumnOrder.Columns["Column"].ReadOnly = true;
+                panelColumnOrder.Size = new Size(183, 356);
+                panelColumnOrder.BringToFront();
+                btnColumnOrder.Text = "Save The Column Order";
+            }
+            else
+            {
+                btnColumnOrder.Text = "Set The Column Order";
+                getAndSetDisplayIndex(false, dgvLoadSelector.Columns.Cast<DataGridViewColumn>().Select(c => c.DisplayIndex + "|" + c.Name).ToList());
+            }
+        }
+
+        private void dgvColumnOrder_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            // A typed place moves the column in the loads grid at once.
+            string name = dgvColumnOrder["Name", e.RowIndex].Value?.ToString() ?? "";
+            if (int.TryParse(dgvColumnOrder["Place", e.RowIndex].Value?.ToString(), out int place) && dgvLoadSelector.Columns.Contains(name) && place > -1 && place < dgvLoadSelector.Columns.Count)
+            {
+                dgvLoadSelector.Columns[name].DisplayIndex = place;
+            }
+        }
+
+        private void dgvColumnOrder_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            // A place that is not a number is refused and the old value stays.
+            e.ThrowException = false;
+            e.Cancel = false;
+            dgvColumnOrder.CancelEdit();
         }
     }
 }

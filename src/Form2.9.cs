@@ -1,20 +1,14 @@
 namespace SyneRex
 {
-	using SyneRex.AuxillaryForms;
-	using SyneRex.SubForms;
-	using SyneRex.My_Classes;
-	using SyneRex.Reporting;
 	using MaterialSkin.Controls;
 	using System;
 	using System.Drawing;
 	using System.Drawing.Drawing2D;
 	using System.Drawing.Printing;
 	using System.Windows.Forms;
-	using static SyneRex.AuxillaryForms.frmFormAdjustment;
 	using static SyneRex.Form2;
 	using Twilio.Rest.Api.V2010.Account;
 	using Org.BouncyCastle.Utilities;
-	using Squirrel;
 	using System.Data.SqlClient;
 	using Dapper;
 

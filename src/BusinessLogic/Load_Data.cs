@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace SyneRex.BusinessLogic
@@ -121,7 +122,7 @@ namespace SyneRex.BusinessLogic
             public string LoadOwnerSettleAddress { get; set; }
             public string deadHeadStartStop { get; set; }
             public string loadKey { get; set; }
-            public string LoadDateTime { get; set; }
+            public DateTime LoadDateTime { get; set; }
             public string broker_emails_phones_from_rate_con { get; set; }
             public List<Stop> Stop_All { get; set; } = new List<Stop>();
         }

@@ -2,7 +2,6 @@ using SyneRex.BusinessLogic.files_ftp;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.messages;
 using SyneRex.DataAccess;
-using SyneRex.UI.Forms.LulCreation;
 using MySql.Data.MySqlClient;
 using System;
 using System.IO;

@@ -7,7 +7,6 @@ using static SyneRex.BusinessLogic.Load_Data;
 using SyneRex.BusinessLogic.read_documents;
 using SyneRex.BusinessLogic.validate;
 using SyneRex.DataAccess;
-using SyneRex.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -397,15 +396,6 @@ namespace SyneRex.UI
             {
                 emailDataFunction.sendLoadToDriver(sendLoadNumber, sendFromMethod, "", "");
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

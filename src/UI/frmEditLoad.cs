@@ -6,9 +6,7 @@ using SyneRex.BusinessLogic;
 using SyneRex.DataAccess;
 using System.Threading;
 using System.Runtime.CompilerServices;
-using System.Speech.Synthesis;
 using System.Diagnostics.Eventing.Reader;
-using LiveCharts;
 using System.Data.SqlTypes;
 using RestSharp;
 using System.Security.Permissions;
@@ -17,7 +15,6 @@ namespace SyneRex.UI
 {
     public partial class frmEditLoad : Form
     {
-        private System.ComponentModel.IContainer components;
         private TabControl tabControl1;
         private TabPage tabPage1;
         private Label lblLocationUpdatedTime;

@@ -1,7 +1,6 @@
 using ExcelDataReader;
 using SyneRex.BusinessLogic.Notes;
 using SyneRex.DataAccess;
-using SyneRex.SecureData;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using MySql.Data.MySqlClient;
@@ -19,8 +18,6 @@ using System.Windows.Forms;
 using SyneRex.UI;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.messages;
-using SyneRex.BusinessLogic.other;
-using SyneRex.BusinessLogic.read_documents.readOneLoadDocument;
 using SyneRex.BusinessLogic.time_settings;
 using SyneRex.BusinessLogic.FactoringCompanies.Funding;
 namespace SyneRex.BusinessLogic.read_documents

@@ -1,7 +1,5 @@
-using SyneRex.BusinessLogic.load;
 using SyneRex.BusinessLogic.validate;
 using SyneRex.DataAccess;
-using SyneRex.UI.dialogs.rate_confirmation_dialogs;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,14 +8,11 @@ using System.Linq;
 using System.Security.Policy;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using static SyneRex.BusinessLogic.read_documents.AlgorithmsToReadRateConfirmation;
 using System.IO;
 using FluentValidation.Results;
-using SyneRex.DataAccess.Insurance_Hour_Records;
 using SyneRex.BusinessLogic.formats;
 using System.Net.Sockets;
 using System.Security.Cryptography;
-using SyneRex.BusinessLogic.ELD_Integrations;
 
 namespace SyneRex.BusinessLogic.read_documents
 {

@@ -1,5 +1,3 @@
-using SyneRex.BusinessLogic.Find_Rates;
-using SyneRex.BusinessLogic.maps;
 using SyneRex.DataAccess;
 using MySql.Data.MySqlClient;
 using System;
