@@ -295,37 +295,23 @@ namespace SyneRex
 
         /// <summary>
         /// Shows the counts and amounts for invoice, factor and missing-BOL on the three buttons,
-        /// using the pending report built from loadsLoc. A count of 0 shows the "No ..." text.
+        /// using the carrier's ready reports. A count of 0 shows the "No ..." text.
         /// </summary>
         public void showInvoiceFactorBOLs()
         {
             if (frmELNEBEX.loadsLoc != null && frmELNEBEX.loadsLoc.Columns.Count > 1)
             {
-                var pa = new BusinessLogic.Reports.getPendingsReport(
-                    frmELNEBEX.loadsLoc,
-                    "010101").PendingReport;
+                var pa = BusinessLogic.Reports.generalNotices.get_the_ready_reports(frmELNEBEX._MC);
 
                 materialLabel19.Text = "";
 
-                int cc = 0;
-                int fc = 0;
-                int bc = 0;
+                int cc = pa.readyToInvoiceCount;
+                int fc = pa.readyToFactorCount;
+                int bc = pa.readyForBOLCount;
 
-                double ca = 0;
-                double fa = 0;
-                double ba = 0;
-
-                if (pa != null && pa.Count > 0)
-                {
-                    // First() throws if the report has no entry whose name contains the text. Each
-                    // name is matched by substring, so the first matching entry is the one used.
-                    cc = pa.Where(a => a.reportName.Contains("Invoice")).Select(a => a.count).First();
-                    ca = pa.Where(a => a.reportName.Contains("Invoice")).Select(a => a.amount).First();
-                    fc = pa.Where(a => a.reportName.Contains("Factor")).Select(a => a.count).First();
-                    fa = pa.Where(a => a.reportName.Contains("Factor")).Select(a => a.amount).First();
-                    bc = pa.Where(a => a.reportName.Contains("BOL")).Select(a => a.count).First();
-                    ba = pa.Where(a => a.reportName.Contains("BOL")).Select(a => a.amount).First();
-                }
+                double ca = pa.readyToInvoiceAmount;
+                double fa = pa.readyToFactorAmount;
+                double ba = pa.readyForBOLAmount;
 
                 // C2 formats with the current culture's currency. For example, 3 loads totalling
                 // 4500.5 show as "Ready To Invoice" followed by a line "$4,500.50 (3)" under a US

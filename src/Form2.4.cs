@@ -345,12 +345,12 @@ namespace SyneRex
 					// 03/31 shows 30. The value is blank when there is no invoice date.
 					materialLabel26.Text = "Invoice Age (Days): " + (string.IsNullOrWhiteSpace(load.LoadInvoiceDate) ? "" : string.IsNullOrWhiteSpace(load.LoadBrokerAmountReceiptDate) ? DateTime.Now.Subtract(DateTime.Parse(load.LoadInvoiceDate)).TotalDays.ToString("#0") : DateTime.Parse(load.LoadBrokerAmountReceiptDate).Subtract(DateTime.Parse(load.LoadInvoiceDate)).TotalDays.ToString("#0"));
 					materialLabel15.Text = "Invoiced:               " + invoiceAmount + "   " + invoiceDate;
-					materialLabel27.Text = "Dispatcher Name:  " + Searches.dispatcherNameAndContactPhone(load.LoadDispatcher, dispatchers);
+					materialLabel27.Text = "Dispatcher Name:  " + Searches.dispatcherNameAndContactPhone(load.LoadDispatcher, dispatchers, null);
 					materialLabel28.Text = "Factored:       " + factoredAmount + "   " + factoredDate;
 					materialLabel32.Text = "From Factored:    " + factoredReceiptAmount + "   " + factoredReceiptDate;
-					materialLabel31.Text = "Driver1 Name:  " + Searches.driverNameAndContactPhone(load.LoadDriver1, drivers);
+					materialLabel31.Text = "Driver1 Name:  " + Searches.driverNameAndContactPhone(load.LoadDriver1, drivers, null);
 					materialLabel30.Text = "From Broker: " + brokerReceiptAmount + "   " + brokerReceiptDate;
-					materialLabel29.Text = "Driver2 Name:  " + Searches.driverNameAndContactPhone(load.LoadDriver2, drivers);
+					materialLabel29.Text = "Driver2 Name:  " + Searches.driverNameAndContactPhone(load.LoadDriver2, drivers, null);
 
 					//Displaying load settlement information 
 					materialLabel36.Text = "Driver1 Settled:    " + settledDateOwner;

@@ -721,7 +721,7 @@ namespace SyneRex
         {
             // TopMost keeps the setup form above this one. Show is not modal, so this form stays
             // usable.
-            frmQuickSetup quick_setup = new frmQuickSetup
+            frmBrokerSetup quick_setup = new frmBrokerSetup
             {
                 TopMost = true
             };

@@ -204,5 +204,19 @@ namespace SyneRex
                 form2.Show();
             }
         }
+    
+        /// <summary>Shows one stored document (the documents part's viewer).</summary>
+        public static void docViewerNewDoc(string document, string deptNumber, string MC_Number, string docDestination, string showDeleteButton,
+            string showDocSelectionControls, string isNewRateCon, bool showDocRenameControls = false, bool unused = false)
+        {
+            BusinessLogic.formats.ManageDocuments.docViewerNewDoc(document, deptNumber, MC_Number, docDestination, showDeleteButton, showDocSelectionControls, isNewRateCon, showDocRenameControls, unused);
+        }
+
+        /// <summary>Opens the text-message window for currentMessage.</summary>
+        public static void get_text_dialog()
+        {
+            UI.frmEmail.openTexter = true;
+            new UI.frmEmail().Show();
+        }
     }
 }

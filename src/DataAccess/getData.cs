@@ -248,6 +248,17 @@ namespace SyneRex.DataAccess
                     ld.Adjustments_All = rowsTo<Load_Data.Adjustments>(conn, "SELECT * FROM tblIncomeAdjustments WHERE LoadNumber = @LoadNumber AND MC_Number = @MC", p);
                     ld.IFTA_All = rowsTo<Load_Data.IFTA>(conn, "SELECT * FROM tblIFTA WHERE LoadNumber = @LoadNumber AND MC_Number = @MC", p);
                     ld.Accepts_All = rowsTo<Load_Data.Accepts>(conn, "SELECT * FROM tblAcceptPickUpDelivery WHERE LoadNumber = @LoadNumber AND MC_Number = @MC", p);
+                    // A load with 12 stops or fewer keeps them in its own Stop1..Stop12 columns.
+                    if (ld.Stop_All.Count == 0 && ld.Load_All.Count > 0)
+                    {
+                        var t = typeof(Load_Data.Load);
+                        for (int i = 1; i < 13; i++)
+                        {
+                            var address = (string)t.GetProperty("Stop" + i).GetValue(ld.Load_All[0]);
+                            if (!string.IsNullOrWhiteSpace(address))
+                                ld.Stop_All.Add(new Load_Data.Stop { Stop_Number = ld.Stop_All.Count + 1, Stop_Address = address, Stop_Date = (string)t.GetProperty("Stop" + i + "_Date").GetValue(ld.Load_All[0]), Stop_Time = (string)t.GetProperty("Stop" + i + "_Time").GetValue(ld.Load_All[0]), Load_Number = loadNumber, MC_Number = mc_ });
+                        }
+                    }
                     foreach (var l in ld.Load_All)
                         l.Stop_All = ld.Stop_All;
                 }

@@ -75,12 +75,12 @@ namespace SyneRex.UI
             showLoadInfo(load_number);
 
             //pendng
-            List<getPendingsReport.resultReport> dt = new getPendingsReport(getData.getTableData("Loads"), "010101").PendingReport;
+            var dt = SyneRex.BusinessLogic.Reports.generalNotices.get_the_ready_reports(frmELNEBEX._MC);
 
             string pendingReport =
-            $"{dt[0].reportName} {dt[0].amount.ToString("$ #,##0.00")} ({dt[0].count})    "
-            + $"{dt[1].reportName} {dt[1].amount.ToString("$ #,##0.00")} ({dt[1].count})    "
-            + $"{dt[2].reportName} {dt[2].amount.ToString("$ #,##0.00")} ({dt[2].count})\n";
+            $"Ready To Invoice {dt.readyToInvoiceAmount.ToString("$ #,##0.00")} ({dt.readyToInvoiceCount})    "
+            + $"Ready To Factor {dt.readyToFactorAmount.ToString("$ #,##0.00")} ({dt.readyToFactorCount})    "
+            + $"BOL Pending {dt.readyForBOLAmount.ToString("$ #,##0.00")} ({dt.readyForBOLCount})\n";
 
             lblPendingsReport.Text = pendingReport;
 
@@ -228,7 +228,7 @@ namespace SyneRex.UI
             // change the field while the action runs.
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("FACTOR", "SUBMITTING INVOICE FOR FACTORING", "To factor this invoice, please enter 'FACTOR' below", "Type 'FACTOR' here, to proceed");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("FACTOR", "SUBMITTING INVOICE FOR FACTORING", "To factor this invoice, please enter 'FACTOR' below", "Type 'FACTOR' here, to proceed");
             if (answ.answer_ == "Yes")
             {
 
@@ -257,7 +257,7 @@ namespace SyneRex.UI
             {
                 string load_id = dtSQL.Rows[0]["LoadID"].ToString();
 
-                answerResponseData answ = showAlert.confirmActionWithResponseData("INVOICE", "Re-Invoice This Load", "To re-invoice this invoice, type 'INVOICE' in caps, below", "Type 'invoice' in caps, here");
+                showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("INVOICE", "Re-Invoice This Load", "To re-invoice this invoice, type 'INVOICE' in caps, below", "Type 'invoice' in caps, here");
                 if (answ.answer_ == "Yes")
                 {
                     createInvoices.createInvoicesNew(null, new List<string>() { invoice_number }, load_id);
@@ -270,7 +270,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("DELETE", "Delete This Invoice", "To delete this invoice, type 'DELETE' in caps, below", "Type 'DELETE' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("DELETE", "Delete This Invoice", "To delete this invoice, type 'DELETE' in caps, below", "Type 'DELETE' in caps, here");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -299,7 +299,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("YES", "Reverse Factoring This Invoice", "To reverse factoring this invoice, type 'REVERSE' in caps, below", "Type 'reverse' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("YES", "Reverse Factoring This Invoice", "To reverse factoring this invoice, type 'REVERSE' in caps, below", "Type 'reverse' in caps, here");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -317,7 +317,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("YES", "Do Not Invoice This Load", "Do not invoice this load, type 'YES' in caps, below", "Type 'YES' here, to proceed");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("YES", "Do Not Invoice This Load", "Do not invoice this load, type 'YES' in caps, below", "Type 'YES' here, to proceed");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -335,7 +335,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("FACTOR", "Do Not Factor This Invoice", "Do not factor this invoice, type 'FACTOR' in caps, below", "Type 'FACTOR' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("FACTOR", "Do Not Factor This Invoice", "Do not factor this invoice, type 'FACTOR' in caps, below", "Type 'FACTOR' in caps, here");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -351,7 +351,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("INVOICE", "Create Invoice", "To create an invoice, type 'INVOICE' in caps, below", "Type 'invoice' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("INVOICE", "Create Invoice", "To create an invoice, type 'INVOICE' in caps, below", "Type 'invoice' in caps, here");
             if (answ.answer_ == "Yes")
             {
                 List<string> loadNumber = new List<string>() { load_number };
@@ -436,7 +436,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("DELETE", "Delete This Load", "To delete this load, type 'DELETE' in caps, below", "Type 'delete' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("DELETE", "Delete This Load", "To delete this load, type 'DELETE' in caps, below", "Type 'delete' in caps, here");
             if (answ.answer_ == "Yes")
             {
                 List<string> loadNumber = new List<string>() { load_number };
@@ -471,7 +471,7 @@ namespace SyneRex.UI
                     commandAction = "restore";
                 }
 
-                answerResponseData answ = showAlert.confirmActionWithResponseData(command, titleAction + " This Load", "To " + commandAction + " this load, type '" + command + "' in caps, below", "Type '" + command + "' in caps, here");
+                showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData(command, titleAction + " This Load", "To " + commandAction + " this load, type '" + command + "' in caps, below", "Type '" + command + "' in caps, here");
 
                 if (answ.answer_ != "Yes")
                 {
@@ -502,7 +502,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("FACTOR", "RE-SUBMITTING INVOICE FOR FACTORING", "To factor this invoice, please enter 'FACTOR' below", "Type 'FACTOR' here, to proceed");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("FACTOR", "RE-SUBMITTING INVOICE FOR FACTORING", "To factor this invoice, please enter 'FACTOR' below", "Type 'FACTOR' here, to proceed");
             if (answ.answer_ == "Yes")
             {
                 List<string> loadNumber = new List<string>() { load_number };
@@ -516,7 +516,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("REVERSE", "Reverse Do Not Invoice This Load", "To reverse this load, type 'REVERSE' in caps, below", "Type 'REVERSE' here, to proceed");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("REVERSE", "Reverse Do Not Invoice This Load", "To reverse this load, type 'REVERSE' in caps, below", "Type 'REVERSE' here, to proceed");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -532,7 +532,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("REVERSE", "Reverse Do Not Factor This Invoice", "To reverse do not factor this invoice, type 'REVERSE' in caps, below", "Type 'reverse' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("REVERSE", "Reverse Do Not Factor This Invoice", "To reverse do not factor this invoice, type 'REVERSE' in caps, below", "Type 'reverse' in caps, here");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -548,7 +548,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("REVERSE", "Reverse Mark As Driver 1 Settled", "To reverse Driver 1 settled, type 'REVERSE' in caps, below", "Type 'reverse' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("REVERSE", "Reverse Mark As Driver 1 Settled", "To reverse Driver 1 settled, type 'REVERSE' in caps, below", "Type 'reverse' in caps, here");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -564,7 +564,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("SETTLE", "Mark As Driver 1 Settled", "To mark Driver 1 settled, type 'SETTLE' in caps, below", "Type 'SETTLE' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("SETTLE", "Mark As Driver 1 Settled", "To mark Driver 1 settled, type 'SETTLE' in caps, below", "Type 'SETTLE' in caps, here");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -580,7 +580,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("REVERSE", "Reverse Mark As Driver 2 Settled", "To reverse Driver 2 settled, type 'REVERSE' in caps, below", "Type 'reverse' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("REVERSE", "Reverse Mark As Driver 2 Settled", "To reverse Driver 2 settled, type 'REVERSE' in caps, below", "Type 'reverse' in caps, here");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -596,7 +596,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("SETTLE", "Mark As Driver 2 Settled", "To mark Driver 2 settled, type 'SETTLE' in caps, below", "Type 'SETTLE' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("SETTLE", "Mark As Driver 2 Settled", "To mark Driver 2 settled, type 'SETTLE' in caps, below", "Type 'SETTLE' in caps, here");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -612,7 +612,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("REVERSE", "Reverse Mark As Dispatcher Settled", "To reverse mark as Dispatcher settled, type 'REVERSE' in caps, below", "Type 'REVERSE' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("REVERSE", "Reverse Mark As Dispatcher Settled", "To reverse mark as Dispatcher settled, type 'REVERSE' in caps, below", "Type 'REVERSE' in caps, here");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -628,7 +628,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("SETTLE", "Mark As Dispatcher Settled", "To mark Dispatcher settled, type 'SETTLE' in caps, below", "Type 'SETTLE' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("SETTLE", "Mark As Dispatcher Settled", "To mark Dispatcher settled, type 'SETTLE' in caps, below", "Type 'SETTLE' in caps, here");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -644,7 +644,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("REVERSE", "Reverse Mark As Owner Settled", "To reverse mark as Owner settled, type 'REVERSE' in caps, below", "Type 'REVERSE' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("REVERSE", "Reverse Mark As Owner Settled", "To reverse mark as Owner settled, type 'REVERSE' in caps, below", "Type 'REVERSE' in caps, here");
             if (answ.answer_ != "Yes")
             {
                 return;
@@ -660,7 +660,7 @@ namespace SyneRex.UI
         {
             string load_number = this.load_number;
 
-            answerResponseData answ = showAlert.confirmActionWithResponseData("SETTLE", "Mark As Owner Settled", "To mark Owner settled, type 'SETTLE' in caps, below", "Type 'SETTLE' in caps, here");
+            showAlert.confirmActionResponse answ = showAlert.confirmActionWithResponseData("SETTLE", "Mark As Owner Settled", "To mark Owner settled, type 'SETTLE' in caps, below", "Type 'SETTLE' in caps, here");
             if (answ.answer_ != "Yes")
             {
                 return;

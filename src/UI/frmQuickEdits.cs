@@ -4,6 +4,7 @@ using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.delete;
 using SyneRex.BusinessLogic.invoices;
 using SyneRex.DataAccess;
+using messages = SyneRex.BusinessLogic.messages;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
@@ -1121,7 +1122,7 @@ namespace SyneRex.UI
                 string loadID = dt.Rows[0]["LoadID"].ToString();
                 if (messages.showAlert.confirmActionWithResponseData("INVOICE", "Re-Invoice This Load", "To re-invoice this invoice, type 'INVOICE' in caps, below", "Type 'invoice' in caps, here").answer_ == "Yes")
                 {
-                    createInvoices.createInvoicesNew(invoicesPageData: null, new List<string> { loadInvoiceNumber }, thisLoadID: loadID);
+                    createInvoices.createInvoicesNew(null, new List<string> { loadInvoiceNumber }, loadID);
                     refreshAfterAction();
                 }
             }

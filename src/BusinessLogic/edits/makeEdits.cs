@@ -130,7 +130,7 @@ namespace SyneRex.BusinessLogic.edits
                 _address = "NULL";
             }
 
-            updateData.updateQRY("UPDATE tblLoads1 SET LoadDriver1SettleDate = " + (_reverse == "" ? "'" + _date + "'" : _date) + ", LoadDriver1SettleDateAddress = " + (_reverse == "" ? "'" + _address + "'" : _address) + " WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadNumber IN('" + sqlList(loadNumbers) + "')");
+            updateData.updateQRY("UPDATE tblLoads1 SET LoadDriver1SettleDate = " + (_reverse == "" ? "'" + _date + "'" : _date) + ", LoadDriver1SettleAddress = " + (_reverse == "" ? "'" + _address + "'" : _address) + " WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadNumber IN('" + sqlList(loadNumbers) + "')");
             return "Complete";
         }
         /// <summary>
@@ -148,7 +148,7 @@ namespace SyneRex.BusinessLogic.edits
                 _address = "NULL";
             }
 
-            updateData.updateQRY("UPDATE tblLoads1 SET LoadDriver2SettleDate = " + (_reverse == "" ? "'" + _date + "'" : _date) + ", LoadDriver2SettleDateAddress = " + (_reverse == "" ? "'" + _address + "'" : _address) + " WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadNumber IN('" + sqlList(loadNumbers) + "')");
+            updateData.updateQRY("UPDATE tblLoads1 SET LoadDriver2SettleDate = " + (_reverse == "" ? "'" + _date + "'" : _date) + ", LoadDriver2SettleAddress = " + (_reverse == "" ? "'" + _address + "'" : _address) + " WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadNumber IN('" + sqlList(loadNumbers) + "')");
             return "Complete";
         }
         /// <summary>

@@ -1490,7 +1490,7 @@ namespace SyneRex.BusinessLogic.read_documents
                     docs_standard.documentDept = "1001";
                     docs_standard.documentLoadNumber = new_load.trip_ID;
 
-                    Document doc = new Document(PageSize.LETTER, 10, 10, 30, 10);
+                    Document doc = new Document(PageSize.Letter, 10, 10, 30, 10);
                     PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(docs_standard.documentFullPathSrc, FileMode.Create));
                     BaseColor grey = new BaseColor(150, 150, 150);
                     doc.Open();
@@ -1500,7 +1500,7 @@ namespace SyneRex.BusinessLogic.read_documents
                     headerTbl_Detail1.TotalWidth = 420;
                     //Fix the absolute width of the table
                     headerTbl_Detail1.LockedWidth = true;
-                    PdfPCell loadNumberCell = new PdfPCell(new Phrase(String.Format("{0} Load Number: {1}:\n\n", "AMAZON", new_load.trip_ID), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK)));
+                    PdfPCell loadNumberCell = new PdfPCell(new Phrase(String.Format("{0} Load Number: {1}:\n\n", "AMAZON", new_load.trip_ID), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black)));
                     loadNumberCell.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
                     loadNumberCell.BorderWidth = 0;
                     headerTbl_Detail1.AddCell(loadNumberCell);
@@ -1510,7 +1510,7 @@ namespace SyneRex.BusinessLogic.read_documents
                     headerTbl_Detail2.TotalWidth = 420;
                     //Fix the absolute width of the table
                     headerTbl_Detail2.LockedWidth = true;
-                    PdfPCell TotalPayTxt = new PdfPCell(new Phrase(String.Format("Load Amount(Est)  {0}   Driver: {1}:\n\nSTOPS:\n", SyneRex.BusinessLogic.formats.format.moneyFormat_to_display(new_load.Estimated_Cost.ToString()), new_load.Driver_Name), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK)));
+                    PdfPCell TotalPayTxt = new PdfPCell(new Phrase(String.Format("Load Amount(Est)  {0}   Driver: {1}:\n\nSTOPS:\n", SyneRex.BusinessLogic.formats.format.moneyFormat_to_display(new_load.Estimated_Cost.ToString()), new_load.Driver_Name), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black)));
                     TotalPayTxt.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
                     TotalPayTxt.BorderWidth = 0;
                     headerTbl_Detail2.AddCell(TotalPayTxt);
@@ -1525,7 +1525,7 @@ namespace SyneRex.BusinessLogic.read_documents
                         Tbl_Stop1.TotalWidth = 420;
                         //Fix the absolute width of the table
                         Tbl_Stop1.LockedWidth = true;
-                        PdfPCell StopCell1 = new PdfPCell(new Phrase(LegStop11, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK)));
+                        PdfPCell StopCell1 = new PdfPCell(new Phrase(LegStop11, new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black)));
                         StopCell1.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
                         StopCell1.BorderWidth = 0;
                         Tbl_Stop1.AddCell(StopCell1);
@@ -1539,7 +1539,7 @@ namespace SyneRex.BusinessLogic.read_documents
                             Tbl_Stop2.TotalWidth = 420;
                             //Fix the absolute width of the table
                             Tbl_Stop2.LockedWidth = true;
-                            PdfPCell StopCell2 = new PdfPCell(new Phrase(LegStop22, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK)));
+                            PdfPCell StopCell2 = new PdfPCell(new Phrase(LegStop22, new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black)));
                             StopCell2.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
                             StopCell2.BorderWidth = 0;
                             Tbl_Stop2.AddCell(StopCell2);
@@ -1567,7 +1567,7 @@ namespace SyneRex.BusinessLogic.read_documents
                         docs_BOL.documentDept = "1001";
                         docs_BOL.documentLoadNumber = new_load.trip_ID;
 
-                        Document doc_BOL = new Document(PageSize.LETTER, 10, 10, 30, 10);
+                        Document doc_BOL = new Document(PageSize.Letter, 10, 10, 30, 10);
                         PdfWriter writer_BOL = PdfWriter.GetInstance(doc_BOL, new FileStream(docs_BOL.documentFullPathSrc, FileMode.Create));
                         BaseColor grey_BOL = new BaseColor(150, 150, 150);
                         doc_BOL.Open();
@@ -1578,7 +1578,7 @@ namespace SyneRex.BusinessLogic.read_documents
                         headerTbl_BOL_Desc.TotalWidth = 420;
                         //Fix the absolute width of the table
                         headerTbl_BOL_Desc.LockedWidth = true;
-                        PdfPCell loadNumberCell_BOL = new PdfPCell(new Phrase(String.Format("Place holder BOL/POD\n\n{0} Load Number: {1}:\n\n", "AMAZON", new_load.trip_ID), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 16, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK)));
+                        PdfPCell loadNumberCell_BOL = new PdfPCell(new Phrase(String.Format("Place holder BOL/POD\n\n{0} Load Number: {1}:\n\n", "AMAZON", new_load.trip_ID), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 16, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black)));
                         loadNumberCell_BOL.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
                         loadNumberCell_BOL.BorderWidth = 0;
                         headerTbl_BOL_Desc.AddCell(loadNumberCell_BOL);

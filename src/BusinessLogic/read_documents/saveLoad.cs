@@ -1,3 +1,4 @@
+using SyneRex.BusinessLogic.classes;
 using SyneRex.DataAccess;
 using MySql.Data.MySqlClient;
 using System;
