@@ -255,3 +255,60 @@ CREATE TABLE IF NOT EXISTS tblConfiguredFactoringCo (
   PurchasePaymentReport TEXT, BrokerPaymentReport TEXT,
   MaxNoOfInvoicesPerSchedule DOUBLE NOT NULL DEFAULT 0
 );
+
+-- Loads part: stops past 12, per-state miles, notes, stop check-ins, rate-confirmation text,
+-- broker stop codes, and the tables a load-number change also renames.
+CREATE TABLE IF NOT EXISTS tblStops (
+  StopsID INT AUTO_INCREMENT PRIMARY KEY,
+  Stop_Number INT, Stop_Address VARCHAR(255), Stop_Date DATE, Stop_Time TIME, Time_Zone VARCHAR(64), LatLon VARCHAR(64),
+  Stop_DateTime DATETIME, Load_Number VARCHAR(64), MC_Number VARCHAR(64),
+  KEY (MC_Number, Load_Number)
+);
+CREATE TABLE IF NOT EXISTS tblIFTA (
+  IFTAID INT AUTO_INCREMENT PRIMARY KEY,
+  MC_Number VARCHAR(64), LoadNumber VARCHAR(64), State VARCHAR(16),
+  Miles_NonToll DOUBLE DEFAULT 0, Miles_Toll DOUBLE DEFAULT 0, Miles_Total DOUBLE DEFAULT 0,
+  AddressChange VARCHAR(255), submittedAt DATETIME, ifta_Key VARCHAR(255),
+  UNIQUE KEY (ifta_Key)
+);
+CREATE TABLE IF NOT EXISTS tblNotes (
+  NoteID INT AUTO_INCREMENT PRIMARY KEY,
+  NoteText TEXT, LoadNumber VARCHAR(64), MC_Number VARCHAR(64), dateSubmitted DATETIME, Other_ID VARCHAR(64),
+  Dept VARCHAR(64), submittedBy VARCHAR(255), forPrint VARCHAR(16), System_Time DATETIME DEFAULT CURRENT_TIMESTAMP,
+  KEY (MC_Number, LoadNumber)
+);
+CREATE TABLE IF NOT EXISTS tblAcceptPickUpDelivery (
+  AcceptPickUpDeliveryID INT AUTO_INCREMENT PRIMARY KEY,
+  MC_Number VARCHAR(64), LoadNumber VARCHAR(64), StopNumber VARCHAR(16), StopAddress VARCHAR(255),
+  Activity VARCHAR(64), ActivityDateTime DATETIME
+);
+CREATE TABLE IF NOT EXISTS tblRateConData (
+  RateConDataID INT AUTO_INCREMENT PRIMARY KEY,
+  LoadNumber VARCHAR(64), LoadMC VARCHAR(64), RawData MEDIUMTEXT, LoadBroker VARCHAR(255),
+  dateTimeSubmitted DATETIME, submittedByUser VARCHAR(255)
+);
+CREATE TABLE IF NOT EXISTS tblBrokerCodes (
+  BrokerCodesID INT AUTO_INCREMENT PRIMARY KEY,
+  Code VARCHAR(64), BrokerName VARCHAR(255), City VARCHAR(255), State VARCHAR(16), Zip VARCHAR(16)
+);
+CREATE TABLE IF NOT EXISTS tblAutoSentEmailsTexts (
+  AutoSentEmailsTextsID INT AUTO_INCREMENT PRIMARY KEY,
+  staffID VARCHAR(64), LoadNumber VARCHAR(64), sentTo TEXT, sentFrom VARCHAR(255), deptName VARCHAR(64), deptNumber VARCHAR(16),
+  emailOrText VARCHAR(16), subject TEXT, bodyMessage TEXT, attachments TEXT, MC_Number VARCHAR(64), sentBy VARCHAR(255),
+  timeSent DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS tblDataFromApp (
+  DataFromAppID INT AUTO_INCREMENT PRIMARY KEY,
+  LoadNumber VARCHAR(64), MC_Number VARCHAR(64)
+);
+CREATE TABLE IF NOT EXISTS tblEmailAppDataLink (
+  EmailAppDataLinkID INT AUTO_INCREMENT PRIMARY KEY,
+  webKey VARCHAR(255), driverNumber VARCHAR(64), driverEmail VARCHAR(255), mc_number VARCHAR(64), companyEmail VARCHAR(255),
+  load_number VARCHAR(64), emailSubject TEXT, loadURL TEXT, loadsLoadID VARCHAR(64)
+);
+-- Loads whose first two stops, amount, date and first driver repeat among the carrier's
+-- loads that are not cancelled.
+CREATE OR REPLACE VIEW viewLoadDuplicates AS
+  SELECT CONCAT_WS('|', Stop1, Stop2, LoadAmount, LoadDate, LoadDriver1) AS LoadData, LoadThisCo
+  FROM tblLoads1 WHERE Cancelled IS NULL
+  GROUP BY CONCAT_WS('|', Stop1, Stop2, LoadAmount, LoadDate, LoadDriver1), LoadThisCo HAVING COUNT(*) > 1;
