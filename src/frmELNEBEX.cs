@@ -211,12 +211,5 @@ namespace SyneRex
         {
             BusinessLogic.formats.ManageDocuments.docViewerNewDoc(document, deptNumber, MC_Number, docDestination, showDeleteButton, showDocSelectionControls, isNewRateCon, showDocRenameControls, unused);
         }
-
-        /// <summary>Opens the text-message window for currentMessage.</summary>
-        public static void get_text_dialog()
-        {
-            UI.frmEmail.openTexter = true;
-            new UI.frmEmail().Show();
-        }
     }
 }

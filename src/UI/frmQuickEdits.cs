@@ -1122,7 +1122,7 @@ namespace SyneRex.UI
                 string loadID = dt.Rows[0]["LoadID"].ToString();
                 if (messages.showAlert.confirmActionWithResponseData("INVOICE", "Re-Invoice This Load", "To re-invoice this invoice, type 'INVOICE' in caps, below", "Type 'invoice' in caps, here").answer_ == "Yes")
                 {
-                    createInvoices.createInvoicesNew(null, new List<string> { loadInvoiceNumber }, loadID);
+                    createInvoices.createInvoicesNew(null, new List<string> { loadInvoiceNumber }, loadID_for_reInvoice: loadID);
                     refreshAfterAction();
                 }
             }
