@@ -316,7 +316,7 @@ namespace SyneRex
             AssignDispatcherTruckToDriver.enforceAutoAssign = false;
 
             //default to a date range beginnin 30 days from now
-            dtpShowFilteredLoadsStartDate.Text =   DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd");
+            dtpShowFilteredLoadsStartDate.Value = DateTime.Today.AddDays(-30);
 
             //hide it for now - 2-18-2019 this was showing for all MCs
             materialLabel37.Visible = materialLabel38.Visible =false;

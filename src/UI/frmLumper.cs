@@ -67,7 +67,7 @@ namespace SyneRex.UI
 
             // Defaults the lumper date to yesterday. The same text is parsed back as expStartDate
             // when saving.
-            dtpLumperDate.Text = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd");
+            dtpLumperDate.Value = DateTime.Today.AddDays(-1);
         }
 
 

@@ -198,7 +198,7 @@ namespace SyneRex.UI
                 DispatchPercent = double.Parse(l.LoadDispatchPercent, CultureInfo.InvariantCulture),
                 DispatcherPay = double.Parse(l.LoadDispatchFee, CultureInfo.InvariantCulture),
                 LoadDriver1 = l.LoadDriver1,
-                LoadDriver2 = l.LoadDriver2,
+                LoadDriver2 = string.IsNullOrWhiteSpace(l.LoadDriver2) ? null : l.LoadDriver2,
                 LoadTruck = l.LoadTruck,
                 LoadTrailer = l.LoadTrailer,
                 LoadAmount = rc.load.load_amount,

@@ -71,9 +71,7 @@ namespace SyneRex.BusinessLogic.delete
             string sendQuery6 = "DELETE FROM tblIFTA WHERE LoadNumber IN('" + _loadNumbers + "') AND MC_Number = '" + frmELNEBEX._MC + "'";
             string sendQuery7 = "DELETE FROM tblRateConData WHERE LoadNumber IN('" + _loadNumbers + "') AND LoadMC = '" + frmELNEBEX._MC + "'";
             string sendQuery8 = "DELETE FROM tblIncomeAdjustments WHERE LoadNumber IN('" + _loadNumbers + "') AND MC_Number = '" + frmELNEBEX._MC + "'";
-            // sendQuery7 is built but is not part of the batch, so tblRateConData rows remain
-            // after this call.
-            updateData.updateQRY(sendQuery + ";" + sendQuery2 + ";" + sendQuery3 + ";" + sendQuery4 + ";" + sendQuery5 + ";" + sendQuery6 + ";" + sendQuery8);
+            updateData.updateQRY(sendQuery + ";" + sendQuery2 + ";" + sendQuery3 + ";" + sendQuery4 + ";" + sendQuery5 + ";" + sendQuery6 + ";" + sendQuery7 + ";" + sendQuery8);
 
             return updateStatus;
         }

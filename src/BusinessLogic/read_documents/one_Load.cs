@@ -249,8 +249,8 @@ namespace SyneRex.BusinessLogic.read_documents
         /// <summary>
         /// Per-state miles, with the loaded legs across all stops followed by the empty leg from
         /// the deadhead origin to stop 1. The result is cached in frmELNEBEX.ifta_miles_for_this_load
-        /// and keyed by LoadNumber. On a cache hit the value set through this property is returned
-        /// instead of the cache, and that value may be null.
+        /// and keyed by LoadNumber. On a cache hit a value set through this property is returned,
+        /// else the cache.
         /// </summary>
         public List<iftaMiles> IFTA_Info
         {
@@ -353,7 +353,7 @@ namespace SyneRex.BusinessLogic.read_documents
                 }
                 else
                 {
-                    lst = _IFTA_Info;
+                    lst = _IFTA_Info ?? frmELNEBEX.ifta_miles_for_this_load;
                 }
                 return lst;
             }

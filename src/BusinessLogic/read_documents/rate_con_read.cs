@@ -236,7 +236,7 @@ namespace SyneRex.BusinessLogic.read_documents
                 {
                     LoadNumber = load.load_number,
                     LoadDriver1 = driver_number,
-                    LoadDriver2 = null,
+                    LoadDriver2 = "",
                     LoadDispatcher = dispatcher_number,
                     LoadTruck = truck_number,
                     LoadTrailer = trailer_number,
