@@ -52,6 +52,15 @@ namespace SyneRex
         #region controls
 
         private IContainer components;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
         private Label label1;
         private Button btnForm2Button;
         private Label label2;

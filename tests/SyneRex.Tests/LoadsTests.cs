@@ -35,9 +35,38 @@ namespace SyneRex.Tests
             foreach (var t in new[] { "tblLoads1 WHERE LoadThisCo", "tblNotes WHERE MC_Number", "tblTestDocs WHERE Doc_MC", "tblIFTA WHERE MC_Number", "tblExpenseForm WHERE MC_Number", "tblRateConData WHERE LoadMC" })
                 TestDb.Exec("DELETE FROM " + t + " = @mc AND LoadNumber = @l", "@mc", MC, "@l", load);
             TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadBroker, LoadDispatcher, LoadDriver1, LoadTruck, LoadTrailer, LoadAmount, Stop1, Stop1_Date, Stop1_Time, Stop2, Stop2_Date, Stop2_Time, LoadDate, LoadTime, LoadLastStopDate, LoadLastStopTime) " +
-                "VALUES (@l, @mc, CONCAT(@mc, '_', @l), 'ACME LOGISTICS LLC', 'DS1', 'D1', 'T1', 'TR1', 1800, '*, DALLAS, TX 75242, USA', @d, '08:00:00', '*, ST LOUIS, MO 63101, USA', DATE_ADD(@d, INTERVAL 1 DAY), '14:00:00', @d, '08:00:00', DATE_ADD(@d, INTERVAL 1 DAY), '14:00:00')",
-                "@l", load, "@mc", MC, "@d", date);
+                "VALUES (@l, @mc, CONCAT(@mc, '_', @l), 'ACME LOGISTICS LLC', 'DS1', 'D1', 'T1', 'TR1', @amount, '*, DALLAS, TX 75242, USA', @d, '08:00:00', '*, ST LOUIS, MO 63101, USA', DATE_ADD(@d, INTERVAL 1 DAY), '14:00:00', @d, '08:00:00', DATE_ADD(@d, INTERVAL 1 DAY), '14:00:00')",
+                "@l", load, "@mc", MC, "@d", date, "@amount", 1000 + Math.Abs(load.GetHashCode() % 997));
             getData.getTablesFromDB("Loads");
+        }
+
+        /// <summary>Runs the steps on a shown Form2 and closes it whatever happens.</summary>
+        static void InForm2(Action<Form2> steps)
+        {
+            frmLogin.mLoads = getData.getTableData("Loads");
+            Ui.Run(() =>
+            {
+                var f = new Form2();
+                try
+                {
+                    f.Show();
+                    steps(f);
+                }
+                finally
+                {
+                    f.Close();
+                    foreach (var d in Application.OpenForms.OfType<frmDuplicateLoad>().ToList()) d.Close();
+                    Form2.showMainMenu = false;
+                }
+            });
+        }
+
+        /// <summary>Shows the load in Form2 as typing its number does.</summary>
+        static void View(Form2 f, string load)
+        {
+            Ui.Get<Control>(f, "materialtxtLoadNumber").Text = load;
+            Ui.Call(f, "materialtxtLoadNumber_Leave", f, EventArgs.Empty);
+            Assert.True(Ui.PumpUntil(() => Ui.Get<Control>(f, "materialtxtStop2Address").Text != ""));
         }
 
         static object Value(string load, string column) =>
@@ -87,20 +116,14 @@ namespace SyneRex.Tests
         {
             Seed();
             Load("V200");
-            frmLogin.mLoads = getData.getTableData("Loads");
-            Ui.Run(() =>
+            InForm2(f =>
             {
-                var f = new Form2();
-                f.Show();
                 Ui.Pump(300);
                 var grid = Ui.Get<DataGridView>(f, "dgvLoadSelector");
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["LoadNumber"].Value?.ToString() == "V200");
-                Ui.Get<Control>(f, "materialtxtLoadNumber").Text = "V200";
-                Ui.Call(f, "materialtxtLoadNumber_Leave", f, EventArgs.Empty);
-                Assert.True(Ui.PumpUntil(() => Ui.Get<Control>(f, "materialtxtStop2Address").Text != ""));
+                View(f, "V200");
                 Assert.Equal("*, ST LOUIS, MO 63101, USA", Ui.Get<Control>(f, "materialtxtStop2Address").Text);
                 Assert.Equal("D1", Ui.Get<Control>(f, "materialDriver1").Text);
-                f.Close();
             });
         }
     
@@ -125,19 +148,13 @@ namespace SyneRex.Tests
             Seed();
             Load("E300");
             TestDb.Exec("DELETE FROM tblIncomeAdjustments WHERE MC_Number = @mc AND LoadNumber = 'E300'", "@mc", MC);
-            frmLogin.mLoads = getData.getTableData("Loads");
-            Ui.Run(() =>
+            InForm2(f =>
             {
-                var f = new Form2();
-                f.Show();
-                Ui.Get<Control>(f, "materialtxtLoadNumber").Text = "E300";
-                Ui.Call(f, "materialtxtLoadNumber_Leave", f, EventArgs.Empty);
-                Assert.True(Ui.PumpUntil(() => Ui.Get<Control>(f, "materialDriver1").Text == "D1"));
+                View(f, "E300");
                 Ui.Get<Control>(f, "materialLoadAmount").Text = "2000";
                 Ui.Get<Control>(f, "materialLoadDetention").Text = "100";
                 Answer("YES");
                 Ui.Call(f, "materialbtnSaveLoad_Click", f, EventArgs.Empty);
-                f.Close();
             });
             Assert.Equal(2000.0, Convert.ToDouble(Value("E300", "LoadAmount")));
             Assert.Equal(100.0, Convert.ToDouble(Value("E300", "LoadDetention")));
@@ -250,6 +267,164 @@ namespace SyneRex.Tests
             getData.getTablesFromDB("Loads");
             var found = get_load_number_and_pod_title.get_POD_load_number_OCR("BILL OF LADING SHIPPER 9 MILL ST, DENVER, CO 80202 11/02/2026 CONSIGNEE 4 SUN AVE, PHOENIX, AZ 85004");
             Assert.Equal("P900", found.Item1);
+        }
+    
+        [Fact]
+        public void A_repeated_load_opens_the_duplicate_window_where_it_is_marked_not_duplicate()
+        {
+            Seed();
+            Load("U110", "2026-12-20");
+            Load("U111", "2026-12-20");
+            TestDb.Exec("UPDATE tblLoads1 SET LoadAmount = 1234 WHERE LoadThisCo = @mc AND LoadNumber IN ('U110', 'U111')", "@mc", MC);
+            InForm2(f =>
+            {
+                View(f, "U111");
+                Assert.True(Ui.PumpUntil(() => Application.OpenForms.OfType<frmDuplicateLoad>().Any()));
+                var d = Application.OpenForms.OfType<frmDuplicateLoad>().First();
+                var rows = (DataTable)Ui.Get<DataGridView>(d, "dataGridView1").DataSource;
+                rows.Select("LoadNumber = 'U111'")[0]["NotDuplicate"] = true;
+                Answer("DUPLICATE");
+                Ui.Call(d, "btnDuplicateMarkSelectedAsNotDuplicate_Click", d, EventArgs.Empty);
+            });
+            Assert.NotEqual(DBNull.Value, Value("U111", "is_duplicate"));
+            Assert.Equal(DBNull.Value, Value("U110", "is_duplicate"));
+        }
+
+        [Fact]
+        public void A_note_is_added_to_a_load()
+        {
+            Seed();
+            Load("N120");
+            Ui.Run(() =>
+            {
+                SyneRex.BusinessLogic.Notes.enterNotes.displayNotesStatic("1001", "N120", getData.get_dt("SELECT * FROM tblNotes WHERE LoadNumber = 'N120'"));
+                var f = Application.OpenForms.OfType<frmNotes>().Last();
+                Ui.Get<RichTextBox>(f, "richTextNotesNew").Text = "Driver called at pick up";
+                Ui.Call(f, "btnNotesSaveNote_Click", f, EventArgs.Empty);
+                f.Close();
+            });
+            Assert.Equal("Driver called at pick up", TestDb.Scalar("SELECT NoteText FROM tblNotes WHERE MC_Number = @mc AND LoadNumber = 'N120'", "@mc", MC));
+        }
+
+        [Fact]
+        public void The_trip_sheet_of_a_load_is_written_as_a_pdf()
+        {
+            Seed();
+            Load("T130");
+            string folder = Path.Combine(frmELNEBEX.doc_Destination, "1001");
+            Ui.Run(() =>
+            {
+                var f = new frmEditLoad();
+                f.Show();
+                Ui.Get<ComboBox>(f, "cmbEditLoadNumber").Text = "T130";
+                Ui.Call(f, "cmbEditLoadNumber_Leave", f, EventArgs.Empty);
+                Assert.True(Ui.PumpUntil(() => Ui.Get<DataGridView>(f, "dgvFactorStops").Rows.Count >= 2));
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    var sheet = Application.OpenForms.OfType<frmTripSheet>().FirstOrDefault();
+                    if (sheet == null) return;
+                    t.Stop();
+                    Ui.Get<TextBox>(sheet, "txtTripSheetPickUpNumber").Text = "PU-77";
+                    Ui.Click(sheet, "btnTripSheetOK");
+                };
+                t.Start();
+                Ui.Call(f, "btnLoadInfoSendDriverTripSheet_Click", f, EventArgs.Empty);
+                f.Close();
+            });
+            string pdf = Directory.GetFiles(folder, "*-T130-Trip Instructions.pdf").OrderBy(x => x).Last();
+            string text = newRateCon.pdfText(pdf);
+            Assert.Contains("PU-77", text);
+            Assert.Contains("ST LOUIS, MO 63101", text);
+        }
+
+        [Fact]
+        public void Amazon_trips_from_a_spreadsheet_become_loads()
+        {
+            Seed();
+            Load("AMZ140");
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'AMZ140'", "@mc", MC);
+            var trips = new DataTable();
+            foreach (var c in new[] { "Block ID", "Trip ID", "Load ID", "Driver Name", "Tractor Vehicle ID", "Trailer ID", "Estimate Distance", "Estimated Cost", "Stop 1", "Stop 2",
+                "Stop 1  Planned Departure Date", "Stop 2  Planned Departure Date", "Stop 1  Planned Departure Time", "Stop 2  Planned Departure Time", "Trip Stage", "Load Execution Status" })
+                trips.Columns.Add(c);
+            trips.Rows.Add("B1", "AMZ140", "L1", "ANN LEE", "T1", "TR1", "640", "1500", "*, DALLAS, TX 75242, USA", "*, ST LOUIS, MO 63101, USA", "12/21/2026", "12/22/2026", "08:00", "14:00", "Upcoming", "Not Started");
+            Ui.Run(() =>
+            {
+                var read = new AmazonLoads(trips, getData.get_dt("SELECT * FROM tblBrokerCodes"));
+                Assert.Single(read.New_Load_Entries);
+                new AmazonLoads(read.New_Load_Entries, getData.getTableData("Loads"), getData.getTableData("Trucks"), getData.getTableData("Drivers"));
+            });
+            Assert.Equal("*, DALLAS, TX 75242, USA", Value("AMZ140", "Stop1"));
+            Assert.Equal(1500.0, Convert.ToDouble(Value("AMZ140", "LoadAmount")));
+        }
+    
+        [Fact]
+        public void Empty_miles_are_recomputed_from_the_drivers_previous_load()
+        {
+            Seed();
+            Load("K160", "2026-12-01");
+            Load("K161", "2026-12-03");
+            TestDb.Exec("UPDATE tblLoads1 SET LoadDriver1 = 'D9' WHERE LoadThisCo = @mc AND LoadNumber IN ('K160', 'K161'); UPDATE tblLoads1 SET LoadMappedDeadHeadMileage = 999 WHERE LoadThisCo = @mc AND LoadNumber = 'K161'", "@mc", MC);
+            getData.getTablesFromDB("Loads");
+            InForm2(f =>
+            {
+                View(f, "K161");
+                Ui.Call(f, "materiallblEmptyMiles_Click", f, EventArgs.Empty);
+            });
+            // From the last stop of K160 (St Louis) back to Dallas.
+            Assert.InRange(Convert.ToDouble(Value("K161", "LoadMappedDeadHeadMileage")), 550, 750);
+            Assert.Equal("*, ST LOUIS, MO 63101, USA", Value("K161", "deadHeadStartStop"));
+            Assert.True(Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblIFTA WHERE MC_Number = @mc AND LoadNumber = 'K161' AND ifta_Key LIKE '%Empty'", "@mc", MC)) > 0);
+        }
+
+        [Fact]
+        public void The_column_order_is_set_and_kept()
+        {
+            Seed();
+            Load("O170");
+            string file = frmELNEBEX.doc_Destination + @"\indexData.txt";
+            int place = -1;
+            InForm2(f =>
+            {
+                Ui.Pump(200);
+                Ui.Call(f, "btnColumnOrder_Click", f, EventArgs.Empty);
+                var order = Ui.Get<DataGridView>(f, "dgvColumnOrder");
+                int row = ((DataTable)order.DataSource).Rows.IndexOf(((DataTable)order.DataSource).Select("Name = 'LoadNumber'")[0]);
+                var loadNumber = Ui.Get<DataGridView>(f, "dgvLoadSelector").Columns["LoadNumber"];
+                int before = loadNumber.DisplayIndex;
+                order["Place", row].Value = before > 3 ? 2 : 5;
+                Ui.Call(f, "dgvColumnOrder_CellEndEdit", order, new DataGridViewCellEventArgs(1, row));
+                Assert.NotEqual(before, loadNumber.DisplayIndex);
+                place = loadNumber.DisplayIndex;
+                Ui.Call(f, "btnColumnOrder_Click", f, EventArgs.Empty);
+            });
+            Assert.Contains(place + "|LoadNumber", File.ReadAllLines(file));
+        }
+
+        [Fact]
+        public void A_drivers_carrier_percent_changes_on_his_unsettled_loads_only()
+        {
+            Seed();
+            Load("R180");
+            Load("R181");
+            TestDb.Exec("UPDATE tblLoads1 SET LoadDispatchPercent = 0.1 WHERE LoadThisCo = @mc AND LoadDriver1 = 'D1'; UPDATE tblLoads1 SET LoadDriver1SettleAddress = 'statement.pdf' WHERE LoadThisCo = @mc AND LoadNumber = 'R181'", "@mc", MC);
+            Ui.Run(() =>
+            {
+                var f = new frmEditLoad();
+                f.Show();
+                Ui.Get<ComboBox>(f, "cmbEditLoadNumber").Text = "R180";
+                Ui.Call(f, "cmbEditLoadNumber_Leave", f, EventArgs.Empty);
+                Assert.True(Ui.PumpUntil(() => Ui.Get<DataGridView>(f, "dgvFactorStops").Rows.Count >= 2));
+                Ui.Get<ComboBox>(f, "cmbChangePercentageForID").Text = "Driver";
+                Ui.Get<TextBox>(f, "txtLoadInfoChangeCarrierPercentDriverNumber").Text = "D1";
+                Ui.Get<TextBox>(f, "txtLoadInfoChangeCarrierPercentTo").Text = "15%";
+                Answer("CHANGE");
+                Ui.Call(f, "btnLoadInfoChangeCarrierPercent_Click", f, EventArgs.Empty);
+                f.Close();
+            });
+            Assert.Equal(0.15, Convert.ToDouble(Value("R180", "LoadDispatchPercent")), 3);
+            Assert.Equal(0.1, Convert.ToDouble(Value("R181", "LoadDispatchPercent")), 3);
         }
     }
 }
