@@ -826,8 +826,7 @@ namespace SyneRex.UI
             string driverTo = txtDriverNumberTo.Text.Trim().ToUpper();
             try
             {
-                // The driver save goes through change_load_number.
-                if (makeEdits.change_load_number(driverFrom, driverTo) == "Success")
+                if (BusinessLogic.Setups.Driver.changeDriverNumber(driverFrom, driverTo).StartsWith("SUCCESS"))
                 {
                     //update state
                     btnSaveNewDriverNumber.Text = "Saving...";
