@@ -116,6 +116,7 @@ namespace SyneRex.UI
                 stops.Rows.Add(s.Address, s.Date, s.Time);
             }
             dgvStops.DataSource = stops;
+            dgvStops.Columns["Address"].FillWeight = 300;
             lblMessage.Text = read.load.load_number == null ? "No load number was found in " + Path.GetFileName(path) : "";
         }
 
