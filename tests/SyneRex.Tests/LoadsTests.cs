@@ -94,13 +94,23 @@ namespace SyneRex.Tests
             TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'RC100'", "@mc", MC);
             string pdf = RateCon("ACME LOGISTICS LLC", "Load # RC100   Phone (214) 555-1212   ops@acme.test", "Pick Up", "1200 INDUSTRIAL BLVD", "DALLAS, TX 75242",
                 "12/15/2026 08:00", "Delivery", "55 COMMERCE DR", "ST LOUIS, MO 63101", "12/16/2026 14:30", "Lumper: $150.00", "Total Carrier Pay: $2,450.00");
-            rate_con_read rc = newRateCon.read(pdf);
-            Assert.Equal("RC100", rc.load.load_number);
-            Assert.Equal("ACME LOGISTICS LLC", rc.load.load_broker);
-            Assert.Equal(2, rc.stops.Count);
-            rc.driver_number = "D1"; rc.truck_number = "T1"; rc.trailer_number = "TR1"; rc.dispatcher_number = "DS1";
-
-            Assert.Equal("", frmRateConReadMessage.saveNewLoad(rc));
+            Ui.Run(() =>
+            {
+                // The reader window shows what it read; the user picks the people and saves.
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    var r = Application.OpenForms.OfType<frmRateConReadMessage>().FirstOrDefault();
+                    if (r == null || !r.Visible) return;
+                    t.Stop();
+                    Assert.Equal("RC100", r.Controls["txtLoadNumber"].Text);
+                    Assert.Equal("ACME LOGISTICS LLC", r.Controls["cmbBroker"].Text);
+                    r.Controls["cmbDriver"].Text = "D1"; r.Controls["cmbTruck"].Text = "T1"; r.Controls["cmbTrailer"].Text = "TR1"; r.Controls["cmbDispatcher"].Text = "DS1";
+                    Ui.Call(r, "btnSave_Click", r, EventArgs.Empty);
+                };
+                t.Start();
+                SyneRex.BusinessLogic.formats.ManageDocuments.getNewDocumentRateCon(pdf);
+            });
 
             Assert.Equal(2450.0, Convert.ToDouble(Value("RC100", "LoadAmount")));
             Assert.Equal("55 COMMERCE DR, ST LOUIS, MO 63101, USA", Value("RC100", "Stop2"));
@@ -108,7 +118,9 @@ namespace SyneRex.Tests
             Assert.Equal("Confirmation", Value("RC100", "RateConfirmation"));
             Assert.Equal(1L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'RC100' AND Doc_Title = 'Confirmation'", "@mc", MC)));
             // The same rate confirmation again is refused as a duplicate.
-            Assert.Contains("already entered", frmRateConReadMessage.saveNewLoad(newRateCon.read(pdf)).Replace("\n", " ") + (newRateCon.read(pdf).is_duplicate_load ? " already entered" : ""));
+            rate_con_read again = newRateCon.read(pdf);
+            again.driver_number = "D1"; again.truck_number = "T1"; again.trailer_number = "TR1"; again.dispatcher_number = "DS1";
+            Assert.Equal("Load number RC100 is already entered.", frmRateConReadMessage.saveNewLoad(again));
         }
 
         [Fact]
@@ -199,7 +211,15 @@ namespace SyneRex.Tests
             Load("Q501");
             TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'Q501'", "@mc", MC);
             TestDb.Exec("INSERT INTO tblNotes (NoteText, LoadNumber, MC_Number) VALUES ('n', 'Q500', @mc); INSERT INTO tblTestDocs (Doc_Name, LoadNumber, Doc_MC, Doc_Title, DocKey) VALUES ('1-Q500-BOL.pdf', 'Q500', @mc, 'BOL', CONCAT(@mc, '_Q500_BOL'))", "@mc", MC);
-            Assert.Equal("Success", SyneRex.BusinessLogic.edits.makeEdits.change_load_number("Q500", "Q501"));
+            Ui.Run(() =>
+            {
+                var f = new frmQuickEdits();
+                f.Show();
+                Ui.Get<TextBox>(f, "txtLoadNumberFrom").Text = "Q500";
+                Ui.Get<TextBox>(f, "txtLoadNumberTo").Text = "Q501";
+                Ui.Call(f, "btnSaveNewLoadNumber_Click", f, EventArgs.Empty);
+                f.Close();
+            });
             Assert.Equal("Q501", Value("Q501", "LoadNumber"));
             Assert.Null(Value("Q500", "LoadNumber"));
             Assert.Equal("Q501", TestDb.Scalar("SELECT LoadNumber FROM tblNotes WHERE MC_Number = @mc AND NoteText = 'n' AND LoadNumber = 'Q501'", "@mc", MC));
