@@ -56,8 +56,14 @@ namespace SyneRex.UI
         public static DataTable unassignedLoads()
         {
             string unset = string.Join(" OR ", people.Select(p => $"{p} IS NULL OR {p} = '' OR {p} = 'UNASSIGNED'"));
-            return getData.get_dt("SELECT LoadID, LoadNumber, LoadDate, LoadBroker, Stop1, COALESCE(Stop12,Stop11,Stop10,Stop9,Stop8,Stop7,Stop6,Stop5,Stop4,Stop3,Stop2) AS LastStop, " +
-                "LoadDriver1, LoadTruck, LoadTrailer, LoadDispatcher FROM tblLoads1 WHERE LoadThisCo = '" + MySqlHelper.EscapeString(frmELNEBEX._MC) + "' AND Cancelled IS NULL AND (" + unset + ") ORDER BY LoadDate, LoadNumber");
+            DataTable dt = new DataTable();
+            using (var adapt = new MySqlDataAdapter("SELECT LoadID, LoadNumber, LoadDate, LoadBroker, Stop1, COALESCE(Stop12,Stop11,Stop10,Stop9,Stop8,Stop7,Stop6,Stop5,Stop4,Stop3,Stop2) AS LastStop, " +
+                "LoadDriver1, LoadTruck, LoadTrailer, LoadDispatcher FROM tblLoads1 WHERE LoadThisCo = @MC AND Cancelled IS NULL AND (" + unset + ") ORDER BY LoadDate, LoadNumber", Helper.ConnectionString))
+            {
+                adapt.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC ?? "");
+                adapt.Fill(dt);
+            }
+            return dt;
         }
 
         void dgvAssignLoads_CellEndEdit(object sender, DataGridViewCellEventArgs e)

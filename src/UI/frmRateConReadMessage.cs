@@ -154,6 +154,19 @@ namespace SyneRex.UI
             Close();
         }
 
+        /// <summary>Rows of a query on the current carrier (@MC) and one value (@Value).</summary>
+        static DataTable table(string sql, string value)
+        {
+            DataTable dt = new DataTable();
+            using (var adapt = new MySqlDataAdapter(sql, Helper.ConnectionString))
+            {
+                adapt.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC ?? "");
+                adapt.SelectCommand.Parameters.AddWithValue("@Value", value);
+                adapt.Fill(dt);
+            }
+            return dt;
+        }
+
         static double number(string text)
         {
             double.TryParse(format.moneyFormat_to_db(text), NumberStyles.Any, CultureInfo.InvariantCulture, out double d);
@@ -171,7 +184,7 @@ namespace SyneRex.UI
             {
                 return "No stops were read from the rate confirmation.";
             }
-            DataTable broker = getData.get_dt("SELECT * FROM tblBrokers WHERE BrName = '" + MySqlHelper.EscapeString(rc.load.load_broker ?? "") + "'");
+            DataTable broker = table("SELECT * FROM tblBrokers WHERE BrName = @Value", rc.load.load_broker ?? "");
             if (broker.Rows.Count > 0)
             {
                 rc.broker_address = broker.Rows[0]["BrokerLineAddressInvoice"].ToString();
@@ -223,7 +236,7 @@ namespace SyneRex.UI
                 }).ToList();
             }
             new saveLoad(ld);
-            if (getData.get_dt("SELECT LoadID FROM tblLoads1 WHERE LoadThisCo = '" + MySqlHelper.EscapeString(frmELNEBEX._MC) + "' AND LoadNumber = '" + MySqlHelper.EscapeString(l.LoadNumber) + "'").Rows.Count < 1)
+            if (table("SELECT LoadID FROM tblLoads1 WHERE LoadThisCo = @MC AND LoadNumber = @Value", l.LoadNumber).Rows.Count < 1)
             {
                 return "Load " + l.LoadNumber + " could not be saved.";
             }

@@ -131,10 +131,11 @@ namespace SyneRex.BusinessLogic.read_documents
                 stops = found.stops,
                 info_found = found.info_found
             };
-            DataTable loads = getData.get_dt("SELECT LoadNumber FROM tblLoads1 WHERE LoadThisCo = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(frmELNEBEX._MC ?? "") + "'");
-            if (loads != null)
+            using (var adapt = new MySql.Data.MySqlClient.MySqlDataAdapter("SELECT LoadNumber FROM tblLoads1 WHERE LoadThisCo = @MC", Helper.ConnectionString))
             {
-                rc.all_load_numbers = loads;
+                adapt.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC ?? "");
+                rc.all_load_numbers = new DataTable();
+                adapt.Fill(rc.all_load_numbers);
             }
             return rc;
         }
