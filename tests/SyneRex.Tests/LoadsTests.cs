@@ -446,5 +446,26 @@ namespace SyneRex.Tests
             Assert.Equal(0.15, Convert.ToDouble(Value("R180", "LoadDispatchPercent")), 3);
             Assert.Equal(0.1, Convert.ToDouble(Value("R181", "LoadDispatchPercent")), 3);
         }
+    
+        [Fact]
+        public void A_load_of_more_than_12_stops_keeps_all_of_them_in_tblStops()
+        {
+            Seed();
+            Load("M190");
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'M190'; DELETE FROM tblStops WHERE MC_Number = @mc AND Load_Number = 'M190'", "@mc", MC);
+            string[] zips = { "75242 DALLAS, TX", "76102 FORT WORTH, TX", "78701 AUSTIN, TX", "78205 SAN ANTONIO, TX", "77002 HOUSTON, TX", "70112 NEW ORLEANS, LA", "39201 JACKSON, MS",
+                "35203 BIRMINGHAM, AL", "30303 ATLANTA, GA", "37402 CHATTANOOGA, TN", "37203 NASHVILLE, TN", "38103 MEMPHIS, TN", "72201 LITTLE ROCK, AR" };
+            var rc = new rate_con_read
+            {
+                load = new newRateCon.load_just_read { load_number = "M190", load_broker = "ACME LOGISTICS LLC", load_amount = 5000 },
+                stops = zips.Select((z, i) => new newRateCon.load_stop { Address = "*, " + z.Substring(6) + " " + z.Substring(0, 5) + ", USA", DateTime = new DateTime(2026, 12, 15, 6, 0, 0).AddHours(2 * i) }).ToList(),
+                driver_number = "D1", truck_number = "T1", trailer_number = "TR1", dispatcher_number = "DS1"
+            };
+            rc.stops.ForEach(x => { x.Date = x.DateTime.ToString("MM/dd/yyyy"); x.Time = x.DateTime.ToString("HH:mm"); });
+            Assert.Equal("", frmRateConReadMessage.saveNewLoad(rc));
+            Assert.Equal("*, MEMPHIS, TN 38103, USA", Value("M190", "Stop12"));
+            Assert.Equal("*, LITTLE ROCK, AR 72201, USA", Value("M190", "LoadLastDelivery"));
+            Assert.Equal(13, getData.load_Data("M190", MC).Stop_All.Count);
+        }
     }
 }
