@@ -110,7 +110,7 @@ namespace SyneRex.UI
                     // date and so is saved as null. The plate state is upper-cased before saving.
                     List<object> vals = new List<object> { v.ID_DatabaseAssigned, v.VIN, v.Make, v.Model, v.Plate_Number, v.Plate_State.ToUpper(), v.Plate_Expiration_Date.ToString("yyyy-MM-dd"), v.Year, v.TruckNumber, v.OwnerNumber, v.OwnerNumber2, v.Cargo_Insured_Thru_Date.ToString("yyyy-MM-dd"), v.MC_Number, v.TruckKey, v.StartDate.ToString("yyyy-MM-dd"), (v.EndDate < new DateTime(2010, 1, 1)) ? null  :  v.EndDate.ToString("yyyy-MM-dd"), v.Federal_Inspection_Date.ToString("yyyy-MM-dd"), v.State_Inspection_Date.ToString("yyyy-MM-dd"), v.Tire_Size, v.Tire_Count, v.ELD_ID_Number, v.ELD_Provider, format.dateFormat_to_db(v.Liability_Insured_Thru_Date.ToString() ), v.Service_Interval };
                     // The values are assigned before last_id_entered is read.
-                    data.value_list = vals; string id = data.last_id_entered;
+                    data.value_list = vals; long id = data.last_id_entered;
                 }
              
             });
@@ -479,7 +479,7 @@ namespace SyneRex.UI
                     // end date is written as it stands, so an unset end date is saved as
                     // 0001-01-01.
                     List<object> vals = new List<object> { v.ID_DatabaseAssigned, v.VIN, v.Make, v.Model, v.Trailer_Type, v.Plate_Number, v.Plate_State.ToUpper(), v.Plate_Expiration_Date.ToString("yyyy-MM-dd"), v.Year, v.TrailerNumber, v.OwnerNumber, v.Cargo_Insured_Thru_Date.ToString("yyyy-MM-dd"), v.MC_Number, v.TrailerKey, v.StartDate.ToString("yyyy-MM-dd"), v.EndDate.ToString("yyyy-MM-dd"), v.Federal_Inspection_Date.ToString("yyyy-MM-dd"), v.State_Inspection_Date.ToString("yyyy-MM-dd"), v.Tire_Size, v.Tire_Count, v.Service_Interval, v.Liability_Insured_Thru_Date.ToString("yyyy-MM-dd") };
-                    data.value_list = vals; string id = data.last_id_entered;
+                    data.value_list = vals; long id = data.last_id_entered;
                 }
                
             });

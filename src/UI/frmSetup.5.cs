@@ -433,17 +433,17 @@ namespace SyneRex.UI
 
                 if (dr2.Count > 0)
                 {
-                    checkBox3.Checked = true;
+                    checkBox6.Checked = true;
                 }
                 else
                 {
-                    checkBox3.Checked = false;
+                    checkBox6.Checked = false;
                 }
             }
             else
             {
                 checkBox2.Checked = false;
-                checkBox3.Checked = false;
+                checkBox6.Checked = false;
             }
         }
 
@@ -467,7 +467,7 @@ namespace SyneRex.UI
             txtBrokerPhone1.Text = "";
             txtBrokerPhone2.Text = "";
             checkBox2.Checked = false;
-            checkBox3.Checked = false;
+            checkBox6.Checked = false;
         }
 
         /// <summary>

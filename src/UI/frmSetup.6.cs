@@ -15,7 +15,7 @@ namespace SyneRex.UI
         private void btnBrokerSaveData_Click(object sender, EventArgs e)
         {
             var is_doNotFactor_bool = checkBox2.Checked;
-            var is_Blocked_bool = checkBox3.Checked;
+            var is_Blocked_bool = checkBox6.Checked;
 
             doBroker(null, null, null);
 
@@ -67,7 +67,7 @@ namespace SyneRex.UI
 
                 updateData.updateQRY("UPDATE tblBrokers SET BrokerNumber = (BrokerID + 10000) WHERE BrokerNumber IS NULL OR LENGTH(BrokerNumber) < 2");
 
-                acj(frmELNEBEX._MC, tbl.CoName, time.getUserName(), is_doNotFactor_bool, is_Blocked_bool);
+                saveBrokerFactoringOptions(frmELNEBEX._MC, tbl.CoName, time.getUserName(), is_doNotFactor_bool, is_Blocked_bool);
 
                 //refresh tables
                 getData.getTablesFromDB("Brokers", null, "");

@@ -639,7 +639,7 @@ WHERE IP_ID = @IP_ID";
                 send_MAIL.DoWork += (s, ee) =>
                 {
                     new emailThru_Outlook(frmELNEBEX.c.compEmail, new List<string> { ktAPISupportEmail }, new List<string> { }, new List<string> { }, ktAPISupportEmailSubject,
-                                ktAPISupportEmailBody, true, new List<string> { });
+                                ktAPISupportEmailBody, true, new List<string> { }, null, "Display");
                 };
                 send_MAIL.RunWorkerCompleted += (s, ee) =>
                 {
@@ -684,7 +684,7 @@ WHERE IP_ID = @IP_ID";
                 send_MAIL.DoWork += (s, ee) =>
                 {
                     new emailThru_Outlook(frmELNEBEX.c.compEmail, new List<string> { ktAPISupportEmail }, new List<string> { }, new List<string> { }, ktAPISupportEmailSubject,
-                                ktAPISupportEmailBody, true, new List<string> { });
+                                ktAPISupportEmailBody, true, new List<string> { }, null, "Display");
                 };
                 send_MAIL.RunWorkerCompleted += (s, ee) =>
                 {

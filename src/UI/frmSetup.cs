@@ -120,7 +120,6 @@ namespace SyneRex.UI
             panelSetupDriver.BringToFront();
             // The Leave handlers are wired here in Load, not in the designer, so each one is
             // attached once per form instance.
-            txtDriverNumber.Leave += txtDriverNumber_Leave;
             txtDriverFirstName.Leave += txtDriverFirstName_Leave;
             txtDriverState.Leave += txtDriverState_Leave;
             mtxtDriverStart.Leave += mtxtDriverStart_Leave;

@@ -73,16 +73,16 @@ namespace SyneRex.BusinessLogic.Setups
         public string CoAddress { get; set; } // Street Address
         /// <summary>
         /// Any capital letter in the ZIP marks the country as CAN, otherwise USA; a lowercase
-        /// Canadian postal code shows as USA. A null CoZip throws in Regex.IsMatch.
+        /// Canadian postal code shows as USA. A null CoZip counts as USA.
         /// </summary>
-        public string CoFullAddress { get => CoAddress + ", " + CoCity + ", " + CoState + " " + CoZip + ", " + ( Regex.IsMatch(CoZip, "[A-Z]{1}") ? "CAN" : "USA" ); }
+        public string CoFullAddress { get => CoAddress + ", " + CoCity + ", " + CoState + " " + CoZip + ", " + ( Regex.IsMatch(CoZip ?? "", "[A-Z]{1}") ? "CAN" : "USA" ); }
         public string CoCity2 { get; set; } // City
         public string CoState2 { get => _state2;
             set => _state2 = states.Contains(value.ToUpper()) == false ? "Please enter a valid 2-Letter State/Province" : value.ToUpper();
         }
         public string CoZip2 { get; set; } // ZIP
         public string CoAddress2 { get; set; } // Street Address
-        public string CoFullAddress2 { get => CoAddress2 + ", " + CoCity2 + ", " + CoState2 + " " + CoZip2 + ", " + ( Regex.IsMatch(CoZip2, "[A-Z]{1}") ? "CAN" : "USA" ); }
+        public string CoFullAddress2 { get => CoAddress2 + ", " + CoCity2 + ", " + CoState2 + " " + CoZip2 + ", " + ( Regex.IsMatch(CoZip2 ?? "", "[A-Z]{1}") ? "CAN" : "USA" ); }
         public string CoEmail { get; set; } // Company Email
         public string CoEmail2 { get; set; } // Company Email
         public string CoEmail_POD { get; set; }
