@@ -1,6 +1,3 @@
-using SyneRex.BLL;
-using SyneRex.DAL;
-using SyneRex.models;
 using System;
 using System.Collections.Generic;
 using System.IO;

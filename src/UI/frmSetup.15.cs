@@ -349,7 +349,7 @@ namespace SyneRex.UI
 
         private void checkBoxAutoSendDriverWebLink_CheckedChanged(object sender, EventArgs e)
         {
-            frmELNEBEX.autoSendDriverWebLink = checkBoxAutoSendDriverWebLink.Checked;
+            frmELNEBEX.rateConAutoSender = checkBoxAutoSendDriverWebLink.Checked;
             checkBoxAutoSendDriverWebLink.Text = "Auto Send Driver Load Web Link " + (checkBoxAutoSendDriverWebLink.Checked ? "On" : "Off");
             checkBoxAutoSendDriverWebLink.BackColor = checkBoxAutoSendDriverWebLink.Checked ? System.Drawing.Color.LightGreen : System.Drawing.Color.Orange;
         }

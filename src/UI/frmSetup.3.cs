@@ -9,13 +9,10 @@ using System.Windows.Media;
 
 using SyneRex.BusinessLogic.Setups;
 using SyneRex.DataAccess;
-using SyneRex.BusinessLogic.ELD_Dependency;
 using SyneRex.BusinessLogic.formats;
 using Renci.SshNet.Messages;
 using System.ComponentModel;
-using SyneRex.Reports;
 using SyneRex.BusinessLogic.settlements;
-using SyneRex.BusinessLogic.ELD_JOB_AND_LOG_INFO;
 using System.Drawing;
 using MySqlX.XDevAPI;
 using DataTable = System.Data.DataTable;

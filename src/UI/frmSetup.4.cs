@@ -9,12 +9,7 @@ using MySql.Data.MySqlClient;
 using SyneRex.DataAccess;
 using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic;
-using SyneRex.BusinessLogic.Users;
 using SyneRex.BusinessLogic.Setups;
-using SyneRex.BusinessLogic.states;
-using SyneRex.BusinessLogic.dates_Times;
-using SyneRex.BusinessLogic.Setups.EmployeeQualification;
-using Files_;
 using static SyneRex.BusinessLogic.formats;
 
 namespace SyneRex.UI

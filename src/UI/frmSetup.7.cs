@@ -10,15 +10,11 @@ using System.Threading;
 
 using SyneRex.DataAccess;
 using SyneRex.BusinessLogic;
-using SyneRex.BusinessLogic.reportData;
 using SyneRex.BusinessLogic.time_settings;
 using System.Linq;
 using SyneRex.BusinessLogic.messages;
 using System.IO;
 using SyneRex.BusinessLogic.Load_Data;
-using SyneRex.BusinessLogic.import_export_data;
-using SyneRex.BusinessLogic.lookUps;
-using SyneRex.BusinessLogic.sendDocs;
 using SyneRex.BusinessLogic.files;
 using SyneRex.BusinessLogic.files_ftp;
 using SyneRex.BusinessLogic.formats;

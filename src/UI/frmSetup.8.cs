@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SyneRex.local;
 using HtmlAgilityPack;
-using Squirrel;
 using Renci.SshNet;
-using SyneRex.Libraries;
 
 namespace SyneRex.UI
 {

@@ -8,17 +8,11 @@ using System.Runtime.CompilerServices;
 using MySql.Data.MySqlClient;
 using System.Net.Mail;
 using System.Data.Sql;
-using SyneRex.BusinessLogic.teams;
-using SyneRex.Reports;
 using System.Security.Policy;
 using System.Runtime.Serialization.Formatters;
-using SyneRex.BusinessLogic.dataAccess;
-using SyneRex.BusinessLogic.prepPrint;
 using SyneRex.BusinessLogic;
 using System.Drawing;
 using System.Configuration;
-using static SyneRex.BusinessLogic.dataAccess.MyExtensions;
-using static SyneRex.BusinessLogic.dataAccess.DA;
 using Org.BouncyCastle.Pkcs;
 
 namespace SyneRex.UI
