@@ -10,7 +10,7 @@ using SyneRex.DataAccess;
 using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic;
 using SyneRex.BusinessLogic.Setups;
-using static SyneRex.BusinessLogic.formats;
+using SyneRex.BusinessLogic.formats;
 
 namespace SyneRex.UI
 {

@@ -14,7 +14,7 @@ using SyneRex.BusinessLogic.time_settings;
 using System.Linq;
 using SyneRex.BusinessLogic.messages;
 using System.IO;
-using SyneRex.BusinessLogic.Load_Data;
+using static SyneRex.BusinessLogic.Load_Data;
 using SyneRex.BusinessLogic.files;
 using SyneRex.BusinessLogic.files_ftp;
 using SyneRex.BusinessLogic.formats;
