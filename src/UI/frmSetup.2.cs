@@ -10,7 +10,6 @@ using SyneRex.BusinessLogic;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic.Setups;
-using SyneRex.BusinessLogic.settlements;
 using SyneRex.BusinessLogic.time_settings;
 using SyneRex.DataAccess;
 

@@ -12,7 +12,6 @@ using SyneRex.DataAccess;
 using SyneRex.BusinessLogic.formats;
 using Renci.SshNet.Messages;
 using System.ComponentModel;
-using SyneRex.BusinessLogic.settlements;
 using System.Drawing;
 using MySqlX.XDevAPI;
 using DataTable = System.Data.DataTable;

@@ -1,5 +1,4 @@
 using System;
-using SyneRex.BusinessLogic.settlements;
 
 namespace SyneRex.BusinessLogic.Setups
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using SyneRex.BusinessLogic.settlements;
 using SyneRex.DataAccess;
 using MySql.Data.MySqlClient;
 
