@@ -49,43 +49,26 @@ namespace SyneRex.UI
             }
             srcDriverData.Rows.Add(driverNumber, This_MC_Number, dEmail, "", "");
             getAndSetDriverCredentialsUser thisDriverCreds = new getAndSetDriverCredentialsUser();
-            webBrowserCreateCred.ScriptErrorsSuppressed = true;
-            webBrowserCreateCred.Navigate(thisDriverCreds.url_CreateCreds);
-            webBrowserGetCred.ScriptErrorsSuppressed = true;
-            webBrowserGetCred.Navigate(thisDriverCreds.url_GetCreds);
             webBrowserGetCred.Visible = webBrowserCreateCred.Visible = false;
-            while (webBrowserCreateCred.ReadyState != WebBrowserReadyState.Complete) { Application.DoEvents(); };
+            // The web-app forms are posted directly with the fields the pages hold; the hidden
+            // browsers have no engine under Mono and never finish loading.
+            var http = new System.Net.Http.HttpClient();
             foreach (DataRow dr in srcDriverData.AsEnumerable())
             {
                 thisDriverCreds.driver_Number = dr["DriverNumber"].ToString();
                 thisDriverCreds.MC_Number = dr["MC_Number"].ToString();
                 thisDriverCreds.email_Address = dr["EmailAddress"].ToString();
+                var fields = new Dictionary<string, string> { { "DriverNumber", thisDriverCreds.driver_Number }, { "MC_Number", thisDriverCreds.MC_Number }, { "EmailAddress", thisDriverCreds.email_Address } };
                 try
                 {
-                    webBrowserCreateCred.Document.GetElementById("DriverNumber").InnerText = thisDriverCreds.driver_Number;
-                    webBrowserCreateCred.Document.GetElementById("MC_Number").InnerText = thisDriverCreds.MC_Number;
-                    webBrowserCreateCred.Document.GetElementById("EmailAddress").InnerText = thisDriverCreds.email_Address;
-                    webBrowserCreateCred.Document.GetElementsByTagName("input")[3].InvokeMember("Click");
-                    while (webBrowserCreateCred.ReadyState != WebBrowserReadyState.Complete) { Application.DoEvents(); };
-                    await Task.Run(() => { frmELNEBEX.notice_time(1000); });
-                }
-                catch { }
-                while (webBrowserGetCred.ReadyState != WebBrowserReadyState.Complete)
-                {
-                    Application.DoEvents();
-                }
-                try
-                {
-                    webBrowserGetCred.Document.GetElementById("DriverNumber").InnerText = thisDriverCreds.driver_Number;
-                    webBrowserGetCred.Document.GetElementById("MC_Number").InnerText = thisDriverCreds.MC_Number;
-                    webBrowserGetCred.Document.GetElementsByTagName("input")[2].InvokeMember("Click");
-                    while (webBrowserGetCred.ReadyState != WebBrowserReadyState.Complete) { Application.DoEvents(); };
-                    await Task.Run(() => { frmELNEBEX.notice_time(1000); });
+                    await http.PostAsync(thisDriverCreds.url_CreateCreds, new System.Net.Http.FormUrlEncodedContent(fields));
+                    fields.Remove("EmailAddress");
+                    thisDriverCreds.htmlResult = await (await http.PostAsync(thisDriverCreds.url_GetCreds, new System.Net.Http.FormUrlEncodedContent(fields))).Content.ReadAsStringAsync();
                 }
                 catch { }
                 try
                 {
-                    string[] resultArray = Regex.Split(Regex.Split(webBrowserGetCred.DocumentText, "Driver Name")[1], "<br>");
+                    string[] resultArray = Regex.Split(Regex.Split(thisDriverCreds.htmlResult ?? "", "Driver Name")[1], "<br>");
                     string pw = "";
                     string mcNum = "";
                     string drNum = "";
