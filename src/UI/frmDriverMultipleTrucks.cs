@@ -310,7 +310,7 @@ namespace SyneRex.UI
 
                         // The statement path is doc_Destination, then the "1007" folder, then the
                         // stored statement name.
-                        frmELNEBEX.docViewerNewDoc(frmELNEBEX.doc_Destination + "\\1007\\" + statement, "1007", frmELNEBEX._MC, frmELNEBEX.doc_Destination, "No", "No", "No");
+                        ManageDocuments.docViewerNewDoc(frmELNEBEX.doc_Destination + "\\1007\\" + statement, "1007", frmELNEBEX._MC, frmELNEBEX.doc_Destination, "No", "No", "No");
 
                         
                     }

@@ -247,7 +247,7 @@ namespace SyneRex.UI
             System.Diagnostics.Process.Start(resultsFolderSig);
             Thread.Sleep(500);
 
-            displayDocuments.getNewDoc(frmELNEBEX.theRateCon);
+            BusinessLogic.formats.ManageDocuments.getNewDocumentRateCon(frmELNEBEX.theRateCon);
         }
 
         protected override void Dispose(bool disposing)
