@@ -719,7 +719,7 @@ WHERE IP_ID = @IP_ID";
 
             if (dt.Rows.Count > 0)
             {
-                DataRow[] foundRow = dt.Select("API = '" + api + "'");
+                DataRow[] foundRow = dt.Select("NOT API = '" + api.Replace("'", "''") + "'");
                 if (foundRow.Count() > 0)
                 {
                     string api_ID = foundRow[0]["APIID"].ToString();
