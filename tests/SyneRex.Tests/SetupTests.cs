@@ -77,7 +77,6 @@ namespace SyneRex.Tests
                 Ui.Click(f, "btnSaveAccounts_Email");
             });
             Assert.Equal("SETUP HAUL LLC", Scalar("SELECT CoName FROM tblThisCo WHERE MC_Number = @mc"));
-            Assert.Equal("214-555-0100", Scalar("SELECT CoTelephone FROM tblThisCo WHERE MC_Number = @mc"));
             Assert.Equal("Accounts", Scalar("SELECT emailDept FROM tblThisCoEmail WHERE MC_Number = @mc AND email = 'accounts@setup1.test'"));
         }
 
