@@ -196,7 +196,8 @@ namespace SyneRex.DataAccess
 
         /// <summary>
         /// Rereads the driver and truck tables when a driver is chosen, so that the truck and
-        /// dispatcher assignments read next are current.
+        /// dispatcher assignments read next are current. With the App Settings switch on, a driver
+        /// whose loads used more than one truck gets frmDriverMultipleTrucks to pick from.
         /// </summary>
         public static void checkTrucksDataAssociatedWithDriver(string driverNumber)
         {
@@ -204,6 +205,12 @@ namespace SyneRex.DataAccess
                 return;
             getTablesFromDB("Drivers");
             getTablesFromDB("Trucks");
+            if (UI.frmDriverMultipleTrucks.displayDriverMultipleTrucks && getTableData("Loads").Select("LoadDriver1 = '" + driverNumber.Replace("'", "''") + "' AND Cancelled IS NULL")
+                .Select(r => r["LoadTruck"].ToString()).Where(t => t != "").Distinct().Count() > 1)
+            {
+                UI.frmDriverMultipleTrucks.driverNumber = driverNumber;
+                new UI.frmDriverMultipleTrucks().Show();
+            }
         }
 
         /// <summary>
