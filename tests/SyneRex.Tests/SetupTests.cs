@@ -120,5 +120,225 @@ namespace SyneRex.Tests
             Assert.Equal("D200", Scalar("SELECT LoadDriver1 FROM tblLoads1 WHERE LoadThisCo = @mc"));
             Assert.Equal("D200", Scalar("SELECT DriverID FROM tblExpenseForm WHERE MC_Number = @mc"));
         }
+        static void Fill(frmSetup f, params string[] pairs)
+        {
+            for (int i = 0; i < pairs.Length; i += 2) Type(f, pairs[i], pairs[i + 1]);
+        }
+
+        static readonly string[] person = { "FirstName", "ANN", "LastName", "LEE", "Address", "3 PINE ST", "City", "WACO", "State", "TX", "Zip", "76701", "Email1", "ann@setup1.test", "CellPhone1", "2545550122" };
+
+        static void Person(frmSetup f, string who) { for (int i = 0; i < person.Length; i += 2) Type(f, "txt" + who + person[i], person[i + 1]); }
+
+        [Fact]
+        public void Owner_staff_truck_and_trailer_are_added_and_edited_and_a_known_VIN_is_refused()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblOwners WHERE MC_Number = @mc; DELETE FROM tblStaff WHERE MC_Number = @mc; DELETE FROM tblTrucks WHERE TrMC = @mc; DELETE FROM tblTrailers WHERE TrailMC = @mc", "@mc", MC);
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnOwnerSetup");
+                Ui.Get<CheckBox>(f, "cbxOwnerNewOwner").Checked = true;
+                Leave(f, "txtOwnerNumber", "O1", "txtOwnerNumber_Leave");
+                Person(f, "Owner");
+                Ui.Click(f, "btnOwnerSaveData");
+                Leave(f, "txtOwnerNumber", "O1", "txtOwnerNumber_Leave");
+                Type(f, "txtOwnerCity", "TYLER");
+                Ui.Click(f, "btnOwnerSaveData");
+
+                Ui.Click(f, "btnDispatcherSetup");
+                Ui.Get<CheckBox>(f, "cbxDispatcherNewDispatcher").Checked = true;
+                Leave(f, "txtDispatcherNumber", "S1", "txtDispatcherNumber_Leave");
+                Person(f, "Dispatcher");
+                Fill(f, "mtxtDispatcherDOB", "05/06/1985", "mtxtDispatcherSSN", "987-65-4321", "cmbDispatcherPayPlan", "Percent", "txtDispatcherPercent", "5%");
+                Ui.Call(f, "btnDispatcherSaveData_Enter", f, EventArgs.Empty);
+                Ui.Click(f, "btnDispatcherSaveData");
+                Leave(f, "txtDispatcherNumber", "S1", "txtDispatcherNumber_Leave");
+                Type(f, "txtDispatcherPercent", "7%");
+                Ui.Call(f, "btnDispatcherSaveData_Enter", f, EventArgs.Empty);
+                Ui.Click(f, "btnDispatcherSaveData");
+
+                foreach (var (unit, number) in new[] { ("Truck", "T1"), ("Truck", "T2"), ("Trailer", "TR1") })
+                {
+                    Ui.Click(f, "btn" + unit + "Setup");
+                    Ui.Get<CheckBox>(f, "cbx" + unit + "New" + unit).Checked = true;
+                    Leave(f, "txt" + unit + "Number", number, "txt" + unit + "Number_Leave");
+                    Fill(f, "txt" + unit + "Make", "KENWORTH", "txt" + unit + "Model", "T680", "txt" + unit + "Plate", "PL" + number, "txt" + unit + "State", "tx",
+                        "mtxt" + unit + "PlateExpirationDate", "06/30/2027");
+                    Leave(f, "txt" + unit + "VIN", "1XKYD49X0NJ123456", "txt" + unit + "VIN_Leave");
+                    Ui.Click(f, "btn" + unit + "SaveData");
+                }
+                Ui.Click(f, "btnTrailerSetup");
+                Leave(f, "txtTrailerNumber", "TR1", "txtTrailerNumber_Leave");
+                Assert.Equal("2022 KENWORTH T680", Ui.Get<Label>(f, "lblTrailerFullName").Text);
+                Type(f, "txtTrailerPlate", "NEWPLATE");
+                Ui.Click(f, "btnTrailerSaveData");
+            });
+            Assert.Equal("TYLER", Scalar("SELECT sCity FROM tblOwners WHERE MC_Number = @mc AND sStaffNumber = 'O1'"));
+            Assert.Equal(0.07, Convert.ToDouble(Scalar("SELECT sStaffPayPercent FROM tblStaff WHERE MC_Number = @mc AND sStaffNumber = 'S1'")), 3);
+            Assert.Equal("T1", Scalar("SELECT GROUP_CONCAT(TrNumber) FROM tblTrucks WHERE TrMC = @mc"));
+            Assert.Equal("2022", Scalar("SELECT TrYear FROM tblTrucks WHERE TrMC = @mc"));
+            Assert.Equal("NEWPLATE", Scalar("SELECT GROUP_CONCAT(TrailRegNumber) FROM tblTrailers WHERE TrailMC = @mc"));
+        }
+
+        [Fact]
+        public void Broker_is_saved_with_its_options_found_again_and_a_new_one_entered()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblBrokers WHERE BrName IN ('SETUP FREIGHT LLC', 'SETUP NEW BROKER'); DELETE FROM tblBrokersOptions WHERE CarrierMC = @mc", "@mc", MC);
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnBrokerSetup");
+                Ui.Get<CheckBox>(f, "cbxBrokerNewBroker").Checked = true;
+                Fill(f, "txtBrokerName", "SETUP FREIGHT LLC", "txtBrokerAddress", "9 MAIN ST", "txtBrokerCity", "TULSA", "txtBrokerState", "OK", "txtBrokerZip", "74101",
+                    "txtBrokerInvoiceAddress", "PO BOX 9", "txtBrokerInvoiceCity", "TULSA", "txtBrokerInvoiceState", "OK", "txtBrokerInvoiceZip", "74102",
+                    "txtBrokerInvoiceEmail", "ap@freight.test", "txtBrokerPhone1", "9185550133");
+                Ui.Get<CheckBox>(f, "checkBox6").Checked = true;
+                Ui.Click(f, "btnBrokerSaveData");
+                Ui.Get<CheckBox>(f, "checkBox3").Checked = true;
+                Leave(f, "txtBrokerName", "setup freight", "txtBrokerName_Leave");
+                Assert.Equal("PO BOX 9", Ui.Get<TextBox>(f, "txtBrokerInvoiceAddress").Text);
+                Assert.True(Ui.Get<CheckBox>(f, "checkBox6").Checked);
+
+                var b = new frmBrokerSetup();
+                b.Show();
+                foreach (var (c, v) in new[] { ("BrokerName", "SETUP NEW BROKER"), ("Address", "1 A ST"), ("City", "MOBILE"), ("State", "AL"), ("Zip", "36601"), ("InvoiceAddress", "1 A ST"),
+                    ("InvoiceCity", "MOBILE"), ("InvoiceState", "AL"), ("InvoiceZip", "36601"), ("InvoiceEmail", "ap@new.test") })
+                    b.Controls.Find("txt" + c, false)[0].Text = v;
+                b.Controls.Find("btnSave", false)[0].Select();
+                ((Button)b.Controls.Find("btnSave", false)[0]).PerformClick();
+            });
+            Assert.Equal("Blocked", Scalar("SELECT GROUP_CONCAT(Option1) FROM tblBrokersOptions WHERE CarrierMC = @mc AND BrokerName = 'SETUP FREIGHT LLC'"));
+            Assert.NotNull(Scalar("SELECT BrokerNumber FROM tblBrokers WHERE BrName = 'SETUP NEW BROKER'"));
+        }
+
+        [Fact]
+        public void Factoring_company_and_a_new_bank_account_are_saved()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblFactoringCompany WHERE MC = @mc; DELETE FROM tblBankSettings WHERE MC_Number = @mc", "@mc", MC);
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnFactoringCompanySetup");
+                Fill(f, "txtFactoringCompanyName", "SETUP FACTOR INC", "txtFactoringCompanyNumber", "1099", "txtFactoringCompanyNOA_Address", "5 BANK ST", "txtFactoringCompanyNOA_City", "RENO",
+                    "txtFactoringCompanyNOA_State", "NV", "txtFactoringCompanyNOA_Zip", "89501", "txtFactoringCompanyFactoringRate", "3%", "txtFactoringCompanyReserveRate", "10%");
+                Ui.Click(f, "btnFactoringCompanySaveData");
+                Ui.Click(f, "btnBankSetup");
+                Ui.Get<CheckBox>(f, "checkBoxNewAccount").Checked = true;
+                Fill(f, "txtBankName", "FIRST BANK", "cmbBankAccountNumber", "000123456", "txtBankRoutingNumber", "111000222", "cmbBankAccountType", "Checking", "txtBankLineID", "32-10/1110");
+                Ui.Click(f, "btnBankSaveData");
+            });
+            Assert.Equal(0.03, Convert.ToDouble(Scalar("SELECT FactorRate FROM tblFactoringCompany WHERE MC = @mc AND FNumber = '1099'")), 3);
+            Assert.Equal("111000222", Scalar("SELECT BankRoutingNumber FROM tblBankSettings WHERE MC_Number = @mc AND BankAccountNumber = '000123456'"));
+        }
+
+        [Fact]
+        public void A_user_is_added_the_admin_password_reset_and_a_user_logged_out()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblPwaosrsd WHERE MC = @mc; DELETE FROM tblStaff WHERE MC_Number = @mc;" +
+                "INSERT INTO tblStaff (sStaffNumber, sFirstName, sLastName, MC_Number) VALUES ('S9', 'SAM', 'ROE', @mc);" +
+                "INSERT INTO tblPwaosrsd (UserName, Password, UserLevel, MC, Locked, LoggedIn) VALUES ('Admin', 'old', 'Admin', @mc, 'No', '2026-12-14 08:00:00');" +
+                "INSERT INTO tblListItems (Category, ListItem) SELECT 'UserLevels', 'Dispatch' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM tblListItems WHERE Category = 'UserLevels' AND ListItem = 'Dispatch')", "@mc", MC);
+            DataAccess.getData.getTablesFromDB("ListItems");
+            frmLogin.user_Name = "Admin";
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnAppSettings");
+                Ui.Click(f, "btnUserGetData");
+                Ui.Get<ComboBox>(f, "cmbSelectUser").SelectedValue = "S9";
+                Fill(f, "txtUserName", "sam", "txtUserPassword", "pw9", "txtUserLevel", "Dispatch", "cmbUserActive", "No");
+                Ui.Click(f, "btnUserSaveData");
+                Type(f, "txtUserAdminReset", "new");
+                Ui.Click(f, "btnUserAdminReset");
+                var grid = Ui.Get<DataGridView>(f, "dgvStaffUserNames");
+                int admin = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["UserName"].Value.ToString() == "Admin").Index;
+                Ui.Call(f, "dgvStaffUserNames_CellContentDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["UserName"].Index, admin));
+            });
+            frmLogin.user_Name = "tester";
+            Assert.Equal("pw9", Scalar("SELECT Password FROM tblPwaosrsd WHERE MC = @mc AND UserName = 'sam' AND staffNum = 'S9'"));
+            Assert.Equal("new", Scalar("SELECT Password FROM tblPwaosrsd WHERE MC = @mc AND UserName = 'Admin'"));
+            Assert.Equal(DBNull.Value, Scalar("SELECT LoggedIn FROM tblPwaosrsd WHERE MC = @mc AND UserName = 'Admin'"));
+        }
+
+        static void SeedFleet()
+        {
+            TestDb.Exec("DELETE FROM tblDrivers WHERE MC_Number = @mc; DELETE FROM tblTrucks WHERE TrMC = @mc; DELETE FROM tblStaff WHERE MC_Number = @mc; DELETE FROM tblLoads1 WHERE LoadThisCo = @mc;" +
+                "INSERT INTO tblDrivers (DriverNumber, FullName, MC_Number, DispatchPercent) VALUES ('D1', 'JOE DOE', @mc, 0.12), ('D2', 'AL POE', @mc, 0.1);" +
+                "INSERT INTO tblTrucks (TrNumber, TrMake, TrMC, TrEndDate) VALUES ('T1', 'MACK', @mc, NULL), ('T2', 'VOLVO', @mc, NULL), ('T9', 'OLD', @mc, '2020-01-01');" +
+                "INSERT INTO tblStaff (sStaffNumber, sFirstName, MC_Number, sStaffPayPercent) VALUES ('S1', 'BOB', @mc, 0.05)", "@mc", MC);
+        }
+
+        [Fact]
+        public void Truck_and_dispatcher_are_assigned_to_a_driver_and_read_back_for_loads()
+        {
+            Start();
+            SeedFleet();
+            Ui.Run(() =>
+            {
+                var a = new frmAssignDriverDispatchTruck();
+                a.Show();
+                Ui.Pump(200);
+                var combos = a.Controls.OfType<ComboBox>().ToList();
+                combos[0].SelectedValue = "D1";
+                combos[1].SelectedValue = "T2";
+                combos[2].SelectedValue = "S1";
+                ((Button)a.Controls.Find("btnSave", false)[0]).PerformClick();
+                a.Close();
+            });
+            var d1 = new AssignDispatcherTruckToDriver("D1");
+            Assert.Equal(("T2", "S1", 0.12, 0.05), (d1.truck_Number, d1.dispatcher_Number, d1.driver_Percent_Fee, d1.dispatcher_Percent_Fee));
+        }
+
+        [Fact]
+        public void Assignment_refuses_an_inactive_truck_and_an_unknown_dispatcher()
+        {
+            Start();
+            SeedFleet();
+            Assert.Equal("Truck# T9 is not active", AssignDispatcherTruckToDriver.assign("D1", "T9", ""));
+            Assert.Equal("Dispatcher# S7 was not found", AssignDispatcherTruckToDriver.assign("D1", "T1", "S7"));
+            Assert.Equal(DBNull.Value, Scalar("SELECT TruckID FROM tblDrivers WHERE MC_Number = @mc AND DriverNumber = 'D1'"));
+        }
+
+        [Fact]
+        public void KeepTruckin_key_is_saved_and_a_new_key_replaces_it()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblAPI WHERE MC_Number = @mc", "@mc", MC);
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnAppSettings");
+                foreach (var key in new[] { "KEY-ONE", "KEY-TWO" })
+                {
+                    Type(f, "txtKeepTruckinAPI", key);
+                    Ui.Click(f, "btnKeepTruckinAPISave");
+                }
+            });
+            Assert.Equal("KEY-TWO", Scalar("SELECT GROUP_CONCAT(API) FROM tblAPI WHERE MC_Number = @mc"));
+        }
+
+        [Fact]
+        public void Driver_with_several_trucks_shows_the_trucks_other_drivers_and_loads()
+        {
+            Start();
+            SeedFleet();
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadDriver1, LoadTruck, LoadDate) VALUES " +
+                "('M-1', @mc, CONCAT(@mc, 'M-1'), 'D1', 'T1', '2026-12-01'), ('M-2', @mc, CONCAT(@mc, 'M-2'), 'D1', 'T2', '2026-12-02'), ('M-3', @mc, CONCAT(@mc, 'M-3'), 'D2', 'T2', '2026-12-03')", "@mc", MC);
+            DataAccess.getData.getTablesFromDB("Loads");
+            frmDriverMultipleTrucks.displayDriverMultipleTrucks = true;
+            Ui.Run(() =>
+            {
+                DataAccess.getData.checkTrucksDataAssociatedWithDriver("D1");
+                var w = Application.OpenForms.OfType<frmDriverMultipleTrucks>().Single();
+                Ui.Pump(200);
+                var trucks = Ui.Get<DataGridView>(w, "dgvDriverTruckList");
+                Assert.Equal("T1,T2", string.Join(",", trucks.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Truck"].Value).OrderBy(t => t)));
+                var t2 = trucks.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Truck"].Value.ToString() == "T2");
+                Assert.Equal("D2", t2.Cells["OtherDriver1"].Value);
+                Ui.Call(w, "dgvDriverTruckList_CellContentClick", trucks, new DataGridViewCellEventArgs(trucks.Columns["OtherDriver1"].Index, t2.Index));
+                Assert.Equal("M-3", Ui.Get<DataGridView>(w, "dgvLoadsForSelection").Rows[0].Cells["LoadNumber"].Value);
+                w.Close();
+            });
+            frmDriverMultipleTrucks.displayDriverMultipleTrucks = false;
+        }
     }
 }
