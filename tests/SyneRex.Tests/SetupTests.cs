@@ -16,6 +16,9 @@ namespace SyneRex.Tests
 
         static void Start()
         {
+            // A factoring company is one of the configured ones (the panel's list); the carrier's
+            // factoring data read at log in needs its invoice limit.
+            TestDb.Exec("INSERT INTO tblConfiguredFactoringCo (FNumber, FName, MaxNoOfInvoicesPerSchedule) SELECT '1099', 'SETUP FACTOR INC', 25 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM tblConfiguredFactoringCo WHERE FNumber = '1099')");
             TestSession.LogIn(MC, "Setup Carrier");
         }
 
