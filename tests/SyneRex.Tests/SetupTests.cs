@@ -248,6 +248,7 @@ namespace SyneRex.Tests
             {
                 Ui.Click(f, "btnAppSettings");
                 Ui.Click(f, "btnUserGetData");
+                Ui.Click(f, "btnUserDataClear");
                 Ui.Get<ComboBox>(f, "cmbSelectUser").SelectedValue = "S9";
                 Fill(f, "txtUserName", "sam", "txtUserPassword", "pw9", "txtUserLevel", "Dispatch", "cmbUserActive", "No");
                 Ui.Click(f, "btnUserSaveData");
