@@ -344,5 +344,42 @@ namespace SyneRex.Tests
             });
             frmDriverMultipleTrucks.displayDriverMultipleTrucks = false;
         }
+        [Fact]
+        public void Signature_stamp_stamps_every_page_of_the_rate_confirmation()
+        {
+            Start();
+            string rateCon = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "setup-ratecon-" + Guid.NewGuid().ToString("N") + ".pdf");
+            var doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter);
+            using (var fs = new System.IO.FileStream(rateCon, System.IO.FileMode.Create))
+            {
+                iTextSharp.text.pdf.PdfWriter.GetInstance(doc, fs);
+                doc.Open();
+                doc.Add(new iTextSharp.text.Paragraph("RATE CONFIRMATION page 1"));
+                doc.NewPage();
+                doc.Add(new iTextSharp.text.Paragraph("page 2"));
+                doc.Close();
+            }
+            frmELNEBEX.theRateCon = rateCon;
+            frmRateConReadMessage.driverFirstName = "JOE";
+            frmRateConReadMessage.truckNum = "T1";
+            frmRateConReadMessage.trailerNum = "TR1";
+            frmSignatureStamp.loadNumberForSignature = "S-9";
+            Ui.Run(() =>
+            {
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
+                t.Start();
+                var stamp = new frmSignatureStamp();
+                stamp.Show();
+                Ui.Pump(300);
+                stamp.Close();
+                t.Stop();
+            });
+            string signed = rateCon.Replace(".pdf", "-Signed.pdf");
+            var reader = new iTextSharp.text.pdf.PdfReader(signed);
+            Assert.Equal(2, reader.NumberOfPages);
+            Assert.All(new[] { 1, 2 }, p => Assert.Contains("/Im", System.Text.Encoding.ASCII.GetString(reader.GetPageContent(p))));
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(frmELNEBEX.doc_Destination + "\\SignedRateCon\\", "MC_" + MC + "_Load_S-9_Accepted_RateCon.pdf")));
+        }
     }
 }
