@@ -244,7 +244,8 @@ namespace SyneRex.UI
 
             }
 
-            System.Diagnostics.Process.Start(resultsFolderSig);
+            // Shows the folder in the desktop's file manager where there is one.
+            try { System.Diagnostics.Process.Start(resultsFolderSig); } catch (System.ComponentModel.Win32Exception) { }
             Thread.Sleep(500);
 
             BusinessLogic.formats.ManageDocuments.getNewDocumentRateCon(frmELNEBEX.theRateCon);
