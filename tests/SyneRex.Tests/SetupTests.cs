@@ -379,7 +379,7 @@ namespace SyneRex.Tests
             var reader = new iTextSharp.text.pdf.PdfReader(signed);
             Assert.Equal(2, reader.NumberOfPages);
             Assert.All(new[] { 1, 2 }, p => Assert.Contains(" Do", System.Text.Encoding.ASCII.GetString(reader.GetPageContent(p))));
-            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(frmELNEBEX.doc_Destination + "\\SignedRateCon\\", "MC_" + MC + "_Load_S-9_Accepted_RateCon.pdf")));
+            Assert.True(System.IO.File.Exists(frmELNEBEX.doc_Destination + "\\SignedRateCon\\MC_" + MC + "_Load_S-9_Accepted_RateCon.pdf"));
         }
     }
 }
