@@ -8,17 +8,11 @@ using System.Runtime.CompilerServices;
 using MySql.Data.MySqlClient;
 using System.Net.Mail;
 using System.Data.Sql;
-using SyneRex.BusinessLogic.teams;
-using SyneRex.Reports;
 using System.Security.Policy;
 using System.Runtime.Serialization.Formatters;
-using SyneRex.BusinessLogic.dataAccess;
-using SyneRex.BusinessLogic.prepPrint;
 using SyneRex.BusinessLogic;
 using System.Drawing;
 using System.Configuration;
-using static SyneRex.BusinessLogic.dataAccess.MyExtensions;
-using static SyneRex.BusinessLogic.dataAccess.DA;
 using Org.BouncyCastle.Pkcs;
 
 namespace SyneRex.UI
@@ -120,7 +114,6 @@ namespace SyneRex.UI
             panelSetupDriver.BringToFront();
             // The Leave handlers are wired here in Load, not in the designer, so each one is
             // attached once per form instance.
-            txtDriverNumber.Leave += txtDriverNumber_Leave;
             txtDriverFirstName.Leave += txtDriverFirstName_Leave;
             txtDriverState.Leave += txtDriverState_Leave;
             mtxtDriverStart.Leave += mtxtDriverStart_Leave;
