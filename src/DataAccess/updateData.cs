@@ -160,6 +160,19 @@ namespace SyneRex.DataAccess
 				}
 			}
 			public bool sqlProcessed { get; set; }
+			/// <summary>
+			/// Writes the listed fields to the row whose key is keyValue. With no table named it
+			/// updates a driver (tblDrivers by DriverID). Returns the update's status.
+			/// </summary>
+			public string applyChanges(string keyValue)
+			{
+				if (String.IsNullOrWhiteSpace(table_name)) { table_name = "tblDrivers"; }
+				if (String.IsNullOrWhiteSpace(table_key_id_fieldName)) { table_key_id_fieldName = "DriverID"; }
+				fieldsCommaSeparated = table_key_id_fieldName + "," + fieldsCommaSeparated;
+				value_list = new List<object>() { keyValue }.Concat(value_list ?? new List<object>()).ToList();
+				sqlProcessed = true;
+				return update_with_Parameters(updateSQL, param_list, value_list, null, null).status_;
+			}
 		}
 		public class query_Results
 		{

@@ -21,7 +21,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 namespace SyneRex.UI
 {
-    public class frmSafety : Form
+    public partial class frmSafety : Form
     {
         #region VARIABLES
         private ComboBox cmbSafetyLogsDriver;
@@ -32,9 +32,6 @@ namespace SyneRex.UI
         private DataGridView dgvSafetyDrivingPeriodsSelected;
         private DataGridView dgvSafetyDisconnectsPC;
         private DataGridView dgvExtraDriverInputs;
-        private List<BusinessLogic.emails.sendTextMessage.sendTextMessageParameters> messages;
-        public static string safetyDisconnectPerMileFine;
-        public static string safetyDisconnectBaseFine;
         #endregion
 
         #region DIRECT MESSAGE THE DRIVER

@@ -6,12 +6,38 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SyneRex.BusinessLogic.LogBooks.KeepTruckin;
+using SyneRex.BusinessLogic.signatures;
 using static SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI;
 
 namespace SyneRex.UI
 {
     public partial class frmSafety : Form
     {
+        public frmSafety()
+        {
+            // Each opening starts up again; Load clears the flag once the pickers are filled.
+            safetyIsStartingUp = true;
+            InitializeComponent();
+        }
+
+        // Working tables for the document reports; printSendSafetyDocs reloads them on each run.
+        private DataTable master_Drivers = new DataTable();
+        private DataTable master_Trucks = new DataTable();
+        private DataTable master_Trailers = new DataTable();
+        private DataTable master_Company = new DataTable();
+        private DataTable master_DT = new DataTable();
+        private DataTable master_Maintenance = new DataTable();
+        private DataTable master_SafetyDocuments = new DataTable();
+        private List<string> multipleMaintenanceFiles = new List<string>();
+        private string safetyAttachment = "";
+        // Part and section of the last regulation looked up, e.g. "390" and "11" for 390.11.
+        private string sectionMain = "";
+        private string sectionPart = "";
+        private docuSign.driverAddresses thisDrivAddr = null;
+        private string selected_driver = "";
+        private int dgvSafetyExpirationDatesRowSelected = -1;
+        private List<string> SafetyExpirationDates_update_qry_qry = new List<string>();
+
         private void frmSafety_Load(object sender, EventArgs e)
         {
             label36.ForeColor = label64.BackColor = label35.ForeColor = label32.ForeColor = Color.White;
