@@ -143,7 +143,7 @@ namespace SyneRex.UI
             lblSafetyViolationWarningStatusUpdate = new Label();
             cbxSafetyViolationWarningEmailAllDrivers = new CheckBox();
             cbxSafetyViolationWarningUseGmail = new CheckBox();
-            webBrowserDriverSafety = new WebBrowser();
+            webBrowserDriverSafety = new SyneRex.Stubs.PageBrowser();
             cmbSafetyViolationWarningDocumentTemplate = new ComboBox();
             label507 = new Label();
             cmbSafetyViolationWarningSafetyDeptEmail = new ComboBox();
@@ -174,11 +174,11 @@ namespace SyneRex.UI
             label3 = new Label();
             splitContainer1 = new SplitContainer();
             label10 = new Label();
-            webBrowserViolationRegulationSearch = new WebBrowser();
-            webBrowserViolationQuestionSearch = new WebBrowser();
+            webBrowserViolationRegulationSearch = new SyneRex.Stubs.PageBrowser();
+            webBrowserViolationQuestionSearch = new SyneRex.Stubs.PageBrowser();
             label11 = new Label();
-            webBrowserViolationRegulationSearchHolder = new WebBrowser();
-            webBrowserViolationQuestionSearchHolder = new WebBrowser();
+            webBrowserViolationRegulationSearchHolder = new SyneRex.Stubs.PageBrowser();
+            webBrowserViolationQuestionSearchHolder = new SyneRex.Stubs.PageBrowser();
             label9 = new Label();
             btnSafetySendDocumentsDocuSign = new Button();
             btnSafetyShowFormattedText = new Button();
@@ -288,7 +288,7 @@ namespace SyneRex.UI
             cmbGetDriverDocuments = new ComboBox();
             label24 = new Label();
             tpgSafetyELDGuidance = new TabPage();
-            webBrowser1 = new WebBrowser();
+            webBrowser1 = new SyneRex.Stubs.PageBrowser();
             linkLabel2 = new LinkLabel();
             tabPage2 = new TabPage();
             btnTextPreviewMode = new Button();
@@ -315,7 +315,7 @@ namespace SyneRex.UI
             label45 = new Label();
             label46 = new Label();
             label47 = new Label();
-            webBrowserResults = new WebBrowser();
+            webBrowserResults = new SyneRex.Stubs.PageBrowser();
             timerSafety = new System.Windows.Forms.Timer(components);
             contextMenuStripSafety = new ContextMenuStrip(components);
             getNotesToolStripMenuItem = new ToolStripMenuItem();

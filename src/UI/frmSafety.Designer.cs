@@ -27,7 +27,7 @@ namespace SyneRex.UI
         private System.Windows.Forms.ComboBox cmbSafetyReportsNational;
         private System.Windows.Forms.DataGridView dgvSearchResults;
         private System.Windows.Forms.TextBox txtGetNameState;
-        private System.Windows.Forms.WebBrowser webBrowserResults;
+        private SyneRex.Stubs.PageBrowser webBrowserResults;
         private System.Windows.Forms.DataGridView dataGridView2;
         private System.Windows.Forms.TabControl tabControlSafetyManagement;
         private System.Windows.Forms.Button btnGetAuditLists;
@@ -155,11 +155,11 @@ namespace SyneRex.UI
         private System.Windows.Forms.RichTextBox rtxtSafetyViolationWarningActionInfo;
         private System.Windows.Forms.RichTextBox rtxtSafetyViolationWarningDriverInfo;
         private System.Windows.Forms.RichTextBox rtxtSafetyViolationWarningViolationInfo;
-        private System.Windows.Forms.WebBrowser webBrowserDriverSafety;
+        private SyneRex.Stubs.PageBrowser webBrowserDriverSafety;
         private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.WebBrowser webBrowserViolationRegulationSearch;
+        private SyneRex.Stubs.PageBrowser webBrowserViolationRegulationSearch;
         private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.WebBrowser webBrowserViolationQuestionSearch;
+        private SyneRex.Stubs.PageBrowser webBrowserViolationQuestionSearch;
         private System.Windows.Forms.Button btnGetNameDOT;
         private System.Windows.Forms.Button btnGetSaferReports;
         private System.Windows.Forms.Button btnRenewMCS150;
@@ -237,7 +237,7 @@ namespace SyneRex.UI
         private System.Windows.Forms.Label lblSafetyActiveCount;
         private System.Windows.Forms.Label lblSafetyActiveInactive;
         private System.Windows.Forms.LinkLabel linkLabel2;
-        private System.Windows.Forms.WebBrowser webBrowser1;
+        private SyneRex.Stubs.PageBrowser webBrowser1;
         private System.Windows.Forms.Button btnPrintAuditAnalysis;
         private System.Windows.Forms.Button btnSafetyDriversTestNew;
         private System.Windows.Forms.Button btnSafetyDrivingViewDocs;
@@ -295,8 +295,8 @@ namespace SyneRex.UI
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.TextBox txtSearchForSection;
         private System.Windows.Forms.TextBox txtSearchForText;
-        private System.Windows.Forms.WebBrowser webBrowserViolationQuestionSearchHolder;
-        private System.Windows.Forms.WebBrowser webBrowserViolationRegulationSearchHolder;
+        private SyneRex.Stubs.PageBrowser webBrowserViolationQuestionSearchHolder;
+        private SyneRex.Stubs.PageBrowser webBrowserViolationRegulationSearchHolder;
         private System.Windows.Forms.ContextMenuStrip contextMenuStripSafety;
         private System.Windows.Forms.ToolStripMenuItem driverToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem getNotesToolStripMenuItem;

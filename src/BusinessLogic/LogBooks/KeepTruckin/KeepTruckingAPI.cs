@@ -21,6 +21,11 @@ namespace SyneRex.BusinessLogic.LogBooks.KeepTruckin
     public class KeepTruckingAPI
     {
         public static string mainAPI = "YOUR_API_KEY";
+        /// <summary>
+        /// The service's address: the KeepTruckinBaseUrl setting (the environment variable of that
+        /// name, else App.config), else the public service.
+        /// </summary>
+        public static string baseURL = Environment.GetEnvironmentVariable("KeepTruckinBaseUrl") ?? System.Configuration.ConfigurationManager.AppSettings["KeepTruckinBaseUrl"] ?? "https://api.keeptruckin.com/v1/";
 
 
         public class driver_current_location
@@ -150,7 +155,7 @@ namespace SyneRex.BusinessLogic.LogBooks.KeepTruckin
 
             per_page_conatins = (URL_ext.Contains("per_page=") ? "" : (URL_ext.Contains("?") && !URL_ext.Contains("per_page=") ? "&per_page=25&page_no=1" : "?per_page=25&page_no=1"));
 
-            string myURI = "https://api.keeptruckin.com/v1/" + URL_ext + per_page_conatins;
+            string myURI = baseURL + URL_ext + per_page_conatins;
             string response_content = "";
 
             try
