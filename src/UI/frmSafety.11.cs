@@ -102,9 +102,9 @@ namespace SyneRex.UI
             MCnTableDataFinal.Columns.Add("Value", typeof(string));
             foreach (string MCTstrip in MCTs) {
                 // The label is the text between the first ">" and the next "<" in the piece.
-                string MCstriphead = BusinessLogic.read_documents.readRateCon.GetBetweenTwoWords(">", "<", MCTstrip).Trim();
+                string MCstriphead = BusinessLogic.Reports.FMCSA_Carrier_Or_Broker_Data.GetBetweenTwoWords(">", "<", MCTstrip).Trim();
                 string MCnValue = ""; 
-                string MCstriprow = BusinessLogic.read_documents.readRateCon.GetBetweenTwoWords("<TD ", "</TD>", MCTstrip).Trim();
+                string MCstriprow = BusinessLogic.Reports.FMCSA_Carrier_Or_Broker_Data.GetBetweenTwoWords("<TD ", "</TD>", MCTstrip).Trim();
                 string[] MCstriprowAct = MCstriprow.Replace("<br>", "").Replace("<BR>", "").Split('>');
                 foreach (string MCairows in MCstriprowAct)
                 {
@@ -151,11 +151,11 @@ namespace SyneRex.UI
             List<string> tables = new List<string>();
             foreach (string s in sit)
             {
-                tables.Add("<TABLE " + BusinessLogic.read_documents.readRateCon.GetBetweenTwoWords("<TABLE ", "</TABLE>", s).Trim() + "</TABLE>");
+                tables.Add("<TABLE " + BusinessLogic.Reports.FMCSA_Carrier_Or_Broker_Data.GetBetweenTwoWords("<TABLE ", "</TABLE>", s).Trim() + "</TABLE>");
             }
             string BTableCutter = "<TABLE border=\"1\" bordercolor=\"silver\" width=70% cellpadding=3 cellspacing=0 summary=\"Review Information\">";
             string ETableCutter = "</TABLE>";
-            var Cutter = BTableCutter + BusinessLogic.read_documents.readRateCon.GetBetweenTwoWords(BTableCutter, ETableCutter, gets).Trim() + ETableCutter;
+            var Cutter = BTableCutter + BusinessLogic.Reports.FMCSA_Carrier_Or_Broker_Data.GetBetweenTwoWords(BTableCutter, ETableCutter, gets).Trim() + ETableCutter;
         }
 
         private void cmbSafetyReportsNational_SelectedIndexChanged(object sender, EventArgs e)

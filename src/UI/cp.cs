@@ -1,0 +1,15 @@
+namespace SyneRex.UI
+{
+    /// <summary>
+    /// One entry of a pick list bound by the name Dept (frmTrainingMaterial's departments).
+    /// </summary>
+    public class cp<T>
+    {
+        public cp(T dept)
+        {
+            Dept = dept;
+        }
+
+        public T Dept { get; set; }
+    }
+}
