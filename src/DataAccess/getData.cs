@@ -266,6 +266,91 @@ namespace SyneRex.DataAccess
         }
 
         /// <summary>
+        /// The driver's live loads (first or second driver) dated or ending in the period, oldest
+        /// first; a truck number keeps that truck's loads only.
+        /// </summary>
+        public static List<Load_Data.Load> getLoads_List(string startDate, string endDate, string driverNumber, string truckNumber = "")
+        {
+            using (MySqlConnection conn = new MySqlConnection(Helper.ConnectionString))
+            {
+                try
+                {
+                    return rowsTo<Load_Data.Load>(conn, "SELECT " + Helper.masterSelectLoad + " FROM tblLoads1 WHERE LoadThisCo = @MC AND (LoadDriver1 = @Driver OR LoadDriver2 = @Driver)" +
+                        " AND (@Truck = '' OR LoadTruck = @Truck) AND Cancelled IS NULL AND (LoadDate BETWEEN @Start AND @End OR LoadLastStopDate BETWEEN @Start AND @End) ORDER BY LoadDate, LoadID",
+                        new { MC = frmELNEBEX._MC, Driver = driverNumber, Truck = truckNumber ?? "", Start = DateTime.Parse(startDate).ToString("yyyy-MM-dd"), End = DateTime.Parse(endDate).ToString("yyyy-MM-dd") });
+                }
+                catch (Exception ex)
+                {
+                    reportError("getLoads_List " + driverNumber, ex.Message);
+                    return new List<Load_Data.Load>();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The driver's expenses dated in the period, oldest first; a truck number keeps that
+        /// truck's expenses only.
+        /// </summary>
+        public static List<BusinessLogic.classes.ExpenseForm> getExpenses_List(string startDate, string endDate, string driverNumber, string truckNumber = "")
+        {
+            using (MySqlConnection conn = new MySqlConnection(Helper.ConnectionString))
+            {
+                try
+                {
+                    return rowsTo<BusinessLogic.classes.ExpenseForm>(conn, "SELECT * FROM tblExpenseForm WHERE MC_Number = @MC AND DriverID = @Driver AND (@Truck = '' OR TruckNumber = @Truck)" +
+                        " AND dExpenseDate BETWEEN @Start AND @End ORDER BY dExpenseDate, EntryID",
+                        new { MC = frmELNEBEX._MC, Driver = driverNumber, Truck = truckNumber ?? "", Start = DateTime.Parse(startDate).ToString("yyyy-MM-dd"), End = DateTime.Parse(endDate).ToString("yyyy-MM-dd") });
+                }
+                catch (Exception ex)
+                {
+                    reportError("getExpenses_List " + driverNumber, ex.Message);
+                    return new List<BusinessLogic.classes.ExpenseForm>();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The first table of the web page at url, a column per cell. With firstRowIsHeader the
+        /// first row names the columns; otherwise they are Column1, Column2... and heading rows
+        /// are left out. A cell holding a link gives the link's address.
+        /// </summary>
+        public static DataTable getHTMLToTable(string url, bool firstRowIsHeader)
+        {
+            DataTable dt = new DataTable();
+            HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
+            doc.LoadHtml(SyneRex.Stubs.OutsidePages.Fetch(url));
+            HtmlAgilityPack.HtmlNodeCollection rows = doc.DocumentNode.SelectNodes("(//table)[1]//tr");
+            if (rows == null)
+                return dt;
+            bool first = true;
+            foreach (HtmlAgilityPack.HtmlNode tr in rows)
+            {
+                List<HtmlAgilityPack.HtmlNode> cells = tr.Elements("td").Concat(tr.Elements("th")).OrderBy(c => c.StreamPosition).ToList();
+                bool heading = tr.Elements("td").Count() == 0;
+                if (first && firstRowIsHeader)
+                {
+                    foreach (HtmlAgilityPack.HtmlNode c in cells)
+                        dt.Columns.Add(System.Net.WebUtility.HtmlDecode(c.InnerText.Trim()));
+                    first = false;
+                    continue;
+                }
+                first = false;
+                if (heading)
+                    continue;
+                while (dt.Columns.Count < cells.Count)
+                    dt.Columns.Add("Column" + (dt.Columns.Count + 1));
+                DataRow dr = dt.NewRow();
+                for (int i = 0; i < cells.Count; i++)
+                {
+                    HtmlAgilityPack.HtmlNode a = cells[i].SelectSingleNode(".//a[@href]");
+                    dr[i] = a != null ? a.GetAttributeValue("href", "") : System.Net.WebUtility.HtmlDecode(cells[i].InnerText.Trim());
+                }
+                dt.Rows.Add(dr);
+            }
+            return dt;
+        }
+
+        /// <summary>
         /// Copies each row into a new T by column name. Dates become "yyyy-MM-dd" (with the time
         /// when it is not midnight) so that they can be written back as they are.
         /// </summary>

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MaterialSkin;
 using SyneRex.BusinessLogic;
 using SyneRex.BusinessLogic.LogBooks;
-using static SyneRex.BusinessLogic.LogBooks.KeepTruckin.SharpKeepTruckin;
 using SyneRex.BusinessLogic.LogBooks.KeepTruckin;
 using SyneRex.DataAccess;
 using SyneRex.BusinessLogic.formats;

@@ -1,4 +1,3 @@
-using SyneRex.BusinessLogic.global_class;
 using SyneRex.BusinessLogic.read_documents;
 using MySql.Data.MySqlClient;
 using System;

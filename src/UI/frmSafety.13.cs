@@ -1,31 +1,15 @@
-using SyneRex.BusinessLogic.address_distance;
-using SyneRex.BusinessLogic.address_distance.addressDistanceTime;
-using SyneRex.BusinessLogic.documentRenaming.documentRenamer;
 using SyneRex.BusinessLogic.emails;
-using SyneRex.BusinessLogic.documentRenaming;
-using SyneRex.BusinessLogic.documentRenaming.documentManuals;
 using SyneRex.BusinessLogic.LogBooks.KeepTruckin;
-using SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI;
-using SyneRex.BusinessLogic.maintenance;
-using SyneRex.BusinessLogic.profiles;
-using SyneRex.BusinessLogic.safety;
-using SyneRex.BusinessLogic.utilities;
-using SyneRex.BusinessLogic.utilities.Debug;
-using SyneRex.BusinessLogic.whistleBlower;
-using SyneRex.CustomClasses;
-using InTheHand.Net.Sockets;
+using static SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI;
 using Microsoft.Win32;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using RestSharp;
 using RestSharp.Authenticators;
-using Squirrel;
 using System;
 using System.Linq;
-using System.Speech.Synthesis;
 using System.Timers;
 using System.Windows.Forms;
-using uTrackDBManager;
 
 namespace SyneRex.UI
 {

@@ -8,18 +8,10 @@ using System.Linq;
 using System.Windows.Forms;
 using BusinessLogic = SyneRex.BusinessLogic;
 using DataAccess = SyneRex.DataAccess;
-using Support = SyneRex.BusinessLogic.support;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.DataAccess;
-using SyneRex.BusinessLogic.db;
-using SyneRex.BusinessLogic.global;
 using DataGet = SyneRex.DataAccess.getData;
-using static SyneRex.BusinessLogic.stringDateOperations;
-using static SyneRex.BusinessLogic.db.executeDataQuery;
-using static SyneRex.BusinessLogic.support;
-using static SyneRex.BusinessLogic.global.generalAccessibles;
 using static SyneRex.frmELNEBEX;
-using static SyneRex.frmManageMemberships;
 using DataGetNEW = SyneRex.DataAccess.getData;
 
 namespace SyneRex.UI

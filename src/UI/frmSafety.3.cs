@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using SyneRex.BusinessLogic.emails;
-using SyneRex.BusinessLogic.emails.sendTextMessage;
+using static SyneRex.BusinessLogic.emails.sendTextMessage;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.time_settings;
 using SyneRex.BusinessLogic.LogBooks.KeepTruckin;

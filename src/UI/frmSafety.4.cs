@@ -7,12 +7,8 @@ using SyneRex.BusinessLogic.LogBooks.KeepTruckin;
 using SyneRex.BusinessLogic.messages;
 using SyneRex.DataAccess;
 using SyneRex.BusinessLogic.formats;
-using SyneRex.BusinessLogic.linq.sql.baseLinq.context;
-using SyneRex.BusinessLogic.linq.dto.driver;
 using System.Data.OleDb;
-using SyneRex.BusinessLogic.emails.composeEmail;
-using SyneRex.BusinessLogic.messages.twilio;
-using SyneRex.BusinessLogic.emails.sendTextMessage;
+using static SyneRex.BusinessLogic.emails.sendTextMessage;
 using static SyneRex.BusinessLogic.Load_Data;
 using MySql.Data.MySqlClient;
 

@@ -1,12 +1,7 @@
-using SyneRex.BusinessLogic.archive;
 using SyneRex.BusinessLogic.emails;
-using SyneRex.BusinessLogic.Encryption_Decryption;
 using SyneRex.BusinessLogic.formats;
-using SyneRex.BusinessLogic.loaded_combos;
 using SyneRex.BusinessLogic.messages;
-using SyneRex.Controls;
 using SyneRex.DataAccess;
-using SyneRex.Settings;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System;
@@ -325,7 +320,7 @@ namespace SyneRex.UI
                 // Rerunning the same driver and range replaces the earlier report.
                 string _coverSheet = frmELNEBEX.doc_Destination + @"\1018\" + format.dateFormat_to_db(start_date) + " - " + format.dateFormat_to_db(end_date) + "_Driver_" + sDriverNumber + " Log_Analysis.pdf";
                 // The margins are left 10, right 10, top 42, bottom 35 points on a letter page.
-                using (Document document = new Document(PageSize.LETTER, 10, 10, 42, 35))
+                using (Document document = new Document(PageSize.Letter, 10, 10, 42, 35))
                 {
                     BaseColor darkBlue = new BaseColor(1, 1, 72);
                     BaseColor ligntBlue = new BaseColor(1, 1, 112);
@@ -398,7 +393,7 @@ namespace SyneRex.UI
                         string reportNames = "";
 
                         table = new PdfPTable(4);
-                        cell = new PdfPCell(new Phrase(caption, new Font(iTextSharp.text.Font.FontFamily.HELVETICA, 25, 3, BaseColor.BLACK)));
+                        cell = new PdfPCell(new Phrase(caption, new Font(iTextSharp.text.Font.HELVETICA, 25, 3, BaseColor.Black)));
                         cell.BackgroundColor = new BaseColor(255, 255, 255);
                         cell.BorderColor = new BaseColor(255, 255, 255);
                         cell.Colspan = 4;
@@ -435,7 +430,7 @@ namespace SyneRex.UI
                                     // 10-point margins, and this title table is not locked to it.
                                     table.TotalWidth = 600f;
                                     table.SpacingBefore = 3f;
-                                    cell = new PdfPCell(new Phrase(thecolHeaders[i], new Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 11, 1, BaseColor.WHITE)));
+                                    cell = new PdfPCell(new Phrase(thecolHeaders[i], new Font(iTextSharp.text.Font.TIMES_ROMAN, 11, 1, BaseColor.White)));
                                     cell.BackgroundColor = darkBlue;
                                     cell.BorderColor = new BaseColor(255, 255, 255);
                                     cell.Colspan = 1;
@@ -454,7 +449,7 @@ namespace SyneRex.UI
 
                                     for (int j = 0; j < thecaptions[i].Count; j++)
                                     {
-                                        cell = new PdfPCell(new Phrase(thecaptions[i][j] ?? "", new Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 8, 1, BaseColor.WHITE)));
+                                        cell = new PdfPCell(new Phrase(thecaptions[i][j] ?? "", new Font(iTextSharp.text.Font.TIMES_ROMAN, 8, 1, BaseColor.White)));
                                         cell.BackgroundColor = darkBlue;
                                         cell.BorderColor = new BaseColor(255, 255, 255);
                                         cell.Colspan = 1;
@@ -482,7 +477,7 @@ namespace SyneRex.UI
                                     string date = Regex.Match(drRow, "[0-9]{4,}\\-[0-9]{2,}\\-[0-9]{2,}").Value.ToString();
                                     if (last_date != date && !string.IsNullOrWhiteSpace(date))
                                     {
-                                        cell = new PdfPCell(new Phrase("Log Book Date:  " + date, new Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 10, 1, BaseColor.WHITE)));
+                                        cell = new PdfPCell(new Phrase("Log Book Date:  " + date, new Font(iTextSharp.text.Font.TIMES_ROMAN, 10, 1, BaseColor.White)));
                                         cell.BackgroundColor = ligntBlue;
                                         cell.BorderColor = new BaseColor(0, 0, 0);
                                         cell.Colspan = thecaptions[i].Count;
@@ -511,7 +506,7 @@ namespace SyneRex.UI
                                             pdr_formm = Regex.Replace(pdr, @"(Date|Date)+\s[0-9]{4,}\-[0-9]{2,}\-[0-9]{2,}\s\:\s(Driver|Driver)+\s\s?\:\s?[A-Za-z\s]{5,}\s\s?\:", "").Trim();
                                         }
 
-                                        cell = new PdfPCell(new Phrase(pdr_formm ?? "", new Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 8, 0, BaseColor.BLACK)));
+                                        cell = new PdfPCell(new Phrase(pdr_formm ?? "", new Font(iTextSharp.text.Font.TIMES_ROMAN, 8, 0, BaseColor.Black)));
                                         cell.BackgroundColor = new BaseColor(255, 255, 255);
                                         cell.BorderColor = new BaseColor(0, 0, 0);
                                         cell.Colspan = 1;
@@ -534,14 +529,14 @@ namespace SyneRex.UI
                                 table.LockedWidth = true;
                                 table.SpacingAfter = 1f;
 
-                                cell = new PdfPCell(new Phrase("***Please make sure to enter the correct shipping document number for each respective load", new Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 8, 0, BaseColor.BLACK)));
+                                cell = new PdfPCell(new Phrase("***Please make sure to enter the correct shipping document number for each respective load", new Font(iTextSharp.text.Font.TIMES_ROMAN, 8, 0, BaseColor.Black)));
                                 cell.BackgroundColor = new BaseColor(255, 255, 0);
                                 cell.BorderColor = new BaseColor(0, 0, 0);
                                 cell.Colspan = 1;
                                 cell.HorizontalAlignment = 0;
                                 table.AddCell(cell);
 
-                                cell = new PdfPCell(new Phrase("***Please make sure to log a pick up as 'Load' and a delivery as 'Unload' on your log book.", new Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 8, 0, BaseColor.BLACK)));
+                                cell = new PdfPCell(new Phrase("***Please make sure to log a pick up as 'Load' and a delivery as 'Unload' on your log book.", new Font(iTextSharp.text.Font.TIMES_ROMAN, 8, 0, BaseColor.Black)));
                                 cell.BackgroundColor = new BaseColor(255, 255, 0);
                                 cell.BorderColor = new BaseColor(0, 0, 0);
                                 cell.Colspan = 1;
@@ -566,21 +561,21 @@ namespace SyneRex.UI
                         table.LockedWidth = true;
                         table.SpacingAfter = 3f;
 
-                        cell = new PdfPCell(new Phrase("Table of Contents", new Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 11, 0, BaseColor.WHITE)));
+                        cell = new PdfPCell(new Phrase("Table of Contents", new Font(iTextSharp.text.Font.TIMES_ROMAN, 11, 0, BaseColor.White)));
                         cell.BackgroundColor = new BaseColor(100, 100, 100);
                         cell.BorderColor = new BaseColor(255, 255, 255);
                         cell.Colspan = 2;
                         cell.HorizontalAlignment = 1;
                         table.AddCell(cell);
 
-                        cell = new PdfPCell(new Phrase("Page(s)", new Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 11, 0, BaseColor.WHITE)));
+                        cell = new PdfPCell(new Phrase("Page(s)", new Font(iTextSharp.text.Font.TIMES_ROMAN, 11, 0, BaseColor.White)));
                         cell.BackgroundColor = new BaseColor(100, 100, 100);
                         cell.BorderColor = new BaseColor(255, 255, 255);
                         cell.Colspan = 1;
                         cell.HorizontalAlignment = 1;
                         table.AddCell(cell);
 
-                        cell = new PdfPCell(new Phrase("Report Name", new Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 11, 0, BaseColor.WHITE)));
+                        cell = new PdfPCell(new Phrase("Report Name", new Font(iTextSharp.text.Font.TIMES_ROMAN, 11, 0, BaseColor.White)));
                         cell.BackgroundColor = new BaseColor(100, 100, 100);
                         cell.BorderColor = new BaseColor(255, 255, 255);
                         cell.Colspan = 1;
@@ -600,14 +595,14 @@ namespace SyneRex.UI
                                 string the_pager = (pg_from != pg_to) ? string.Format("{0} - {1}", pg_from, pg_to) : string.Format("{0}", pg_from);
                                 string rept_name = bbs[0];
 
-                                cell = new PdfPCell(new Phrase(the_pager ?? "", new Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 8, 0, BaseColor.BLACK)));
+                                cell = new PdfPCell(new Phrase(the_pager ?? "", new Font(iTextSharp.text.Font.TIMES_ROMAN, 8, 0, BaseColor.Black)));
                                 cell.BackgroundColor = new BaseColor(255, 255, 255);
                                 cell.BorderColor = new BaseColor(0, 0, 0);
                                 cell.Colspan = 1;
                                 cell.HorizontalAlignment = 1;
                                 table.AddCell(cell);
 
-                                cell = new PdfPCell(new Phrase(rept_name ?? "", new Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 8, 0, BaseColor.BLACK)));
+                                cell = new PdfPCell(new Phrase(rept_name ?? "", new Font(iTextSharp.text.Font.TIMES_ROMAN, 8, 0, BaseColor.Black)));
                                 cell.BackgroundColor = new BaseColor(255, 255, 255);
                                 cell.BorderColor = new BaseColor(0, 0, 0);
                                 cell.Colspan = 1;

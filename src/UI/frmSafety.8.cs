@@ -11,7 +11,6 @@ using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic.emails;
 using System.Security.Cryptography;
 using SyneRex.BusinessLogic.formats;
-using System.Speech.Synthesis;
 using SyneRex.BusinessLogic.signatures;
 using Newtonsoft.Json;
 using HtmlAgilityPack;
@@ -27,7 +26,7 @@ namespace SyneRex.UI
         {
             // The same escaped number goes into every query below, so a missing number becomes an
             // empty string, and each filter then simply finds no rows.
-            string _mc = MySqlHelper.EscapeString(UI.frmELNEBEX._MC ?? "");
+            string _mc = MySqlHelper.EscapeString(frmELNEBEX._MC ?? "");
 
             string _qry = "SELECT sStaffNumber AS ID_Number,CONCAT_WS(' ',sStaffNumber,'-',sFirstName,sLastName) AS Full_Name,sEndDate AS Last_Date FROM tblOwners WHERE MC_Number = '" + _mc + "' ORDER BY sFirstName";
             string _qry2 = "SELECT sStaffNumber AS ID_Number,CONCAT_WS(' ',sStaffNumber,'-',sFirstName,sLastName) AS Full_Name,sEndDate AS Last_Date FROM tblStaff WHERE MC_Number = '" + _mc + "' ORDER BY sFirstName";

@@ -233,7 +233,7 @@ namespace SyneRex.UI
                     // The cover uses Letter size with margins of 10 left, 10 right, 42 top and 35
                     // bottom. The merged output below uses A4, and each copied page keeps its own
                     // size.
-                    using (iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.LETTER, 10, 10, 42, 35))
+                    using (iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter, 10, 10, 42, 35))
                     {
 
                         // doc.Close must finish inside this block so the cover file is complete
@@ -301,7 +301,7 @@ namespace SyneRex.UI
                             
                             iTextSharp.text.pdf.PdfPTable tableCover1 = new iTextSharp.text.pdf.PdfPTable(4);
                             //intro message
-                            iTextSharp.text.pdf.PdfPCell cellIntro = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(auditIntro, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 25, iTextSharp.text.Font.BOLDITALIC, iTextSharp.text.BaseColor.BLACK)));
+                            iTextSharp.text.pdf.PdfPCell cellIntro = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(auditIntro, new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 25, iTextSharp.text.Font.BOLDITALIC, iTextSharp.text.BaseColor.Black)));
                             cellIntro.BackgroundColor = new iTextSharp.text.BaseColor(255, 255, 255);
                             cellIntro.BorderColor = new iTextSharp.text.BaseColor(255, 255, 255);
                              cellIntro.Colspan = 4; // either 1 if you need to insert one cell
@@ -312,7 +312,7 @@ namespace SyneRex.UI
                             iTextSharp.text.pdf.PdfPTable tableCover2 = new iTextSharp.text.pdf.PdfPTable(4);
                             tableCover2.TotalWidth = 350f;
                             iTextSharp.text.pdf.PdfPCell cellbearsAbove = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("\n\n\n\n\n\n\n\n" + cover_Address,
-                                new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 11, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0))));
+                                new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 11, iTextSharp.text.Font.BOLD, new iTextSharp.text.BaseColor(0, 0, 0))));
                             cellbearsAbove.BackgroundColor = new iTextSharp.text.BaseColor(255, 255, 255);
                             cellbearsAbove.BorderColor = new iTextSharp.text.BaseColor(255, 255, 255);
                             cellbearsAbove.Colspan = 4; // either 1 if you need to insert one cell
@@ -328,7 +328,7 @@ namespace SyneRex.UI
                                 iTextSharp.text.pdf.PdfPTable tableCover3 = new iTextSharp.text.pdf.PdfPTable(4);
                                 //Tire info
                                 iTextSharp.text.pdf.PdfPCell creque = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("\n\nTire Size: " + tireSize + "    Tire Count: " + tireCount + "\n\n",
-                                    new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 15, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK)));
+                                    new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 15, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black)));
                                 creque.BackgroundColor = new iTextSharp.text.BaseColor(255, 255, 255);
                                 creque.BorderColor = new iTextSharp.text.BaseColor(255, 255, 255);
                                 creque.Colspan = 4; // either 1 if you need to insert one cell
@@ -384,7 +384,7 @@ namespace SyneRex.UI
                                             {
                                                 for (int headerCounter = 0; headerCounter < maintenanceFieldToInclude.Count; headerCounter++)
                                                 {
-                                                    iTextSharp.text.pdf.PdfPCell headerCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(maintenanceDisplayValues[headerCounter].Replace("\n", " "), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.WHITE)));
+                                                    iTextSharp.text.pdf.PdfPCell headerCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(maintenanceDisplayValues[headerCounter].Replace("\n", " "), new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.White)));
                                                     headerCell.BackgroundColor = new iTextSharp.text.BaseColor(100, 100, 100);
                                                     headerCell.BorderColor = new iTextSharp.text.BaseColor(255, 255, 255);
                                                     headerCell.Colspan = 1; // either 1 if you need to insert one cell
@@ -410,7 +410,7 @@ namespace SyneRex.UI
                                             }
 
                                             iTextSharp.text.pdf.PdfPCell cell1 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(colValue,
-                                            new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK)));
+                                            new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black)));
                                             cell1.BackgroundColor = new iTextSharp.text.BaseColor(255, 255, 255);
                                             cell1.BorderColor = new iTextSharp.text.BaseColor(0, 0, 0);
                                             cell1.Colspan = 1; // either 1 if you need to insert one cell
@@ -439,7 +439,7 @@ namespace SyneRex.UI
                                             {
                                                 for (int headerCounter = 0; headerCounter < safetyDocToInclude.Count; headerCounter++)
                                                 {
-                                                    iTextSharp.text.pdf.PdfPCell headerCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(safetyDocToInclude2[headerCounter].Replace("\n", " "), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.WHITE)));
+                                                    iTextSharp.text.pdf.PdfPCell headerCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(safetyDocToInclude2[headerCounter].Replace("\n", " "), new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.White)));
                                                     headerCell.BackgroundColor = new iTextSharp.text.BaseColor(100, 100, 100);
                                                     headerCell.BorderColor = new iTextSharp.text.BaseColor(255, 255, 255);
                                                     headerCell.Colspan = 1; // either 1 if you need to insert one cell
@@ -461,7 +461,7 @@ namespace SyneRex.UI
                                             }
 
                                             iTextSharp.text.pdf.PdfPCell cell1 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(colValue,
-                                            new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK)));
+                                            new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black)));
                                             cell1.BackgroundColor = new iTextSharp.text.BaseColor(255, 255, 255);
                                             cell1.BorderColor = new iTextSharp.text.BaseColor(0, 0, 0);
                                             cell1.Colspan = 1; // either 1 if you need to insert one cell
@@ -494,7 +494,7 @@ namespace SyneRex.UI
                                 document.Open();
                                 // The cover sheet always goes first, followed by each record's
                                 // file in the order of the filtered rows.
-                                pdfOutputFinal.AddDocument(new iTextSharp.text.pdf.PdfReader(coverSheet));
+                                addPdfPages(pdfOutputFinal, new iTextSharp.text.pdf.PdfReader(coverSheet));
 
 
 
@@ -519,7 +519,7 @@ namespace SyneRex.UI
                                         
                                         try
                                         {
-                                            pdfOutputFinal.AddDocument(new iTextSharp.text.pdf.PdfReader(pdfFile));
+                                            addPdfPages(pdfOutputFinal, new iTextSharp.text.pdf.PdfReader(pdfFile));
                                         }
                                         catch { try { System.IO.File.Delete(pdfFile); } catch { }
 
@@ -531,7 +531,7 @@ namespace SyneRex.UI
 
                                             try
                                             {
-                                                pdfOutputFinal.AddDocument(new iTextSharp.text.pdf.PdfReader(pdfFile));
+                                                addPdfPages(pdfOutputFinal, new iTextSharp.text.pdf.PdfReader(pdfFile));
                                             }
                                             catch { }
                                         }
@@ -552,7 +552,7 @@ namespace SyneRex.UI
 
                                         try
                                         {
-                                            pdfOutputFinal.AddDocument(new iTextSharp.text.pdf.PdfReader(pdfFile));
+                                            addPdfPages(pdfOutputFinal, new iTextSharp.text.pdf.PdfReader(pdfFile));
                                         }
                                         catch { try { System.IO.File.Delete(pdfFile); } catch { }
 
@@ -564,7 +564,7 @@ namespace SyneRex.UI
 
                                             try
                                             {
-                                                pdfOutputFinal.AddDocument(new iTextSharp.text.pdf.PdfReader(pdfFile));
+                                                addPdfPages(pdfOutputFinal, new iTextSharp.text.pdf.PdfReader(pdfFile));
                                             }
                                             catch { }
                                         }
@@ -651,7 +651,7 @@ namespace SyneRex.UI
             try
             {
 
-                using (iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.LETTER, 10, 10, 42, 35))
+                using (iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter, 10, 10, 42, 35))
                 {
 
                     using (iTextSharp.text.pdf.PdfWriter output = iTextSharp.text.pdf.PdfWriter.GetInstance(doc, new System.IO.FileStream(_coverSheet, System.IO.FileMode.Create)))
@@ -680,7 +680,7 @@ namespace SyneRex.UI
                         //table Intro
                         iTextSharp.text.pdf.PdfPTable tableIntro = new iTextSharp.text.pdf.PdfPTable(4);
                         iTextSharp.text.pdf.PdfPCell introDetailsCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(intro_,
-                            new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 15, iTextSharp.text.Font.BOLDITALIC, iTextSharp.text.BaseColor.BLACK)));
+                            new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 15, iTextSharp.text.Font.BOLDITALIC, iTextSharp.text.BaseColor.Black)));
                         introDetailsCell.BackgroundColor = new iTextSharp.text.BaseColor(255, 255, 255);
                         introDetailsCell.BorderColor = new iTextSharp.text.BaseColor(255, 255, 255);
                         introDetailsCell.Colspan = 4; // either 1 if you need to insert one cell
@@ -706,7 +706,7 @@ namespace SyneRex.UI
                                     tableIntro.TotalWidth = 600f;
                                     tableIntro.SpacingBefore = 3;
                                     introDetailsCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(tblNameValues_[headerCounter],
-                                        new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.WHITE)));
+                                        new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.White)));
                                     introDetailsCell.BackgroundColor = new iTextSharp.text.BaseColor(100, 100, 100);
                                     introDetailsCell.BorderColor = new iTextSharp.text.BaseColor(255, 255, 255);
                                     introDetailsCell.Colspan = 1; // either 1 if you need to insert one cell
@@ -730,7 +730,7 @@ namespace SyneRex.UI
                                         for (int headerSubCounter = 0; headerSubCounter < headersValues_[headerCounter].Count; headerSubCounter++)
                                         {
                                             introDetailsCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(headersValues_[headerCounter][headerSubCounter],
-                                                new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 10, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.WHITE)));
+                                                new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 10, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.White)));
                                             introDetailsCell.BackgroundColor = new iTextSharp.text.BaseColor(100, 100, 100);
                                             introDetailsCell.BorderColor = new iTextSharp.text.BaseColor(255, 255, 255);
                                             introDetailsCell.Colspan = 1; // either 1 if you need to insert one cell
@@ -746,7 +746,7 @@ namespace SyneRex.UI
                                 foreach (string cells in rowEntry.Split(new[] { '|' }).ToList())
                                 {
                                     introDetailsCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(cells,
-                                    new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.TIMES_ROMAN, 10, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK)));
+                                    new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 10, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black)));
                                     introDetailsCell.BackgroundColor = new iTextSharp.text.BaseColor(255, 255, 255);
                                     introDetailsCell.BorderColor = new iTextSharp.text.BaseColor(0, 0, 0);
                                     introDetailsCell.Colspan = 1; // either 1 if you need to insert one cell

@@ -195,7 +195,7 @@ namespace SyneRex.UI
                     showAlert.getProcessingCounter("Updating " + s_, "Updating, please wait...", 500);
                     foreach (updateData.getUpdateInsertSQL theSqlClass in SafetyExpirationDates_update_qry_qry_class)
                     {
-                        string last_id_entered = theSqlClass.last_id_entered;
+                        long last_id_entered = theSqlClass.last_id_entered;
                     }
 
 

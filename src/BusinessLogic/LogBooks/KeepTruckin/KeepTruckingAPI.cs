@@ -1,8 +1,6 @@
 using SyneRex.BusinessLogic.address_distance;
 using SyneRex.BusinessLogic.classes;
-using SyneRex.BusinessLogic.DriverLoadTimeEvents;
 using SyneRex.BusinessLogic.formats;
-using SyneRex.BusinessLogic.math;
 using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic.time_settings;
 using SyneRex.DataAccess;
