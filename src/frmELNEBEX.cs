@@ -56,6 +56,9 @@ namespace SyneRex
         public static string pre_doc_Destination = Path.Combine(docsRoot, "Carriers") + Path.DirectorySeparatorChar;
         public static string doc_Destination = pre_doc_Destination;
         public static string updateLoadsNow_File = Path.Combine(docsRoot, "updateLoadsNow.txt");
+        // The safety window's missing-documents report, and the coded carrier it re-reads the
+        // carrier from (protectFiles.mcGet: blank means the one the last login saved).
+        public static string missingDocumentList = Path.Combine(Path.GetTempPath(), "missingDocumentList.txt"), decoypath_str = "";
         public static string viewDocPath = "", fromOutlookInboxBOLFolder = "", fromOutlookSentRateConFolder = "", theRateCon = "", manageTrucksClientLogo = "";
         static string webAppBase = ConfigurationManager.AppSettings["webAppBase"] ?? "http://127.0.0.1/";
         public static string webAppCreateCreds = webAppBase + "CreateCreds", webAppGetCreds = webAppBase + "GetCreds",
@@ -149,6 +152,8 @@ namespace SyneRex
             mainMenu.Items.Add(windows);
             windows.DropDownItems.Add("Change Carrier (Login)", null, (s, e) => changeCarrier());
             windows.DropDownItems.Add("Switch Carrier", null, (s, e) => new frmSwitchMC().Show());
+            windows.DropDownItems.Add("Safety", null, (s, e) => new UI.frmSafety().Show());
+            windows.DropDownItems.Add("Log Book Analysis", null, (s, e) => new UI.frmLogBook_Analysis().Show());
         }
 
         private void layoutShell()
