@@ -1,4 +1,3 @@
-using SyneRex.BusinessLogic.read_documents;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
