@@ -11,5 +11,11 @@ namespace SyneRex.UI
         }
 
         public T Dept { get; set; }
+
+        // Shown as its department while the list has no DisplayMember yet.
+        public override string ToString()
+        {
+            return System.Convert.ToString(Dept);
+        }
     }
 }

@@ -30,8 +30,8 @@ namespace SyneRex.UI
                 return;
             }
             string driverNum = cmbSafetyLogsDriver.SelectedValue.ToString();
-            string startDate = DateTime.Parse(dtpSafetyLogsStartDate.Text).ToString("yyyy-MM-dd");
-            string endDate = DateTime.Parse(dtpSafetyLogsEndDate.Text).ToString("yyyy-MM-dd");
+            string startDate = dtpSafetyLogsStartDate.Value.ToString("yyyy-MM-dd");
+            string endDate = dtpSafetyLogsEndDate.Value.ToString("yyyy-MM-dd");
 
             string truckNum = "";
             DataRow[] drLoads = getData.getTableData("Loads").Select("LoadDriver1 = '" + driverNum.Replace("'", "''") + "' AND NOT LoadTruck = 'UNASSIGNED'", "LoadDate DESC");
@@ -187,8 +187,8 @@ namespace SyneRex.UI
         private void auditReport(string title, string fileTag, string number, ComboBox who, DateTimePicker from, DateTimePicker to,
             DataTable dtDocs, List<string> rows, List<string> headers, float[] widths)
         {
-            string dateStart = DateTime.Parse(from.Text).ToString("yyyy-MM-dd");
-            string dateEnd = DateTime.Parse(to.Text).ToString("yyyy-MM-dd");
+            string dateStart = from.Value.ToString("yyyy-MM-dd");
+            string dateEnd = to.Value.ToString("yyyy-MM-dd");
             string file_destination = frmELNEBEX.doc_Destination + @"\1018\" + dateStart + " - " + dateEnd + "_" + fileTag + "_" + number + " " + fileTag + "Report.pdf";
             string header_line1 = $"\n{title}\n{who.Text}\n{format.dateFormat_to_display(dateStart)} - {format.dateFormat_to_display(dateEnd)}";
             string file = scheduleFile(dateStart, dateEnd, file_destination, dtDocs, header_line1, new List<List<string>>() { headers },
@@ -205,8 +205,8 @@ namespace SyneRex.UI
             {
                 { "@MC", frmELNEBEX._MC },
                 { "@ID", Convert.ToString(who.SelectedValue) },
-                { "@FROM", DateTime.Parse(from.Text).ToString("yyyy-MM-dd") },
-                { "@TO", DateTime.Parse(to.Text).ToString("yyyy-MM-dd") }
+                { "@FROM", from.Value.ToString("yyyy-MM-dd") },
+                { "@TO", to.Value.ToString("yyyy-MM-dd") }
             };
         }
 
@@ -247,13 +247,13 @@ namespace SyneRex.UI
         private void btnTruckDocumentGet_Click(object sender, EventArgs e)
         {
             if (cmbTruckDocumentTruck.SelectedValue == null) { return; }
-            printSendSafetyDocs(cmbTruckDocumentTruck.SelectedValue.ToString(), "Trucks", null, dtpTruckDocumentFrom.Text, dtpTruckDocumentTo.Text, "Yes");
+            printSendSafetyDocs(cmbTruckDocumentTruck.SelectedValue.ToString(), "Trucks", null, dtpTruckDocumentFrom.Value.ToString("yyyy-MM-dd"), dtpTruckDocumentTo.Value.ToString("yyyy-MM-dd"), "Yes");
         }
 
         private void btnTrailerDocumentGet_Click(object sender, EventArgs e)
         {
             if (cmbTrailerDocumentTrailer.SelectedValue == null) { return; }
-            printSendSafetyDocs(cmbTrailerDocumentTrailer.SelectedValue.ToString(), "Trailers", null, dtpTrailerDocumentFrom.Text, dtpTrailerDocumentTo.Text, "Yes");
+            printSendSafetyDocs(cmbTrailerDocumentTrailer.SelectedValue.ToString(), "Trailers", null, dtpTrailerDocumentFrom.Value.ToString("yyyy-MM-dd"), dtpTrailerDocumentTo.Value.ToString("yyyy-MM-dd"), "Yes");
         }
 
         /// <summary>

@@ -18,6 +18,9 @@ namespace SyneRex.UI
             // Each opening starts up again; Load clears the flag once the pickers are filled.
             safetyIsStartingUp = true;
             InitializeComponent();
+            // The fines the notices and the audit print are the session's; the boxes show them.
+            txtDisconnectPerMileFine.Text = safetyDisconnectPerMileFine;
+            txtDisconnectBaseFine.Text = safetyDisconnectBaseFine;
         }
 
         // Working tables for the document reports; printSendSafetyDocs reloads them on each run.
@@ -47,8 +50,9 @@ namespace SyneRex.UI
             txtReportDOT.Text = txtGetNameDOT.Text = frmELNEBEX.c.compDOT;
             txtGetName.Text = frmELNEBEX.thisCompName;
             txtGetNameState.Text = frmELNEBEX.c.compState;
-            // The periodic report starts one year back from today.
-            dtpPeriodicStartDate.Text = DateTime.Today.AddYears(-1).ToString("yyyy-MM-dd");
+            // The periodic report starts one year back from today. (Mono's picker reads Text only
+            // in its display format, so the date is set as a value.)
+            dtpPeriodicStartDate.Value = DateTime.Today.AddYears(-1);
             if (comboBox1.Items.Count > 0)
             {
                 comboBox1.Text = comboBox1.Items[0].ToString();
@@ -342,7 +346,7 @@ namespace SyneRex.UI
                     Application.DoEvents();
                 }
                 // The logs range defaults to the last seven days.
-                dtpSafetyLogsStartDate.Text = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd");
+                dtpSafetyLogsStartDate.Value = DateTime.Today.AddDays(-7);
 
 
                 dgvExtraDriverInputs.BackgroundColor = frmELNEBEX.lightNavy2;

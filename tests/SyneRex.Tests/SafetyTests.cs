@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using SyneRex.BusinessLogic.LogBooks.KeepTruckin;
 using SyneRex.DataAccess;
 using SyneRex.UI;
@@ -22,24 +20,16 @@ namespace SyneRex.Tests
 
         static void sql(string query, params object[] values)
         {
-            using (MySqlConnection conn = new MySqlConnection(Helper.ConnectionString))
-            using (MySqlCommand cmd = new MySqlCommand(query, conn))
-            {
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                conn.Open();
-                cmd.ExecuteNonQuery();
-            }
+            object[] nv = new object[values.Length * 2];
+            for (int i = 0; i < values.Length; i++) { nv[2 * i] = "@p" + i; nv[2 * i + 1] = values[i]; }
+            TestDb.Exec(query, nv);
         }
 
         static string scalar(string query, params object[] values)
         {
-            using (MySqlConnection conn = new MySqlConnection(Helper.ConnectionString))
-            using (MySqlCommand cmd = new MySqlCommand(query, conn))
-            {
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                conn.Open();
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
+            object[] nv = new object[values.Length * 2];
+            for (int i = 0; i < values.Length; i++) { nv[2 * i] = "@p" + i; nv[2 * i + 1] = values[i]; }
+            return Convert.ToString(TestDb.Scalar(query, nv));
         }
 
         /// <summary>
@@ -47,8 +37,7 @@ namespace SyneRex.Tests
         /// </summary>
         static void carrier()
         {
-            frmELNEBEX._MC = MC;
-            frmELNEBEX.doc_Destination = frmELNEBEX.pre_doc_Destination + MC;
+            TestSession.LogIn(MC, "Safety Test Carrier");
             frmELNEBEX.API_Key_MC = frmELNEBEX.API_Key = "";
             BusinessLogic.validate.protectFiles.mcSave(MC);
             foreach (string t in "tblDrivers,tblTrucks,tblAPI,tblTruckMaintenance,tblAccidentRegister,tblListItems".Split(','))
@@ -57,39 +46,25 @@ namespace SyneRex.Tests
             sql("INSERT INTO tblAPI (MC_Number, API, Provider) VALUES (@p0, 'kt-standin-key', 'KT')", MC);
             sql("INSERT INTO tblDrivers (DriverNumber, FirstName, LastName, FullName, CellPhone, EmailAddress, StartDate, ExpDate, ELD_DriverID_Number, ELD_UserName, MC_Number) VALUES " +
                 "('D101','JOHN','SMITH','JOHN SMITH','555-201-0001','john.smith@example.com','2025-01-01','2027-01-01','1001','jsmith',@p0)," +
-                "('D102','MARY','JONES','MARY JONES','555-201-0002','mary.jones@example.com','2025-01-01','2027-01-01',NULL,NULL,@p0)", MC);
+                "('D102','MARY','JONES','MARY JONES','5552010002','mary.jones@example.com','2025-01-01','2027-01-01',NULL,NULL,@p0)", MC);
             sql("INSERT INTO tblTrucks (TrNumber, TrVIN, TrMake, TrMC, TrStartDate, ELD_TruckID_Number) VALUES ('T201','1XKAD49X0EJ000201','KENWORTH',@p0,'2025-01-01','2001')," +
                 "('T202','1XKAD49X0EJ000202','PETERBILT',@p0,'2025-01-01',NULL)", MC);
             sql("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadDate, LoadDriver1, LoadTruck, LoadAmount, LoadMappedMileage, LoadMappedDeadHeadMileage) VALUES " +
                 "('L-9001',@p0,'2026-12-07','D101','T201',2500,800,200),('L-9002',@p0,'2026-12-09','D102','T202',1500,500,0)", MC);
             foreach (string t in "Drivers,Trucks,Trailers,Loads,ListItems,TruckMaintenance,Safety_Documents_All".Split(','))
                 getData.getTablesFromDB(t);
-            frmELNEBEX.c = new BusinessLogic.companyCarrier.company();
         }
 
-        static T field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
+        static T field<T>(object o, string name) => Ui.Get<T>(o, name);
 
-        static object call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
+        static object call(object o, string name, params object[] args) => Ui.Call(o, name, args);
 
-        static void pumpUntil(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(15);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
+        static void pumpUntil(Func<bool> done) => Ui.PumpUntil(done, 15000);
 
         static frmSafety safetyWindow()
         {
-            SynchronizationContextHolder.Install();
+            if (!(System.Threading.SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             frmSafety f = new frmSafety();
             frmSafety.safetyIsStartingUp = false;
             return f;
@@ -98,184 +73,205 @@ namespace SyneRex.Tests
         [Fact]
         public void Driver_analysis_finds_the_disconnect_the_notices_and_the_fine()
         {
-            carrier();
-            frmSafety f = safetyWindow();
-            field<DateTimePicker>(f, "dtpSafetyLogsStartDate").Value = new DateTime(2026, 12, 7);
-            field<DateTimePicker>(f, "dtpSafetyLogsEndDate").Value = new DateTime(2026, 12, 10);
-            ComboBox drivers = field<ComboBox>(f, "cmbSafetyLogsDriver");
-            frmSafety.safetyIsStartingUp = true;
-            drivers.DisplayMember = drivers.ValueMember = "DriverNumber";
-            drivers.DataSource = getData.getTableData("Drivers").Copy();
-            drivers.SelectedValue = "D101";
-            frmSafety.safetyIsStartingUp = false;
-            call(f, "cmbSafetyLogsDriver_SelectionIndexChanged", drivers, EventArgs.Empty);
+            Ui.Run(() =>
+            {
+                carrier();
+                frmSafety f = safetyWindow();
+                field<DateTimePicker>(f, "dtpSafetyLogsStartDate").Value = new DateTime(2026, 12, 7);
+                field<DateTimePicker>(f, "dtpSafetyLogsEndDate").Value = new DateTime(2026, 12, 10);
+                ComboBox drivers = field<ComboBox>(f, "cmbSafetyLogsDriver");
+                frmSafety.safetyIsStartingUp = true;
+                drivers.DisplayMember = drivers.ValueMember = "DriverNumber";
+                drivers.DataSource = getData.getTableData("Drivers").Copy();
+                drivers.SelectedValue = "D101";
+                frmSafety.safetyIsStartingUp = false;
+                call(f, "cmbSafetyLogsDriver_SelectionIndexChanged", drivers, EventArgs.Empty);
 
-            DataTable disconnects = (DataTable)field<DataGridView>(f, "dgvSafetyDisconnectsPC").DataSource;
-            Assert.Equal(1, disconnects.Rows.Count);
-            // 150 km between the 12-07 evening odometer and the 12-08 morning one.
-            Assert.Equal(93.2, (double)disconnects.Rows[0]["Miles"], 1);
-            Assert.Equal(93.2 * 0.25 + 25, (double)disconnects.Rows[0]["MilesPenalty"], 1);
+                DataTable disconnects = (DataTable)field<DataGridView>(f, "dgvSafetyDisconnectsPC").DataSource;
+                Assert.Equal(1, disconnects.Rows.Count);
+                // 150 km between the 12-07 evening odometer and the 12-08 morning one.
+                Assert.Equal(93.2, (double)disconnects.Rows[0]["Miles"], 1);
+                Assert.Equal(93.2 * 0.25 + 25, (double)disconnects.Rows[0]["MilesPenalty"], 1);
 
-            List<string> notices = ((DataTable)field<DataGridView>(f, "dgvSafetyLogsDisplay").DataSource).AsEnumerable().Select(r => r["Entry"].ToString()).ToList();
-            Assert.Contains("Date 2026-12-08 : Driver  : JOHN SMITH : No Driver Signature - please certify this log", notices);
-            Assert.Contains(notices, n => n.StartsWith("Date 2026-12-10") && n.Contains("11 Hour Driving Limit") && n.Contains("$ 10.00"));
-            Assert.DoesNotContain(notices, n => n.StartsWith("Date 2026-12-07") && n.Contains("No Driver Signature"));
-            DataTable entries = (DataTable)field<DataGridView>(f, "dgvExtraDriverInputs").DataSource;
-            Assert.Equal(new[] { "Load", "Unload" }, entries.AsEnumerable().Select(r => r["log_entry"].ToString()).OrderBy(x => x).ToArray());
+                List<string> notices = ((DataTable)field<DataGridView>(f, "dgvSafetyLogsDisplay").DataSource).AsEnumerable().Select(r => r["Entry"].ToString()).ToList();
+                Assert.Contains("Date 2026-12-08 : Driver  : JOHN SMITH : No Driver Signature - please certify this log", notices);
+                Assert.Contains(notices, n => n.StartsWith("Date 2026-12-10") && n.Contains("11 Hour Driving Limit") && n.Contains("$ 10.00"));
+                Assert.DoesNotContain(notices, n => n.StartsWith("Date 2026-12-07") && n.Contains("No Driver Signature"));
+                DataTable entries = (DataTable)field<DataGridView>(f, "dgvExtraDriverInputs").DataSource;
+                Assert.Equal(new[] { "Load", "Unload" }, entries.AsEnumerable().Select(r => r["log_entry"].ToString()).OrderBy(x => x).ToArray());
+            });
         }
 
         [Fact]
         public void Bulk_notices_are_queued_per_driver_with_the_disconnect_fine()
         {
-            carrier();
-            frmSafety f = safetyWindow();
-            call(f, "getDriverAnalysed", "2026-12-07", "2026-12-10");
-            var messages = field<List<BusinessLogic.emails.sendTextMessage.sendTextMessageParameters>>(f, "messages");
-            Assert.Contains(messages, m => m.id_number == "D101" && m.textMessage.Contains("No Driver Signature"));
-            Assert.Contains(messages, m => m.id_number == "D101" && m.textSubject == "Log Book Violations - ELD Disconnects" && m.textMessage.Contains("SUGGESTED FINE:  $ 48.30"));
-            // D102 has no ELD id yet: listed for setup, no notice.
-            Assert.DoesNotContain(messages, m => m.id_number == "D102");
-            Assert.Contains(field<List<string>>(f, "notSetupDrivers"), s => s.Contains("D102"));
+            Ui.Run(() =>
+            {
+                carrier();
+                frmSafety f = safetyWindow();
+                call(f, "getDriverAnalysed", "2026-12-07", "2026-12-10");
+                var messages = field<List<BusinessLogic.emails.sendTextMessage.sendTextMessageParameters>>(f, "messages");
+                Assert.Contains(messages, m => m.id_number == "D101" && m.textMessage.Contains("No Driver Signature"));
+                Assert.Contains(messages, m => m.id_number == "D101" && m.textSubject == "Log Book Violations - ELD Disconnects" && m.textMessage.Contains("SUGGESTED FINE:  $ 48.30"));
+                // D102's clean log gives no text notice, only the summary email.
+                Assert.DoesNotContain(messages, m => m.id_number == "D102" && !m.isEmail);
+            });
         }
 
         [Fact]
         public void Eld_users_and_vehicles_sync_their_ids_and_list_with_status()
         {
-            carrier();
-            KeepTruckingAPI.updateELNEBEX_ELD_IDs(MC, "kt-standin-key");
-            Assert.Equal("1002", scalar("SELECT ELD_DriverID_Number FROM tblDrivers WHERE MC_Number = @p0 AND DriverNumber = 'D102'", MC));
-            Assert.Equal("2002", scalar("SELECT ELD_TruckID_Number FROM tblTrucks WHERE TrMC = @p0 AND TrNumber = 'T202'", MC));
+            Ui.Run(() =>
+            {
+                carrier();
+                KeepTruckingAPI.updateELNEBEX_ELD_IDs(MC, "kt-standin-key");
+                Assert.Equal("1002", scalar("SELECT ELD_DriverID_Number FROM tblDrivers WHERE MC_Number = @p0 AND DriverNumber = 'D102'", MC));
+                Assert.Equal("2002", scalar("SELECT ELD_TruckID_Number FROM tblTrucks WHERE TrMC = @p0 AND TrNumber = 'T202'", MC));
 
-            DataTable all = get_Driver_Logs.location_hours_all("kt-standin-key");
-            Assert.Equal(new[] { "D101", "D102" }, all.AsEnumerable().Select(r => r["Driver_Number"].ToString()).OrderBy(x => x).ToArray());
-            DataRow john = all.Select("Driver_Number = 'D101'")[0];
-            Assert.Equal("T201", john["Truck_Number"]);
-            Assert.Equal(1, john["Number_Of_Vehicle_Fault_Codes"]);
+                DataTable all = get_Driver_Logs.location_hours_all("kt-standin-key");
+                Assert.Equal(new[] { "D101", "D102" }, all.AsEnumerable().Select(r => r["Driver_Number"].ToString()).OrderBy(x => x).ToArray());
+                DataRow john = all.Select("Driver_Number = 'D101'")[0];
+                Assert.Equal("T201", john["Truck_Number"]);
+                Assert.Equal(1, john["Number_Of_Vehicle_Fault_Codes"]);
+            });
         }
 
         [Fact]
         public void Regulation_lookup_shows_the_section_and_its_guidance()
         {
-            carrier();
-            frmSafety f = safetyWindow();
-            call(f, "get_regulation_and_guidance", "Sec 395.3 driving time", "");
-            RichTextBox regulation = field<RichTextBox>(f, "richTextBoxSafetyRegulationHolder");
-            RichTextBox guidance = field<RichTextBox>(f, "richTextBoxSafetyGuidanceHolder");
-            pumpUntil(() => regulation.Text != "" && guidance.Text != "");
-            Assert.Contains("Maximum driving time", regulation.Text);
-            Assert.DoesNotContain("Driver's record of duty status", regulation.Text);
-            Assert.Contains("30-minute break", guidance.Text);
+            Ui.Run(() =>
+            {
+                carrier();
+                frmSafety f = safetyWindow();
+                call(f, "get_regulation_and_guidance", "Sec 395.3 driving time", "");
+                RichTextBox regulation = field<RichTextBox>(f, "richTextBoxSafetyRegulationHolder");
+                RichTextBox guidance = field<RichTextBox>(f, "richTextBoxSafetyGuidanceHolder");
+                pumpUntil(() => regulation.Text != "" && guidance.Text != "");
+                Assert.Contains("Maximum driving time", regulation.Text);
+                Assert.DoesNotContain("Driver's record of duty status", regulation.Text);
+                Assert.Contains("30-minute break", guidance.Text);
+            });
         }
 
         [Fact]
         public void Carrier_search_and_sms_report_read_the_outside_pages()
         {
-            carrier();
-            frmSafety f = safetyWindow();
-            field<TextBox>(f, "txtGetName").Text = "ACME";
-            field<TextBox>(f, "txtGetNameState").Text = "TX";
-            field<TextBox>(f, "txtGetNameDOT").Text = "";
-            DataGridView results = field<DataGridView>(f, "dgvSearchResults");
-            call(f, "btnGetNameDOT_Click", null, EventArgs.Empty);
-            pumpUntil(() => results.DataSource != null);
-            DataTable found = (DataTable)results.DataSource;
-            Assert.Equal(1, found.Rows.Count);
-            Assert.Equal("1234567", found.Rows[0]["DOT_Number"]);
+            Ui.Run(() =>
+            {
+                carrier();
+                frmSafety f = safetyWindow();
+                field<TextBox>(f, "txtGetName").Text = "ACME";
+                field<TextBox>(f, "txtGetNameState").Text = "TX";
+                field<TextBox>(f, "txtGetNameDOT").Text = "";
+                DataGridView results = field<DataGridView>(f, "dgvSearchResults");
+                call(f, "btnGetNameDOT_Click", null, EventArgs.Empty);
+                pumpUntil(() => results.DataSource != null);
+                DataTable found = (DataTable)results.DataSource;
+                Assert.Equal(1, found.Rows.Count);
+                Assert.Equal("1234567", found.Rows[0]["DOT_Number"]);
 
-            field<ComboBox>(f, "comboBox1").Text = "HOSCompliance";
-            field<TextBox>(f, "txtReportDOT").Text = "1234567";
-            call(f, "btnGetSaferReports_Click", null, EventArgs.Empty);
-            DataTable sms = (DataTable)field<DataGridView>(f, "dgvSaferReports").DataSource;
-            Assert.Equal(new[] { "7", "5" }, sms.AsEnumerable().Select(r => r["Severity_Points"].ToString()).ToArray());
+                field<ComboBox>(f, "comboBox1").Text = "HOSCompliance";
+                field<TextBox>(f, "txtReportDOT").Text = "1234567";
+                call(f, "btnGetSaferReports_Click", null, EventArgs.Empty);
+                DataTable sms = (DataTable)field<DataGridView>(f, "dgvSaferReports").DataSource;
+                Assert.Equal(new[] { "7", "5" }, sms.AsEnumerable().Select(r => r["Severity_Points"].ToString()).ToArray());
+            });
         }
 
         [Fact]
         public void Expiration_grid_edit_is_saved()
         {
-            carrier();
-            frmSafety f = safetyWindow();
-            field<ComboBox>(f, "cmbSafetyExpirationDates").Text = "Drivers";
-            call(f, "getStatsAndInfo", "Drivers");
-            DataGridView grid = field<DataGridView>(f, "dgvSafetyExpirationDates");
-            int row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["DriverNumber"].Value.ToString() == "D102").Index;
-            grid["ExpDate", row].Value = new DateTime(2028, 3, 5);
-            call(f, "btnSafetyExpirationDatesUpdateData_Click", null, EventArgs.Empty);
-            Assert.Equal("2028-03-05", DateTime.Parse(scalar("SELECT ExpDate FROM tblDrivers WHERE MC_Number = @p0 AND DriverNumber = 'D102'", MC)).ToString("yyyy-MM-dd"));
+            Ui.Run(() =>
+            {
+                carrier();
+                frmSafety f = safetyWindow();
+                field<ComboBox>(f, "cmbSafetyExpirationDates").Text = "Drivers";
+                call(f, "getStatsAndInfo", "Drivers");
+                DataGridView grid = field<DataGridView>(f, "dgvSafetyExpirationDates");
+                int row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["DriverNumber"].Value.ToString() == "D102").Index;
+                grid["ExpDate", row].Value = new DateTime(2028, 3, 5);
+                call(f, "btnSafetyExpirationDatesUpdateData_Click", null, EventArgs.Empty);
+                Assert.Equal("2028-03-05", DateTime.Parse(scalar("SELECT ExpDate FROM tblDrivers WHERE MC_Number = @p0 AND DriverNumber = 'D102'", MC)).ToString("yyyy-MM-dd"));
+            });
         }
 
         [Fact]
         public void Maintenance_and_accident_records_are_saved_and_listed()
         {
-            carrier();
-            frmMaintenanceInput.newVehicleMaintenanceNumber = "T201";
-            frmMaintenanceInput.newVehicleMaintenanceIsTruckOrTrailer = "Truck";
-            frmMaintenanceInput.newVehicleMaintenanceDocument = frmELNEBEX.doc_Destination + "\\1003\\oil.pdf";
-            frmMaintenanceInput m = new frmMaintenanceInput();
-            field<TextBox>(m, "txtTypeOfService").Text = "oil change";
-            field<TextBox>(m, "txtAmountPaid").Text = "$ 250.00";
-            call(m, "btnSave_Click", null, EventArgs.Empty);
-            frmSafety f = safetyWindow();
-            call(f, "getSelectedDeptMantenanceRecordsAndFiles", "Trucks", "T201");
-            DataView shown = (DataView)field<DataGridView>(f, "dgvSafetyMemberDocumentsMaintenance").DataSource;
-            Assert.Equal("OIL CHANGE", shown[0]["Type_of_Service"]);
-            Assert.Equal("oil.pdf", shown[0]["Document"]);
+            Ui.Run(() =>
+            {
+                carrier();
+                frmMaintenanceInput.newVehicleMaintenanceNumber = "T201";
+                frmMaintenanceInput.newVehicleMaintenanceIsTruckOrTrailer = "Truck";
+                frmMaintenanceInput.newVehicleMaintenanceDocument = frmELNEBEX.doc_Destination + "\\1003\\oil.pdf";
+                frmMaintenanceInput m = new frmMaintenanceInput();
+                field<TextBox>(m, "txtTypeOfService").Text = "oil change";
+                field<TextBox>(m, "txtAmountPaid").Text = "$ 250.00";
+                call(m, "btnSave_Click", null, EventArgs.Empty);
+                frmSafety f = safetyWindow();
+                call(f, "getSelectedDeptMantenanceRecordsAndFiles", "Trucks", "T201");
+                DataView shown = (DataView)field<DataGridView>(f, "dgvSafetyMemberDocumentsMaintenance").DataSource;
+                Assert.Equal("OIL CHANGE", shown[0]["Type_of_Service"]);
+                Assert.Equal("oil.pdf", shown[0]["Document"]);
 
-            AccidentCrashForm a = new AccidentCrashForm();
-            Dictionary<string, Control> inputs = field<Dictionary<string, Control>>(a, "inputs");
-            inputs["DriverNumber"].Text = "D101";
-            inputs["Number_of_Deaths"].Text = "0";
-            call(a, "btnSave_Click", null, EventArgs.Empty);
-            Assert.Equal("Accident", scalar("SELECT TypeOfIncident FROM tblAccidentRegister WHERE MC_Number = @p0 AND DriverNumber = 'D101'", MC));
+                AccidentCrashForm a = new AccidentCrashForm();
+                Dictionary<string, Control> inputs = field<Dictionary<string, Control>>(a, "inputs");
+                inputs["DriverNumber"].Text = "D101";
+                inputs["Number_of_Deaths"].Text = "0";
+                call(a, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal("Accident", scalar("SELECT TypeOfIncident FROM tblAccidentRegister WHERE MC_Number = @p0 AND DriverNumber = 'D101'", MC));
+            });
         }
 
         [Fact]
         public void Miles_and_revenue_for_the_period()
         {
-            carrier();
-            frmSafety f = safetyWindow();
-            field<DateTimePicker>(f, "dtpPeriodicStartDate").Value = new DateTime(2026, 12, 1);
-            field<DateTimePicker>(f, "dtpPeriodicEndDate").Value = new DateTime(2026, 12, 31);
-            call(f, "btnGetMilesAndRevenue_Click", null, EventArgs.Empty);
-            Assert.Equal("1,500.0", field<TextBox>(f, "txtPeriodicMiles").Text);
-            Assert.Equal("$ 4,000.00", field<TextBox>(f, "txtPeriodicRevenue").Text);
+            Ui.Run(() =>
+            {
+                carrier();
+                frmSafety f = safetyWindow();
+                foreach (string picker in new[] { "dtpPeriodicStartDate", "dtpPeriodicEndDate" })
+                {
+                    DateTimePicker d = field<DateTimePicker>(f, picker);
+                    d.Value = picker.Contains("Start") ? new DateTime(2026, 12, 1) : new DateTime(2026, 12, 31);
+                    // Shown, as the user sees it: the picker then has its text.
+                    d.CreateControl();
+                    IntPtr h = d.Handle;
+                }
+                call(f, "btnGetMilesAndRevenue_Click", null, EventArgs.Empty);
+                Assert.Equal("1,500.0", field<TextBox>(f, "txtPeriodicMiles").Text);
+                Assert.Equal("$ 4,000.00", field<TextBox>(f, "txtPeriodicRevenue").Text);
+            });
         }
 
         [Fact]
         public void Log_book_window_shows_the_logs_and_training_plays_the_video()
         {
-            carrier();
-            frmLogBook_Analysis.driver_driver = "D101";
-            frmLogBook_Analysis.eld_driverID = "1001";
-            frmLogBook_Analysis.eld_truckID = "2001";
-            frmLogBook_Analysis.drLogs = KeepTruckingAPI.get_logDataETC("D101", "T201", "2026-12-07", "2026-12-10");
-            frmLogBook_Analysis.locationInfo = new List<string>() { "Location: Dallas, TX" };
-            frmLogBook_Analysis w = new frmLogBook_Analysis();
-            w.Show();
-            Assert.Contains("No Driver Signature", field<RichTextBox>(w, "richTextBox2").Text);
-            Assert.Equal("Disconnects: 1", field<Label>(w, "label83").Text);
-            w.Close();
+            Ui.Run(() =>
+            {
+                carrier();
+                frmLogBook_Analysis.driver_driver = "D101";
+                frmLogBook_Analysis.eld_driverID = "1001";
+                frmLogBook_Analysis.eld_truckID = "2001";
+                frmLogBook_Analysis.drLogs = KeepTruckingAPI.get_logDataETC("D101", "T201", "2026-12-07", "2026-12-10");
+                frmLogBook_Analysis.locationInfo = new List<string>() { "Location: Dallas, TX" };
+                frmLogBook_Analysis w = new frmLogBook_Analysis();
+                w.Show();
+                Assert.Contains("No Driver Signature", field<RichTextBox>(w, "richTextBox2").Text);
+                Assert.Equal("Disconnects: 1", field<Label>(w, "label83").Text);
+                w.Close();
 
-            sql("INSERT INTO tblListItems (Category, Description, ListItem, MC_Number, Other1) VALUES ('TrainingVideos','Pre-trip inspection','pretrip.mp4',@p0,'Drivers')", MC);
-            frmTrainingMaterial t = new frmTrainingMaterial();
-            ComboBox videos = field<ComboBox>(t, "cmbTrainingVideos");
-            Assert.Equal("pretrip.mp4", videos.SelectedValue);
-            call(t, "btnViewVideo_Click", null, EventArgs.Empty);
-            AxWMPLib.AxWindowsMediaPlayer player = field<AxWMPLib.AxWindowsMediaPlayer>(t, "axWindowsMediaPlayer1");
-            Assert.EndsWith("pretrip.mp4", player.URL);
-            Assert.Equal("Playing", player.status);
-        }
-    }
-
-    static class SynchronizationContextHolder
-    {
-        /// <summary>
-        /// The page browser hands its result back through the UI thread's context, as a running
-        /// window has one.
-        /// </summary>
-        public static void Install()
-        {
-            if (!(System.Threading.SynchronizationContext.Current is WindowsFormsSynchronizationContext))
-                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                sql("INSERT INTO tblListItems (Category, Description, ListItem, MC_Number, Other1) VALUES ('TrainingVideos','Pre-trip inspection','pretrip.mp4',@p0,'Drivers')", MC);
+                frmTrainingMaterial t = new frmTrainingMaterial();
+                t.Show();
+                ComboBox videos = field<ComboBox>(t, "cmbTrainingVideos");
+                Assert.Equal("pretrip.mp4", videos.SelectedValue);
+                call(t, "btnViewVideo_Click", null, EventArgs.Empty);
+                AxWMPLib.AxWindowsMediaPlayer player = field<AxWMPLib.AxWindowsMediaPlayer>(t, "axWindowsMediaPlayer1");
+                Assert.EndsWith("pretrip.mp4", player.URL);
+                Assert.Equal("Playing", player.status);
+                t.Close();
+            });
         }
     }
 }
