@@ -101,10 +101,11 @@ namespace SyneRex.UI
             dgvSafetyDisconnectsPC.DataSource = new DataView(dtDisconnects, "Miles > 0.9", "", DataViewRowState.CurrentRows).ToTable();
             reCalculateFines();
 
-            double disconnectedMiles = ((DataTable)dgvSafetyDisconnectsPC.DataSource).AsEnumerable().Sum(r => r.Field<double>("Miles"));
+            DataTable listed = (DataTable)dgvSafetyDisconnectsPC.DataSource;
+            double disconnectedMiles = listed.AsEnumerable().Sum(r => r.Field<double>("Miles"));
             label66.Text = string.Format("Personal Conveyance: {0}", pc);
             label67.Text = string.Format("Yard Move: {0}", ym);
-            label83.Text = string.Format("Disconnects: {0}", dgvSafetyDisconnectsPC.Rows.Count);
+            label83.Text = string.Format("Disconnects: {0}", listed.Rows.Count);
             label84.Text = "Disconnected Miles: " + disconnectedMiles.ToString("#,##0.0");
             label85.Text = string.Format("# of Unidentified Miles: {0}", unidentified);
         }
@@ -189,7 +190,9 @@ namespace SyneRex.UI
         {
             string dateStart = from.Value.ToString("yyyy-MM-dd");
             string dateEnd = to.Value.ToString("yyyy-MM-dd");
-            string file_destination = frmELNEBEX.doc_Destination + @"\1018\" + dateStart + " - " + dateEnd + "_" + fileTag + "_" + number + " " + fileTag + "Report.pdf";
+            string folder = Path.Combine(frmELNEBEX.doc_Destination, "1018");
+            Directory.CreateDirectory(folder);
+            string file_destination = Path.Combine(folder, dateStart + " - " + dateEnd + "_" + fileTag + "_" + number + " " + fileTag + "Report.pdf");
             string header_line1 = $"\n{title}\n{who.Text}\n{format.dateFormat_to_display(dateStart)} - {format.dateFormat_to_display(dateEnd)}";
             string file = scheduleFile(dateStart, dateEnd, file_destination, dtDocs, header_line1, new List<List<string>>() { headers },
                 new List<List<string>>() { rows }, new List<float[]>() { widths }, new List<string>() { title.ToUpper() });
@@ -213,12 +216,15 @@ namespace SyneRex.UI
         private void btnLoadDocumentGet_Click(object sender, EventArgs e)
         {
             if (cmbLoadDocumentDriver.SelectedValue == null) { return; }
-            DataTable dt = safetyQuery("SELECT d.Doc_Name,d.Doc_Dept,d.LoadNumber,d.Doc_Title,d.Doc_Date,l.LoadDate FROM tblLoads1 l JOIN tblTestDocs d ON d.LoadNumber = l.LoadNumber AND d.Doc_Dept = '1001' AND d.Doc_MC = l.LoadThisCo "
+            // Loads without documents are listed too, so the report shows what is missing.
+            DataTable dt = safetyQuery("SELECT d.Doc_Name,d.Doc_Dept,l.LoadNumber,IFNULL(d.Doc_Title,'(no documents)') AS Doc_Title,d.Doc_Date,l.LoadDate FROM tblLoads1 l LEFT JOIN tblTestDocs d ON d.LoadNumber = l.LoadNumber AND d.Doc_Dept = '1001' AND d.Doc_MC = l.LoadThisCo "
                 + "WHERE l.LoadThisCo = @MC AND (l.LoadDriver1 = @ID OR l.LoadDriver2 = @ID) AND l.Cancelled IS NULL AND l.LoadDate BETWEEN @FROM AND @TO ORDER BY l.LoadDate, l.LoadNumber",
                 auditValues(cmbLoadDocumentDriver, dtpLoadDocumentFrom, dtpLoadDocumentTo));
             List<string> rows = dt.AsEnumerable().Select(r => DateTime.Parse(r["LoadDate"].ToString()).ToString("yyyy-MM-dd") + "|" + r["LoadNumber"] + "|" + r["Doc_Title"]).ToList();
+            DataTable docs = dt.Clone();
+            foreach (DataRow r in dt.Select("Doc_Name IS NOT NULL")) { docs.ImportRow(r); }
             auditReport("Load Documents Report", "Loads", Convert.ToString(cmbLoadDocumentDriver.SelectedValue), cmbLoadDocumentDriver, dtpLoadDocumentFrom, dtpLoadDocumentTo,
-                dt, rows, new List<string>() { "Load Date", "Load Number", "Document Title" }, new float[] { 10f, 10f, 15f });
+                docs, rows, new List<string>() { "Load Date", "Load Number", "Document Title" }, new float[] { 10f, 10f, 15f });
         }
 
         private void btnSettlementDocumentGet_Click(object sender, EventArgs e)

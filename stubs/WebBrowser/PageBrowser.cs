@@ -48,7 +48,7 @@ namespace SyneRex.Stubs
         {
             documentText = html;
             Url = url;
-            string text = Regex.Replace(html, @"<(script|style)[^>]*>.*?</\1>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            string text = Regex.Replace(html, @"<(script|style|title)[^>]*>.*?</\1>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
             text = Regex.Replace(text, @"<br\s*/?>|</p>|</tr>|</h\d>|</div>|</li>", "\r\n", RegexOptions.IgnoreCase);
             text = WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]+>", " "));
             view.Text = Regex.Replace(text, @"[ \t]+", " ").Trim();
