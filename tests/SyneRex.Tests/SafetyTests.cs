@@ -224,6 +224,31 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Dot_audit_lists_and_load_documents_report_are_written()
+        {
+            Ui.Run(() =>
+            {
+                carrier();
+                frmSafety f = safetyWindow();
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                call(f, "btnGetAuditLists_Click", null, EventArgs.Empty);
+                string lists = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "ManageTrucksRight", "ExcelFiles");
+                string drivers = System.IO.Directory.GetFiles(lists, "Drivers List*", System.IO.SearchOption.AllDirectories)
+                    .Where(x => System.IO.File.GetLastWriteTime(x) >= before).Single();
+                Assert.Contains("MARY", System.IO.File.ReadAllText(drivers));
+
+                ComboBox who = field<ComboBox>(f, "cmbLoadDocumentDriver");
+                who.DisplayMember = who.ValueMember = "DriverNumber";
+                who.DataSource = getData.getTableData("Drivers").Copy();
+                who.SelectedValue = "D101";
+                field<DateTimePicker>(f, "dtpLoadDocumentFrom").Value = new DateTime(2026, 12, 1);
+                field<DateTimePicker>(f, "dtpLoadDocumentTo").Value = new DateTime(2026, 12, 31);
+                call(f, "btnLoadDocumentGet_Click", null, EventArgs.Empty);
+                Assert.True(System.IO.File.Exists(System.IO.Path.Combine(frmELNEBEX.doc_Destination, "1018", "2026-12-01 - 2026-12-31_Loads_D101 LoadsReport.pdf")));
+            });
+        }
+
+        [Fact]
         public void Miles_and_revenue_for_the_period()
         {
             Ui.Run(() =>
