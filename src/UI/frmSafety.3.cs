@@ -22,9 +22,9 @@ namespace SyneRex.UI
             // the same body goes out again once it is more than three hours old or the date rolls
             // over.
             DataTable autoEmailsSent = getData.get_dt("SELECT *, CURRENT_TIMESTAMP AS rightNow, DATE_ADD(CURRENT_TIMESTAMP, INTERVAL -3 HOUR) AS HoursSinceSending FROM tblAutoSentEmailsTexts WHERE MC_Number = '" + MySqlHelper.EscapeString(frmELNEBEX._MC ?? "") + "' AND DATE(timeSent) = CURDATE() AND timeSent > DATE_ADD(CURRENT_TIMESTAMP, INTERVAL -3 HOUR) ORDER BY timeSent DESC");
-            // Active drivers are those whose EndDate is null or contains no '-', meaning it holds
-            // no date.
-            foreach (DataRow dataRow in new DataView(getData.getTableData("Drivers"), "EndDate IS NULL OR NOT EndDate LIKE '%-%'", "", DataViewRowState.CurrentRows).ToTable().AsEnumerable())
+            // Active drivers are those whose EndDate is null or holds no date (EndDate is read as
+            // a date, so it is compared as text: a date has a "2" in its year).
+            foreach (DataRow dataRow in new DataView(getData.getTableData("Drivers"), "EndDate IS NULL OR NOT Convert(EndDate, 'System.String') LIKE '%2%'", "", DataViewRowState.CurrentRows).ToTable().AsEnumerable())
             {
                 string str = dataRow["DriverNumber"].ToString();
                 // DateTime.Parse throws on unparseable input, which ends the whole run, not just

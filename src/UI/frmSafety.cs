@@ -145,8 +145,9 @@ namespace SyneRex.UI
             if (!dt.Columns.Contains("StatusDriver"))
             {
                 // Computed column: an EndDate whose text contains a "2" marks the driver InActive.
-                // Anything else, including a null EndDate, counts as Active.
-                dt.Columns.Add("StatusDriver", typeof(string), "IIF(EndDate LIKE '%2%','InActive','Active')");
+                // Anything else, including a null EndDate, counts as Active. (EndDate is read as
+                // a date, so it is compared as text.)
+                dt.Columns.Add("StatusDriver", typeof(string), "IIF(Convert(EndDate, 'System.String') LIKE '%2%','InActive','Active')");
             }
             if (!dt.Columns.Contains("DisplayDriver"))
             {
