@@ -1,5 +1,3 @@
-using SyneRex.Support;
-using SyneRex.UserControls;
 using HtmlAgilityPack;
 using MaterialSkin;
 using MaterialSkin.Controls;
