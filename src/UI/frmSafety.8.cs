@@ -11,7 +11,6 @@ using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic.emails;
 using System.Security.Cryptography;
 using SyneRex.BusinessLogic.formats;
-using System.Speech.Synthesis;
 using SyneRex.BusinessLogic.signatures;
 using Newtonsoft.Json;
 using HtmlAgilityPack;

@@ -6,12 +6,41 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SyneRex.BusinessLogic.LogBooks.KeepTruckin;
+using SyneRex.BusinessLogic.signatures;
 using static SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI;
 
 namespace SyneRex.UI
 {
     public partial class frmSafety : Form
     {
+        public frmSafety()
+        {
+            // Each opening starts up again; Load clears the flag once the pickers are filled.
+            safetyIsStartingUp = true;
+            InitializeComponent();
+            // The fines the notices and the audit print are the session's; the boxes show them.
+            txtDisconnectPerMileFine.Text = safetyDisconnectPerMileFine;
+            txtDisconnectBaseFine.Text = safetyDisconnectBaseFine;
+        }
+
+        // Working tables for the document reports; printSendSafetyDocs reloads them on each run.
+        private DataTable master_Drivers = new DataTable();
+        private DataTable master_Trucks = new DataTable();
+        private DataTable master_Trailers = new DataTable();
+        private DataTable master_Company = new DataTable();
+        private DataTable master_DT = new DataTable();
+        private DataTable master_Maintenance = new DataTable();
+        private DataTable master_SafetyDocuments = new DataTable();
+        private List<string> multipleMaintenanceFiles = new List<string>();
+        private string safetyAttachment = "";
+        // Part and section of the last regulation looked up, e.g. "390" and "11" for 390.11.
+        private string sectionMain = "";
+        private string sectionPart = "";
+        private docuSign.driverAddresses thisDrivAddr = null;
+        private string selected_driver = "";
+        private int dgvSafetyExpirationDatesRowSelected = -1;
+        private List<string> SafetyExpirationDates_update_qry_qry = new List<string>();
+
         private void frmSafety_Load(object sender, EventArgs e)
         {
             label36.ForeColor = label64.BackColor = label35.ForeColor = label32.ForeColor = Color.White;
@@ -21,8 +50,9 @@ namespace SyneRex.UI
             txtReportDOT.Text = txtGetNameDOT.Text = frmELNEBEX.c.compDOT;
             txtGetName.Text = frmELNEBEX.thisCompName;
             txtGetNameState.Text = frmELNEBEX.c.compState;
-            // The periodic report starts one year back from today.
-            dtpPeriodicStartDate.Text = DateTime.Today.AddYears(-1).ToString("yyyy-MM-dd");
+            // The periodic report starts one year back from today. (Mono's picker reads Text only
+            // in its display format, so the date is set as a value.)
+            dtpPeriodicStartDate.Value = DateTime.Today.AddYears(-1);
             if (comboBox1.Items.Count > 0)
             {
                 comboBox1.Text = comboBox1.Items[0].ToString();
@@ -115,8 +145,9 @@ namespace SyneRex.UI
             if (!dt.Columns.Contains("StatusDriver"))
             {
                 // Computed column: an EndDate whose text contains a "2" marks the driver InActive.
-                // Anything else, including a null EndDate, counts as Active.
-                dt.Columns.Add("StatusDriver", typeof(string), "IIF(EndDate LIKE '%2%','InActive','Active')");
+                // Anything else, including a null EndDate, counts as Active. (EndDate is read as
+                // a date, so it is compared as text.)
+                dt.Columns.Add("StatusDriver", typeof(string), "IIF(Convert(EndDate, 'System.String') LIKE '%2%','InActive','Active')");
             }
             if (!dt.Columns.Contains("DisplayDriver"))
             {
@@ -316,7 +347,7 @@ namespace SyneRex.UI
                     Application.DoEvents();
                 }
                 // The logs range defaults to the last seven days.
-                dtpSafetyLogsStartDate.Text = DateTime.Now.AddDays(-7).ToString("yyyy-MM-dd");
+                dtpSafetyLogsStartDate.Value = DateTime.Today.AddDays(-7);
 
 
                 dgvExtraDriverInputs.BackgroundColor = frmELNEBEX.lightNavy2;
