@@ -261,19 +261,19 @@ namespace SyneRex.UI
                         DataTable dataTable = (DataTable)dgvLoanCalcView.DataSource;
                         PdfPTable pdfPTable = new PdfPTable(1);
                         pdfPTable.TotalWidth = 540f;
-                        PdfPCell cell = new PdfPCell(new Phrase("Schedule 1 for " + text4 + " in the amount of " + text6, new PdfFont(PdfFont.FontFamily.HELVETICA, 12f, 1, BaseColor.BLACK)));
-                        cell.BackgroundColor = BaseColor.WHITE;
+                        PdfPCell cell = new PdfPCell(new Phrase("Schedule 1 for " + text4 + " in the amount of " + text6, new PdfFont(PdfFont.HELVETICA, 12f, 1, BaseColor.Black)));
+                        cell.BackgroundColor = BaseColor.White;
                         cell.HorizontalAlignment = 0;
                         cell.BorderWidth = 0f;
                         cell.MinimumHeight = 24f;
-                        cell.BorderColor = BaseColor.BLACK;
+                        cell.BorderColor = BaseColor.Black;
                         pdfPTable.AddCell(cell);
-                        cell = new PdfPCell(new Phrase("Description of Loan: " + text5, new PdfFont(PdfFont.FontFamily.HELVETICA, 10f, 1, BaseColor.BLACK)));
-                        cell.BackgroundColor = BaseColor.WHITE;
+                        cell = new PdfPCell(new Phrase("Description of Loan: " + text5, new PdfFont(PdfFont.HELVETICA, 10f, 1, BaseColor.Black)));
+                        cell.BackgroundColor = BaseColor.White;
                         cell.HorizontalAlignment = 0;
                         cell.BorderWidth = 0f;
                         cell.MinimumHeight = 24f;
-                        cell.BorderColor = BaseColor.BLACK;
+                        cell.BorderColor = BaseColor.Black;
                         pdfPTable.AddCell(cell);
                         // Header row of column titles. It is rebuilt for every page because a
                         // PdfPTable that has received data rows cannot be reused as a fresh
@@ -288,29 +288,29 @@ namespace SyneRex.UI
                         pdfPTable2.LockedWidth = true;
                         foreach (DataColumn column in dataTable.Columns)
                         {
-                            pdfPCell = new PdfPCell(new Phrase(column.ColumnName.ToString().Replace("_", " "), new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.WHITE)));
-                            pdfPCell.BackgroundColor = BaseColor.GRAY;
+                            pdfPCell = new PdfPCell(new Phrase(column.ColumnName.ToString().Replace("_", " "), new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.White)));
+                            pdfPCell.BackgroundColor = BaseColor.Gray;
                             pdfPCell.HorizontalAlignment = ((column.ColumnName == "Pmt_Number") ? 1 : 2);
                             pdfPCell.BorderWidth = 1f;
                             pdfPCell.MinimumHeight = 24f;
-                            pdfPCell.BorderColor = BaseColor.WHITE;
+                            pdfPCell.BorderColor = BaseColor.White;
                             pdfPTable2.AddCell(pdfPCell);
                         }
                         PdfPTable pdfPTable3 = new PdfPTable(1);
                         pdfPTable3.TotalWidth = 540f;
-                        PdfPCell pdfPCell2 = new PdfPCell(new Phrase("Driver Number: " + text, new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.BLACK)));
-                        pdfPCell2.BackgroundColor = BaseColor.WHITE;
+                        PdfPCell pdfPCell2 = new PdfPCell(new Phrase("Driver Number: " + text, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black)));
+                        pdfPCell2.BackgroundColor = BaseColor.White;
                         pdfPCell2.HorizontalAlignment = 0;
                         pdfPCell2.BorderWidth = 0f;
                         pdfPCell2.MinimumHeight = 24f;
-                        pdfPCell2.BorderColor = BaseColor.BLACK;
+                        pdfPCell2.BorderColor = BaseColor.Black;
                         pdfPTable3.AddCell(pdfPCell2);
-                        pdfPCell2 = new PdfPCell(new Phrase("Driver Name: " + text2 + "  Signature: _____________________________________Date:__/__/_____", new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.BLACK)));
-                        pdfPCell2.BackgroundColor = BaseColor.WHITE;
+                        pdfPCell2 = new PdfPCell(new Phrase("Driver Name: " + text2 + "  Signature: _____________________________________Date:__/__/_____", new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black)));
+                        pdfPCell2.BackgroundColor = BaseColor.White;
                         pdfPCell2.HorizontalAlignment = 0;
                         pdfPCell2.BorderWidth = 0f;
                         pdfPCell2.MinimumHeight = 24f;
-                        pdfPCell2.BorderColor = BaseColor.BLACK;
+                        pdfPCell2.BorderColor = BaseColor.Black;
                         pdfPTable3.AddCell(pdfPCell2);
                         // The tick count keeps repeated saves for the same driver and account from
                         // overwriting each other.
@@ -318,7 +318,7 @@ namespace SyneRex.UI
                         // Letter page with 10-point margins. Every table below is placed with
                         // WriteSelectedRows at absolute coordinates, so these margins do not
                         // affect their position.
-                        Document document = new Document(PageSize.LETTER, 10f, 10f, 10f, 10f);
+                        Document document = new Document(PageSize.Letter, 10f, 10f, 10f, 10f);
                         PdfWriter instance = PdfWriter.GetInstance(document, new FileStream(text11, FileMode.Create));
                         PdfPTable pdfPTable4 = new PdfPTable(9);
                         PdfPCell pdfPCell3 = new PdfPCell();
@@ -359,14 +359,14 @@ namespace SyneRex.UI
                                 {
                                     phrase = item[column2.ColumnName].ToString();
                                 }
-                                pdfPCell3 = new PdfPCell(new Phrase(phrase, new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.BLACK)));
+                                pdfPCell3 = new PdfPCell(new Phrase(phrase, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black)));
                                 // The row counter runs across pages, so shading alternates
                                 // continuously rather than restarting on each page.
-                                pdfPCell3.BackgroundColor = ((num % 2 == 1) ? BaseColor.LIGHT_GRAY : BaseColor.WHITE);
+                                pdfPCell3.BackgroundColor = ((num % 2 == 1) ? BaseColor.LightGray : BaseColor.White);
                                 pdfPCell3.HorizontalAlignment = ((column2.ColumnName == "Pmt_Number") ? 1 : 2);
                                 pdfPCell3.BorderWidth = 1f;
                                 pdfPCell3.MinimumHeight = 19f;
-                                pdfPCell3.BorderColor = BaseColor.BLACK;
+                                pdfPCell3.BorderColor = BaseColor.Black;
                                 pdfPTable4.AddCell(pdfPCell3);
                             }
                             num++;
@@ -383,11 +383,11 @@ namespace SyneRex.UI
                                 if (num == dataTable.Rows.Count)
                                 {
                                     string text12 = "";
-                                    Phrase text13 = new Phrase("Page " + num2 + " of " + num4 + text12, new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.BLACK));
+                                    Phrase text13 = new Phrase("Page " + num2 + " of " + num4 + text12, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black));
                                     PdfPTable pdfPTable5 = new PdfPTable(1);
                                     pdfPTable5.TotalWidth = 250f;
                                     PdfPCell pdfPCell4 = new PdfPCell(text13);
-                                    pdfPCell4.BorderColor = BaseColor.WHITE;
+                                    pdfPCell4.BorderColor = BaseColor.White;
                                     pdfPTable5.AddCell(pdfPCell4);
                                     pdfPTable5.WriteSelectedRows(0, -1, 450f, 30f, instance.DirectContent);
                                     pdfPTable3.WriteSelectedRows(0, -1, 30f, 100f, instance.DirectContent);
@@ -401,22 +401,22 @@ namespace SyneRex.UI
                                 pdfPTable2.LockedWidth = true;
                                 foreach (DataColumn column3 in dataTable.Columns)
                                 {
-                                    pdfPCell = new PdfPCell(new Phrase(column3.ColumnName.ToString().Replace("_", " "), new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.WHITE)));
-                                    pdfPCell.BackgroundColor = BaseColor.GRAY;
+                                    pdfPCell = new PdfPCell(new Phrase(column3.ColumnName.ToString().Replace("_", " "), new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.White)));
+                                    pdfPCell.BackgroundColor = BaseColor.Gray;
                                     pdfPCell.HorizontalAlignment = ((column3.ColumnName == "Pmt_Number") ? 1 : 2);
                                     pdfPCell.BorderWidth = 1f;
                                     pdfPCell.MinimumHeight = 24f;
-                                    pdfPCell.BorderColor = BaseColor.WHITE;
+                                    pdfPCell.BorderColor = BaseColor.White;
                                     pdfPTable2.AddCell(pdfPCell);
                                 }
                                 // Non-final pages carry an initials blank next to the page number.
                                 // The last page carries the signature line instead.
                                 string text14 = "  Initials_______";
-                                Phrase text15 = new Phrase("Page " + num2 + " of " + num4 + text14, new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.BLACK));
+                                Phrase text15 = new Phrase("Page " + num2 + " of " + num4 + text14, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black));
                                 PdfPTable pdfPTable6 = new PdfPTable(1);
                                 pdfPTable6.TotalWidth = 250f;
                                 PdfPCell pdfPCell5 = new PdfPCell(text15);
-                                pdfPCell5.BorderColor = BaseColor.WHITE;
+                                pdfPCell5.BorderColor = BaseColor.White;
                                 pdfPTable6.AddCell(pdfPCell5);
                                 pdfPTable6.WriteSelectedRows(0, -1, 450f, 30f, instance.DirectContent);
                                 // The next page's grid starts from the freshly built header table.
@@ -430,11 +430,11 @@ namespace SyneRex.UI
                                 pdfPTable4.WriteSelectedRows(0, -1, 30f, 655f, instance.DirectContent);
                                 pdfPTable3.WriteSelectedRows(0, -1, 30f, 100f, instance.DirectContent);
                                 string text16 = "";
-                                Phrase text17 = new Phrase("Page " + num2 + " of " + num4 + text16, new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.BLACK));
+                                Phrase text17 = new Phrase("Page " + num2 + " of " + num4 + text16, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black));
                                 PdfPTable pdfPTable7 = new PdfPTable(1);
                                 pdfPTable7.TotalWidth = 250f;
                                 PdfPCell pdfPCell6 = new PdfPCell(text17);
-                                pdfPCell6.BorderColor = BaseColor.WHITE;
+                                pdfPCell6.BorderColor = BaseColor.White;
                                 pdfPTable7.AddCell(pdfPCell6);
                                 pdfPTable7.WriteSelectedRows(0, -1, 450f, 30f, instance.DirectContent);
                             }

@@ -1,10 +1,7 @@
 using SyneRex.BusinessLogic;
 using SyneRex.DataAccess;
-using SyneRex.BusinessLogic.CDLIS_Query;
 using SyneRex.BusinessLogic.files;
 using SyneRex.BusinessLogic.formats;
-using SyneRex.BusinessLogic.Print;
-using SyneRex.BusinessLogic.SQL_Maint;
 using SyneRex.BusinessLogic.validate;
 using System;
 using System.Collections.Generic;
@@ -13,18 +10,9 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Net.Mail;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
 using SyneRex.BusinessLogic.companyCarrier;
-using SyneRex.BusinessLogic.email;
 using SyneRex.BusinessLogic.Notes;
-using SyneRex.BusinessLogic.dgv;
-using SyneRex.BusinessLogic.email.settlement;
-using SyneRex.BusinessLogic.settlement;
-using SyneRex.BusinessLogic.history;
-using SyneRex.BusinessLogic.driver;
-using SyneRex.BusinessLogic.cardPayment;
-using SyneRex.BusinessLogic.OOIDA.OOIDAValues;
 
 namespace SyneRex.UI
 {

@@ -3,27 +3,19 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using ExcelDataReader;
-using SyneRex.BusinessLogic.database_table_setup;
-using SyneRex.BusinessLogic.exports;
 using SyneRex.BusinessLogic.Expenses;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.messages;
-using SyneRex.BusinessLogic.reports;
 using SyneRex.BusinessLogic.settlements;
 using SyneRex.DataAccess;
-using SyneRex.UI.PopUpForms;
 using static SyneRex.BusinessLogic.Expenses.expensesDriver;
 using static SyneRex.BusinessLogic.formats.format;
-using static SyneRex.BusinessLogic.formats.setDataFormat;
 using static SyneRex.BusinessLogic.formats.ManageDocuments;
 using System.Collections.Generic;
-using SyneRex.BusinessLogic.imports;
 using static SyneRex.BusinessLogic.time_settings.time;
 using static SyneRex.BusinessLogic.edits.dgvEditsAndFormats;
 using SyneRex.BusinessLogic.emails;
 using System.Data;
-using SyneRex.Converters;
-using SyneRex.UI.EditForms;
 
 
 namespace SyneRex.UI

@@ -1,6 +1,4 @@
 using ExcelDataReader;
-using SyneRex.Models;
-using SyneRex.Settlements;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,8 +11,6 @@ using System.Security.Policy;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using RestSharp;
-using SyneRex.Logs;
-using SyneRex.ClassesRehired;
 
 namespace SyneRex.UI
 {

@@ -1,11 +1,9 @@
 using SyneRex.BusinessLogic.settlements;
-using SyneRex.BusinessLogic.settlements.settleDispatcher;
-using SyneRex.BusinessLogic.settlements.settleDriver;
-using SyneRex.BusinessLogic.trucking_functions;
+using static SyneRex.BusinessLogic.settlements.settleDispatcher;
+using static SyneRex.BusinessLogic.settlements.settleDriver;
 using MaterialSkin;
 using MaterialSkin.Controls;
 using MySql.Data.MySqlClient;
-using Squirrel;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -1,13 +1,11 @@
 using SyneRex;
 using SyneRex.BusinessLogic;
-using SyneRex.BusinessLogic.companies;
 using SyneRex.BusinessLogic.companyCarrier;
 using SyneRex.BusinessLogic.edits;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic.settlements;
-using SyneRex.BusinessLogic.settlements.settleDriver;
-using SyneRex.BusinessLogic.trip;
+using static SyneRex.BusinessLogic.settlements.settleDriver;
 using SyneRex.DataAccess;
 using System;
 using System.Collections.Generic;

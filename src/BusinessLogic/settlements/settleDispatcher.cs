@@ -160,7 +160,7 @@ namespace SyneRex.BusinessLogic.settlements
                 _statementAddress = statementDocument;
                 
                 // !!!Build The Document !!!...
-                var document = new Document(PageSize.LETTER, 10, 10, 30, 10);
+                var document = new Document(PageSize.Letter, 10, 10, 30, 10);
                 // Document.Close at the end finishes and closes this stream. The file stays locked
                 // until then, including when an exception skips the close.
                 PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(document, new FileStream(statementDocument, FileMode.Create));
@@ -170,7 +170,7 @@ namespace SyneRex.BusinessLogic.settlements
 
                 // Add Heading...
                 iTextSharp.text.pdf.PdfPTable table = settleDriver.driverSettleTable(10);
-                iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("SETTLEMENT STATEMENT - (" + (isFinalized == "Yes" ? "Finalized" : "Draft") + ")", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10.0f, iTextSharp.text.Font.BOLD, colorGray)));
+                iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("SETTLEMENT STATEMENT - (" + (isFinalized == "Yes" ? "Finalized" : "Draft") + ")", new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10.0f, iTextSharp.text.Font.BOLD, colorGray)));
                 cell.Colspan = 10;
                 cell.Border = 0;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -180,7 +180,7 @@ namespace SyneRex.BusinessLogic.settlements
 
                 // Add Statement Date...
                 table = settleDriver.driverSettleTable(10);
-                cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Statement Date: " + _statementRunDate + "             Period From: " + _statementStartDate + " Thru: " + _statementEndDate, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10.0f, iTextSharp.text.Font.BOLD, colorGray)));
+                cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Statement Date: " + _statementRunDate + "             Period From: " + _statementStartDate + " Thru: " + _statementEndDate, new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10.0f, iTextSharp.text.Font.BOLD, colorGray)));
                 cell.Colspan = 10;
                 cell.Border = 0;
                 cell.HorizontalAlignment = Element.ALIGN_RIGHT;
@@ -238,8 +238,8 @@ namespace SyneRex.BusinessLogic.settlements
                     {
                         display = company[g];
                     }
-                    cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(display, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, g == 0 ? 12.0f : 9.0f, iTextSharp.text.Font.BOLD, colorGray)));
-                    cell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                    cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(display, new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, g == 0 ? 12.0f : 9.0f, iTextSharp.text.Font.BOLD, colorGray)));
+                    cell.BackgroundColor = iTextSharp.text.BaseColor.White;
                     cell.Colspan = 10;
                     cell.Border = 0;
                     cell.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -287,10 +287,10 @@ namespace SyneRex.BusinessLogic.settlements
                     {
                         for (int h = 0; h < e.Count(); h++)
                         {
-                            cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(e[h], new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK)));
+                            cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(e[h], new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black)));
                             cell.Colspan = colSpans[h];
                             cell.Border = 2;
-                            cell.BackgroundColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                            cell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
                             cell.HorizontalAlignment = alginments[h];
                             table.AddCell(cell);
                         }
@@ -298,7 +298,7 @@ namespace SyneRex.BusinessLogic.settlements
 
                     for (int h = 0; h < e.Count(); h++)
                     {
-                        cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(f[h], new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK)));
+                        cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(f[h], new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black)));
                         cell.Colspan = colSpans[h];
                         cell.Border = 2;
                         cell.HorizontalAlignment = alginments[h];
@@ -329,10 +329,10 @@ namespace SyneRex.BusinessLogic.settlements
 
                 for (int h = 0; h < EE; h++)
                 {
-                    cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(totals[h], new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK)));
+                    cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(totals[h], new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black)));
                     cell.Colspan = colSpans1[h];
                     cell.Border = 2;
-                    cell.BackgroundColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                    cell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
                     cell.HorizontalAlignment = h == 3 ? Element.ALIGN_RIGHT : alginments[h];
                     table.AddCell(cell);
                 }
@@ -352,17 +352,17 @@ namespace SyneRex.BusinessLogic.settlements
 
                 // Total....
                 table = settleDriver.driverSettleTable(10);
-                cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(formats.format.properFormat(thisCo_DriverBankDisb.ToLower()) + " Payable = " + format.moneyFormat_to_display(tR.ToString()), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.YELLOW)));
+                cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(formats.format.properFormat(thisCo_DriverBankDisb.ToLower()) + " Payable = " + format.moneyFormat_to_display(tR.ToString()), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Yellow)));
                 cell.Colspan = 10;
                 cell.Border = 2;
-                cell.BackgroundColor = iTextSharp.text.BaseColor.DARK_GRAY;
+                cell.BackgroundColor = iTextSharp.text.BaseColor.DarkGray;
                 cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                 table.AddCell(cell);
                 document.Add(table);
 
                 // Expenses...
                 table = settleDriver.driverSettleTable(10);
-                cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Expenses/Deductions", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10.0f, iTextSharp.text.Font.BOLD, colorGray)));
+                cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Expenses/Deductions", new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10.0f, iTextSharp.text.Font.BOLD, colorGray)));
                 cell.Colspan = 10;
                 cell.Border = 0;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -387,8 +387,8 @@ namespace SyneRex.BusinessLogic.settlements
                 // Only the first four headings of b are used, matching the four columns.
                 for (int h = 0; h < 4; h++)
                 {
-                    cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(b[h], new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.YELLOW)));
-                    cell.BackgroundColor = iTextSharp.text.BaseColor.DARK_GRAY;
+                    cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(b[h], new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Yellow)));
+                    cell.BackgroundColor = iTextSharp.text.BaseColor.DarkGray;
                     cell.HorizontalAlignment = alginments2[h];
                     table.AddCell(cell);
                 }
@@ -413,9 +413,9 @@ namespace SyneRex.BusinessLogic.settlements
 
                         for (int g = 0; g < 4; g++)
                         {
-                            cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(f[g], new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK)));
+                            cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(f[g], new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black)));
                             cell.Colspan = colSpans2[g];
-                            cell.BackgroundColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                            cell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
                             cell.Border = 2;
                             cell.HorizontalAlignment = alginments2[g];
                             table.AddCell(cell);
@@ -430,7 +430,7 @@ namespace SyneRex.BusinessLogic.settlements
                 string[] f2 = { " ", "Total", format.moneyFormat_to_display(totalAmts.ToString()), format.moneyFormat_to_display(totalClms.ToString()) };
                 for (int g = 0; g < 4; g++)
                 {
-                    cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(f2[g], new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK)));
+                    cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(f2[g], new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black)));
                     cell.Colspan = colSpans2[g];
                     cell.Border = 2;
                     cell.HorizontalAlignment = alginments2[g];
@@ -443,16 +443,16 @@ namespace SyneRex.BusinessLogic.settlements
                 table = settleDriver.driverSettleTable(10);
                 // This net is computed again from the printed rows using the same formula as the
                 // payment: fee - expenses + claims.
-                cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Net Payable: " + (paymentMethod != "" ? "(" + paymentMethod + ": " + check_Number + "):   " : "") + format.moneyFormat_to_display(((tR - totalAmts) + totalClms).ToString()), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.YELLOW)));
+                cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Net Payable: " + (paymentMethod != "" ? "(" + paymentMethod + ": " + check_Number + "):   " : "") + format.moneyFormat_to_display(((tR - totalAmts) + totalClms).ToString()), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9.0f, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Yellow)));
                 cell.Colspan = 10;
                 cell.Border = 2;
-                cell.BackgroundColor = iTextSharp.text.BaseColor.DARK_GRAY;
+                cell.BackgroundColor = iTextSharp.text.BaseColor.DarkGray;
                 cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                 table.AddCell(cell);
                 document.Add(table);
 
                 table = settleDriver.driverSettleTable(10);
-                cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Thank you", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 8.0f, iTextSharp.text.Font.BOLD, colorGray)));
+                cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Thank you", new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 8.0f, iTextSharp.text.Font.BOLD, colorGray)));
                 cell.Colspan = 10;
                 cell.Border = 0;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -624,8 +624,8 @@ namespace SyneRex.BusinessLogic.settlements
             table.TotalWidth = 540f; //Fix the absolute width of the table
 
             table.LockedWidth = true; ;
-            PdfPCell _pd = new PdfPCell(new Phrase(disclaimer, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 7f, iTextSharp.text.Font.ITALIC, iTextSharp.text.BaseColor.BLACK)));
-            _pd.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+            PdfPCell _pd = new PdfPCell(new Phrase(disclaimer, new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 7f, iTextSharp.text.Font.ITALIC, iTextSharp.text.BaseColor.Black)));
+            _pd.BackgroundColor = iTextSharp.text.BaseColor.White;
             _pd.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER; //0=Left, 1=Centre, 2=Right
             _pd.BorderColor = new iTextSharp.text.BaseColor(255, 255, 255);
 

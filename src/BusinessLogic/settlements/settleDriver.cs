@@ -1,18 +1,10 @@
 using SyneRex.BusinessLogic;
 using SyneRex.BusinessLogic.companyCarrier;
-using SyneRex.BusinessLogic.Contacts;
-using SyneRex.BusinessLogic.drivers;
-using SyneRex.BusinessLogic.employee;
 using SyneRex.BusinessLogic.files_ftp;
 using SyneRex.BusinessLogic.formats;
-using SyneRex.BusinessLogic.get;
-using SyneRex.BusinessLogic.sendemails;
-using SyneRex.BusinessLogic.settings;
-using SyneRex.BusinessLogic.Trucks;
 using SyneRex.DataAccess;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using PdfPrintingNet;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -69,8 +61,8 @@ namespace SyneRex.BusinessLogic.settlements
             captionTable.TotalWidth = 540;
             captionTable.LockedWidth = true;
 
-            PdfPCell captionCell = new PdfPCell(new Phrase(caption, new Font(Font.FontFamily.HELVETICA, 7, Font.ITALIC, iTextSharp.text.BaseColor.BLACK)));
-            captionCell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+            PdfPCell captionCell = new PdfPCell(new Phrase(caption, new Font(Font.HELVETICA, 7, Font.ITALIC, iTextSharp.text.BaseColor.Black)));
+            captionCell.BackgroundColor = iTextSharp.text.BaseColor.White;
             captionCell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             captionCell.BorderColor = new BaseColor(255, 255, 255);
             captionTable.AddCell(captionCell);
@@ -1001,9 +993,9 @@ namespace SyneRex.BusinessLogic.settlements
             driverGrossShare = driver_.payPercent * grossPayable;
             ownerGrossShare = (1 - driver_.payPercent) * grossPayable;
             ownerIncomeShare = (1 - driver_.payPercent) * incomeOverExpenses;
-            BaseColor expenseRowColor = BaseColor.LIGHT_GRAY;
-            BaseColor fuelRowColor = BaseColor.YELLOW;
-            BaseColor advanceRowColor = BaseColor.ORANGE;
+            BaseColor expenseRowColor = BaseColor.LightGray;
+            BaseColor fuelRowColor = BaseColor.Yellow;
+            BaseColor advanceRowColor = BaseColor.Orange;
             string[] percentLoadHeaders = new string[] { "Load Date", "Load\nNumber", "Originating City", " ", "Destination City", "Status", "Load\nAmount", "Dispatch\nPercent", "Dispatch\nDollars", "Net to\nDriver" };
             string[] mileageLoadHeaders = new string[] { "Load Date", "Load\nNumber", "Originating City", " ", "Destination City", "Status", "Loaded\nMiles", "Empty\nMiles", "Loaded\n/Empty", "Net to\nDriver" };
             string[] expenseHeaders = new string[] { "Date", "Fuel Card\nNumber", "Expense Or Deduction", "Expense\nAmount", "Claim\nAmount", "Entry ID", "Document", "Vendor", "Location" };
@@ -1065,20 +1057,20 @@ namespace SyneRex.BusinessLogic.settlements
                 string tempFolder = new FileInfo(tempAddress).DirectoryName;
                 statementAddress = tempAddress;
                 if (!Directory.Exists(tempFolder)) { Directory.CreateDirectory(tempFolder); }
-                Document document = new Document(PageSize.LETTER, 10f, 10f, 30f, 10f);
+                Document document = new Document(PageSize.Letter, 10f, 10f, 30f, 10f);
                 PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(tempAddress, FileMode.Create));
                 BaseColor headingColor = new BaseColor(150, 150, 150);
                 document.Open();
 
                 //title and statement number
                 PdfPTable ttable = driverSettleTable(colCount);
-                PdfPCell cell = new PdfPCell(new Phrase("SETTLEMENT STATEMENT - " + (statementState == "Finalized" ? "(Finalized)" : "(Draft)"), new Font(Font.FontFamily.HELVETICA, 10f, Font.BOLD, headingColor)));
+                PdfPCell cell = new PdfPCell(new Phrase("SETTLEMENT STATEMENT - " + (statementState == "Finalized" ? "(Finalized)" : "(Draft)"), new Font(Font.HELVETICA, 10f, Font.BOLD, headingColor)));
                 cell.Colspan = colCount - 1;
                 cell.Border = Rectangle.NO_BORDER;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 ttable.AddCell(cell);
                 document.Add(ttable);
-                cell = new PdfPCell(new Phrase("# " + string.Format("{0:0#}", double.Parse(statementNumber)), new Font(Font.FontFamily.HELVETICA, 14f, Font.BOLD, BaseColor.BLACK)));
+                cell = new PdfPCell(new Phrase("# " + string.Format("{0:0#}", double.Parse(statementNumber)), new Font(Font.HELVETICA, 14f, Font.BOLD, BaseColor.Black)));
                 cell.Colspan = 1;
                 cell.Border = Rectangle.NO_BORDER;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -1087,7 +1079,7 @@ namespace SyneRex.BusinessLogic.settlements
 
                 //statement period
                 ttable = driverSettleTable(colCount);
-                cell = new PdfPCell(new Phrase("Statement Date: " + statementDate + "             Period From: " + statementStart + " Thru: " + statementEnd, new Font(Font.FontFamily.HELVETICA, 10f, Font.BOLD, headingColor)));
+                cell = new PdfPCell(new Phrase("Statement Date: " + statementDate + "             Period From: " + statementStart + " Thru: " + statementEnd, new Font(Font.HELVETICA, 10f, Font.BOLD, headingColor)));
                 cell.Colspan = colCount;
                 cell.Border = Rectangle.NO_BORDER;
                 cell.HorizontalAlignment = Element.ALIGN_RIGHT;
@@ -1099,8 +1091,8 @@ namespace SyneRex.BusinessLogic.settlements
                 List<string> companyLines = new List<string>() { company_.companyName, company_.companyAddress, company_.companyPhone, company_.companyEmail };
                 for (int i = 0; i < companyLines.Count; i++)
                 {
-                    cell = new PdfPCell(new Phrase(companyLines[i], new Font(Font.FontFamily.HELVETICA, i == 0 ? 12f : 9f, Font.BOLD, headingColor)));
-                    cell.BackgroundColor = BaseColor.WHITE;
+                    cell = new PdfPCell(new Phrase(companyLines[i], new Font(Font.HELVETICA, i == 0 ? 12f : 9f, Font.BOLD, headingColor)));
+                    cell.BackgroundColor = BaseColor.White;
                     cell.Colspan = colCount;
                     cell.Border = Rectangle.NO_BORDER;
                     cell.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -1120,7 +1112,7 @@ namespace SyneRex.BusinessLogic.settlements
                 driverLines[2] = "Truck Number: " + driver_.truckNumber + "      Trailer Number: " + driver_.trailerNumber;
                 for (int i = 0; i < 3; i++)
                 {
-                    cell = new PdfPCell(new Phrase(driverLines[i], new Font(Font.FontFamily.HELVETICA, 10f, Font.BOLD, headingColor)));
+                    cell = new PdfPCell(new Phrase(driverLines[i], new Font(Font.HELVETICA, 10f, Font.BOLD, headingColor)));
                     cell.Colspan = colCount;
                     cell.Border = Rectangle.NO_BORDER;
                     cell.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -1142,8 +1134,8 @@ namespace SyneRex.BusinessLogic.settlements
                 {
                     try
                     {
-                        cell = new PdfPCell(new Phrase(loadHeaders[i], new Font(Font.FontFamily.HELVETICA, 9f, Font.BOLD, BaseColor.YELLOW)));
-                        cell.BackgroundColor = BaseColor.DARK_GRAY;
+                        cell = new PdfPCell(new Phrase(loadHeaders[i], new Font(Font.HELVETICA, 9f, Font.BOLD, BaseColor.Yellow)));
+                        cell.BackgroundColor = BaseColor.DarkGray;
                         if (driver_.driverPayPlan.ToLower().Contains("percent")) { cell.HorizontalAlignment = loadAlignments[i]; }
                         ttable.AddCell(cell);
                     }
@@ -1168,8 +1160,8 @@ namespace SyneRex.BusinessLogic.settlements
                         rowValues.Add(1 - drr.dispatchPercent);
                         rowValues.Add(drr.driverPayableByPercent);
                         List<string> columnTypes = new List<string>() { "text", "text", "text", "text", "text", "money", "percent", "money" };
-                        BaseColor deliveredColor = BaseColor.WHITE;
-                        BaseColor adjustmentColor = BaseColor.YELLOW;
+                        BaseColor deliveredColor = BaseColor.White;
+                        BaseColor adjustmentColor = BaseColor.Yellow;
                         for (int i = 0; i < colCount; i++)
                         {
                             switch (columnTypes[i])
@@ -1178,19 +1170,19 @@ namespace SyneRex.BusinessLogic.settlements
                                     break;
                                 case "money":
                                     cellText = double.Parse(rowValues[i].ToString()).ToString("$ #,##0.00");
-                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.FontFamily.HELVETICA, 8f, Font.BOLD, BaseColor.DARK_GRAY)));
+                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.HELVETICA, 8f, Font.BOLD, BaseColor.DarkGray)));
                                     dataCell.HorizontalAlignment = loadAlignments[i];
                                     ttable.AddCell(dataCell);
                                     break;
                                 case "percent":
                                     cellText = double.Parse(rowValues[i].ToString()).ToString("P2");
-                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.FontFamily.HELVETICA, 8f, Font.BOLD, BaseColor.DARK_GRAY)));
+                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.HELVETICA, 8f, Font.BOLD, BaseColor.DarkGray)));
                                     dataCell.HorizontalAlignment = loadAlignments[i];
                                     ttable.AddCell(dataCell);
                                     break;
                                 default:
                                     cellText = rowValues[i].ToString();
-                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.FontFamily.HELVETICA, 8f, Font.BOLD, BaseColor.DARK_GRAY)));
+                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.HELVETICA, 8f, Font.BOLD, BaseColor.DarkGray)));
                                     dataCell.HorizontalAlignment = loadAlignments[i];
                                     //status column is highlighted when it is not a delivered load
                                     if (i == 4)
@@ -1211,7 +1203,7 @@ namespace SyneRex.BusinessLogic.settlements
                             {
                                 case 0:
                                     cellText = string.Format("{0:MM/dd/yyyy}", DateTime.Parse(rowValues[i].ToString()));
-                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.FontFamily.HELVETICA, 8f, Font.BOLD, BaseColor.DARK_GRAY)));
+                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.HELVETICA, 8f, Font.BOLD, BaseColor.DarkGray)));
                                     dataCell.HorizontalAlignment = Element.ALIGN_CENTER;
                                     ttable.AddCell(dataCell);
                                     break;
@@ -1219,31 +1211,31 @@ namespace SyneRex.BusinessLogic.settlements
                                 case 7:
                                 case 9:
                                     cellText = double.Parse(rowValues[i].ToString()).ToString("$ #,##0.00");
-                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.FontFamily.HELVETICA, 8f, Font.BOLD, BaseColor.DARK_GRAY)));
+                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.HELVETICA, 8f, Font.BOLD, BaseColor.DarkGray)));
                                     dataCell.HorizontalAlignment = Element.ALIGN_RIGHT;
                                     ttable.AddCell(dataCell);
                                     break;
                                 case 2:
                                 case 4:
                                     cellText = rowValues[i].ToString();
-                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.FontFamily.HELVETICA, 8f, Font.BOLD, BaseColor.DARK_GRAY)));
+                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.HELVETICA, 8f, Font.BOLD, BaseColor.DarkGray)));
                                     dataCell.HorizontalAlignment = Element.ALIGN_LEFT;
                                     ttable.AddCell(dataCell);
                                     break;
                                 case 3:
                                     cellText = " TO ";
-                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.FontFamily.HELVETICA, 8f, Font.BOLD, BaseColor.DARK_GRAY)));
+                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.HELVETICA, 8f, Font.BOLD, BaseColor.DarkGray)));
                                     dataCell.HorizontalAlignment = Element.ALIGN_CENTER;
                                     ttable.AddCell(dataCell);
                                     break;
                                 case 5:
                                     cellText = rowValues[i].ToString();
-                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.FontFamily.HELVETICA, 6f, Font.BOLD, BaseColor.DARK_GRAY)));
+                                    dataCell = new PdfPCell(new Phrase(cellText, new Font(Font.HELVETICA, 6f, Font.BOLD, BaseColor.DarkGray)));
                                     dataCell.HorizontalAlignment = Element.ALIGN_CENTER;
                                     ttable.AddCell(dataCell);
                                     break;
                                 default:
-                                    ttable.AddCell(new Phrase(rowValues[i].ToString(), new Font(Font.FontFamily.HELVETICA, 8f, Font.BOLD, BaseColor.DARK_GRAY)));
+                                    ttable.AddCell(new Phrase(rowValues[i].ToString(), new Font(Font.HELVETICA, 8f, Font.BOLD, BaseColor.DarkGray)));
                                     break;
                             }
                         }
@@ -1253,7 +1245,7 @@ namespace SyneRex.BusinessLogic.settlements
 
                 //expenses header
                 ttable = driverSettleTable(colCount);
-                cell = new PdfPCell(new Phrase("Expenses/Deductions", new Font(Font.FontFamily.HELVETICA, 10f, Font.BOLD, headingColor)));
+                cell = new PdfPCell(new Phrase("Expenses/Deductions", new Font(Font.HELVETICA, 10f, Font.BOLD, headingColor)));
                 cell.Colspan = colCount;
                 cell.Border = Rectangle.NO_BORDER;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -1272,8 +1264,8 @@ namespace SyneRex.BusinessLogic.settlements
                 int[] expenseAlignments = new int[] { 1, 1, 0, 2, 2, 1, 1, 1, 1, 1 };
                 for (int i = 0; i < 5; i++)
                 {
-                    cell = new PdfPCell(new Phrase(expenseHeaders[i].Replace("Deduction", "Deduction Detail"), new Font(Font.FontFamily.HELVETICA, 9f, Font.BOLD, BaseColor.YELLOW)));
-                    cell.BackgroundColor = BaseColor.DARK_GRAY;
+                    cell = new PdfPCell(new Phrase(expenseHeaders[i].Replace("Deduction", "Deduction Detail"), new Font(Font.HELVETICA, 9f, Font.BOLD, BaseColor.Yellow)));
+                    cell.BackgroundColor = BaseColor.DarkGray;
                     cell.HorizontalAlignment = expenseAlignments[i];
                     detailTable.AddCell(cell);
                 }
@@ -1300,7 +1292,7 @@ namespace SyneRex.BusinessLogic.settlements
                         {
                             string valueText = rowValues[i].ToString();
                             if (i == 0) { valueText = DateTime.Parse(rowValues[i].ToString()).ToString("MM/dd/yyyy"); }
-                            cell = new PdfPCell(new Phrase(valueText, new Font(Font.FontFamily.HELVETICA, 8f, Font.BOLD, BaseColor.BLACK)));
+                            cell = new PdfPCell(new Phrase(valueText, new Font(Font.HELVETICA, 8f, Font.BOLD, BaseColor.Black)));
                             cell.Colspan = expenseColspans[i];
                             cell.BackgroundColor = i == 2 || i == 3 ? highlightColor : expenseRowColor;
                             cell.Border = Rectangle.BOTTOM_BORDER;
@@ -1315,13 +1307,13 @@ namespace SyneRex.BusinessLogic.settlements
                 }
                 expenseItems_ttable = detailTable;
 
-                BaseColor grayColor = BaseColor.GRAY;
-                BaseColor whiteColor = BaseColor.WHITE;
-                BaseColor lightGrayColor = BaseColor.LIGHT_GRAY;
-                BaseColor whiteColor2 = BaseColor.WHITE;
-                BaseColor blackColor = BaseColor.BLACK;
-                BaseColor darkGrayColor = BaseColor.DARK_GRAY;
-                BaseColor blueColor = BaseColor.BLUE;
+                BaseColor grayColor = BaseColor.Gray;
+                BaseColor whiteColor = BaseColor.White;
+                BaseColor lightGrayColor = BaseColor.LightGray;
+                BaseColor whiteColor2 = BaseColor.White;
+                BaseColor blackColor = BaseColor.Black;
+                BaseColor darkGrayColor = BaseColor.DarkGray;
+                BaseColor blueColor = BaseColor.Blue;
                 BaseColor backColor = whiteColor;
                 BaseColor foreColor = grayColor;
 
@@ -1380,14 +1372,14 @@ namespace SyneRex.BusinessLogic.settlements
                     foreColor = whiteColor;
                     backColor = grayColor;
                     if (highlighted) { backColor = blueColor; }
-                    cell = new PdfPCell(new Phrase(settle_PayStub[i].itemTitle, new Font(Font.FontFamily.HELVETICA, 11f, Font.BOLD, foreColor)));
+                    cell = new PdfPCell(new Phrase(settle_PayStub[i].itemTitle, new Font(Font.HELVETICA, 11f, Font.BOLD, foreColor)));
                     cell.BackgroundColor = backColor;
                     cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                     detailTable.AddCell(cell);
                     foreColor = grayColor;
                     backColor = whiteColor;
                     if (highlighted) { foreColor = blackColor; }
-                    cell = new PdfPCell(new Phrase(settle_PayStub[i].itemValue.ToString("$ #,##0.00"), new Font(Font.FontFamily.HELVETICA, 11f, Font.BOLD, foreColor)));
+                    cell = new PdfPCell(new Phrase(settle_PayStub[i].itemValue.ToString("$ #,##0.00"), new Font(Font.HELVETICA, 11f, Font.BOLD, foreColor)));
                     cell.BackgroundColor = backColor;
                     cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                     detailTable.AddCell(cell);
@@ -1407,7 +1399,7 @@ namespace SyneRex.BusinessLogic.settlements
                 int[] grossAlignments = new int[] { 2, 2 };
                 for (int i = 0; i < 2; i++)
                 {
-                    cell = new PdfPCell(new Phrase(grossLines[i], new Font(Font.FontFamily.HELVETICA, 10f, Font.BOLD, headingColor)));
+                    cell = new PdfPCell(new Phrase(grossLines[i], new Font(Font.HELVETICA, 10f, Font.BOLD, headingColor)));
                     cell.Colspan = grossColspans[i];
                     cell.Border = Rectangle.NO_BORDER;
                     cell.HorizontalAlignment = grossAlignments[i];
@@ -1436,15 +1428,15 @@ namespace SyneRex.BusinessLogic.settlements
                 detailTable.SpacingAfter = 5f;
                 for (int i = 0; i < 5; i++)
                 {
-                    cell = new PdfPCell(new Phrase(totalsCells[i], new Font(Font.FontFamily.HELVETICA, 11f, Font.BOLD, BaseColor.WHITE)));
-                    cell.BackgroundColor = BaseColor.BLACK;
+                    cell = new PdfPCell(new Phrase(totalsCells[i], new Font(Font.HELVETICA, 11f, Font.BOLD, BaseColor.White)));
+                    cell.BackgroundColor = BaseColor.Black;
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     detailTable.AddCell(cell);
                 }
                 for (int i = 5; i < 10; i++)
                 {
-                    cell = new PdfPCell(new Phrase(totalsCells[i], new Font(Font.FontFamily.HELVETICA, 12f, Font.BOLD, BaseColor.BLACK)));
-                    cell.BackgroundColor = BaseColor.WHITE;
+                    cell = new PdfPCell(new Phrase(totalsCells[i], new Font(Font.HELVETICA, 12f, Font.BOLD, BaseColor.Black)));
+                    cell.BackgroundColor = BaseColor.White;
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     detailTable.AddCell(cell);
                 }
@@ -1462,8 +1454,8 @@ namespace SyneRex.BusinessLogic.settlements
                     detailTable.SpacingAfter = 5f;
                     for (int i = 0; i < categoryCount; i++)
                     {
-                        cell = new PdfPCell(new Phrase("Total " + settle_ExpCat[i].itemTitle, new Font(Font.FontFamily.HELVETICA, 9f, Font.BOLD, BaseColor.WHITE)));
-                        cell.BackgroundColor = BaseColor.BLACK;
+                        cell = new PdfPCell(new Phrase("Total " + settle_ExpCat[i].itemTitle, new Font(Font.HELVETICA, 9f, Font.BOLD, BaseColor.White)));
+                        cell.BackgroundColor = BaseColor.Black;
                         cell.HorizontalAlignment = Element.ALIGN_CENTER;
                         detailTable.AddCell(cell);
                     }
@@ -1471,8 +1463,8 @@ namespace SyneRex.BusinessLogic.settlements
                     {
                         foreColor = grayColor;
                         backColor = whiteColor;
-                        cell = new PdfPCell(new Phrase(settle_ExpCat[i].itemValue.ToString("$ #,##0.00"), new Font(Font.FontFamily.HELVETICA, 11f, Font.BOLD, BaseColor.WHITE)));
-                        cell.BackgroundColor = BaseColor.GRAY;
+                        cell = new PdfPCell(new Phrase(settle_ExpCat[i].itemValue.ToString("$ #,##0.00"), new Font(Font.HELVETICA, 11f, Font.BOLD, BaseColor.White)));
+                        cell.BackgroundColor = BaseColor.Gray;
                         cell.HorizontalAlignment = Element.ALIGN_CENTER;
                         detailTable.AddCell(cell);
                     }
@@ -1527,11 +1519,11 @@ namespace SyneRex.BusinessLogic.settlements
                 {
                     ttable = driverSettleTable(colCount);
                     ttable.SpacingAfter = 5f;
-                    cell = new PdfPCell(new Phrase(importantNotice, new Font(Font.FontFamily.HELVETICA, 11f, Font.BOLD, BaseColor.BLACK)));
+                    cell = new PdfPCell(new Phrase(importantNotice, new Font(Font.HELVETICA, 11f, Font.BOLD, BaseColor.Black)));
                     cell.Colspan = 10;
                     cell.Border = Rectangle.NO_BORDER;
                     cell.HorizontalAlignment = Element.ALIGN_LEFT;
-                    cell.BackgroundColor = BaseColor.ORANGE;
+                    cell.BackgroundColor = BaseColor.Orange;
                     ttable.AddCell(cell);
                     document.Add(ttable);
                 }
@@ -1539,16 +1531,16 @@ namespace SyneRex.BusinessLogic.settlements
                 {
                     ttable = driverSettleTable(colCount);
                     ttable.SpacingAfter = 5f;
-                    cell = new PdfPCell(new Phrase(additionalNotes, new Font(Font.FontFamily.HELVETICA, 9f, Font.BOLD, BaseColor.BLACK)));
+                    cell = new PdfPCell(new Phrase(additionalNotes, new Font(Font.HELVETICA, 9f, Font.BOLD, BaseColor.Black)));
                     cell.Colspan = 10;
                     cell.Border = Rectangle.NO_BORDER;
                     cell.HorizontalAlignment = Element.ALIGN_LEFT;
-                    cell.BackgroundColor = BaseColor.YELLOW;
+                    cell.BackgroundColor = BaseColor.Yellow;
                     ttable.AddCell(cell);
                     document.Add(ttable);
                 }
                 ttable = driverSettleTable(colCount);
-                cell = new PdfPCell(new Phrase("Thank you for driving safely!", new Font(Font.FontFamily.HELVETICA, 7f, Font.BOLD, headingColor)));
+                cell = new PdfPCell(new Phrase("Thank you for driving safely!", new Font(Font.HELVETICA, 7f, Font.BOLD, headingColor)));
                 cell.Colspan = 10;
                 cell.Border = Rectangle.NO_BORDER;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;

@@ -1,10 +1,6 @@
 using SyneRex.BusinessLogic.formats;
-using SyneRex.BusinessLogic.images;
 using SyneRex.BusinessLogic.messages;
-using SyneRex.BusinessLogic.processor;
 using SyneRex.DataAccess;
-using SyneRex.Operations_and_Dispatch;
-using SyneRex.Operations_and_Dispatch.Settings;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System;
@@ -14,7 +10,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using SyneRex.BusinessLogic.writeChecks;
-using SyneRex.BusinessLogic.processor.email;
 using System.IO;
 using SyneRex.BusinessLogic.files_ftp;
 using SyneRex.BusinessLogic.emails;
@@ -27,14 +22,20 @@ namespace SyneRex.BusinessLogic.settlements
     {
         private string _statementAddress;
         public string statementAddress { get { return _statementAddress; } }
+
+        // Appends every page of the reader to the copy (the served iTextSharp has no PdfCopy.AddDocument).
+        private static void addDocument(PdfCopy copy, PdfReader reader)
+        {
+            for (int p = 1; p <= reader.NumberOfPages; p++) copy.AddPage(copy.GetImportedPage(reader, p));
+        }
         private PdfPTable bottomCaption()
         {
             string caption1 = "Powered by TalneVik";
             PdfPTable tableBottomCaption = new PdfPTable(1);
             tableBottomCaption.TotalWidth = 540;
             tableBottomCaption.LockedWidth = true;
-            PdfPCell cell = new PdfPCell(new Phrase(caption1, new Font(Font.FontFamily.HELVETICA, 7, Font.ITALIC, BaseColor.BLACK)));
-            cell.BackgroundColor = BaseColor.WHITE;
+            PdfPCell cell = new PdfPCell(new Phrase(caption1, new Font(Font.HELVETICA, 7, Font.ITALIC, BaseColor.Black)));
+            cell.BackgroundColor = BaseColor.White;
             cell.HorizontalAlignment = 1;
             cell.BorderColor = new BaseColor(255, 255, 255);
             tableBottomCaption.AddCell(cell);
@@ -154,7 +155,7 @@ namespace SyneRex.BusinessLogic.settlements
                 _statementAddress = myDestination;
 
 
-                Document doc = new Document(PageSize.LETTER, 10f, 10f, 30f, 10f);
+                Document doc = new Document(PageSize.Letter, 10f, 10f, 30f, 10f);
                 PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(myDestination, FileMode.Create));
                 BaseColor grayColor = new BaseColor(150, 150, 150);
 
@@ -163,7 +164,7 @@ namespace SyneRex.BusinessLogic.settlements
                 //Blank Line
                 PdfPTable blankLine_01 = settleDriver.driverSettleTable(10);
                 PdfPCell blankLineData_01 = new PdfPCell(new Phrase("SETTLEMENT STATEMENT - (" + (_finalized == "Yes" ? "Finalized" : "Draft") + ")",
-                    new Font(Font.FontFamily.HELVETICA, 10, Font.BOLD, grayColor)));
+                    new Font(Font.HELVETICA, 10, Font.BOLD, grayColor)));
                 blankLineData_01.Colspan = 10;
                 blankLineData_01.Border = 0;
                 blankLineData_01.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
@@ -174,7 +175,7 @@ namespace SyneRex.BusinessLogic.settlements
                 //Blank Line
                 PdfPTable blankLine_02 = settleDriver.driverSettleTable(10);
                 PdfPCell blankLineData_02 = new PdfPCell(new Phrase("Statement Date: " + txtToday + "             Period From: " + txtStmntFromDate + " Thru: " + txtStmntThrueDate,
-                    new Font(Font.FontFamily.HELVETICA, 10, Font.BOLD, grayColor)));
+                    new Font(Font.HELVETICA, 10, Font.BOLD, grayColor)));
                 blankLineData_02.Colspan = 10;
                 blankLineData_02.Border = 0;
                 blankLineData_02.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
@@ -229,8 +230,8 @@ namespace SyneRex.BusinessLogic.settlements
                         forText = cellText[(i)] + ", " + cellText[(i + 1)] + " " + cellText[(i + 2)];
                     else if (i < 2 || i > 5)//previously combined fields stay empty
                         forText = cellText[i];
-                    PdfPCell settlementData = new PdfPCell(new Phrase(forText, new Font(Font.FontFamily.HELVETICA, (i == 0 ? 12 : 9), Font.BOLD, grayColor)));
-                    settlementData.BackgroundColor = BaseColor.WHITE;
+                    PdfPCell settlementData = new PdfPCell(new Phrase(forText, new Font(Font.HELVETICA, (i == 0 ? 12 : 9), Font.BOLD, grayColor)));
+                    settlementData.BackgroundColor = BaseColor.White;
                     settlementData.Colspan = 10;
                     settlementData.Border = 0;
                     settlementData.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
@@ -275,10 +276,10 @@ namespace SyneRex.BusinessLogic.settlements
                     if (loadCount == 0)
                         for (int i = 0; i < columnTotal_01; i++)
                         {
-                            PdfPCell payeeData01 = new PdfPCell(new Phrase(dataHeaders_01[i], new Font(Font.FontFamily.HELVETICA, 9, Font.BOLD, BaseColor.BLACK)));
+                            PdfPCell payeeData01 = new PdfPCell(new Phrase(dataHeaders_01[i], new Font(Font.HELVETICA, 9, Font.BOLD, BaseColor.Black)));
                             payeeData01.Colspan = columnWidths_01[i];
                             payeeData01.Border = 2;
-                            payeeData01.BackgroundColor = BaseColor.LIGHT_GRAY;
+                            payeeData01.BackgroundColor = BaseColor.LightGray;
                             payeeData01.HorizontalAlignment = columnAlign_01[i]; //0=Left, 1=Centre, 2=Right
                             payeeTable02.AddCell(payeeData01);
                         }
@@ -287,7 +288,7 @@ namespace SyneRex.BusinessLogic.settlements
 
                     for (int i = 0; i < columnTotal_01; i++)
                     {
-                        PdfPCell payeeData02 = new PdfPCell(new Phrase(loadData[i], new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD, BaseColor.BLACK)));
+                        PdfPCell payeeData02 = new PdfPCell(new Phrase(loadData[i], new Font(Font.HELVETICA, 8, Font.BOLD, BaseColor.Black)));
                         payeeData02.Colspan = columnWidths_01[i];
                         payeeData02.Border = 2;
                         payeeData02.HorizontalAlignment = columnAlign_01[i]; //0=Left, 1=Centre, 2=Right
@@ -312,10 +313,10 @@ namespace SyneRex.BusinessLogic.settlements
                 string[] singleTotalData = new string[] { " ", !_finalized.Contains("Yes") ? " " : "YTD - " + format.moneyFormat_to_display((intYTD + totalPayout).ToString()), " ", "TOTAL", format.moneyFormat_to_display(totalLoadGross.ToString()), format.moneyFormat_to_display(totalPayout.ToString()) };
                 for (int i = 0; i < columnTotal_01; i++)
                 {
-                    PdfPCell totalCell2 = new PdfPCell(new Phrase(singleTotalData[i], new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD, BaseColor.BLACK)));
+                    PdfPCell totalCell2 = new PdfPCell(new Phrase(singleTotalData[i], new Font(Font.HELVETICA, 8, Font.BOLD, BaseColor.Black)));
                     totalCell2.Colspan = columnWidths_01[i];
                     totalCell2.Border = 2;
-                    totalCell2.BackgroundColor = BaseColor.LIGHT_GRAY;
+                    totalCell2.BackgroundColor = BaseColor.LightGray;
                     totalCell2.HorizontalAlignment = (i == 3) ? 2 : columnAlign_01[i]; //0=Left, 1=Centre, 2=Right
                     ownerTotalTable01.AddCell(totalCell2);
                 }
@@ -344,10 +345,10 @@ namespace SyneRex.BusinessLogic.settlements
                 PdfPTable payeeTable03 = settleDriver.driverSettleTable(10);
 
                 PdfPCell payeeItem03 = new PdfPCell(new Phrase("Gross Payable (from Driver Settlement(s)):  " + format.moneyFormat_to_display(totalPayout.ToString()),
-                        new Font(Font.FontFamily.HELVETICA, 9, Font.BOLD, BaseColor.YELLOW)));
+                        new Font(Font.HELVETICA, 9, Font.BOLD, BaseColor.Yellow)));
                 payeeItem03.Colspan = 10;
                 payeeItem03.Border = 2;
-                payeeItem03.BackgroundColor = BaseColor.DARK_GRAY;
+                payeeItem03.BackgroundColor = BaseColor.DarkGray;
                 payeeItem03.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
                 payeeTable03.AddCell(payeeItem03);
 
@@ -359,7 +360,7 @@ namespace SyneRex.BusinessLogic.settlements
                 PdfPTable payeeTable04 = settleDriver.driverSettleTable(10);
 
                 PdfPCell payeeItem04 = new PdfPCell(new Phrase("Expenses/Deductions",
-                        new Font(Font.FontFamily.HELVETICA, 10, Font.BOLD, grayColor)));
+                        new Font(Font.HELVETICA, 10, Font.BOLD, grayColor)));
                 payeeItem04.Colspan = 10;
                 payeeItem04.Border = 0;
                 payeeItem04.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
@@ -387,8 +388,8 @@ namespace SyneRex.BusinessLogic.settlements
                 // array is indexed with the same positions.
                 for (int i = 0; i < 4; i++)
                 {
-                    PdfPCell expenseTableHeaders = new PdfPCell(new Phrase(lvwItemFilterColumns[i], new Font(Font.FontFamily.HELVETICA, 9, Font.BOLD, BaseColor.YELLOW)));
-                    expenseTableHeaders.BackgroundColor = BaseColor.DARK_GRAY;
+                    PdfPCell expenseTableHeaders = new PdfPCell(new Phrase(lvwItemFilterColumns[i], new Font(Font.HELVETICA, 9, Font.BOLD, BaseColor.Yellow)));
+                    expenseTableHeaders.BackgroundColor = BaseColor.DarkGray;
                     expenseTableHeaders.HorizontalAlignment = columnAlign_02[i]; //0=Left, 1=Centre, 2=Right
                     expenseTable05.AddCell(expenseTableHeaders);
                 }
@@ -413,9 +414,9 @@ namespace SyneRex.BusinessLogic.settlements
                         var expenseTableData = new string[] { expenseTableData01, expenseTableData02, expenseTableData03, expenseTableData04 };
                         for (int i = 0; i < 4; i++)
                         {
-                            PdfPCell expenseTable01Body = new PdfPCell(new Phrase(expenseTableData[i], new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD, BaseColor.BLACK)));
+                            PdfPCell expenseTable01Body = new PdfPCell(new Phrase(expenseTableData[i], new Font(Font.HELVETICA, 8, Font.BOLD, BaseColor.Black)));
                             expenseTable01Body.Colspan = columnWidths_02[i];
-                            expenseTable01Body.BackgroundColor = BaseColor.LIGHT_GRAY;
+                            expenseTable01Body.BackgroundColor = BaseColor.LightGray;
                             expenseTable01Body.Border = 2;
                             expenseTable01Body.HorizontalAlignment = columnAlign_02[i]; //0=Left, 1=Centre, 2=Right
                             expenseTable05.AddCell(expenseTable01Body);
@@ -431,7 +432,7 @@ namespace SyneRex.BusinessLogic.settlements
                 var expenseTotalData = new string[] { " ", "Total", format.moneyFormat_to_display(intExpense.ToString()), format.moneyFormat_to_display(intClaim.ToString()) };
                 for (int i = 0; i < 4; i++)//total * total row = 4
                 {
-                    PdfPCell totalRowCol = new PdfPCell(new Phrase(expenseTotalData[i], new Font(Font.FontFamily.HELVETICA, 9, Font.BOLD, BaseColor.BLACK)));
+                    PdfPCell totalRowCol = new PdfPCell(new Phrase(expenseTotalData[i], new Font(Font.HELVETICA, 9, Font.BOLD, BaseColor.Black)));
                     totalRowCol.Colspan = columnWidths_02[i];
                     totalRowCol.Border = 2;
                     totalRowCol.HorizontalAlignment = columnAlign_02[i]; //0=Left, 1=Centre, 2=Right
@@ -446,10 +447,10 @@ namespace SyneRex.BusinessLogic.settlements
                 // expenses plus claims. The payment method and number are shown only when a method
                 // is set.
                 PdfPCell payeeItem06 = new PdfPCell(new Phrase("Net Payable: " + (paymentMethod == "" ? "" : "(" + paymentMethod + ": " + checkNumber + "):   ") + format.moneyFormat_to_display((totalPayout - intExpense + intClaim).ToString()),
-                        new Font(Font.FontFamily.HELVETICA, 9, Font.BOLD, BaseColor.YELLOW)));
+                        new Font(Font.HELVETICA, 9, Font.BOLD, BaseColor.Yellow)));
                 payeeItem06.Colspan = 10;
                 payeeItem06.Border = 2;
-                payeeItem06.BackgroundColor = BaseColor.DARK_GRAY;
+                payeeItem06.BackgroundColor = BaseColor.DarkGray;
                 payeeItem06.HorizontalAlignment = 2; //0=Left, 1=Centre, 2=Right
                 payeeTable06.AddCell(payeeItem06);
                 doc.Add(payeeTable06);
@@ -458,7 +459,7 @@ namespace SyneRex.BusinessLogic.settlements
                 // ============================
 
                 PdfPTable thankYou01 = settleDriver.driverSettleTable(10);
-                PdfPCell thankYou01Data = new PdfPCell(new Phrase("Thank you", new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD, grayColor)));
+                PdfPCell thankYou01Data = new PdfPCell(new Phrase("Thank you", new Font(Font.HELVETICA, 8, Font.BOLD, grayColor)));
                 thankYou01Data.Colspan = 10;
                 thankYou01Data.Border = 0;
                 thankYou01Data.HorizontalAlignment = 1; //0=Left, 1=Centre, 2=Right
@@ -495,7 +496,7 @@ namespace SyneRex.BusinessLogic.settlements
                         // The owner statement is copied first, so it always leads the merged file.
                         if (File.Exists(tmpFile))
                         {
-                            copy.AddDocument(new PdfReader(tmpFile));
+                            addDocument(copy, new PdfReader(tmpFile));
                             keepPrintingPageCount += new PdfReader(tmpFile).NumberOfPages;
                         }
 
@@ -515,7 +516,7 @@ namespace SyneRex.BusinessLogic.settlements
                                     new ftp_Download_Doc(drivAddy, "1007");
 
                                 dfic = Path.ChangeExtension(pathAttach, ".pdf");
-                                copy.AddDocument(new PdfReader(dfic));
+                                addDocument(copy, new PdfReader(dfic));
                                 keepPrintingPageCount += new PdfReader(dfic).NumberOfPages;
                             }
                             catch (Exception da)

@@ -145,7 +145,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                 // account; writing the same check again replaces the file, because FileMode.Create
                 // is used.
                 fileName = chk.checkDocument_FolderPath + "CheckSigned" + chk.checkNumber + "_" + chk.bankLast5ofAcc + ".pdf";
-                using (iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.LETTER, 0, 0, 0, 0))
+                using (iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter, 0, 0, 0, 0))
                 {
                     using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None))
                     {
@@ -162,7 +162,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             #region Company Info Table
 
                             // Company Stuff
-                            ph = new iTextSharp.text.Paragraph(chk.checkNumber, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph(chk.checkNumber, new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
@@ -178,7 +178,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             {
                                 TotalWidth = 200
                             };
-                            ph = new iTextSharp.text.Paragraph((chk.CoName ?? ""), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.CoName ?? ""), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
 
@@ -194,7 +194,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             // St, Town, ST 00000" prints "1 Main St" on one line and "Town, ST
                             // 00000" on the next.
                             ph = new iTextSharp.text.Paragraph(chk.CoAddress.Split(',')[0].Trim() + "\n" + chk.CoAddress.Split(',')[1].Trim() + ", " + chk.CoAddress.Split(',')[2].Trim(),
-                                                                                            new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                                                                                            new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
@@ -204,7 +204,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             };
                             tb.AddCell(viewLedgerCell);
 
-                            ph = new iTextSharp.text.Paragraph((chk.CoPhone ?? ""), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.CoPhone ?? ""), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
@@ -231,7 +231,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             // the official one is blank.
                             string bankName = (String.IsNullOrWhiteSpace(chk.bankNameOfficial)) ? (chk.bankName) : (chk.bankNameOfficial);
 
-                            ph = new iTextSharp.text.Paragraph((bankName ?? ""), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((bankName ?? ""), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
@@ -251,7 +251,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             {
                                 TotalWidth = 75
                             };
-                            ph = new iTextSharp.text.Paragraph((chk.bankLineId), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 7, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.bankLineId), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 7, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
 
                             viewLedgerCell = new PdfPCell(ph)
                             {
@@ -293,9 +293,9 @@ namespace SyneRex.BusinessLogic.writeChecks
                                 // The first four entries are the header labels in bold; the rest
                                 // are their values in regular weight.
                                 if (i < 4)
-                                    ph = new iTextSharp.text.Paragraph((checkReferenceInfo[i]), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 7, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                                    ph = new iTextSharp.text.Paragraph((checkReferenceInfo[i]), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 7, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                                 else
-                                    ph = new iTextSharp.text.Paragraph((checkReferenceInfo[i]), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 7, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                                    ph = new iTextSharp.text.Paragraph((checkReferenceInfo[i]), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 7, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
 
                                 //PdfPCell
 
@@ -310,7 +310,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
                             // Doubled single quotes are turned back into one, since the ledger
                             // text may hold quotes escaped for SQL.
-                            ph = new iTextSharp.text.Paragraph((chk.checkLedgerAcc.Replace("''", "'")), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.checkLedgerAcc.Replace("''", "'")), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
@@ -323,7 +323,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             tb.AddCell(viewLedgerCell);
 
 
-                            ph = new iTextSharp.text.Paragraph((chk.checkAmount_Figures), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.checkAmount_Figures), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
@@ -354,19 +354,19 @@ namespace SyneRex.BusinessLogic.writeChecks
 
                             //Fonts
                             ph = new iTextSharp.text.Paragraph((chk.checkAmount_Words),
-                                                                   new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                                                                   new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
                             {
                                 BorderWidth = 0,
                                 BorderWidthBottom = .5f,
-                                BorderColorBottom = BaseColor.LIGHT_GRAY
+                                BorderColorBottom = BaseColor.LightGray
                             };
                             tb.AddCell(viewLedgerCell);
 
 
-                            ph = new iTextSharp.text.Paragraph((" DOLLARS"), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((" DOLLARS"), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
@@ -392,7 +392,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
 
                             //Fonts
-                            ph = new iTextSharp.text.Paragraph(("VOID AFTER " + chk.voidAfter_Days + " DAYS"), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph(("VOID AFTER " + chk.voidAfter_Days + " DAYS"), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
@@ -432,7 +432,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                                 TotalWidth = 530
                             };
                             //Fonts
-                            ph = new iTextSharp.text.Paragraph((chk.checkPayee.Trim() + "\n" +address1 + "\n" + address2),new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 11, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.checkPayee.Trim() + "\n" +address1 + "\n" + address2),new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 11, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
  
                             viewLedgerCell = new PdfPCell(ph)
                             {
@@ -447,7 +447,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             {
                                 TotalWidth = 200
                             };
-                            ph = new iTextSharp.text.Paragraph((chk.memoLine ?? ""), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.memoLine ?? ""), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
 
                             //PdfPCell
 
@@ -593,14 +593,14 @@ namespace SyneRex.BusinessLogic.writeChecks
                             };
                             //Fonts
                             ph = new iTextSharp.text.Paragraph(("Authorized Signature(s)"),
-                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
                             {
                                 BorderWidth = 0,
                                 BorderWidthTop = .5f,
-                                BorderColorTop = BaseColor.LIGHT_GRAY,
+                                BorderColorTop = BaseColor.LightGray,
 
                                 HorizontalAlignment = 1, // 0=Left, 1=Centre, 2=Right
                             };
@@ -726,7 +726,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
                             //Fonts
                             ph = new iTextSharp.text.Paragraph(("PAY: "),
-                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
@@ -751,7 +751,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             };
                             //Fonts
                             ph = new iTextSharp.text.Paragraph(("TO THE\nORDER\nOF:"),
-                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
@@ -775,7 +775,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
                             //Fonts
                             ph = new iTextSharp.text.Paragraph(("Memo:"),
-                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph)
@@ -799,9 +799,9 @@ namespace SyneRex.BusinessLogic.writeChecks
                             };
 
                             //Fonts
-                            PdfPCell printCheckID = new PdfPCell(new Phrase(printThisCheck, new Font(Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK)))
+                            PdfPCell printCheckID = new PdfPCell(new Phrase(printThisCheck, new Font(Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black)))
                             {
-                                BackgroundColor = iTextSharp.text.BaseColor.WHITE,
+                                BackgroundColor = iTextSharp.text.BaseColor.White,
                                 HorizontalAlignment = 2, // 0=Left, 1=Centre, 2=Right
 
                                 BorderColor = new BaseColor(255, 255, 255)
@@ -890,7 +890,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                 // used instead.
                 fileName = checkFilesFolderPath + "CheckSigned" + chk.checkNumber + "_" + chk.bankLast5ofAcc + ".pdf";
 
-                using (iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.LETTER, 0, 0, 0, 0))
+                using (iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter, 0, 0, 0, 0))
                 {
                     using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None))
                     {
@@ -909,7 +909,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             #region Company Info Table
 
                             // Company Stuff
-                            ph = new iTextSharp.text.Paragraph((chk.checkNumber), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.checkNumber), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -922,7 +922,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
                             tb = new PdfPTable(1);
                             tb.TotalWidth = 200;
-                            ph = new iTextSharp.text.Paragraph((chk.CoName == null ? "" : chk.CoName), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.CoName == null ? "" : chk.CoName), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -932,7 +932,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             tb.AddCell(viewLedgerCell);
 
                             ph = new iTextSharp.text.Paragraph(chk.CoAddress.Split(',')[0].Trim() + "\n" + chk.CoAddress.Split(',')[1].Trim() + ", " + chk.CoAddress.Split(',')[2].Trim(),
-                                                                                            new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                                                                                            new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -941,7 +941,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             viewLedgerCell.BorderWidth = 0f;
                             tb.AddCell(viewLedgerCell);
 
-                            ph = new iTextSharp.text.Paragraph((chk.CoPhone == null ? "" : chk.CoPhone), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.CoPhone == null ? "" : chk.CoPhone), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -962,7 +962,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
                             string bankName = (String.IsNullOrWhiteSpace(chk.bankNameOfficial)) ? (chk.bankName) : (chk.bankNameOfficial);
 
-                            ph = new iTextSharp.text.Paragraph((bankName == null ? "" : bankName), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((bankName == null ? "" : bankName), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -979,7 +979,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
                             tb = new PdfPTable(1);
                             tb.TotalWidth = 75;
-                            ph = new iTextSharp.text.Paragraph((chk.bankLineId), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 7, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.bankLineId), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 7, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
 
                             viewLedgerCell = new PdfPCell(ph);
 
@@ -1015,9 +1015,9 @@ namespace SyneRex.BusinessLogic.writeChecks
 
 
                                 if (i < 4)
-                                    ph = new iTextSharp.text.Paragraph((checkReferenceInfo[i]), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 7, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                                    ph = new iTextSharp.text.Paragraph((checkReferenceInfo[i]), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 7, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                                 else
-                                    ph = new iTextSharp.text.Paragraph((checkReferenceInfo[i]), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 7, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                                    ph = new iTextSharp.text.Paragraph((checkReferenceInfo[i]), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 7, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
 
                                 //PdfPCell
 
@@ -1032,7 +1032,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             }
 
 
-                            ph = new iTextSharp.text.Paragraph((chk.checkLedgerAcc.Replace("''", "'")), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.checkLedgerAcc.Replace("''", "'")), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -1046,7 +1046,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
 
 
-                            ph = new iTextSharp.text.Paragraph((chk.checkAmount_Figures), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.checkAmount_Figures), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -1074,20 +1074,20 @@ namespace SyneRex.BusinessLogic.writeChecks
 
                             //Fonts
                             ph = new iTextSharp.text.Paragraph((chk.checkAmount_Words),
-                                                                   new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                                                                   new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
 
                             viewLedgerCell.BorderWidth = 0;
                             viewLedgerCell.BorderWidthBottom = .5f;
-                            viewLedgerCell.BorderColorBottom = BaseColor.LIGHT_GRAY;
+                            viewLedgerCell.BorderColorBottom = BaseColor.LightGray;
 
                             tb.AddCell(viewLedgerCell);
 
 
 
-                            ph = new iTextSharp.text.Paragraph((" DOLLARS"), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((" DOLLARS"), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -1112,7 +1112,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
 
                             //Fonts
-                            ph = new iTextSharp.text.Paragraph(("VOID AFTER " + chk.voidAfter_Days + " DAYS"), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph(("VOID AFTER " + chk.voidAfter_Days + " DAYS"), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -1149,7 +1149,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                             ph = new iTextSharp.text.Paragraph((chk.checkPayee.Trim() + "\n" +
                                                                 address1 + "\n" +
                                                                 address2),
-                                new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 11, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                                new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 11, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -1169,7 +1169,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
                             tb.TotalWidth = 200;
 
-                            ph = new iTextSharp.text.Paragraph((chk.memoLine == null ? "" : chk.memoLine), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                            ph = new iTextSharp.text.Paragraph((chk.memoLine == null ? "" : chk.memoLine), new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
 
                             //PdfPCell
 
@@ -1302,14 +1302,14 @@ namespace SyneRex.BusinessLogic.writeChecks
                             tb.TotalWidth = 315;
                             //Fonts
                             ph = new iTextSharp.text.Paragraph(("Authorized Signature(s)"),
-                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
 
                             viewLedgerCell.BorderWidth = 0;
                             viewLedgerCell.BorderWidthTop = .5f;
-                            viewLedgerCell.BorderColorTop = BaseColor.LIGHT_GRAY;
+                            viewLedgerCell.BorderColorTop = BaseColor.LightGray;
 
                             viewLedgerCell.HorizontalAlignment = 1; // 0=Left, 1=Centre, 2=Right
 
@@ -1428,7 +1428,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
                             //Fonts
                             ph = new iTextSharp.text.Paragraph(("PAY: "),
-                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -1452,7 +1452,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
                             //Fonts
                             ph = new iTextSharp.text.Paragraph(("TO THE\nORDER\nOF:"),
-                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -1475,7 +1475,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
                             //Fonts
                             ph = new iTextSharp.text.Paragraph(("Memo:"),
-                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK));
+                                                                                        new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black));
                             //PdfPCell
 
                             viewLedgerCell = new PdfPCell(ph);
@@ -1498,9 +1498,9 @@ namespace SyneRex.BusinessLogic.writeChecks
                             headerCBox.LockedWidth = true;
 
                             //Fonts
-                            PdfPCell printCheckID = new PdfPCell(new Phrase(printThisCheck, new Font(Font.FontFamily.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK)));
+                            PdfPCell printCheckID = new PdfPCell(new Phrase(printThisCheck, new Font(Font.HELVETICA, 9, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black)));
 
-                            printCheckID.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                            printCheckID.BackgroundColor = iTextSharp.text.BaseColor.White;
                             printCheckID.HorizontalAlignment = 2; // 0=Left, 1=Centre, 2=Right
 
                             printCheckID.BorderColor = new BaseColor(255, 255, 255);

@@ -1,5 +1,4 @@
-using CheckWriter;
-using CompanySetup;
+using static SyneRex.BusinessLogic.writeChecks.CheckWriter;
 using System.Collections.Generic;
 using System.Data;
 
