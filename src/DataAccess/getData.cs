@@ -18,7 +18,7 @@ namespace SyneRex.DataAccess
     /// concurrent dictionary. Each cached table belongs to the carrier in frmELNEBEX._MC at the
     /// time it was read.
     /// </summary>
-    public class getData
+    public partial class getData
     {
         private static readonly ConcurrentDictionary<string, DataTable> tablesHeld = new ConcurrentDictionary<string, DataTable>();
 
