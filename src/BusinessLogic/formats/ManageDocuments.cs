@@ -238,6 +238,8 @@ namespace SyneRex.BusinessLogic.formats
             if (delete != null && setup != null) { delete.Visible = setup.showDeleteButton == "Yes"; }
             if (setup != null) { viewer.Left += setup.extraLeftAdjustment; }
             viewer.Show();
+            // The settlement windows size and place the open viewer through this handle.
+            frmELNEBEX.displayHandle = viewer.Handle;
         }
 
         /// <summary>Shows one document in viewDocs; a stored name is fetched from the server first.</summary>
