@@ -1,11 +1,9 @@
-using SyneRex.Classes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Speech.Synthesis;
 using System.Timers;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
@@ -143,7 +141,7 @@ namespace SyneRex.UI
             lblSafetyViolationWarningStatusUpdate = new Label();
             cbxSafetyViolationWarningEmailAllDrivers = new CheckBox();
             cbxSafetyViolationWarningUseGmail = new CheckBox();
-            webBrowserDriverSafety = new WebBrowser();
+            webBrowserDriverSafety = new SyneRex.Stubs.PageBrowser();
             cmbSafetyViolationWarningDocumentTemplate = new ComboBox();
             label507 = new Label();
             cmbSafetyViolationWarningSafetyDeptEmail = new ComboBox();
@@ -174,11 +172,11 @@ namespace SyneRex.UI
             label3 = new Label();
             splitContainer1 = new SplitContainer();
             label10 = new Label();
-            webBrowserViolationRegulationSearch = new WebBrowser();
-            webBrowserViolationQuestionSearch = new WebBrowser();
+            webBrowserViolationRegulationSearch = new SyneRex.Stubs.PageBrowser();
+            webBrowserViolationQuestionSearch = new SyneRex.Stubs.PageBrowser();
             label11 = new Label();
-            webBrowserViolationRegulationSearchHolder = new WebBrowser();
-            webBrowserViolationQuestionSearchHolder = new WebBrowser();
+            webBrowserViolationRegulationSearchHolder = new SyneRex.Stubs.PageBrowser();
+            webBrowserViolationQuestionSearchHolder = new SyneRex.Stubs.PageBrowser();
             label9 = new Label();
             btnSafetySendDocumentsDocuSign = new Button();
             btnSafetyShowFormattedText = new Button();
@@ -288,7 +286,7 @@ namespace SyneRex.UI
             cmbGetDriverDocuments = new ComboBox();
             label24 = new Label();
             tpgSafetyELDGuidance = new TabPage();
-            webBrowser1 = new WebBrowser();
+            webBrowser1 = new SyneRex.Stubs.PageBrowser();
             linkLabel2 = new LinkLabel();
             tabPage2 = new TabPage();
             btnTextPreviewMode = new Button();
@@ -315,7 +313,7 @@ namespace SyneRex.UI
             label45 = new Label();
             label46 = new Label();
             label47 = new Label();
-            webBrowserResults = new WebBrowser();
+            webBrowserResults = new SyneRex.Stubs.PageBrowser();
             timerSafety = new System.Windows.Forms.Timer(components);
             contextMenuStripSafety = new ContextMenuStrip(components);
             getNotesToolStripMenuItem = new ToolStripMenuItem();
