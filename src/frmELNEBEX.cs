@@ -159,6 +159,7 @@ namespace SyneRex
             windows.DropDownItems.Add("Switch Carrier", null, (s, e) => new frmSwitchMC().Show());
             windows.DropDownItems.Add("Safety", null, (s, e) => new UI.frmSafety().Show());
             windows.DropDownItems.Add("Log Book Analysis", null, (s, e) => new UI.frmLogBook_Analysis().Show());
+            windows.DropDownItems.Add("Settlements", null, (s, e) => new UI.frmSettlements().Show());
         }
 
         private void layoutShell()
