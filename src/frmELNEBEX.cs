@@ -102,11 +102,6 @@ namespace SyneRex
         public static double otherAmount1, new_Lumper_Amount;
         public static List<BusinessLogic.read_documents.one_Load.iftaMiles> ifta_miles_for_this_load = new List<BusinessLogic.read_documents.one_Load.iftaMiles>();
         public static BusinessLogic.writeChecks.payment_Input pmtData;
-        /// <summary>Shows a document in the viewer (ManageDocuments.docViewerNewDoc).</summary>
-        public static void docViewerNewDoc(string document, string deptNumber, string MC_Number, string docDestination, string showDeleteButton, string showDocSelectionControls, string isNewRateCon)
-        {
-            BusinessLogic.formats.ManageDocuments.docViewerNewDoc(document, deptNumber, MC_Number, docDestination, showDeleteButton, showDocSelectionControls, isNewRateCon);
-        }
         #endregion
 
         #region settings
