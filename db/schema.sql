@@ -462,3 +462,10 @@ CREATE OR REPLACE VIEW viewLoadDuplicates AS
 -- lumper, delete and number change write.
 ALTER TABLE IF EXISTS tblExpenseForm ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
 ALTER TABLE IF EXISTS tblDispatcherAndOwnerSettle ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
+
+-- Settlement columns on tables the expenses part also makes (whichever runs first makes the table).
+ALTER TABLE tblExpenseForm ADD COLUMN IF NOT EXISTS TruckNumber VARCHAR(64), ADD COLUMN IF NOT EXISTS dOther1 VARCHAR(255),
+  ADD COLUMN IF NOT EXISTS SettleDocNameString VARCHAR(500), ADD COLUMN IF NOT EXISTS SettleDate DATE;
+ALTER TABLE tblDispatcherAndOwnerSettle ADD COLUMN IF NOT EXISTS Earned DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Paid DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DatePaid DATE, ADD COLUMN IF NOT EXISTS SettleStatementAddress VARCHAR(500), ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
+ALTER TABLE tblRecurringExpenses ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64), ADD COLUMN IF NOT EXISTS NextPostingDate DATE;
