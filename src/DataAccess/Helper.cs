@@ -19,7 +19,7 @@ namespace SyneRex.DataAccess
         #region fields
         private static Dictionary<int,string> number_to_code = new Dictionary<int, string>();
         private static Dictionary<string,int> code_to_number = new Dictionary<string,int>();
-        private static string lastLoginMC = "C:\\TalneVik\\Carriers\\Carriers\\elnebex_.txt";
+        private static string lastLoginMC => frmELNEBEX.pre_doc_Destination + "elnebex_.txt";
 
         /// <summary>
         /// LoadLastStop picks the highest-numbered non-null stop. It is emitted under two aliases

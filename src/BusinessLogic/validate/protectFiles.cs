@@ -12,7 +12,7 @@ namespace SyneRex.BusinessLogic.validate
     {
         private static Dictionary<int, string> number_to_code = new Dictionary<int, string>();
         private static Dictionary<String, int> code_to_number = new Dictionary<String, int>();
-        private static string lastLoginMC = @"C:\ManageTrucksRight\Carriers\Carriers\elnebex_.txt";
+        private static string lastLoginMC => frmELNEBEX.pre_doc_Destination + "elnebex_.txt";
         public static string mcGet(string _code_mc = "")
         {
             string mc_code = "";
