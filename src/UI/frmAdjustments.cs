@@ -595,7 +595,7 @@ namespace SyneRex.UI
                 // date.
                 try
                 {
-                    dtpAdjustmentsDate.Text = IncomeAdjustLine._Date;
+                    dtpAdjustmentsDate.Value = DateTime.Parse(IncomeAdjustLine._Date);
                 }
                 catch
                 {

@@ -349,19 +349,19 @@ namespace SyneRex.UI
                 // to the new start.
                 if (siv_dates.Count > 0)
                 {
-                    startDate.Text = siv_dates.Min().ToString("yyyy-MM-dd");
+                    startDate.Value = siv_dates.Min();
                     existingStartDate = siv_dates.Min();
                 }
 
                 if (existingStartDate > newStartDate)//Set start date on statement to reflect last one done...
                 {
-                    startDate.Text = newStartDate.ToString("yyyy-MM-dd");
+                    startDate.Value = newStartDate;
                 }
 
                 // The end date only ever moves later, never earlier.
                 if (siv_dates.Count > 0 && siv_dates.Max() > existingEndDate)
                 {
-                    endDate.Text = siv_dates.Max().ToString("yyyy-MM-dd");
+                    endDate.Value = siv_dates.Max();
                 }
             }
             catch

@@ -109,8 +109,8 @@ namespace SyneRex.UI
             // necessarily the latest one. With no statements, it falls back to the first of the
             // month 45 days ago. For example, run on 20 March, that is 1 February.
             if (listViewDriverSettleStatements.Items.Count > 0) { settlementStartDate = DateTime.Parse(listViewDriverSettleStatements.Items[0].SubItems[0].Text); }
-            dtpSettlementStartDate1.Text = settlementStartDate.ToString("yyyy-MM-dd");
-            dtpSettlementEndDate1.Text = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
+            dtpSettlementStartDate1.Value = settlementStartDate;
+            dtpSettlementEndDate1.Value = DateTime.Today.AddDays(-1);
 
             // Create datatable with all loads that can be used to filter for each settlement period
             DataTable settlementStatementLines = new DataTable();

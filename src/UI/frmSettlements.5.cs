@@ -210,8 +210,8 @@ namespace SyneRex.UI
             dt6.Columns.Add("Owner_Only", typeof(bool));
             dt6.Columns["Driver_Only"].SetOrdinal(1);
             dt6.Columns["Owner_Only"].SetOrdinal(2);
-            dtpDriverSettleStartDate.Text = startDate;
-            dtpDriverSettleEndDate.Text = endDate;
+            dtpDriverSettleStartDate.Value = DateTime.Parse(startDate);
+            dtpDriverSettleEndDate.Value = DateTime.Parse(endDate);
 
             DateTime sdtp1 = DateTime.Parse(startDate);
             DateTime edtp2 = DateTime.Parse(endDate);

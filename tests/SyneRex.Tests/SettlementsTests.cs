@@ -33,6 +33,8 @@ namespace SyneRex.Tests
                 "VALUES ('L1',@mc,CONCAT(@mc,'L1'),'D1','T1','R1','S1','Acme Brokers',2000,0.1,CURDATE() - INTERVAL 3 DAY,CURDATE() - INTERVAL 2 DAY,'Dallas, TX','Austin, TX','BOL','Confirmation','INV1',2000)", "@mc", mc);
             TestDb.Exec("INSERT INTO tblExpenseForm (DriverID,TruckNumber,dExpenseDate,dSelectExpenseType,dExpenseFor,dExpenseLocation,dExpenseAmount,dExpenseAmountRefundable,MC_Number,expKey) VALUES ('D1','T1',CURDATE() - INTERVAL 3 DAY,'Fuel','Pilot','Waco, TX',300,0,@mc,CONCAT(@mc,'E1'))", "@mc", mc);
             TestSession.LogIn(mc);
+            // The login keeps the carrier where the windows read it back (protectFiles.mcGet).
+            BusinessLogic.validate.protectFiles.mcSave(mc);
             frmELNEBEX.pmtData = null;
         }
 
