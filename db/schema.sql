@@ -408,3 +408,148 @@ INSERT IGNORE INTO tblSMS_VehicleMaintenanceBASIC VALUES ('393.9', 'Inoperable r
 INSERT IGNORE INTO tblSMS_DriverFitnessBASIC VALUES ('391.41(a)', 'Driver not in possession of medical certificate', 'Medical Certificate', 1);
 INSERT IGNORE INTO tblSMS_ControlledSubstancesAlcoholBASIC VALUES ('392.4(a)', 'Driver uses or is in possession of drugs', 'Drugs', 10);
 INSERT IGNORE INTO tblSMS_HazardousMaterialsComplianceBASIC VALUES ('177.817(a)', 'No shipping papers for hazardous materials', 'Documentation', 5);
+
+-- Settlements and checks: the tables the settlement windows, frmAdjustments, frmDriverTruckDeposit,
+-- the recurring expenses and CheckWriter read and write. Appended to db/schema.sql.
+
+CREATE TABLE IF NOT EXISTS tblIncomeAdjustments (
+  IncomeAdjustmentsID INT AUTO_INCREMENT PRIMARY KEY,
+  Date DATE, StaffID VARCHAR(64), LedgerAcc VARCHAR(255), LoadNumber VARCHAR(64), OtherNumber VARCHAR(64),
+  Amount DOUBLE DEFAULT 0, DatePaid DATE, AmountPaid DOUBLE DEFAULT 0, submittedBy VARCHAR(255), submittedTime DATETIME,
+  IPsubmitted VARCHAR(64), MC_Number VARCHAR(64), Staff_Dept VARCHAR(64), SettleAddress VARCHAR(500),
+  elnebex_Notes TEXT, ChartOfAccNumber VARCHAR(16),
+  KEY (MC_Number, StaffID)
+);
+
+CREATE TABLE IF NOT EXISTS tblExpenseForm (
+  EntryID INT AUTO_INCREMENT PRIMARY KEY,
+  DriverID VARCHAR(64), TruckNumber VARCHAR(64), LoadNumber VARCHAR(64), dExpenseDate DATE, dSelectExpenseType VARCHAR(255),
+  dExpenseFor VARCHAR(255), dExpenseLocation VARCHAR(255), dExpenseAmount DOUBLE DEFAULT 0, dExpenseAmountRefundable DOUBLE DEFAULT 0,
+  ChartOfAccNumber VARCHAR(16), expKey VARCHAR(255), MC_Number VARCHAR(64), SettleDocNameString VARCHAR(500), SettleDate DATE,
+  dOther1 VARCHAR(255), dOther9 VARCHAR(255), dNotes TEXT, submittedBy VARCHAR(255), submittedDateTime DATETIME,
+  UNIQUE KEY (expKey),
+  KEY (MC_Number, DriverID)
+);
+
+CREATE TABLE IF NOT EXISTS tblRecurringExpenses (
+  EntryID INT AUTO_INCREMENT PRIMARY KEY,
+  MC_Number VARCHAR(64), DriverID VARCHAR(64), AllDrivers VARCHAR(16), StartDate DATE, EndDate DATE, DueDate INT,
+  ExpenseFrequency VARCHAR(32), ExpenseWeekDay VARCHAR(16), LastPostingUpdate DATE, NextPostingDate DATE,
+  dSelectExpenseType VARCHAR(255), dExpenseFor VARCHAR(255), dExpenseLocation VARCHAR(255),
+  dExpenseAmount DOUBLE DEFAULT 0, dExpenseAmountRefundable DOUBLE DEFAULT 0, ChartOfAccNumber VARCHAR(16),
+  LoadNumber VARCHAR(64), submittedBy VARCHAR(255), submittedDateTime DATETIME
+);
+
+CREATE TABLE IF NOT EXISTS tblDispatcherAndOwnerSettle (
+  DispatcherAndOwnerSettleID INT AUTO_INCREMENT PRIMARY KEY,
+  Date DATE, LoadNumber VARCHAR(64), Earned DOUBLE DEFAULT 0, Payable DOUBLE DEFAULT 0, Deduction DOUBLE DEFAULT 0,
+  Paid DOUBLE DEFAULT 0, DatePaid DATE, SettleStatementAddress VARCHAR(500), MC_Number VARCHAR(64), LedgerAcc VARCHAR(255),
+  IDNumber VARCHAR(64), Department VARCHAR(16), _Key VARCHAR(700), submissionTime DATETIME, ChartOfAccNumber VARCHAR(16),
+  Vendor_Name VARCHAR(255), Vendor_Location VARCHAR(255),
+  UNIQUE KEY (_Key),
+  KEY (MC_Number, IDNumber)
+);
+
+CREATE TABLE IF NOT EXISTS tblDepositLoanAccounts (
+  DepositLoanAccountsID INT AUTO_INCREMENT PRIMARY KEY,
+  StaffNumber VARCHAR(64), Dept VARCHAR(16), Ledger VARCHAR(255), Date DATE, Debit DOUBLE DEFAULT 0, MC_Number VARCHAR(64),
+  submittedBy VARCHAR(255), PmtReference VARCHAR(255), dateSubmitted DATETIME, Activity VARCHAR(64), TruckNumber VARCHAR(64),
+  SettleDocName VARCHAR(500),
+  KEY (MC_Number, StaffNumber)
+);
+
+CREATE TABLE IF NOT EXISTS tblChecksWritten (
+  ChecksWrittenID INT AUTO_INCREMENT PRIMARY KEY,
+  Date DATE, Time TIME, PayeeName VARCHAR(255), PayeeAddress VARCHAR(500), Driver_Number VARCHAR(64), Check_Number VARCHAR(64),
+  ExpLedgerAcc VARCHAR(255), ExpMemo VARCHAR(500), CheckAmount DOUBLE DEFAULT 0, CheckReconciled VARCHAR(64),
+  OtherExp1 VARCHAR(255), OtherExp2 VARCHAR(255), MC_Number VARCHAR(64), BankAcc VARCHAR(64), check_Entry_Time DATETIME,
+  PmtMethod VARCHAR(64), PmtReferenceNumber VARCHAR(255), CheckUnik_ID VARCHAR(255), issuedBy VARCHAR(255), docNameString VARCHAR(500),
+  UNIQUE KEY (CheckUnik_ID)
+);
+
+CREATE TABLE IF NOT EXISTS tblYTD (
+  YTDID INT AUTO_INCREMENT PRIMARY KEY,
+  staffID VARCHAR(64), Dept VARCHAR(16), Category VARCHAR(255), YTDAmount DOUBLE DEFAULT 0, YTDNetPayable DOUBLE DEFAULT 0,
+  dateAdjusted DATE, MC_Number VARCHAR(64), SettleDocName VARCHAR(500),
+  UNIQUE KEY (MC_Number, staffID, Dept, SettleDocName)
+);
+
+CREATE TABLE IF NOT EXISTS tblFuelCardsAssigned (
+  FuelCardsAssignedID INT AUTO_INCREMENT PRIMARY KEY,
+  MC_Number VARCHAR(64), DriverNumber VARCHAR(64), Card_Number VARCHAR(64), Card_By VARCHAR(64),
+  DateAdded DATE, DateRemoved DATE, submittedDateTime DATETIME
+);
+
+-- The driver columns the settlement statement reads (the setup part adds the same ones).
+ALTER TABLE tblDrivers
+  ADD COLUMN IF NOT EXISTS DBAName VARCHAR(255), ADD COLUMN IF NOT EXISTS AddressSingleLine VARCHAR(500),
+  ADD COLUMN IF NOT EXISTS CurrentPayPlan VARCHAR(64), ADD COLUMN IF NOT EXISTS DispatchPercent DOUBLE,
+  ADD COLUMN IF NOT EXISTS HiredMileageRate DOUBLE, ADD COLUMN IF NOT EXISTS DeadHeadMileageRate DOUBLE,
+  ADD COLUMN IF NOT EXISTS FreeDeadHeadMiles DOUBLE;
+-- Loads part: stops past 12, per-state miles, notes, stop check-ins, rate-confirmation text,
+-- broker stop codes, and the tables a load-number change also renames.
+CREATE TABLE IF NOT EXISTS tblStops (
+  StopsID INT AUTO_INCREMENT PRIMARY KEY,
+  Stop_Number INT, Stop_Address VARCHAR(255), Stop_Date DATE, Stop_Time TIME, Time_Zone VARCHAR(64), LatLon VARCHAR(64),
+  Stop_DateTime DATETIME, Load_Number VARCHAR(64), MC_Number VARCHAR(64),
+  KEY (MC_Number, Load_Number)
+);
+CREATE TABLE IF NOT EXISTS tblIFTA (
+  IFTAID INT AUTO_INCREMENT PRIMARY KEY,
+  MC_Number VARCHAR(64), LoadNumber VARCHAR(64), State VARCHAR(16),
+  Miles_NonToll DOUBLE DEFAULT 0, Miles_Toll DOUBLE DEFAULT 0, Miles_Total DOUBLE DEFAULT 0,
+  AddressChange VARCHAR(255), submittedAt DATETIME, ifta_Key VARCHAR(255),
+  UNIQUE KEY (ifta_Key)
+);
+CREATE TABLE IF NOT EXISTS tblNotes (
+  NoteID INT AUTO_INCREMENT PRIMARY KEY,
+  NoteText TEXT, LoadNumber VARCHAR(64), MC_Number VARCHAR(64), dateSubmitted DATETIME, Other_ID VARCHAR(64),
+  Dept VARCHAR(64), submittedBy VARCHAR(255), forPrint VARCHAR(16), System_Time DATETIME DEFAULT CURRENT_TIMESTAMP,
+  KEY (MC_Number, LoadNumber)
+);
+CREATE TABLE IF NOT EXISTS tblAcceptPickUpDelivery (
+  AcceptPickUpDeliveryID INT AUTO_INCREMENT PRIMARY KEY,
+  MC_Number VARCHAR(64), LoadNumber VARCHAR(64), StopNumber VARCHAR(16), StopAddress VARCHAR(255),
+  Activity VARCHAR(64), ActivityDateTime DATETIME
+);
+CREATE TABLE IF NOT EXISTS tblRateConData (
+  RateConDataID INT AUTO_INCREMENT PRIMARY KEY,
+  LoadNumber VARCHAR(64), LoadMC VARCHAR(64), RawData MEDIUMTEXT, LoadBroker VARCHAR(255),
+  dateTimeSubmitted DATETIME, submittedByUser VARCHAR(255)
+);
+CREATE TABLE IF NOT EXISTS tblBrokerCodes (
+  BrokerCodesID INT AUTO_INCREMENT PRIMARY KEY,
+  Code VARCHAR(64), BrokerName VARCHAR(255), City VARCHAR(255), State VARCHAR(16), Zip VARCHAR(16)
+);
+CREATE TABLE IF NOT EXISTS tblAutoSentEmailsTexts (
+  AutoSentEmailsTextsID INT AUTO_INCREMENT PRIMARY KEY,
+  staffID VARCHAR(64), LoadNumber VARCHAR(64), sentTo TEXT, sentFrom VARCHAR(255), deptName VARCHAR(64), deptNumber VARCHAR(16),
+  emailOrText VARCHAR(16), subject TEXT, bodyMessage TEXT, attachments TEXT, MC_Number VARCHAR(64), sentBy VARCHAR(255),
+  timeSent DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS tblDataFromApp (
+  DataFromAppID INT AUTO_INCREMENT PRIMARY KEY,
+  LoadNumber VARCHAR(64), MC_Number VARCHAR(64)
+);
+CREATE TABLE IF NOT EXISTS tblEmailAppDataLink (
+  EmailAppDataLinkID INT AUTO_INCREMENT PRIMARY KEY,
+  webKey VARCHAR(255), driverNumber VARCHAR(64), driverEmail VARCHAR(255), mc_number VARCHAR(64), companyEmail VARCHAR(255),
+  load_number VARCHAR(64), emailSubject TEXT, loadURL TEXT, loadsLoadID VARCHAR(64)
+);
+-- Loads whose first two stops, amount, date and first driver repeat among the carrier's
+-- loads that are not cancelled.
+CREATE OR REPLACE VIEW viewLoadDuplicates AS
+  SELECT CONCAT_WS('|', Stop1, Stop2, LoadAmount, LoadDate, LoadDriver1) AS LoadData, LoadThisCo
+  FROM tblLoads1 WHERE Cancelled IS NULL
+  GROUP BY CONCAT_WS('|', Stop1, Stop2, LoadAmount, LoadDate, LoadDriver1), LoadThisCo HAVING COUNT(*) > 1;
+-- Loads part (keep last): the load number on the expense and settlement rows that a load's
+-- lumper, delete and number change write.
+ALTER TABLE IF EXISTS tblExpenseForm ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
+ALTER TABLE IF EXISTS tblDispatcherAndOwnerSettle ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
+
+-- Settlement columns on tables the expenses part also makes (whichever runs first makes the table).
+ALTER TABLE tblExpenseForm ADD COLUMN IF NOT EXISTS TruckNumber VARCHAR(64), ADD COLUMN IF NOT EXISTS dOther1 VARCHAR(255),
+  ADD COLUMN IF NOT EXISTS SettleDocNameString VARCHAR(500), ADD COLUMN IF NOT EXISTS SettleDate DATE;
+ALTER TABLE tblDispatcherAndOwnerSettle ADD COLUMN IF NOT EXISTS Earned DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Paid DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DatePaid DATE, ADD COLUMN IF NOT EXISTS SettleStatementAddress VARCHAR(500), ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
+ALTER TABLE tblRecurringExpenses ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64), ADD COLUMN IF NOT EXISTS NextPostingDate DATE;

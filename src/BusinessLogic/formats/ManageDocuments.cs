@@ -243,6 +243,8 @@ namespace SyneRex.BusinessLogic.formats
             // (Mono does not raise it when the list is bound).
             ComboBox selector = viewer.Controls.Find("cmbDocSelector", true).FirstOrDefault() as ComboBox;
             if (selector != null && selector.Items.Count > 0) { selector.SelectedIndex = -1; selector.SelectedIndex = 0; }
+            // The settlement windows size and place the open viewer through this handle.
+            frmELNEBEX.displayHandle = viewer.Handle;
         }
 
         /// <summary>Shows one document in viewDocs; a stored name is fetched from the server first.</summary>
