@@ -458,6 +458,33 @@ CREATE TABLE IF NOT EXISTS tblDepositLoanAccounts (
   KEY (MC_Number, StaffNumber)
 );
 
+-- Invoices, factoring and collections: the factor and broker payments uploaded from spreadsheets
+-- (Triumph, RTS, Amazon), and the chart-of-accounts code on every ledger frmAccounts codes.
+CREATE TABLE IF NOT EXISTS tblBrokerFactoringPmtsMain (
+  BrokerFactoringPmtID INT AUTO_INCREMENT PRIMARY KEY,
+  Date DATE, brokerName VARCHAR(255), brokerNumber VARCHAR(64), pmtRefNumber VARCHAR(255), pmtAmount DOUBLE DEFAULT 0,
+  Payer VARCHAR(64), LoadNumber VARCHAR(64), MC_Number VARCHAR(64), InvoiceNumber VARCHAR(64), InvoiceNumberFactoringCo VARCHAR(64),
+  payingFor VARCHAR(255), pmtKey VARCHAR(255), submittedBy VARCHAR(255), submittedLocalTime DATETIME,
+  FactoringRate DOUBLE DEFAULT 0, FactoringAmount DOUBLE DEFAULT 0, FactoringFeeAmount DOUBLE DEFAULT 0,
+  ReserveRate DOUBLE DEFAULT 0, ReserveAmount DOUBLE DEFAULT 0, FactoringNetAmount DOUBLE DEFAULT 0,
+  UNIQUE KEY (pmtKey),
+  KEY (MC_Number, LoadNumber)
+);
+
+CREATE TABLE IF NOT EXISTS tblBanks (
+  BankID INT AUTO_INCREMENT PRIMARY KEY,
+  PostingDate DATE, TransactionDescription VARCHAR(500), TransactionAmount DOUBLE DEFAULT 0,
+  ChartOfAccNumber VARCHAR(16), MC_Number VARCHAR(64),
+  KEY (MC_Number, PostingDate)
+);
+
+CREATE TABLE IF NOT EXISTS tblOfficeExpenses (
+  OfficeExpensesID INT AUTO_INCREMENT PRIMARY KEY,
+  Date DATE, Vendor VARCHAR(255), Description VARCHAR(500), Amount DOUBLE DEFAULT 0,
+  ChartOfAccNumber VARCHAR(16), MC_Number VARCHAR(64),
+  KEY (MC_Number, Date)
+);
+
 CREATE TABLE IF NOT EXISTS tblChecksWritten (
   ChecksWrittenID INT AUTO_INCREMENT PRIMARY KEY,
   Date DATE, Time TIME, PayeeName VARCHAR(255), PayeeAddress VARCHAR(500), Driver_Number VARCHAR(64), Check_Number VARCHAR(64),
@@ -553,3 +580,11 @@ ALTER TABLE tblExpenseForm ADD COLUMN IF NOT EXISTS TruckNumber VARCHAR(64), ADD
 ALTER TABLE tblDispatcherAndOwnerSettle ADD COLUMN IF NOT EXISTS Earned DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Paid DOUBLE DEFAULT 0,
   ADD COLUMN IF NOT EXISTS DatePaid DATE, ADD COLUMN IF NOT EXISTS SettleStatementAddress VARCHAR(500), ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
 ALTER TABLE tblRecurringExpenses ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64), ADD COLUMN IF NOT EXISTS NextPostingDate DATE;
+  ChartOfAccNumber VARCHAR(16),
+  UNIQUE KEY (CheckUnik_ID)
+);
+
+-- Ledgers other parts create: each gets the chart code, whichever file made it first.
+ALTER TABLE IF EXISTS tblChecksWritten ADD COLUMN IF NOT EXISTS ChartOfAccNumber VARCHAR(16);
+ALTER TABLE IF EXISTS tblExpenseForm ADD COLUMN IF NOT EXISTS ChartOfAccNumber VARCHAR(16);
+ALTER TABLE IF EXISTS tblIncomeAdjustments ADD COLUMN IF NOT EXISTS ChartOfAccNumber VARCHAR(16);

@@ -155,6 +155,8 @@ namespace SyneRex
             windows.DropDownItems.Add("Safety", null, (s, e) => new UI.frmSafety().Show());
             windows.DropDownItems.Add("Log Book Analysis", null, (s, e) => new UI.frmLogBook_Analysis().Show());
             windows.DropDownItems.Add("Settlements", null, (s, e) => new UI.frmSettlements().Show());
+            windows.DropDownItems.Add("Factor And Broker Payments", null, (s, e) => new frmFactorAndBroker().Show());
+            windows.DropDownItems.Add("Accounts", null, (s, e) => new frmAccounts().Show());
         }
 
         private void layoutShell()
