@@ -28,6 +28,10 @@ namespace SyneRex.BusinessLogic
                 return _status;
             }
         }
+        // The Gmail server and its STARTTLS port, from the settings "gmailSmtpHost" and
+        // "gmailSmtpPort" where they are given.
+        private static string smtpHost { get { return System.Configuration.ConfigurationManager.AppSettings["gmailSmtpHost"] ?? "smtp.gmail.com"; } }
+        private static int smtpPort { get { return int.Parse(System.Configuration.ConfigurationManager.AppSettings["gmailSmtpPort"] ?? "587"); } }
         public emailThru_Gmail(string emailSender, List<string> emailReceiver, List<string> emailCC, List<string> emailBCC,
             string emailSubject, string emailBody, bool isHTML_Body, List<string> emailAttachments, string emailPWord)
         {
@@ -78,7 +82,7 @@ namespace SyneRex.BusinessLogic
                     {
                         // First attempt on port 465; any failure is recorded as "Failed" so the
                         // 587 attempt below runs.
-                        using (SmtpClient client = new SmtpClient("smtp.gmail.com", 465))
+                        using (SmtpClient client = new SmtpClient(smtpHost, 465))
                         {
                             client.DeliveryMethod = SmtpDeliveryMethod.Network;
                             client.UseDefaultCredentials = false;
@@ -101,7 +105,7 @@ namespace SyneRex.BusinessLogic
                     // outer handler and fills email_not_sent.
                     if(_status != "Success")
                     {
-                        using (SmtpClient client = new SmtpClient("smtp.gmail.com", 587))
+                        using (SmtpClient client = new SmtpClient(smtpHost, smtpPort))
                         {
                             client.DeliveryMethod = SmtpDeliveryMethod.Network;
                             client.UseDefaultCredentials = false;

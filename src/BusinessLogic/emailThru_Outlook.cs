@@ -33,6 +33,14 @@ namespace SyneRex.BusinessLogic
         {
             System.Windows.Forms.MessageBox.Show(information, title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
         }
+        /// <summary>
+        /// No password and no mode: the message is shown for the user to send.
+        /// </summary>
+        public emailThru_Outlook(string emailSender, List<string> emailReceiver, List<string> emailCC, List<string> emailBCC,
+            string emailSubject, string emailBody, bool isHTML_Body, List<string> emailAttachments)
+            : this(emailSender, emailReceiver, emailCC, emailBCC, emailSubject, emailBody, isHTML_Body, emailAttachments, null, null)
+        {
+        }
         public emailThru_Outlook(string emailSender, List<string> emailReceiver, List<string> emailCC, List<string>emailBCC,
             string emailSubject, string emailBody, bool isHTML_Body, List<string> emailAttachments, string emailPWord, string display_or_send)
         {
@@ -70,7 +78,7 @@ namespace SyneRex.BusinessLogic
             {
                 // Starts or attaches to Outlook through its COM class ID rather than a typed
                 // constructor.
-                Application outlook_app = (Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("0006F03A-0000-0000-C000-000000000046")));
+                Application outlook_app = new Application();
 
                 MailItem mailItem = (MailItem)outlook_app.CreateItem(OlItemType.olMailItem);
                 if (isHTML_Body == true)

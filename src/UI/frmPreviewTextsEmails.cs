@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SyneRex.BusinessLogic.auto_communicate;
-using SyneRex.BusinessLogic.email_and_text;
 using Renci.SshNet;
 using SyneRex.BusinessLogic;
 

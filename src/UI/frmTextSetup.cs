@@ -3,21 +3,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using SyneRex.UI.Fakedata;
 using SyneRex.DataAccess;
 using Dapper;
 using SyneRex.BusinessLogic;
 using System.Data.SqlClient;
 using System.Linq;
-using SyneRex.UI.popups;
 using MySql.Data.MySqlClient;
 using SyneRex.BusinessLogic.formats;
-using SyneRex.UI.Classes;
-using SyneRex.UI.Classes.Formatting;
-using SyneRex.reports;
-using SyneRex.UI.dataSources;
-using SyneRex.BusinessLogic.formattedReports;
-using SyneRex.UI.temp_my_forms;
 using SyneRex.BusinessLogic.emails;
 
 namespace SyneRex.UI

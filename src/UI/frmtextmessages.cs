@@ -683,7 +683,7 @@ namespace SyneRex.UI
                         // DoEvents keeps the form pumping messages during the 3-second notice. The
                         // worker's completion then clears the notice before finally runs.
                         while (worker.IsBusy)
-                            Application.DoEvents();
+                            System.Windows.Forms.Application.DoEvents();
                     }
 
                 }

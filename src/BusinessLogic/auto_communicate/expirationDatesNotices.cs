@@ -1,6 +1,4 @@
 using SyneRex.BusinessLogic.classes;
-using SyneRex.BusinessLogic.loadFormAnErr;
-using SyneRex.BusinessLogic.loadFormAnErr._01_Paperwork;
 using SyneRex.DataAccess;
 using MySql.Data.MySqlClient;
 

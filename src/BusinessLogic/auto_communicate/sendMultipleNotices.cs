@@ -8,7 +8,6 @@ using System.Diagnostics;
 using SyneRex.BusinessLogic.speech;
 using System.Windows.Forms;
 using SyneRex.DataAccess;
-using SyneRex.BusinessLogic.loadFormAnErr._01_Paperwork;
 using static SyneRex.BusinessLogic.emails.sendTextMessage;
 
 namespace SyneRex.BusinessLogic.auto_communicate

@@ -9,7 +9,7 @@ using SyneRex.BusinessLogic.emails;
 using System.ComponentModel;
 using SyneRex.DataAccess;
 using SyneRex.BusinessLogic.formats;
-using SyneRex.BusinessLogic.emails.sendTextMessage;
+using static SyneRex.BusinessLogic.emails.sendTextMessage;
 using SyneRex.BusinessLogic.time_settings;
 using static SyneRex.BusinessLogic.time_settings.time;
 using SyneRex.BusinessLogic.LogBooks.KeepTruckin;
@@ -873,7 +873,7 @@ namespace SyneRex.BusinessLogic.auto_communicate
 						MC_Number =
 							frmELNEBEX._MC,
 						sentBy =
-							sentBy}
+							time.getUserName()}
                     });
                 }
             }

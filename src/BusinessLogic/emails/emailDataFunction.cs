@@ -85,6 +85,14 @@ namespace SyneRex.BusinessLogic.emails
                 }
                 catch { }
             }
+            else
+            {
+                // "Other": the sending account's own outgoing server, as saved in frmEmailSetup.
+                emailClass account = frmELNEBEX.c.companyEmailList.FirstOrDefault(a => a.email == eml_From) ?? new emailClass();
+                emailThru_Other c = new emailThru_Other(account, eml_From, eml_To, eml_CC, eml_BCC, eml_Subject, eml_BodyText, eml_isHTML_Body, eml_Attach, eml_pass_word);
+                this.email_status = c._Status;
+                this.email_not_sent = c.email_Not_Sent;
+            }
         }
         public emailDataFunction()
         {
@@ -439,7 +447,7 @@ namespace SyneRex.BusinessLogic.emails
                     mailitem1 = null;
                     appOutlook = null;
                 }
-                catch (Exception exception) { MessageBox.Show(exception.Message, "Emailer Function"); emailsNotSent.Add("Email: " + eml.email_To + ", Subject: " + eml.email_Subject + exCaption); }
+                catch (Exception exception) { System.Windows.Forms.MessageBox.Show(exception.Message, "Emailer Function"); emailsNotSent.Add("Email: " + eml.email_To + ", Subject: " + eml.email_Subject + exCaption); }
 
 
 

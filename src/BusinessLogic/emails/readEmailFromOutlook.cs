@@ -7,11 +7,9 @@ using SyneRex.DataAccess;
 using System.Windows.Forms;
 using System.Linq;
 using System.ComponentModel;
-using SyneRex.Models;
 using SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.files_ftp;
-using SyneRex.PaymentGateways;
 using SyneRex.UI;
 
 namespace SyneRex.BusinessLogic.emails

@@ -321,6 +321,32 @@ namespace SyneRex.BusinessLogic.emails
 
         public static string senderPhone = "+15555550100";
 
+        /// <summary>
+        /// Where the "twilioApiBase" setting names a server (this machine's stand-in), every
+        /// Twilio request goes there instead; later Init calls with the same credentials keep it.
+        /// </summary>
+        static twilio_use()
+        {
+            string apiBase = System.Configuration.ConfigurationManager.AppSettings["twilioApiBase"];
+            if (!string.IsNullOrWhiteSpace(apiBase))
+            {
+                TwilioClient.Init(accountSid, authToken);
+                TwilioClient.SetRestClient(new Twilio.Clients.TwilioRestClient(accountSid, authToken,
+                    httpClient: new Twilio.Http.SystemNetHttpClient(new System.Net.Http.HttpClient(new apiBaseHandler(new Uri(apiBase))))));
+            }
+        }
+
+        private class apiBaseHandler : System.Net.Http.DelegatingHandler
+        {
+            private readonly Uri apiBase;
+            public apiBaseHandler(Uri apiBase) : base(new System.Net.Http.HttpClientHandler()) { this.apiBase = apiBase; }
+            protected override System.Threading.Tasks.Task<System.Net.Http.HttpResponseMessage> SendAsync(System.Net.Http.HttpRequestMessage request, System.Threading.CancellationToken cancellationToken)
+            {
+                request.RequestUri = new Uri(apiBase, request.RequestUri.PathAndQuery);
+                return base.SendAsync(request, cancellationToken);
+            }
+        }
+
         #endregion
 
         #region MyRegion

@@ -23,9 +23,9 @@ namespace SyneRex.BusinessLogic.signatures
             string thisEmail = "";
 
             var Data1 = DataAccess.getData.getTableData("Drivers");
-            var dataTruck = DataAccess.getData.getTableData("Drivers");
-            var dataTrailer = DataAccess.getData.getTableData("Drivers");
-            var dataOwner = DataAccess.getData.getTableData("Drivers");
+            var dataTruck = DataAccess.getData.getTableData("Trucks");
+            var dataTrailer = DataAccess.getData.getTableData("Trailers");
+            var dataOwner = DataAccess.getData.getTableData("Owners");
 
             // An unrecognised template leaves whichOne exactly as the caller passed it.
             if (templateSelected == "Certification of Violations") whichOne = "1";
