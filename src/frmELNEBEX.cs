@@ -149,6 +149,18 @@ namespace SyneRex
             mainMenu.Items.Add(windows);
             windows.DropDownItems.Add("Change Carrier (Login)", null, (s, e) => changeCarrier());
             windows.DropDownItems.Add("Switch Carrier", null, (s, e) => new frmSwitchMC().Show());
+            windows.DropDownItems.Add("Text Messages", null, (s, e) => get_text_dialog());
+        }
+
+        /// <summary>
+        /// Opens the text message window filled from currentMessage (From, To, subject, message);
+        /// its Import button loads currentMessage again.
+        /// </summary>
+        public static void get_text_dialog()
+        {
+            var m = currentMessage ?? new BusinessLogic.emails.sendTextMessage.sendTextMessageParameters();
+            frmTextMessages.textMsg = new BusinessLogic.emails.emailsSent { sentFrom = m.textFrom, sentTo = m.textTo, subject = m.textSubject, bodyMessage = m.textMessage };
+            new frmTextMessages().Show();
         }
 
         private void layoutShell()
