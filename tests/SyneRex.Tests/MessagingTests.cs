@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SyneRex.BusinessLogic.auto_communicate;
+using SyneRex.BusinessLogic.emails;
+using SyneRex.UI;
+using Xunit;
+
+namespace SyneRex.Tests
+{
+    /// <summary>
+    /// Email, texts and notices: the local SMTP server's Maildir, the Outlook stand-in's mail
+    /// folders and the Twilio stand-in's log (run/services) are where the results are read.
+    /// </summary>
+    public class MessagingTests
+    {
+        const string MC = "790009", Gmail = "dispatch790009@gmail.com", Office = "office@790009.test";
+        static readonly string outlook = ConfigurationManager.AppSettings["outlookFolders"];
+
+        static MessagingTests()
+        {
+            TestDb.Exec("DELETE FROM tblThisCoEmail WHERE MC_Number = @mc; DELETE FROM tblDrivers WHERE MC_Number = @mc; DELETE FROM tblStaff WHERE MC_Number = @mc;" +
+                "DELETE FROM tblLoads1 WHERE LoadThisCo = @mc; DELETE FROM tblEmailAppDataLink WHERE mc_number = @mc; DELETE FROM tblAutoSentEmailsTexts WHERE MC_Number = @mc;" +
+                "DELETE FROM tblListItems WHERE Category = 'TextMessageTemplate'; DELETE FROM tblCellProviders;" +
+                "INSERT INTO tblCellProviders (cellCompany, cellDomain) VALUES ('Verizon', 'number@vtext.example');" +
+                "INSERT INTO tblListItems (Category, ListItem, Description) VALUES ('TextMessageTemplate', 'LOAD pickup', 'Load <<LoadNumber>> picks up <<PickUpDate>> near <<PickUpZipCode>>');" +
+                "INSERT INTO tblThisCoEmail (email, emailCredentials, emailDept, MC_Number) VALUES (@g, 'app-password', 'Safety', @mc), (@o, '', 'POD', @mc);" +
+                "INSERT INTO tblDrivers (DriverNumber, FullName, CellPhone, EmailAddress, AppPassword, MC_Number) VALUES ('D790', 'Dan Driver', '555-010-7901', 'dan@790009.test', 'pw', @mc);" +
+                "INSERT INTO tblStaff (sStaffNumber, sFirstName, sLastName, sPhone, sEmailAddress, MC_Number) VALUES ('S790', 'Sue', 'Staff', '555-010-7902', 'sue@790009.test', @mc);" +
+                "INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadDate, Stop1, Stop2, LoadDriver1, LoadBroker) " +
+                "VALUES ('L790001', @mc, '2026-12-20', '1 Main St, Dallas, TX 75201', '9 Oak St, Austin, TX 78701', 'D790', 'Acme')",
+                "@mc", MC, "@g", Gmail, "@o", Office);
+            TestSession.LogIn(MC);
+            frmELNEBEX.thisCompNameEmail = Office;
+            foreach (var account in new[] { Gmail, Office })
+                Directory.CreateDirectory(Path.Combine(outlook, account));
+        }
+
+        static string Attachment(string name, int bytes = 64)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name);
+            using (var f = File.Create(path)) f.SetLength(bytes);
+            return path;
+        }
+
+        /// <summary>The raw messages a folder holds (Maildir new/ or an Outlook mail folder).</summary>
+        static List<string> Mails(string folder) =>
+            Directory.Exists(folder) ? Directory.GetFiles(folder).Select(File.ReadAllText).ToList() : new List<string>();
+
+        static List<string> Smtp(string marker) => Mails("/tmp/synerex/mail/new").Where(m => m.Contains(marker)).ToList();
+
+        static List<string> Outlook(string account, string folder, string marker) =>
+            Mails(Path.Combine(outlook, account, folder)).Where(m => m.Contains(marker)).ToList();
+
+        [Fact]
+        public void Email_with_an_attachment_goes_through_gmail_smtp_and_through_outlook()
+        {
+            string subject = "Docs " + DateTime.Now.Ticks;
+            frmEmail.emailAttachments = new List<string> { Attachment("rate-con-790.pdf") };
+            frmEmail.emailTo = new List<string> { "broker@acme.example" };
+            frmEmail.emailSubject = subject;
+            frmEmail.emailMessage = "Please find the documents.";
+            Ui.Run(() =>
+            {
+                var f = new frmEmail();
+                f.Show();
+                Ui.Get<ComboBox>(f, "cmbSendEmailFrom").Text = Gmail;
+                Ui.Get<RadioButton>(f, "rbtnUseGmail").Checked = true;
+                Ui.Click(f, "btnSendEmailSendEmail");
+                Ui.Get<ComboBox>(f, "cmbSendEmailFrom").Text = Office;
+                Ui.Get<RadioButton>(f, "rbtnUseOutlook").Checked = true;
+                Ui.Get<CheckBox>(f, "cbxSendEmailViewMessageBefore").Checked = false;
+                Ui.Click(f, "btnSendEmailSendEmail");
+                f.Close();
+            });
+            var viaSmtp = Smtp(subject).Single();
+            Assert.Contains("broker@acme.example", viaSmtp);
+            Assert.Contains("rate-con-790.pdf", viaSmtp);
+            Assert.Contains("rate-con-790.pdf", Outlook(Office, "Sent", subject).Single());
+        }
+
+        [Fact]
+        public void Text_to_a_driver_saves_his_gateway_and_goes_to_it()
+        {
+            TestDb.Exec("UPDATE tblDrivers SET CellPhoneProvider = NULL WHERE DriverNumber = 'D790' AND MC_Number = @mc", "@mc", MC);
+            string subject = "Text " + DateTime.Now.Ticks;
+            frmEmail.openTexter = true;
+            Ui.Run(() =>
+            {
+                var f = new frmEmail();
+                f.Show();
+                var to = Ui.Get<ComboBox>(f, "cmbSendTextTo");
+                to.SelectedItem = to.Items.Cast<string>().Single(i => i.Contains("Driver  D790"));
+                Ui.Get<ComboBox>(f, "cmbSendTextSelectProvider").SelectedItem = "Verizon";
+                Assert.Equal("5550107901@vtext.example", Ui.Get<RichTextBox>(f, "rtxtSendTextSendersProviderEmail").Text);
+                Ui.Click(f, "btnSendTextSaveProvider");
+                Ui.Get<ComboBox>(f, "cmbSendTextFrom").Text = Gmail;
+                Ui.Get<RadioButton>(f, "rbtnUseGmail").Checked = true;
+                Ui.Get<RichTextBox>(f, "rtxtSendTextSubject").Text = subject;
+                Ui.Get<RichTextBox>(f, "rtxtSendTextMessage").Text = "Call dispatch";
+                Ui.Click(f, "btnSendTextSendText");
+                f.Close();
+            });
+            Assert.Equal("5550107901@vtext.example", TestDb.Scalar("SELECT CellPhoneProvider FROM tblDrivers WHERE DriverNumber = 'D790' AND MC_Number = @mc", "@mc", MC));
+            Assert.Contains("5550107901@vtext.example", Smtp(subject).Single());
+        }
+
+        [Fact]
+        public void Load_template_is_filled_from_the_load_with_the_driver_web_link()
+        {
+            TestDb.Exec("DELETE FROM tblEmailAppDataLink WHERE mc_number = @mc", "@mc", MC);
+            string text = null;
+            Ui.Run(() =>
+            {
+                var f = new frmEmail();
+                f.Show();
+                Ui.Get<ComboBox>(f, "cmbSendTextLoadNumber").Text = "L790001";
+                Ui.Get<ComboBox>(f, "cmbSendTextSelectMessage").SelectedItem = "LOAD pickup";
+                text = Ui.Get<RichTextBox>(f, "rtxtSendTextMessage").Text;
+                f.Close();
+            });
+            Assert.StartsWith("Load L790001 picks up 12/20/2026 near 75201", text);
+            var link = TestDb.Scalar("SELECT loadURL FROM tblEmailAppDataLink WHERE mc_number = @mc AND load_number = 'L790001'", "@mc", MC).ToString();
+            Assert.Contains("Load web link: " + link, text);
+        }
+    }
+}
