@@ -126,5 +126,51 @@ namespace SyneRex.Tests
             var link = TestDb.Scalar("SELECT loadURL FROM tblEmailAppDataLink WHERE mc_number = @mc AND load_number = 'L790001'", "@mc", MC).ToString();
             Assert.Contains("Load web link: " + link, text);
         }
+
+        [Fact]
+        public void Staff_are_asked_for_their_carrier_and_the_replies_are_harvested_from_the_inbox()
+        {
+            TestDb.Exec("UPDATE tblStaff SET cellPhoneProvider = NULL WHERE MC_Number = @mc", "@mc", MC);
+            string inbox = Path.Combine(outlook, Office, "Inbox");
+            Directory.CreateDirectory(inbox);
+            File.WriteAllText(Path.Combine(inbox, DateTime.Now.Ticks + ".eml"), "From: 5550107902@vtext.example\r\nTo: " + Office +
+                "\r\nSubject: Text\r\nDate: " + DateTime.UtcNow.ToString("R") + "\r\n\r\nText\r\n");
+            int drafts = Mails(Path.Combine(outlook, Office, "Drafts")).Count;
+            Ui.Run(() =>
+            {
+                var f = new frmTextSetup();
+                f.Show();
+                Ui.Click(f, "btnSendProviderRequest");
+                Ui.Click(f, "btnCheckForProviderRequestSubmissions");
+                f.Close();
+            });
+            var asked = Mails(Path.Combine(outlook, Office, "Drafts")).Skip(drafts).Where(m => m.Contains("Cell Phone Setup")).ToList();
+            Assert.Contains(asked, m => m.Contains("sue@790009.test"));
+            Assert.Contains(asked, m => m.Contains("dan@790009.test"));
+            Assert.Equal("+15550107902@vtext.example", TestDb.Scalar("SELECT cellPhoneProvider FROM tblStaff WHERE sStaffNumber = 'S790' AND MC_Number = @mc", "@mc", MC));
+        }
+
+        [Fact]
+        public void Current_message_is_imported_then_texted_and_called_through_twilio()
+        {
+            frmELNEBEX.phones_twilio = new List<string> { "+15550100100" };
+            string body = "Dock 4 is ready " + DateTime.Now.Ticks;
+            frmELNEBEX.currentMessage = new sendTextMessage.sendTextMessageParameters { textFrom = "+15550100100", textTo = "555-010-7901  Driver  D790  Dan Driver", textSubject = "Load L790001", textMessage = body };
+            Ui.Run(() =>
+            {
+                frmELNEBEX.get_text_dialog();
+                var f = Application.OpenForms.OfType<frmTextMessages>().Last();
+                Ui.Get<RichTextBox>(f, "richTextBoxTextMessagesMessage").Text = "";
+                Ui.Click(f, "btnImportMessage");
+                Ui.Click(f, "btnTextMessagesSend");
+                Ui.Click(f, "btnTextMessagesCall");
+                f.Close();
+            });
+            string twilio = "/tmp/synerex/twilio/";
+            var sms = File.ReadAllLines(twilio + "Messages.jsonl").Single(l => l.Contains(body));
+            Assert.Contains("\"to\": \"+15550107901\"", sms);
+            Assert.Contains("\"from\": \"+15550100100\"", sms);
+            Assert.Contains(body, File.ReadAllLines(twilio + "Calls.jsonl").Single(l => l.Contains(body)));
+        }
     }
 }
