@@ -172,5 +172,32 @@ namespace SyneRex.Tests
             Assert.Contains("\"from\": \"+15550100100\"", sms);
             Assert.Contains(body, File.ReadAllLines(twilio + "Calls.jsonl").Single(l => l.Contains(body)));
         }
+
+        [Fact]
+        public void Previewed_safety_notices_are_sent_logged_and_spoken()
+        {
+            TestDb.Exec("UPDATE tblDrivers SET CellPhoneProvider = '5550107901@vtext.example' WHERE DriverNumber = 'D790' AND MC_Number = @mc", "@mc", MC);
+            string subject = "Speeding " + DateTime.Now.Ticks, speech = ConfigurationManager.AppSettings["speechWaveFolder"];
+            int spoken = Directory.Exists(speech) ? Directory.GetFiles(speech).Length : 0;
+            speedAndTime.newEmailsTextsToSend = new List<sendTextMessage.sendTextMessageParameters> { new sendTextMessage.sendTextMessageParameters
+            {
+                textFrom = frmELNEBEX.c.compSafetyEmail, id_number = "D790", dept = "Driver", textSubject = subject, textMessage = "Slow down",
+                bulkSendingInProgress = true, sendingIsApproved = true,
+                thisEmailText = new emailsSent { staffID = "D790", sentFrom = frmELNEBEX.c.compSafetyEmail, deptNumber = "1002", deptName = "Driver", emailOrText = "text", subject = subject, bodyMessage = "Slow down", MC_Number = MC, sentBy = "tester" }
+            } };
+            frmELNEBEX.previewTextEmail = DataAccess.getData.CreateDataTable(speedAndTime.newEmailsTextsToSend);
+            Ui.Run(() =>
+            {
+                var f = new frmPreviewTextsEmails();
+                f.Show();
+                Assert.Equal(1, Ui.Get<DataGridView>(f, "dgvPreviewTextsEmails").Rows.Count);
+                Ui.Click(f, "btnSafetySendTexts");
+                Ui.Click(f, "btnSpeakMessages");
+                f.Close();
+            });
+            Assert.Contains("5550107901@vtext.example", Smtp(subject).Single());
+            Assert.Equal("5550107901@vtext.example", TestDb.Scalar("SELECT sentTo FROM tblAutoSentEmailsTexts WHERE subject = @s AND MC_Number = @mc", "@s", subject, "@mc", MC));
+            Assert.True(Ui.PumpUntil(() => Directory.GetFiles(speech).Length >= spoken + 2));
+        }
     }
 }
