@@ -2,7 +2,8 @@
 // not served: only the members the program calls. Each account is a folder under the
 // "outlookFolders" setting (e.g. /tmp/synerex/outlook/<address>/) holding the mail folders Inbox,
 // Sent and Drafts as .eml files (MimeKit). Send files the message in the account's Sent folder,
-// Display files it in Drafts and shows it in a window; the readers scan Inbox and Sent from disk.
+// Display files it in Drafts and opens it in the desktop's mail viewer; the readers scan Inbox and
+// Sent from disk.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -225,21 +226,12 @@ namespace Microsoft.Office.Interop.Outlook
         /// <summary>Sends the message: it is filed in the account's Sent folder.</summary>
         public void Send() { FileIn("Sent"); }
 
-        /// <summary>Shows the message for the user (a window of its own) and keeps it in Drafts.</summary>
+        /// <summary>Keeps the message in Drafts and shows it for the user to finish: the draft
+        /// opens in the desktop's mail viewer where there is one (xdg-open).</summary>
         public void Display(object modal = null)
         {
-            FileIn("Drafts");
-            string text = "To: " + string.Join("; ", Recipients.list.Select(r => r.Address)) + "\r\nSubject: " + Subject
-                + "\r\nAttachments: " + string.Join(", ", Attachments.list.Select(a => a.FileName)) + "\r\n\r\n" + body.Replace("\n", "\r\n");
-            var thread = new System.Threading.Thread(() =>
-            {
-                var form = new System.Windows.Forms.Form { Text = "Message - " + Subject, Width = 640, Height = 480 };
-                form.Controls.Add(new System.Windows.Forms.TextBox { Multiline = true, ReadOnly = true, Dock = System.Windows.Forms.DockStyle.Fill, ScrollBars = System.Windows.Forms.ScrollBars.Both, Text = text });
-                System.Windows.Forms.Application.Run(form);
-            });
-            thread.SetApartmentState(System.Threading.ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
+            string path = FileIn("Drafts");
+            try { System.Diagnostics.Process.Start(path); } catch { }
         }
     }
 }

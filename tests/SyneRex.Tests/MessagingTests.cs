@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using SyneRex.BusinessLogic.auto_communicate;
 using SyneRex.BusinessLogic.emails;
 using SyneRex.UI;
+using MimeKit;
 using Xunit;
 
 namespace SyneRex.Tests
@@ -46,14 +47,30 @@ namespace SyneRex.Tests
             return path;
         }
 
-        /// <summary>The raw messages a folder holds (Maildir new/ or an Outlook mail folder).</summary>
-        static List<string> Mails(string folder) =>
-            Directory.Exists(folder) ? Directory.GetFiles(folder).Select(File.ReadAllText).ToList() : new List<string>();
+        /// <summary>The messages written to a folder (Maildir new/ or an Outlook mail folder) since
+        /// a time, oldest first, each as its headers, bodies and attachment names.</summary>
+        static List<string> Mails(string folder, DateTime since) => !Directory.Exists(folder) ? new List<string>() : Directory.GetFiles(folder)
+            .Where(f => File.GetLastWriteTime(f) >= since).OrderBy(File.GetLastWriteTime).Select(f => MimeMessage.Load(f))
+            .Select(m => string.Join("\n", m.Headers.Select(h => h.Field + ": " + h.Value)) + m.TextBody + m.HtmlBody + string.Join(",", m.Attachments.Select(a => a.ContentDisposition.FileName))).ToList();
 
-        static List<string> Smtp(string marker) => Mails("/tmp/synerex/mail/new").Where(m => m.Contains(marker)).ToList();
+        static void Mail(string account, string folder, string from, string to, string subject, string attachment = null)
+        {
+            var m = new MimeMessage { Subject = subject, Date = DateTimeOffset.Now };
+            m.From.Add(MailboxAddress.Parse(from));
+            m.To.Add(MailboxAddress.Parse(to));
+            var body = new BodyBuilder { TextBody = "Attached" };
+            if (attachment != null) body.Attachments.Add(attachment);
+            m.Body = body.ToMessageBody();
+            Directory.CreateDirectory(Path.Combine(outlook, account, folder));
+            m.WriteTo(Path.Combine(outlook, account, folder, DateTime.Now.Ticks + ".eml"));
+        }
 
-        static List<string> Outlook(string account, string folder, string marker) =>
-            Mails(Path.Combine(outlook, account, folder)).Where(m => m.Contains(marker)).ToList();
+        static object Call(string type, string method, params object[] args) =>
+            typeof(frmEmail).Assembly.GetType("SyneRex.BusinessLogic.emails." + type).GetMethod(method).Invoke(null, args);
+
+        static List<string> Smtp(string marker) => Mails("/tmp/synerex/mail/new", DateTime.Today).Where(m => m.Contains(marker)).ToList();
+
+        static List<string> Outlook(string account, string folder, DateTime since) => Mails(Path.Combine(outlook, account, folder), since);
 
         [Fact]
         public void Email_with_an_attachment_goes_through_gmail_smtp_and_through_outlook()
@@ -79,7 +96,7 @@ namespace SyneRex.Tests
             var viaSmtp = Smtp(subject).Single();
             Assert.Contains("broker@acme.example", viaSmtp);
             Assert.Contains("rate-con-790.pdf", viaSmtp);
-            Assert.Contains("rate-con-790.pdf", Outlook(Office, "Sent", subject).Single());
+            Assert.Contains("rate-con-790.pdf", Outlook(Office, "Sent", DateTime.Today).Single(m => m.Contains(subject)));
         }
 
         [Fact]
@@ -131,11 +148,8 @@ namespace SyneRex.Tests
         public void Staff_are_asked_for_their_carrier_and_the_replies_are_harvested_from_the_inbox()
         {
             TestDb.Exec("UPDATE tblStaff SET cellPhoneProvider = NULL WHERE MC_Number = @mc", "@mc", MC);
-            string inbox = Path.Combine(outlook, Office, "Inbox");
-            Directory.CreateDirectory(inbox);
-            File.WriteAllText(Path.Combine(inbox, DateTime.Now.Ticks + ".eml"), "From: 5550107902@vtext.example\r\nTo: " + Office +
-                "\r\nSubject: Text\r\nDate: " + DateTime.UtcNow.ToString("R") + "\r\n\r\nText\r\n");
-            int drafts = Mails(Path.Combine(outlook, Office, "Drafts")).Count;
+            Mail(Office, "Inbox", "5550107902@vtext.example", Office, "Text");
+            var since = DateTime.Now.AddSeconds(-1);
             Ui.Run(() =>
             {
                 var f = new frmTextSetup();
@@ -144,7 +158,7 @@ namespace SyneRex.Tests
                 Ui.Click(f, "btnCheckForProviderRequestSubmissions");
                 f.Close();
             });
-            var asked = Mails(Path.Combine(outlook, Office, "Drafts")).Skip(drafts).Where(m => m.Contains("Cell Phone Setup")).ToList();
+            var asked = Outlook(Office, "Drafts", since).Where(m => m.Contains("Cell Phone Setup")).ToList();
             Assert.Contains(asked, m => m.Contains("sue@790009.test"));
             Assert.Contains(asked, m => m.Contains("dan@790009.test"));
             Assert.Equal("+15550107902@vtext.example", TestDb.Scalar("SELECT cellPhoneProvider FROM tblStaff WHERE sStaffNumber = 'S790' AND MC_Number = @mc", "@mc", MC));
@@ -198,6 +212,48 @@ namespace SyneRex.Tests
             Assert.Contains("5550107901@vtext.example", Smtp(subject).Single());
             Assert.Equal("5550107901@vtext.example", TestDb.Scalar("SELECT sentTo FROM tblAutoSentEmailsTexts WHERE subject = @s AND MC_Number = @mc", "@s", subject, "@mc", MC));
             Assert.True(Ui.PumpUntil(() => Directory.GetFiles(speech).Length >= spoken + 2));
+        }
+
+        [Fact]
+        public void Load_link_is_emailed_to_the_driver_and_kept()
+        {
+            TestDb.Exec("DELETE FROM tblEmailAppDataLink WHERE mc_number = @mc", "@mc", MC);
+            frmELNEBEX.rateConAutoSender = true;
+            Ui.Run(() => Call("emailDataFunction", "sendLoadToDriver", "L790001", Office, "", ""));
+            frmELNEBEX.rateConAutoSender = false;
+            var link = TestDb.Scalar("SELECT loadURL FROM tblEmailAppDataLink WHERE mc_number = @mc AND load_number = 'L790001' AND driverEmail = 'dan@790009.test'", "@mc", MC).ToString();
+            Assert.Contains("dan@790009.test", Outlook(Office, "Sent", DateTime.Today).Single(m => m.Contains(link)));
+        }
+
+        [Fact]
+        public void Factoring_package_is_split_into_emails_under_ten_megabytes()
+        {
+            var files = new List<string> { Attachment("fp-1.pdf", 4 << 20), Attachment("fp-2.pdf", 4 << 20), Attachment("fp-3.pdf", 4 << 20) };
+            string body = "Schedule " + DateTime.Now.Ticks;
+            Ui.Run(() => Call("emailDataFunction", "sendEmailsWithDocumentSizeConsideration", files, Office, "factor@790009.test", body));
+            var mails = Outlook(Office, "Drafts", DateTime.Today).Where(m => m.Contains(body)).ToList();
+            Assert.Equal(2, mails.Count);
+            Assert.Contains("Factoring Statement - Email 1 of 2", mails[0]);
+            Assert.EndsWith("fp-1.pdf,fp-2.pdf", mails[0]);
+            Assert.Contains("Factoring Statement - Email 2 of 2", mails[1]);
+            Assert.EndsWith("fp-3.pdf", mails[1]);
+        }
+
+        [Fact]
+        public void Emailed_bol_is_filed_to_its_load_and_rate_cons_sent_to_drivers_are_collected()
+        {
+            Mail(Office, "Inbox", "dan@790009.test", Office, "Load L790001 BOL", Attachment("pod-790.pdf"));
+            Mail(Office, "Sent", Office, "dan@790009.test", "Load L790001", Attachment("ratecon-790.pdf"));
+            TestDb.Exec("DELETE FROM tblTestDocs WHERE Doc_MC = @mc", "@mc", MC);
+            object found = null;
+            Ui.Run(() =>
+            {
+                Call("readEmailFromOutlook", "updatePODs");
+                found = Call("readEmailFromOutlook", "getEmailsSentToDriversWithPDF_RateCon", new List<string> { Office }, DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"));
+            });
+            Assert.Equal("BOL", TestDb.Scalar("SELECT Doc_Title FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'L790001'", "@mc", MC));
+            Assert.Contains((List<string>)found, f => f.EndsWith("file:ratecon-790.pdf"));
+            Assert.True(File.Exists(Path.Combine(frmELNEBEX.doc_Destination, "1001", "1001", "RateCon", "ratecon-790.pdf")));
         }
     }
 }
