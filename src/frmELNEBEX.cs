@@ -157,6 +157,18 @@ namespace SyneRex
             windows.DropDownItems.Add("Settlements", null, (s, e) => new UI.frmSettlements().Show());
             windows.DropDownItems.Add("Factor And Broker Payments", null, (s, e) => new frmFactorAndBroker().Show());
             windows.DropDownItems.Add("Accounts", null, (s, e) => new frmAccounts().Show());
+            windows.DropDownItems.Add("Text Messages", null, (s, e) => get_text_dialog());
+        }
+
+        /// <summary>
+        /// Opens the text message window filled from currentMessage (From, To, subject, message);
+        /// its Import button loads currentMessage again.
+        /// </summary>
+        public static void get_text_dialog()
+        {
+            var m = currentMessage ?? new BusinessLogic.emails.sendTextMessage.sendTextMessageParameters();
+            frmTextMessages.textMsg = new BusinessLogic.emails.emailsSent { sentFrom = m.textFrom, sentTo = m.textTo, subject = m.textSubject, bodyMessage = m.textMessage };
+            new frmTextMessages().Show();
         }
 
         private void layoutShell()
