@@ -342,5 +342,49 @@ namespace SyneRex.DataAccess
             }
         }
         #endregion
+
+        #region driver loads and expenses
+        /// <summary>
+        /// Every load and every expense of the carrier's drivers, settled or not, with the drivers
+        /// (DriverInfo starts with the driver number), for the all-loads-and-expenses window.
+        /// Tables: Loads, ExpensesAll (newest first), Drivers.
+        /// </summary>
+        public static DataSet getDriverSettlementExpenses()
+        {
+            DataSet ds = new DataSet();
+            string lastStop = "COALESCE(NULLIF(Stop12,''),NULLIF(Stop11,''),NULLIF(Stop10,''),NULLIF(Stop9,''),NULLIF(Stop8,''),NULLIF(Stop7,''),NULLIF(Stop6,''),NULLIF(Stop5,''),NULLIF(Stop4,''),NULLIF(Stop3,''),NULLIF(Stop2,''))";
+            string[][] tables = new[]
+            {
+                new[] { "Loads", "SELECT LoadID,IF(Cancelled IS NULL OR Cancelled = '',IF(LoadDriver1SettleAddress IS NULL OR LoadDriver1SettleAddress = '','Pending','Settled'),'Cancelled') AS Status," +
+                    "LoadDate AS Date,LoadNumber,IFNULL(LoadAmount,0) AS LoadAmount,LoadDispatcher AS Dispatcher,LoadBroker AS Broker,LoadDriver1 AS Driver,LoadTruck AS Truck,LoadTrailer AS Trailer," +
+                    "IF(LoadDriver1SettleAddress IS NULL OR LoadDriver1SettleAddress = '','',IFNULL(DATE_FORMAT(LoadDriver1SettleDate,'%m/%d/%Y'),'Settled')) AS DriverSettled," +
+                    "IF(LoadDispatcherSettleAddress IS NULL OR LoadDispatcherSettleAddress = '','',IFNULL(DATE_FORMAT(LoadDispatcherSettleDate,'%m/%d/%Y'),'Settled')) AS DispatcherSettled," +
+                    "CONCAT_WS('  -  ',Stop1," + lastStop + ") AS From_To,Cancelled FROM tblLoads1 WHERE LoadThisCo = @MC ORDER BY LoadDate DESC" },
+                new[] { "ExpensesAll", "SELECT EntryID,DriverID,IF(SettleDocNameString IS NULL OR SettleDocNameString = '','Pending','Settled') AS Status,dExpenseDate,TruckNumber,dSelectExpenseType,dExpenseFor," +
+                    "IFNULL(dExpenseAmount,0) AS dExpenseAmount,IFNULL(dExpenseAmountRefundable,0) AS dExpenseAmountRefundable,dExpenseLocation,ChartOfAccNumber,SettleDate,SettleDocNameString,dReconciled " +
+                    "FROM tblExpenseForm WHERE MC_Number = @MC ORDER BY dExpenseDate DESC, EntryID DESC" },
+                new[] { "Drivers", "SELECT DriverNumber,CONCAT_WS(' - ',DriverNumber,IFNULL(NULLIF(FullName,''),CONCAT_WS(' ',FirstName,LastName))) AS DriverInfo,FullName,EndDate,CellPhone,EmailAddress " +
+                    "FROM tblDrivers WHERE MC_Number = @MC ORDER BY DriverNumber" },
+            };
+            foreach (string[] t in tables)
+            {
+                DataTable dt = new DataTable(t[0]);
+                using (MySqlDataAdapter adapt = new MySqlDataAdapter(t[1], Helper.ConnectionString))
+                {
+                    adapt.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC ?? "");
+                    try
+                    {
+                        adapt.Fill(dt);
+                    }
+                    catch (Exception e)
+                    {
+                        reportError(t[1], e.Message);
+                    }
+                }
+                ds.Tables.Add(dt);
+            }
+            return ds;
+        }
+        #endregion
     }
 }

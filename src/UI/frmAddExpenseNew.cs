@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using SyneRex.BusinessLogic;
+using messages = SyneRex.BusinessLogic.messages;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.time_settings;
 using SyneRex.DataAccess;

@@ -715,7 +715,7 @@ namespace SyneRex.UI
                         if (driver_number != matchVerbiage_Spreadsheet)
                         {
 
-                            transactionQuestion assignTransactionQ = showAlert.confirmActionWithResponseData("TRANSFER",
+                            showAlert.confirmActionResponse assignTransactionQ = showAlert.confirmActionWithResponseData("TRANSFER",
                                     "TRANSFER CARD " + card_number + " FROM DRIVER " + prevoiusDriver + " TO DRIVER " + curDriver,
                                     "Transferring transactions that have not yet been settled",
                                     "Type 'TRANSFER' here",
@@ -734,7 +734,7 @@ namespace SyneRex.UI
                         }
                         else
                         {
-                            transactionQuestion assignTransactionQ = showAlert.confirmActionWithResponseData("REMOVE",
+                            showAlert.confirmActionResponse assignTransactionQ = showAlert.confirmActionWithResponseData("REMOVE",
                                     "REMOVE CARD " + card_number + " FROM DRIVER " + prevoiusDriver,
                                     "Removing transactions that have not yet been settled",
                                     "Type 'REMOVE' here",

@@ -784,7 +784,7 @@ namespace SyneRex.BusinessLogic.Fuel
 
             // create a dictionary/subscription of the card ledger codes and ledger accounts
             Dictionary<string, string> cardLedgerCodesAndLedgers =
-                                        get_dt("SELECT ExpenseCode,ExpenseLedger FROM tblFuelCardParameters").AsEnumerable().Select(dd => new i<String, String>(dd["ExpenseCode"].ToString(), dd["ExpenseLedger"].ToString())).
+                                        get_dt("SELECT ExpenseCode,ExpenseLedger FROM tblFuelCardParameters").AsEnumerable().Select(dd => new { dictKey = dd["ExpenseCode"].ToString(), dictValue = dd["ExpenseLedger"].ToString() }).
                                         ToDictionary(a => a.dictKey, b => b.dictValue);
             // get the drivers attached to the MC
             DataTable drivers = get_dt_byMC("SELECT * FROM tblDrivers WHERE MC_Number = @MC_Number", _MC);
@@ -834,7 +834,7 @@ namespace SyneRex.BusinessLogic.Fuel
             string fuelTransactionHeaderArr = string.Join(",", dt_fuel.Columns.Cast<DataColumn>().Select(dcc => "'" + dcc.ColumnName + "'").ToArray());
 
             // create a dictionary of the card headers and their values in the first row
-            Dictionary<string, string> listOfFuelCardHeaders = dt_fuel.Columns.Cast<DataColumn>().Select(dcc => new i<String, String>(dcc.ColumnName, dt_fuel.Rows[0][dcc.ColumnName].ToString())).
+            Dictionary<string, string> listOfFuelCardHeaders = dt_fuel.Columns.Cast<DataColumn>().Select(dcc => new { dictKey = dcc.ColumnName, dictValue = dt_fuel.Rows[0][dcc.ColumnName].ToString() }).
                                                                 ToDictionary(a => a.dictKey, b => b.dictValue);
 
             // search the card spreadsheet setups for the same header values
