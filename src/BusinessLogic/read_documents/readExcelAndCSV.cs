@@ -116,7 +116,10 @@ namespace SyneRex.BusinessLogic.read_documents
                 catch
                 {
                     resultt = "Fail";
-                    frmELNEBEX.errorReadingFile = "File may be open, please close it before you proceed...";
+                    // A text file goes on to ImportCSV where there is no text driver (as off
+                    // Windows); ImportCSV reports a file it cannot open itself.
+                    if (ext.Contains(".xls"))
+                        frmELNEBEX.errorReadingFile = "File may be open, please close it before you proceed...";
                 }
             }
 
