@@ -265,5 +265,95 @@ namespace SyneRex.Tests
             Assert.Equal(1L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblExpensesMain WHERE MC_Number = @mc", "@mc", MC)));
             Assert.Equal(1L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblExpenseForm WHERE MC_Number = @mc", "@mc", MC)));
         }
+
+        static void Factor()
+        {
+            TestDb.Exec("DELETE FROM tblFactoringCompany WHERE MC = @mc", "@mc", MC);
+            TestDb.Exec("DELETE FROM tblConfiguredFactoringCo WHERE FNumber = '7171'");
+            TestDb.Exec("INSERT INTO tblFactoringCompany (FName, FNumber, MC, FactorRate) VALUES ('Apex Factor 71', '7171', @mc, 0.03)", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblConfiguredFactoringCo (FNumber, FName) VALUES ('7171', 'Apex Factor 71')");
+        }
+
+        [Fact]
+        public void Factoring_and_broker_receipts_spreadsheets_record_the_payments_on_their_loads()
+        {
+            Factor();
+            People();
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadBroker, LoadAmount, LoadInvoiceNumber, LoadInvoiceAmount) VALUES ('L75', @mc, 'L75k', 'Acme Brokers', 2000, '7501', 2000),('L76', @mc, 'L76k', 'Best Brokers', 1000, '7601', 1000)", "@mc", MC);
+            string dir = Path.Combine(Path.GetTempPath(), "exp71");
+            Directory.CreateDirectory(dir);
+            string factoring = Path.Combine(dir, "factor.csv"), broker = Path.Combine(dir, "broker.csv");
+            File.WriteAllLines(factoring, new[] { "Date,pmtRefNumber,LoadNumber,InvoiceNumber,BrokerName,FactoringCompanyName,FactoringRate,FactoringAmount,FactoringFeeAmount,ReserveRate,ReserveAmount,FactoringNetAmount",
+                "12/05/2026,ACH1,L75,7501,Acme Brokers,Apex Factor 71,0.03,2000,60,0,0,1940" });
+            File.WriteAllLines(broker, new[] { "Date,InvoiceDays,BrokerName,pmtRefNumber,pmtAmount,LoadNumber,InvoiceNumber", "12/06/2026,30,Best Brokers,CHK9,1000,L76,7601" });
+            Ui.Run(() =>
+            {
+                foreach (var (dept, file) in new[] { ("Factoring Receipts", factoring), ("Broker Receipts", broker) })
+                {
+                    var f = Upload(dept, null, file);
+                    Assert.Equal("Ready To Save", Ui.Get<Label>(f, "lblReadyToSave").Text);
+                    Ui.Call(f, "btnViewFormattedEntries_Click", f, EventArgs.Empty);
+                }
+            });
+            var loads = TestDb.Table("SELECT LoadNumber, LoadFactoredAmountReceipt, LoadFactoredAmountFee, LoadBrokerAmountReceipt FROM tblLoads1 WHERE LoadThisCo = @mc ORDER BY LoadNumber", "@mc", MC);
+            Assert.Equal(1940.0, Convert.ToDouble(loads.Rows[0]["LoadFactoredAmountReceipt"]));
+            Assert.Equal(60.0, Convert.ToDouble(loads.Rows[0]["LoadFactoredAmountFee"]));
+            Assert.Equal(1000.0, Convert.ToDouble(loads.Rows[1]["LoadBrokerAmountReceipt"]));
+            Assert.Equal(2L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc", "@mc", MC)));
+        }
+
+        [Fact]
+        public void Blank_fuel_factoring_and_broker_templates_are_written()
+        {
+            Factor();
+            People();
+            string folder = Path.Combine(frmELNEBEX.doc_Destination, "Templates");
+            Ui.Run(() =>
+            {
+                foreach (var dept in new[] { "Fuel Transactions", "Factoring Receipts", "Broker Receipts" })
+                {
+                    frmUploadSpreadsheet.department = dept;
+                    var f = new frmUploadSpreadsheet();
+                    f.Show();
+                    Ui.Pump(200);
+                    var quarter = Ui.Get<ComboBox>(f, "cmbFuelDataTemplateQuarter");
+                    quarter.Text = "Q3 2025";
+                    Ui.Call(f, dept.StartsWith("Fuel") ? "btnBlankFuelDataTemplate_Click" : dept.StartsWith("Factoring") ? "btnFactoringFundingTemplate_Click" : "btnBrokerFundingTemplate_Click", f, EventArgs.Empty);
+                    f.Close();
+                }
+            });
+            Assert.Equal("\"MC_Number\",\"Card#\",\"Date\",\"Time\",\"Galons\",\"Dollars\",\"Vendor_Name\",\"Vendor_City\",\"Vendor_State\"", File.ReadAllLines(Path.Combine(folder, "Fuel Data Template Q3 2025.csv")).Single());
+            Assert.StartsWith("\"Date\",\"pmtRefNumber\",\"LoadNumber\"", File.ReadAllText(Path.Combine(folder, "Factoring Template.csv")));
+            Assert.StartsWith("\"Date\",\"InvoiceDays\",\"BrokerName\"", File.ReadAllText(Path.Combine(folder, "Broker Template.csv")));
+        }
+
+        [Fact]
+        public void Fuel_cards_are_assigned_transferred_and_removed()
+        {
+            People();
+            TestDb.Exec("INSERT INTO tblExpensesMain (Date, Time, Card_Number, Card_By, MC_Number, expKey, UniqueID, OtherExp3) VALUES ('2026-12-01','08:00','55555','TCHX',@mc,'k55',CONCAT('k55',@mc),'100'),('2026-12-01','09:00','66666','TCHX',@mc,'k66',CONCAT('k66',@mc),'200')", "@mc", MC);
+            Action<string, string, string> pick = (card, driver, typed) => Ui.Run(() =>
+            {
+                var f = new frmAssignFuelCards();
+                f.Show();
+                Ui.Pump(200);
+                var grid = Ui.Get<DataGridView>(f, "dgvAssignFuelCards");
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Card_Number"].Value.ToString() == card);
+                var choices = (List<string>)((DataGridViewComboBoxColumn)grid.Columns["Driver_Number"]).DataSource;
+                row.Cells["Driver_Number"].Value = choices.First(c => c.StartsWith(driver));
+                Answering(typed, "", () => Ui.Call(f, "dgvAssignFuelCards_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["Driver_Number"].Index, row.Index)));
+                Ui.Click(f, "btnSaveAssignments");
+                f.Close();
+            });
+            pick("55555", "D71", "");
+            pick("66666", "D72", "");
+            Assert.Equal("D71", TestDb.Scalar("SELECT Driver_Number FROM tblExpensesMain WHERE MC_Number = @mc AND Card_Number = '55555'", "@mc", MC));
+            pick("55555", "D72", "TRANSFER");
+            pick("66666", "Click Here", "REMOVE");
+            var cards = TestDb.Table("SELECT Card_Number, DriverNumber, Removed_By FROM tblFuelCardsAssigned WHERE MC_Number = @mc ORDER BY FuelCardsAssignedID", "@mc", MC);
+            Assert.Equal(new[] { "55555 D71 removed", "66666 D72 removed", "55555 D72 " }, cards.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + (r[2] == DBNull.Value ? "" : "removed")));
+            Assert.Equal("D72", TestDb.Scalar("SELECT DriverID FROM tblExpenseForm WHERE MC_Number = @mc AND TruckNumber = '55555'", "@mc", MC));
+            Assert.Equal(DBNull.Value, TestDb.Scalar("SELECT Driver_Number FROM tblExpensesMain WHERE MC_Number = @mc AND Card_Number = '66666'", "@mc", MC));
+        }
     }
 }
