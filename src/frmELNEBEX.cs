@@ -169,6 +169,7 @@ namespace SyneRex
             var m = currentMessage ?? new BusinessLogic.emails.sendTextMessage.sendTextMessageParameters();
             frmTextMessages.textMsg = new BusinessLogic.emails.emailsSent { sentFrom = m.textFrom, sentTo = m.textTo, subject = m.textSubject, bodyMessage = m.textMessage };
             new frmTextMessages().Show();
+            windows.DropDownItems.Add("Upload Fuel Card Transactions", null, (s, e) => { frmUploadSpreadsheet.department = "Fuel Transactions"; new frmUploadSpreadsheet().Show(); });
         }
 
         private void layoutShell()
