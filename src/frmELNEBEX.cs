@@ -158,6 +158,7 @@ namespace SyneRex
             windows.DropDownItems.Add("Factor And Broker Payments", null, (s, e) => new frmFactorAndBroker().Show());
             windows.DropDownItems.Add("Accounts", null, (s, e) => new frmAccounts().Show());
             windows.DropDownItems.Add("Text Messages", null, (s, e) => get_text_dialog());
+            windows.DropDownItems.Add("Upload Fuel Card Transactions", null, (s, e) => { frmUploadSpreadsheet.department = "Fuel Transactions"; new frmUploadSpreadsheet().Show(); });
         }
 
         /// <summary>
@@ -169,7 +170,6 @@ namespace SyneRex
             var m = currentMessage ?? new BusinessLogic.emails.sendTextMessage.sendTextMessageParameters();
             frmTextMessages.textMsg = new BusinessLogic.emails.emailsSent { sentFrom = m.textFrom, sentTo = m.textTo, subject = m.textSubject, bodyMessage = m.textMessage };
             new frmTextMessages().Show();
-            windows.DropDownItems.Add("Upload Fuel Card Transactions", null, (s, e) => { frmUploadSpreadsheet.department = "Fuel Transactions"; new frmUploadSpreadsheet().Show(); });
         }
 
         private void layoutShell()
