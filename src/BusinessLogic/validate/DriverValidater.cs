@@ -6,7 +6,6 @@ using FluentValidation;
 using SyneRex.DataAccess;
 using static SyneRex.BusinessLogic.Setups.Driver;
 using SyneRex.BusinessLogic.Setups;
-using SyneRex.GlobalDataAccess;
 
 namespace SyneRex.BusinessLogic.validate
 {
