@@ -23,6 +23,7 @@ CREATE TABLE IF NOT EXISTS tblThisCo (
   submittedDateTime DATETIME DEFAULT CURRENT_TIMESTAMP, webDriverAppFormWebKey VARCHAR(255),
   KEY (MC_Number)
 );
+
 -- The start reads CURRENT_TIMESTAMP() FROM tblThisCo LIMIT 1, so one row must stand. It belongs
 -- to no carrier (MC_Number NULL), so it passes no check.
 INSERT IGNORE INTO tblThisCo (CompanyID) VALUES (1);
@@ -264,6 +265,7 @@ CREATE TABLE IF NOT EXISTS tblStops (
   Stop_DateTime DATETIME, Load_Number VARCHAR(64), MC_Number VARCHAR(64),
   KEY (MC_Number, Load_Number)
 );
+
 CREATE TABLE IF NOT EXISTS tblIFTA (
   IFTAID INT AUTO_INCREMENT PRIMARY KEY,
   MC_Number VARCHAR(64), LoadNumber VARCHAR(64), State VARCHAR(16),
@@ -271,51 +273,62 @@ CREATE TABLE IF NOT EXISTS tblIFTA (
   AddressChange VARCHAR(255), submittedAt DATETIME, ifta_Key VARCHAR(255),
   UNIQUE KEY (ifta_Key)
 );
+
 CREATE TABLE IF NOT EXISTS tblNotes (
   NoteID INT AUTO_INCREMENT PRIMARY KEY,
   NoteText TEXT, LoadNumber VARCHAR(64), MC_Number VARCHAR(64), dateSubmitted DATETIME, Other_ID VARCHAR(64),
   Dept VARCHAR(64), submittedBy VARCHAR(255), forPrint VARCHAR(16), System_Time DATETIME DEFAULT CURRENT_TIMESTAMP,
   KEY (MC_Number, LoadNumber)
 );
+
 CREATE TABLE IF NOT EXISTS tblAcceptPickUpDelivery (
   AcceptPickUpDeliveryID INT AUTO_INCREMENT PRIMARY KEY,
   MC_Number VARCHAR(64), LoadNumber VARCHAR(64), StopNumber VARCHAR(16), StopAddress VARCHAR(255),
   Activity VARCHAR(64), ActivityDateTime DATETIME
 );
+
 CREATE TABLE IF NOT EXISTS tblRateConData (
   RateConDataID INT AUTO_INCREMENT PRIMARY KEY,
   LoadNumber VARCHAR(64), LoadMC VARCHAR(64), RawData MEDIUMTEXT, LoadBroker VARCHAR(255),
   dateTimeSubmitted DATETIME, submittedByUser VARCHAR(255)
 );
+
 CREATE TABLE IF NOT EXISTS tblBrokerCodes (
   BrokerCodesID INT AUTO_INCREMENT PRIMARY KEY,
   Code VARCHAR(64), BrokerName VARCHAR(255), City VARCHAR(255), State VARCHAR(16), Zip VARCHAR(16)
 );
+
 CREATE TABLE IF NOT EXISTS tblAutoSentEmailsTexts (
   AutoSentEmailsTextsID INT AUTO_INCREMENT PRIMARY KEY,
   staffID VARCHAR(64), LoadNumber VARCHAR(64), sentTo TEXT, sentFrom VARCHAR(255), deptName VARCHAR(64), deptNumber VARCHAR(16),
   emailOrText VARCHAR(16), subject TEXT, bodyMessage TEXT, attachments TEXT, MC_Number VARCHAR(64), sentBy VARCHAR(255),
   timeSent DATETIME DEFAULT CURRENT_TIMESTAMP
 );
+
 CREATE TABLE IF NOT EXISTS tblDataFromApp (
   DataFromAppID INT AUTO_INCREMENT PRIMARY KEY,
   LoadNumber VARCHAR(64), MC_Number VARCHAR(64)
 );
+
 CREATE TABLE IF NOT EXISTS tblEmailAppDataLink (
   EmailAppDataLinkID INT AUTO_INCREMENT PRIMARY KEY,
   webKey VARCHAR(255), driverNumber VARCHAR(64), driverEmail VARCHAR(255), mc_number VARCHAR(64), companyEmail VARCHAR(255),
   load_number VARCHAR(64), emailSubject TEXT, loadURL TEXT, loadsLoadID VARCHAR(64)
 );
+
 -- Loads whose first two stops, amount, date and first driver repeat among the carrier's
 -- loads that are not cancelled.
 CREATE OR REPLACE VIEW viewLoadDuplicates AS
   SELECT CONCAT_WS('|', Stop1, Stop2, LoadAmount, LoadDate, LoadDriver1) AS LoadData, LoadThisCo
   FROM tblLoads1 WHERE Cancelled IS NULL
   GROUP BY CONCAT_WS('|', Stop1, Stop2, LoadAmount, LoadDate, LoadDriver1), LoadThisCo HAVING COUNT(*) > 1;
+
 -- Loads part (keep last): the load number on the expense and settlement rows that a load's
 -- lumper, delete and number change write.
 ALTER TABLE IF EXISTS tblExpenseForm ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
+
 ALTER TABLE IF EXISTS tblDispatcherAndOwnerSettle ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
+
 -- Setup part: driver, owner and staff columns the setup screens read and write, the driver's
 -- assigned truck and dispatcher, and the broker options.
 ALTER TABLE tblDrivers
@@ -332,6 +345,7 @@ ALTER TABLE tblDrivers
   ADD COLUMN IF NOT EXISTS TruckID VARCHAR(64), ADD COLUMN IF NOT EXISTS DispatcherNumber VARCHAR(64);
 
 ALTER TABLE tblStaff ADD COLUMN IF NOT EXISTS sPhone2 VARCHAR(64);
+
 ALTER TABLE tblOwners ADD COLUMN IF NOT EXISTS sPhone2 VARCHAR(64);
 
 CREATE TABLE IF NOT EXISTS tblBrokersOptions (
@@ -340,6 +354,7 @@ CREATE TABLE IF NOT EXISTS tblBrokersOptions (
   unik_Key VARCHAR(500), dateSubmitted DATETIME, submittedBy VARCHAR(255),
   UNIQUE KEY (unik_Key)
 );
+
 -- Safety and log books (frmSafety, frmMaintenanceInput, AccidentCrashForm, audits).
 -- Driver flags the expiration grid toggles (applyChanges).
 ALTER TABLE tblDrivers ADD COLUMN IF NOT EXISTS MVR VARCHAR(64), ADD COLUMN IF NOT EXISTS DrugClearingHouse VARCHAR(64),
@@ -362,35 +377,6 @@ CREATE TABLE IF NOT EXISTS tblAccidentRegister (
   Number_of_Deaths INT, Number_of_Non_Fatal_Injuries INT, Tow_Aways INT, HM VARCHAR(16), MC_Number VARCHAR(64),
   TypeOfIncident VARCHAR(64),
   KEY (MC_Number, Date)
--- Email, texts and notices: the mail account settings, cell provider gateways, the driver load
--- links and the log of notices sent.
-ALTER TABLE tblThisCoEmail
-  ADD COLUMN IF NOT EXISTS emailIncomingSMTP VARCHAR(255), ADD COLUMN IF NOT EXISTS emailOutgoingSMTP VARCHAR(255),
-  ADD COLUMN IF NOT EXISTS emailIncomingPort VARCHAR(16), ADD COLUMN IF NOT EXISTS emailOutgoingPort VARCHAR(16),
-  ADD COLUMN IF NOT EXISTS emailSSL_Security VARCHAR(32);
-
--- cellDomain is the gateway pattern: the word "number" stands for the phone's ten digits.
-CREATE TABLE IF NOT EXISTS tblCellProviders (
-  CellProvidersID INT AUTO_INCREMENT PRIMARY KEY,
-  cellCompany VARCHAR(255), cellDomain VARCHAR(255),
-  UNIQUE KEY (cellCompany)
-);
-
-CREATE TABLE IF NOT EXISTS tblEmailAppDataLink (
-  EmailAppDataLinkID INT AUTO_INCREMENT PRIMARY KEY,
-  webKey VARCHAR(255), driverNumber VARCHAR(64), driverEmail VARCHAR(255), mc_number VARCHAR(64),
-  companyEmail VARCHAR(255), load_number VARCHAR(64), emailSubject VARCHAR(500), loadURL VARCHAR(1000),
-  loadsLoadID VARCHAR(64), dateCreated DATETIME DEFAULT CURRENT_TIMESTAMP,
-  UNIQUE KEY (webKey),
-  KEY (mc_number, load_number)
-);
-
-CREATE TABLE IF NOT EXISTS tblAutoSentEmailsTexts (
-  AutoSentEmailsTextsID INT AUTO_INCREMENT PRIMARY KEY,
-  staffID VARCHAR(64), LoadNumber VARCHAR(64), sentTo VARCHAR(255), sentFrom VARCHAR(255), deptName VARCHAR(64),
-  deptNumber VARCHAR(16), emailOrText VARCHAR(16), subject VARCHAR(500), bodyMessage TEXT, attachments TEXT,
-  MC_Number VARCHAR(64), sentBy VARCHAR(255), timeSent DATETIME DEFAULT CURRENT_TIMESTAMP,
-  KEY (MC_Number, timeSent)
 );
 
 CREATE TABLE IF NOT EXISTS tblExpensesMain (
@@ -400,13 +386,6 @@ CREATE TABLE IF NOT EXISTS tblExpensesMain (
   KEY (MC_Number, Date)
 );
 
-CREATE TABLE IF NOT EXISTS tblNotes (
-  NoteID INT AUTO_INCREMENT PRIMARY KEY,
-  NoteText TEXT, LoadNumber VARCHAR(64), MC_Number VARCHAR(64), dateSubmitted DATETIME, Other_ID VARCHAR(64),
-  Dept VARCHAR(16), submittedBy VARCHAR(255), forPrint VARCHAR(16),
-  KEY (MC_Number, Other_ID)
-);
-
 CREATE TABLE IF NOT EXISTS tblDocuSignTemplates (
   DocuSignTemplatesID INT AUTO_INCREMENT PRIMARY KEY,
   docNameForDropDownList VARCHAR(255), templateID VARCHAR(255), MC_Number VARCHAR(64)
@@ -414,20 +393,35 @@ CREATE TABLE IF NOT EXISTS tblDocuSignTemplates (
 
 -- The SMS violation tables (section, description, group, severity weight), one per BASIC.
 CREATE TABLE IF NOT EXISTS tblSMS_VehicleMaintenanceBASIC (Section VARCHAR(64), Violation_Description_Shown_On_Examination_Report VARCHAR(500), Violation_Group_Description VARCHAR(255), Violation_Severity_Weight2 INT, UNIQUE KEY (Section));
+
 CREATE TABLE IF NOT EXISTS tblSMS_UnsafeDrivingBASIC (Section VARCHAR(64), Violation_Description_Shown_On_Examination_Report VARCHAR(500), Violation_Group_Description VARCHAR(255), Violation_Severity_Weight INT, UNIQUE KEY (Section));
+
 CREATE TABLE IF NOT EXISTS tblSMS_HoursOfServiceComplianceBASIC (Section VARCHAR(64), Violation_Description_Shown_On_Examination_Report VARCHAR(500), Violation_Group_Description VARCHAR(255), Violation_Severity_Weight2 INT, UNIQUE KEY (Section));
+
 CREATE TABLE IF NOT EXISTS tblSMS_HazardousMaterialsComplianceBASIC (Section VARCHAR(64), Violation_Description_Shown_On_Examination_Report VARCHAR(500), Violation_Group_Description VARCHAR(255), Violation_Severity_Weight2 INT, UNIQUE KEY (Section));
+
 CREATE TABLE IF NOT EXISTS tblSMS_DriverFitnessBASIC (Section VARCHAR(64), Violation_Description_Shown_On_Examination_Report VARCHAR(500), Violation_Group_Description VARCHAR(255), Violation_Severity_Weight2 INT, UNIQUE KEY (Section));
+
 CREATE TABLE IF NOT EXISTS tblSMS_ControlledSubstancesAlcoholBASIC (Section VARCHAR(64), Violation_Description_Shown_On_Examination_Report VARCHAR(500), Violation_Group_Description VARCHAR(255), Violation_Severity_Weight INT, UNIQUE KEY (Section));
+
 INSERT IGNORE INTO tblSMS_UnsafeDrivingBASIC VALUES ('392.2-SLLS2', 'State/Local Laws - Speeding 6-10 miles per hour over the speed limit', 'Speeding 2', 4);
+
 INSERT IGNORE INTO tblSMS_UnsafeDrivingBASIC VALUES ('392.2C', 'Failure to obey traffic control device', 'Dangerous Driving', 5);
+
 INSERT IGNORE INTO tblSMS_HoursOfServiceComplianceBASIC VALUES ('395.8(e)', 'False report of drivers record of duty status', 'False Log', 7);
+
 INSERT IGNORE INTO tblSMS_HoursOfServiceComplianceBASIC VALUES ('395.3(a)(2)', 'Requiring or permitting driver to drive beyond 14 hour duty period (OOS)', 'Hours', 7);
+
 INSERT IGNORE INTO tblSMS_HoursOfServiceComplianceBASIC VALUES ('395.8(f)(1)', 'Drivers record of duty status not current', 'Incomplete/Wrong Log', 5);
+
 INSERT IGNORE INTO tblSMS_VehicleMaintenanceBASIC VALUES ('396.11', 'Driver vehicle inspection report not prepared', 'Inspection Reports', 1);
+
 INSERT IGNORE INTO tblSMS_VehicleMaintenanceBASIC VALUES ('393.9', 'Inoperable required lamp', 'Lighting', 6);
+
 INSERT IGNORE INTO tblSMS_DriverFitnessBASIC VALUES ('391.41(a)', 'Driver not in possession of medical certificate', 'Medical Certificate', 1);
+
 INSERT IGNORE INTO tblSMS_ControlledSubstancesAlcoholBASIC VALUES ('392.4(a)', 'Driver uses or is in possession of drugs', 'Drugs', 10);
+
 INSERT IGNORE INTO tblSMS_HazardousMaterialsComplianceBASIC VALUES ('177.817(a)', 'No shipping papers for hazardous materials', 'Documentation', 5);
 
 -- Settlements and checks: the tables the settlement windows, frmAdjustments, frmDriverTruckDeposit,
@@ -465,55 +459,6 @@ CREATE TABLE IF NOT EXISTS tblDispatcherAndOwnerSettle (
   DispatcherAndOwnerSettleID INT AUTO_INCREMENT PRIMARY KEY,
   Date DATE, LoadNumber VARCHAR(64), Earned DOUBLE DEFAULT 0, Payable DOUBLE DEFAULT 0, Deduction DOUBLE DEFAULT 0,
   Paid DOUBLE DEFAULT 0, DatePaid DATE, SettleStatementAddress VARCHAR(500), MC_Number VARCHAR(64), LedgerAcc VARCHAR(255),
--- Expenses, fuel cards and spreadsheet uploads: the tables frmAddExpenseNew, frmAllLoadsAllExpenses,
--- frmAssignFuelCards, frmUploadSpreadsheet and the fuel imports read and write. Tables that other
--- parts also create get the columns used here added if they are missing.
-
-CREATE TABLE IF NOT EXISTS tblExpensesMain (
-  ExpenseMainID INT AUTO_INCREMENT PRIMARY KEY,
-  Date DATE, Time VARCHAR(32), Authorization_Number VARCHAR(64), Card_Number VARCHAR(64), Driver_Number VARCHAR(64),
-  TruckOrTrailer_Number VARCHAR(64), Vendor_Number VARCHAR(64), Vendor_Name VARCHAR(255), Vendor_City VARCHAR(255), Vendor_State VARCHAR(64),
-  MC_Number VARCHAR(64),
-  KEY (MC_Number, Date)
-);
-ALTER TABLE tblExpensesMain CHANGE COLUMN IF EXISTS ExpensesMainID ExpenseMainID INT AUTO_INCREMENT;
-ALTER TABLE tblExpensesMain
-  ADD COLUMN IF NOT EXISTS Authorization_Number VARCHAR(64), ADD COLUMN IF NOT EXISTS TruckOrTrailer_Number VARCHAR(64),
-  ADD COLUMN IF NOT EXISTS Vendor_Number VARCHAR(64),
-  ADD COLUMN IF NOT EXISTS Truck_Diesel_Galons DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Truck_Diesel_Dollars DOUBLE DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS Trailer_Diesel_Galons DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Trailer_Diesel_Dollars DOUBLE DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS Cash_Advance DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Other_Expense DOUBLE DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS Transaction_Fee DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Total DOUBLE DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS UniqueID VARCHAR(700), ADD COLUMN IF NOT EXISTS OtherExp1 VARCHAR(255), ADD COLUMN IF NOT EXISTS OtherExp2 VARCHAR(255),
-  ADD COLUMN IF NOT EXISTS OtherExp3 VARCHAR(255), ADD COLUMN IF NOT EXISTS OtherExp4 VARCHAR(255),
-  ADD COLUMN IF NOT EXISTS expKey VARCHAR(700), ADD COLUMN IF NOT EXISTS Card_By VARCHAR(64),
-  ADD COLUMN IF NOT EXISTS submittedDateTime DATETIME, ADD COLUMN IF NOT EXISTS submittedBy VARCHAR(255), ADD COLUMN IF NOT EXISTS ChartOfAcc VARCHAR(16),
-  ADD UNIQUE KEY IF NOT EXISTS UniqueID (UniqueID);
-
-CREATE TABLE IF NOT EXISTS tblExpenseForm (
-  EntryID INT AUTO_INCREMENT PRIMARY KEY,
-  DriverID VARCHAR(64), TruckNumber VARCHAR(64), dExpenseDate DATE, dSelectExpenseType VARCHAR(255),
-  dExpenseFor VARCHAR(255), dExpenseLocation VARCHAR(255), dExpenseAmount DOUBLE DEFAULT 0, dExpenseAmountRefundable DOUBLE DEFAULT 0,
-  ChartOfAccNumber VARCHAR(16), expKey VARCHAR(255), MC_Number VARCHAR(64), SettleDocNameString VARCHAR(500), SettleDate DATE,
-  dOther9 VARCHAR(700), dNotes TEXT, dReconciled VARCHAR(64), submittedBy VARCHAR(255), submittedDateTime DATETIME,
-  UNIQUE KEY (expKey),
-  KEY (MC_Number, DriverID)
-);
-ALTER TABLE tblExpenseForm ADD COLUMN IF NOT EXISTS dOther9 VARCHAR(700), ADD COLUMN IF NOT EXISTS dNotes TEXT,
-  ADD COLUMN IF NOT EXISTS dReconciled VARCHAR(64), ADD COLUMN IF NOT EXISTS SettleDate DATE, ADD COLUMN IF NOT EXISTS ChartOfAccNumber VARCHAR(16);
-
-CREATE TABLE IF NOT EXISTS tblRecurringExpenses (
-  EntryID INT AUTO_INCREMENT PRIMARY KEY,
-  DriverID VARCHAR(64), dExpenseDate DATE, dSelectExpenseType VARCHAR(255), dExpenseAmount DOUBLE DEFAULT 0,
-  dExpenseAmountRefundable DOUBLE DEFAULT 0, dExpenseFor VARCHAR(255), dExpenseLocation VARCHAR(255), MC_Number VARCHAR(64),
-  submittedDateTime DATETIME, submittedBy VARCHAR(255), ChartOfAccNumber VARCHAR(16), DueDate INT, StartDate DATE, EndDate DATE,
-  AllDrivers VARCHAR(16), ExpenseFrequency VARCHAR(32), ExpenseWeekDay VARCHAR(16), LastPostingUpdate DATE, NextPostingDate DATE
-);
-ALTER TABLE tblRecurringExpenses ADD COLUMN IF NOT EXISTS dExpenseDate DATE;
-
-CREATE TABLE IF NOT EXISTS tblDispatcherAndOwnerSettle (
-  DispatcherAndOwnerSettleID INT AUTO_INCREMENT PRIMARY KEY,
-  Date DATE, Payable DOUBLE DEFAULT 0, Deduction DOUBLE DEFAULT 0, MC_Number VARCHAR(64), LedgerAcc VARCHAR(255),
   IDNumber VARCHAR(64), Department VARCHAR(16), _Key VARCHAR(700), submissionTime DATETIME, ChartOfAccNumber VARCHAR(16),
   Vendor_Name VARCHAR(255), Vendor_Location VARCHAR(255),
   UNIQUE KEY (_Key),
@@ -526,62 +471,6 @@ CREATE TABLE IF NOT EXISTS tblDepositLoanAccounts (
   submittedBy VARCHAR(255), PmtReference VARCHAR(255), dateSubmitted DATETIME, Activity VARCHAR(64), TruckNumber VARCHAR(64),
   SettleDocName VARCHAR(500),
   KEY (MC_Number, StaffNumber)
-);
-
--- Invoices, factoring and collections: the factor and broker payments uploaded from spreadsheets
--- (Triumph, RTS, Amazon), and the chart-of-accounts code on every ledger frmAccounts codes.
-CREATE TABLE IF NOT EXISTS tblOfficeExpenses (
-  OfficeExpensesID INT AUTO_INCREMENT PRIMARY KEY,
-  Vendor VARCHAR(255), Description VARCHAR(255), MC_Number VARCHAR(64)
-);
-
-CREATE TABLE IF NOT EXISTS tblFuelCardsAssigned (
-  FuelCardsAssignedID INT AUTO_INCREMENT PRIMARY KEY,
-  Card_Number VARCHAR(64), Card_By VARCHAR(64), DriverNumber VARCHAR(64), MC_Number VARCHAR(64),
-  DateAdded DATETIME, DateRemoved DATETIME, Assigned_By VARCHAR(255), submittedDateTime DATETIME,
-  Card_Key VARCHAR(255), removedDateTime DATETIME, Removed_By VARCHAR(255),
-  KEY (MC_Number, Card_Key)
-);
-ALTER TABLE tblFuelCardsAssigned ADD COLUMN IF NOT EXISTS Assigned_By VARCHAR(255), ADD COLUMN IF NOT EXISTS Card_Key VARCHAR(255),
-  ADD COLUMN IF NOT EXISTS removedDateTime DATETIME, ADD COLUMN IF NOT EXISTS Removed_By VARCHAR(255);
-
-CREATE TABLE IF NOT EXISTS tblCardSettings (
-  CardSettingID INT AUTO_INCREMENT PRIMARY KEY,
-  settings_Key TEXT, dateSubmitted DATETIME, submittedBy VARCHAR(255), Card_By VARCHAR(64), CardSettings TEXT,
-  MC_Number VARCHAR(64), CardSettings_Basics TEXT, sheetName VARCHAR(255),
-  Card_Number VARCHAR(255), Transact_Date VARCHAR(255), Transact_Time VARCHAR(255), Transact_Vendor VARCHAR(255),
-  Transact_City VARCHAR(255), Transact_State VARCHAR(255), Transact_Galons VARCHAR(255), Transact_Amount VARCHAR(255),
-  LedgerAccColumn VARCHAR(255), DEFGalons VARCHAR(255), DEFAmount VARCHAR(255)
-);
-
-CREATE TABLE IF NOT EXISTS tblFuelCardParameters (
-  FuelCardParametersID INT AUTO_INCREMENT PRIMARY KEY,
-  ExpenseCode VARCHAR(255), ExpenseLedger VARCHAR(255), ChartOfAccountCode VARCHAR(16)
-);
-
-CREATE TABLE IF NOT EXISTS tblBrokerFactoringPmtsMain (
-  BrokerFactoringPmtID INT AUTO_INCREMENT PRIMARY KEY,
-  Date DATE, brokerName VARCHAR(255), brokerNumber VARCHAR(64), pmtRefNumber VARCHAR(255), pmtAmount DOUBLE DEFAULT 0,
-  Payer VARCHAR(64), LoadNumber VARCHAR(64), MC_Number VARCHAR(64), InvoiceNumber VARCHAR(64), InvoiceNumberFactoringCo VARCHAR(64),
-  payingFor VARCHAR(255), pmtKey VARCHAR(255), submittedBy VARCHAR(255), submittedLocalTime DATETIME,
-  FactoringRate DOUBLE DEFAULT 0, FactoringAmount DOUBLE DEFAULT 0, FactoringFeeAmount DOUBLE DEFAULT 0,
-  ReserveRate DOUBLE DEFAULT 0, ReserveAmount DOUBLE DEFAULT 0, FactoringNetAmount DOUBLE DEFAULT 0,
-  UNIQUE KEY (pmtKey),
-  KEY (MC_Number, LoadNumber)
-);
-
-CREATE TABLE IF NOT EXISTS tblBanks (
-  BankID INT AUTO_INCREMENT PRIMARY KEY,
-  PostingDate DATE, TransactionDescription VARCHAR(500), TransactionAmount DOUBLE DEFAULT 0,
-  ChartOfAccNumber VARCHAR(16), MC_Number VARCHAR(64),
-  KEY (MC_Number, PostingDate)
-);
-
-CREATE TABLE IF NOT EXISTS tblOfficeExpenses (
-  OfficeExpensesID INT AUTO_INCREMENT PRIMARY KEY,
-  Date DATE, Vendor VARCHAR(255), Description VARCHAR(500), Amount DOUBLE DEFAULT 0,
-  ChartOfAccNumber VARCHAR(16), MC_Number VARCHAR(64),
-  KEY (MC_Number, Date)
 );
 
 CREATE TABLE IF NOT EXISTS tblChecksWritten (
@@ -612,85 +501,122 @@ ALTER TABLE tblDrivers
   ADD COLUMN IF NOT EXISTS CurrentPayPlan VARCHAR(64), ADD COLUMN IF NOT EXISTS DispatchPercent DOUBLE,
   ADD COLUMN IF NOT EXISTS HiredMileageRate DOUBLE, ADD COLUMN IF NOT EXISTS DeadHeadMileageRate DOUBLE,
   ADD COLUMN IF NOT EXISTS FreeDeadHeadMiles DOUBLE;
--- Loads part: stops past 12, per-state miles, notes, stop check-ins, rate-confirmation text,
--- broker stop codes, and the tables a load-number change also renames.
-CREATE TABLE IF NOT EXISTS tblStops (
-  StopsID INT AUTO_INCREMENT PRIMARY KEY,
-  Stop_Number INT, Stop_Address VARCHAR(255), Stop_Date DATE, Stop_Time TIME, Time_Zone VARCHAR(64), LatLon VARCHAR(64),
-  Stop_DateTime DATETIME, Load_Number VARCHAR(64), MC_Number VARCHAR(64),
-  KEY (MC_Number, Load_Number)
-);
-CREATE TABLE IF NOT EXISTS tblIFTA (
-  IFTAID INT AUTO_INCREMENT PRIMARY KEY,
-  MC_Number VARCHAR(64), LoadNumber VARCHAR(64), State VARCHAR(16),
-  Miles_NonToll DOUBLE DEFAULT 0, Miles_Toll DOUBLE DEFAULT 0, Miles_Total DOUBLE DEFAULT 0,
-  AddressChange VARCHAR(255), submittedAt DATETIME, ifta_Key VARCHAR(255),
-  UNIQUE KEY (ifta_Key)
-);
-CREATE TABLE IF NOT EXISTS tblNotes (
-  NoteID INT AUTO_INCREMENT PRIMARY KEY,
-  NoteText TEXT, LoadNumber VARCHAR(64), MC_Number VARCHAR(64), dateSubmitted DATETIME, Other_ID VARCHAR(64),
-  Dept VARCHAR(64), submittedBy VARCHAR(255), forPrint VARCHAR(16), System_Time DATETIME DEFAULT CURRENT_TIMESTAMP,
-  KEY (MC_Number, LoadNumber)
-);
-CREATE TABLE IF NOT EXISTS tblAcceptPickUpDelivery (
-  AcceptPickUpDeliveryID INT AUTO_INCREMENT PRIMARY KEY,
-  MC_Number VARCHAR(64), LoadNumber VARCHAR(64), StopNumber VARCHAR(16), StopAddress VARCHAR(255),
-  Activity VARCHAR(64), ActivityDateTime DATETIME
-);
-CREATE TABLE IF NOT EXISTS tblRateConData (
-  RateConDataID INT AUTO_INCREMENT PRIMARY KEY,
-  LoadNumber VARCHAR(64), LoadMC VARCHAR(64), RawData MEDIUMTEXT, LoadBroker VARCHAR(255),
-  dateTimeSubmitted DATETIME, submittedByUser VARCHAR(255)
-);
-CREATE TABLE IF NOT EXISTS tblBrokerCodes (
-  BrokerCodesID INT AUTO_INCREMENT PRIMARY KEY,
-  Code VARCHAR(64), BrokerName VARCHAR(255), City VARCHAR(255), State VARCHAR(16), Zip VARCHAR(16)
-);
-CREATE TABLE IF NOT EXISTS tblAutoSentEmailsTexts (
-  AutoSentEmailsTextsID INT AUTO_INCREMENT PRIMARY KEY,
-  staffID VARCHAR(64), LoadNumber VARCHAR(64), sentTo TEXT, sentFrom VARCHAR(255), deptName VARCHAR(64), deptNumber VARCHAR(16),
-  emailOrText VARCHAR(16), subject TEXT, bodyMessage TEXT, attachments TEXT, MC_Number VARCHAR(64), sentBy VARCHAR(255),
-  timeSent DATETIME DEFAULT CURRENT_TIMESTAMP
-);
-CREATE TABLE IF NOT EXISTS tblDataFromApp (
-  DataFromAppID INT AUTO_INCREMENT PRIMARY KEY,
-  LoadNumber VARCHAR(64), MC_Number VARCHAR(64)
-);
-CREATE TABLE IF NOT EXISTS tblEmailAppDataLink (
-  EmailAppDataLinkID INT AUTO_INCREMENT PRIMARY KEY,
-  webKey VARCHAR(255), driverNumber VARCHAR(64), driverEmail VARCHAR(255), mc_number VARCHAR(64), companyEmail VARCHAR(255),
-  load_number VARCHAR(64), emailSubject TEXT, loadURL TEXT, loadsLoadID VARCHAR(64)
-);
--- Loads whose first two stops, amount, date and first driver repeat among the carrier's
--- loads that are not cancelled.
-CREATE OR REPLACE VIEW viewLoadDuplicates AS
-  SELECT CONCAT_WS('|', Stop1, Stop2, LoadAmount, LoadDate, LoadDriver1) AS LoadData, LoadThisCo
-  FROM tblLoads1 WHERE Cancelled IS NULL
-  GROUP BY CONCAT_WS('|', Stop1, Stop2, LoadAmount, LoadDate, LoadDriver1), LoadThisCo HAVING COUNT(*) > 1;
--- Loads part (keep last): the load number on the expense and settlement rows that a load's
--- lumper, delete and number change write.
-ALTER TABLE IF EXISTS tblExpenseForm ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
-ALTER TABLE IF EXISTS tblDispatcherAndOwnerSettle ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
 
 -- Settlement columns on tables the expenses part also makes (whichever runs first makes the table).
 ALTER TABLE tblExpenseForm ADD COLUMN IF NOT EXISTS TruckNumber VARCHAR(64), ADD COLUMN IF NOT EXISTS dOther1 VARCHAR(255),
   ADD COLUMN IF NOT EXISTS SettleDocNameString VARCHAR(500), ADD COLUMN IF NOT EXISTS SettleDate DATE;
+
 ALTER TABLE tblDispatcherAndOwnerSettle ADD COLUMN IF NOT EXISTS Earned DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Paid DOUBLE DEFAULT 0,
   ADD COLUMN IF NOT EXISTS DatePaid DATE, ADD COLUMN IF NOT EXISTS SettleStatementAddress VARCHAR(500), ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
+
 ALTER TABLE tblRecurringExpenses ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64), ADD COLUMN IF NOT EXISTS NextPostingDate DATE;
-  ChartOfAccNumber VARCHAR(16),
-  UNIQUE KEY (CheckUnik_ID)
+
+-- Invoices, factoring and collections: the factor and broker payments uploaded from spreadsheets
+-- (Triumph, RTS, Amazon), and the chart-of-accounts code on every ledger frmAccounts codes.
+CREATE TABLE IF NOT EXISTS tblBrokerFactoringPmtsMain (
+  BrokerFactoringPmtID INT AUTO_INCREMENT PRIMARY KEY,
+  Date DATE, brokerName VARCHAR(255), brokerNumber VARCHAR(64), pmtRefNumber VARCHAR(255), pmtAmount DOUBLE DEFAULT 0,
+  Payer VARCHAR(64), LoadNumber VARCHAR(64), MC_Number VARCHAR(64), InvoiceNumber VARCHAR(64), InvoiceNumberFactoringCo VARCHAR(64),
+  payingFor VARCHAR(255), pmtKey VARCHAR(255), submittedBy VARCHAR(255), submittedLocalTime DATETIME,
+  FactoringRate DOUBLE DEFAULT 0, FactoringAmount DOUBLE DEFAULT 0, FactoringFeeAmount DOUBLE DEFAULT 0,
+  ReserveRate DOUBLE DEFAULT 0, ReserveAmount DOUBLE DEFAULT 0, FactoringNetAmount DOUBLE DEFAULT 0,
+  UNIQUE KEY (pmtKey),
+  KEY (MC_Number, LoadNumber)
 );
+
+CREATE TABLE IF NOT EXISTS tblBanks (
+  BankID INT AUTO_INCREMENT PRIMARY KEY,
+  PostingDate DATE, TransactionDescription VARCHAR(500), TransactionAmount DOUBLE DEFAULT 0,
+  ChartOfAccNumber VARCHAR(16), MC_Number VARCHAR(64),
+  KEY (MC_Number, PostingDate)
+);
+
+CREATE TABLE IF NOT EXISTS tblOfficeExpenses (
+  OfficeExpensesID INT AUTO_INCREMENT PRIMARY KEY,
+  Date DATE, Vendor VARCHAR(255), Description VARCHAR(500), Amount DOUBLE DEFAULT 0,
+  ChartOfAccNumber VARCHAR(16), MC_Number VARCHAR(64),
+  KEY (MC_Number, Date)
+);
+
+ALTER TABLE tblChecksWritten ADD COLUMN IF NOT EXISTS ChartOfAccNumber VARCHAR(16);
 
 -- Ledgers other parts create: each gets the chart code, whichever file made it first.
 ALTER TABLE IF EXISTS tblChecksWritten ADD COLUMN IF NOT EXISTS ChartOfAccNumber VARCHAR(16);
+
 ALTER TABLE IF EXISTS tblExpenseForm ADD COLUMN IF NOT EXISTS ChartOfAccNumber VARCHAR(16);
+
 ALTER TABLE IF EXISTS tblIncomeAdjustments ADD COLUMN IF NOT EXISTS ChartOfAccNumber VARCHAR(16);
+
+-- Email, texts and notices: the mail account settings, cell provider gateways, the driver load
+-- links and the log of notices sent.
+ALTER TABLE tblThisCoEmail
+  ADD COLUMN IF NOT EXISTS emailIncomingSMTP VARCHAR(255), ADD COLUMN IF NOT EXISTS emailOutgoingSMTP VARCHAR(255),
+  ADD COLUMN IF NOT EXISTS emailIncomingPort VARCHAR(16), ADD COLUMN IF NOT EXISTS emailOutgoingPort VARCHAR(16),
+  ADD COLUMN IF NOT EXISTS emailSSL_Security VARCHAR(32);
+
+-- cellDomain is the gateway pattern: the word "number" stands for the phone's ten digits.
+CREATE TABLE IF NOT EXISTS tblCellProviders (
+  CellProvidersID INT AUTO_INCREMENT PRIMARY KEY,
+  cellCompany VARCHAR(255), cellDomain VARCHAR(255),
+  UNIQUE KEY (cellCompany)
+);
+
+ALTER TABLE tblEmailAppDataLink ADD COLUMN IF NOT EXISTS dateCreated DATETIME DEFAULT CURRENT_TIMESTAMP, ADD UNIQUE KEY IF NOT EXISTS webKey (webKey);
+
 CREATE TABLE IF NOT EXISTS tblFMCSA_Training (
   FMCSA_TrainingID INT AUTO_INCREMENT PRIMARY KEY,
   Regulation VARCHAR(255), Question TEXT, Guidance TEXT
 );
+
+-- Expenses, fuel cards and spreadsheet uploads: the tables frmAddExpenseNew, frmAllLoadsAllExpenses,
+-- frmAssignFuelCards, frmUploadSpreadsheet and the fuel imports read and write. Tables that other
+-- parts also create get the columns used here added if they are missing.
+
+ALTER TABLE tblExpensesMain ADD COLUMN IF NOT EXISTS Authorization_Number VARCHAR(64), ADD COLUMN IF NOT EXISTS TruckOrTrailer_Number VARCHAR(64), ADD COLUMN IF NOT EXISTS Vendor_Number VARCHAR(64);
+
+ALTER TABLE tblExpensesMain CHANGE COLUMN IF EXISTS ExpensesMainID ExpenseMainID INT AUTO_INCREMENT;
+
+ALTER TABLE tblExpensesMain
+  ADD COLUMN IF NOT EXISTS Authorization_Number VARCHAR(64), ADD COLUMN IF NOT EXISTS TruckOrTrailer_Number VARCHAR(64),
+  ADD COLUMN IF NOT EXISTS Vendor_Number VARCHAR(64),
+  ADD COLUMN IF NOT EXISTS Truck_Diesel_Galons DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Truck_Diesel_Dollars DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Trailer_Diesel_Galons DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Trailer_Diesel_Dollars DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Cash_Advance DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Other_Expense DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Transaction_Fee DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Total DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS UniqueID VARCHAR(700), ADD COLUMN IF NOT EXISTS OtherExp1 VARCHAR(255), ADD COLUMN IF NOT EXISTS OtherExp2 VARCHAR(255),
+  ADD COLUMN IF NOT EXISTS OtherExp3 VARCHAR(255), ADD COLUMN IF NOT EXISTS OtherExp4 VARCHAR(255),
+  ADD COLUMN IF NOT EXISTS expKey VARCHAR(700), ADD COLUMN IF NOT EXISTS Card_By VARCHAR(64),
+  ADD COLUMN IF NOT EXISTS submittedDateTime DATETIME, ADD COLUMN IF NOT EXISTS submittedBy VARCHAR(255), ADD COLUMN IF NOT EXISTS ChartOfAcc VARCHAR(16),
+  ADD UNIQUE KEY IF NOT EXISTS UniqueID (UniqueID);
+
+ALTER TABLE tblExpenseForm ADD COLUMN IF NOT EXISTS dReconciled VARCHAR(64);
+
+ALTER TABLE tblExpenseForm ADD COLUMN IF NOT EXISTS dOther9 VARCHAR(700), ADD COLUMN IF NOT EXISTS dNotes TEXT,
+  ADD COLUMN IF NOT EXISTS dReconciled VARCHAR(64), ADD COLUMN IF NOT EXISTS SettleDate DATE, ADD COLUMN IF NOT EXISTS ChartOfAccNumber VARCHAR(16);
+
+ALTER TABLE tblRecurringExpenses ADD COLUMN IF NOT EXISTS dExpenseDate DATE;
+
+ALTER TABLE tblRecurringExpenses ADD COLUMN IF NOT EXISTS dExpenseDate DATE;
+
+ALTER TABLE tblFuelCardsAssigned ADD COLUMN IF NOT EXISTS Assigned_By VARCHAR(255), ADD COLUMN IF NOT EXISTS Card_Key VARCHAR(255), ADD COLUMN IF NOT EXISTS removedDateTime DATETIME, ADD COLUMN IF NOT EXISTS Removed_By VARCHAR(255);
+
+ALTER TABLE tblFuelCardsAssigned ADD COLUMN IF NOT EXISTS Assigned_By VARCHAR(255), ADD COLUMN IF NOT EXISTS Card_Key VARCHAR(255),
+  ADD COLUMN IF NOT EXISTS removedDateTime DATETIME, ADD COLUMN IF NOT EXISTS Removed_By VARCHAR(255);
+
+CREATE TABLE IF NOT EXISTS tblCardSettings (
+  CardSettingID INT AUTO_INCREMENT PRIMARY KEY,
+  settings_Key TEXT, dateSubmitted DATETIME, submittedBy VARCHAR(255), Card_By VARCHAR(64), CardSettings TEXT,
+  MC_Number VARCHAR(64), CardSettings_Basics TEXT, sheetName VARCHAR(255),
+  Card_Number VARCHAR(255), Transact_Date VARCHAR(255), Transact_Time VARCHAR(255), Transact_Vendor VARCHAR(255),
+  Transact_City VARCHAR(255), Transact_State VARCHAR(255), Transact_Galons VARCHAR(255), Transact_Amount VARCHAR(255),
+  LedgerAccColumn VARCHAR(255), DEFGalons VARCHAR(255), DEFAmount VARCHAR(255)
+);
+
+CREATE TABLE IF NOT EXISTS tblFuelCardParameters (
+  FuelCardParametersID INT AUTO_INCREMENT PRIMARY KEY,
+  ExpenseCode VARCHAR(255), ExpenseLedger VARCHAR(255), ChartOfAccountCode VARCHAR(16)
+);
+
 ALTER TABLE tblLoads1 ADD COLUMN IF NOT EXISTS driver1_Capture TEXT;
 
 -- The default column matches of the blank templates (files.templates): template column|sheet header.
@@ -706,3 +632,5 @@ SELECT '0001', 'SOFTWARE TEMPLATE',
   'Date|Date|||pmtRefNumber|pmtRefNumber|||LoadNumber|LoadNumber|||InvoiceNumber|InvoiceNumber|||BrokerName|BrokerName|||FactoringCompanyName|FactoringCompanyName|||FactoringRate|FactoringRate|||FactoringAmount|FactoringAmount|||FactoringFeeAmount|FactoringFeeAmount|||ReserveRate|ReserveRate|||ReserveAmount|ReserveAmount|||FactoringNetAmount|FactoringNetAmount',
   'Date|Date|||InvoiceDays|InvoiceDays|||BrokerName|BrokerName|||pmtRefNumber|pmtRefNumber|||pmtAmount|pmtAmount|||LoadNumber|LoadNumber|||InvoiceNumber|InvoiceNumber'
 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM tblConfiguredFactoringCo WHERE FNumber = '0001');
+
+
