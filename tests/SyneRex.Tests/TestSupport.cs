@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Configuration;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -66,8 +67,14 @@ namespace SyneRex.Tests
             Exception error = null;
             var done = new ManualResetEventSlim();
             work.Add(() => { try { action(); } catch (Exception e) { error = e; } finally { done.Set(); } });
-            if (!done.Wait(TimeSpan.FromMinutes(3)))
+            if (!done.Wait(TimeSpan.FromSeconds(90)))
+            {
+                // A window left waiting (a modal message) would hold every later test: close them.
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    try { f.BeginInvoke(new Action(f.Close)); } catch { }
+                done.Wait(TimeSpan.FromSeconds(10));
                 throw new TimeoutException("UI work did not finish");
+            }
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
