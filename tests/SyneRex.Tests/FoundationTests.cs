@@ -96,5 +96,49 @@ namespace SyneRex.Tests
                 sw.Close();
             });
         }
+
+        [Fact]
+        public void After_the_login_the_shell_opens_Form2_with_the_carriers_loads_and_its_menu_opens_each_window()
+        {
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = '700021'");
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadDate) VALUES ('S-7','700021','700021S-7',CURDATE())");
+            TestSession.LogIn("700021", "Shell Carrier");
+            Ui.Run(() =>
+            {
+                var shell = new frmELNEBEX();
+                shell.Show();
+                try
+                {
+                    // What the login sets when it succeeds.
+                    Form2.logOutMC = "700021";
+                    Form2.showMainMenu = true;
+                    Assert.True(Ui.PumpUntil(() => Ui.Get<Form2>(shell, "form2") != null));
+                    var form2 = Ui.Get<Form2>(shell, "form2");
+                    var grid = Ui.Get<DataGridView>(form2, "dgvLoadSelector");
+                    Assert.True(Ui.PumpUntil(() => grid.Rows.Cast<DataGridViewRow>().Any(r => grid.Columns.Contains("LoadNumber") && r.Cells["LoadNumber"].Value?.ToString() == "S-7"), 10000),
+                        "rows: " + string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => grid.Columns.Contains("LoadNumber") ? r.Cells["LoadNumber"].Value : "?")) + " mLoads: " + frmLogin.mLoads?.Rows.Count);
+                    var menu = Ui.Get<MenuStrip>(shell, "mainMenu");
+                    Assert.True(menu.Visible);
+
+                    var windows = ((ToolStripMenuItem)menu.Items[0]).DropDownItems.Cast<ToolStripItem>().Skip(1).ToList();
+                    Assert.True(windows.Count >= 2);
+                    foreach (var item in windows)
+                    {
+                        var before = Application.OpenForms.Cast<Form>().ToList();
+                        item.PerformClick();
+                        Ui.Pump(200);
+                        var opened = Application.OpenForms.Cast<Form>().Except(before).ToList();
+                        Assert.True(opened.Count > 0, item.Text + " opened no window");
+                        opened.ForEach(f => f.Close());
+                    }
+                }
+                finally
+                {
+                    Form2.showMainMenu = false;
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != shell).ToList()) f.Close();
+                    shell.Close();
+                }
+            });
+        }
     }
 }
