@@ -4,6 +4,7 @@ using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.delete;
 using SyneRex.BusinessLogic.invoices;
 using SyneRex.DataAccess;
+using messages = SyneRex.BusinessLogic.messages;
 using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
@@ -825,8 +826,7 @@ namespace SyneRex.UI
             string driverTo = txtDriverNumberTo.Text.Trim().ToUpper();
             try
             {
-                // The driver save goes through change_load_number.
-                if (makeEdits.change_load_number(driverFrom, driverTo) == "Success")
+                if (BusinessLogic.Setups.Driver.changeDriverNumber(driverFrom, driverTo).StartsWith("SUCCESS"))
                 {
                     //update state
                     btnSaveNewDriverNumber.Text = "Saving...";
