@@ -22,7 +22,7 @@ namespace SyneRex.Tests
         const string MC = "880088";
         static string today => DateTime.Today.ToString("yyyy-MM-dd");
 
-        static void Start(string factorNumber = null, string ftp = "")
+        static void Start(string factorNumber = null, string ftp = "", string factorName = "TEST FACTOR LLC")
         {
             // Windows an earlier test left open would go on acting on the shared state.
             Ui.Run(() => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); });
@@ -41,8 +41,8 @@ namespace SyneRex.Tests
                 TestDb.Exec("DELETE FROM tblConfiguredFactoringCo WHERE FNumber = @f", "@f", factorNumber);
                 TestDb.Exec("INSERT INTO tblConfiguredFactoringCo (FNumber, MaxNoOfInvoicesPerSchedule) VALUES (@f, 30)", "@f", factorNumber);
                 TestDb.Exec("INSERT INTO tblFactoringCompany (FName, FAddress, FCity, FState, FZip, FEmail, FNumber, FactorRate, FactorReserve, MC, ftpWebPath, ftpUserName, ftpPassword, useIntergrationToSubmit) " +
-                    "VALUES ('TEST FACTOR LLC', '1 Factor Way', 'Austin', 'TX', '78701', 'factor@test', @f, 0.03, 0.1, @mc, @ftp, 'synerex', 'synerex', @use)",
-                    "@f", factorNumber, "@mc", MC, "@ftp", ftp, "@use", ftp == "" ? "No" : "Yes");
+                    "VALUES (@n, '1 Factor Way', 'Austin', 'TX', '78701', 'factor@test', @f, 0.03, 0.1, @mc, @ftp, 'synerex', 'synerex', @use)",
+                    "@n", factorName, "@f", factorNumber, "@mc", MC, "@ftp", ftp, "@use", ftp == "" ? "No" : "Yes");
             }
             frmELNEBEX.f = new BusinessLogic.companyCarrier.factoringCompany();
             frmELNEBEX._now_CST_fromDB = today;
@@ -103,7 +103,7 @@ namespace SyneRex.Tests
         static string Invoice(string load) => Directory.GetFiles(Path.Combine(frmELNEBEX.doc_Destination, "1001"), "*-" + Load(load)["LoadInvoiceNumber"] + "-Invoice.pdf").OrderBy(f => f).Last();
 
         /// <summary>Runs the action on the UI thread, typing the keyword into each confirmation and closing message boxes.</summary>
-        static void Answering(string keyword, Action action)
+        static void Answering(string keyword, Action action, string file = null)
         {
             Ui.Run(() =>
             {
@@ -112,7 +112,14 @@ namespace SyneRex.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (f is frmInputCommands input)
+                        var controls = f.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToList();
+                        var fileName = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
+                        if (file != null && f.Text == "Open" && fileName != null)
+                        {
+                            fileName.Text = file;
+                            controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                        }
+                        else if (f is frmInputCommands input)
                         {
                             Ui.Get<TextBox>(input, "txtInputCommand").Text = keyword;
                             Ui.Get<Button>(input, "btnInputOk").PerformClick();
@@ -297,6 +304,35 @@ namespace SyneRex.Tests
                 form.Close();
             });
             Assert.Equal(new DateTime(2025, 2, 3), Convert.ToDateTime(Load("PAY-1")["LoadBrokerAmountReceiptDate"]));
+        }
+
+        [Fact]
+        public void A_Triumph_funding_spreadsheet_records_the_factor_payment_on_its_load()
+        {
+            Start("1002", "", "TRIUMPH BUSINESS CAPITAL LLC");
+            ReadyLoad("PAY-2", 1100);
+            CreateInvoices(new List<string> { "PAY-2" });
+            string sheet = Path.Combine(Path.GetTempPath(), "triumph-funding.xlsx");
+            File.Delete(sheet);
+            using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(sheet)))
+            {
+                var ws = package.Workbook.Worksheets.Add("Funding");
+                object[][] rows = { new object[] { "Invoice", "PO #", "Invoice Date", "Customer", "Invoice Amount", "Status", "Advance Amount", "Fee", "Funded Amount" },
+                    new object[] { "T-77", "PAY-2", DateTime.Today.ToString("MM/dd/yyyy"), "ACME BROKERS", 1100, "Funded", 1100, 33, 1067 } };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++) ws.Cells[r + 1, c + 1].Value = rows[r][c];
+                package.Save();
+            }
+            Answering("", () =>
+            {
+                var form = new frmFactorAndBroker();
+                form.Show();
+                Ui.Call(form, "btnFactoringAndBrokerPmtsEnterReceiptFactor_Click", form, EventArgs.Empty); // on the Receipts tab
+                form.Close();
+            }, sheet);
+            Assert.Equal(1067.0, Convert.ToDouble(Load("PAY-2")["LoadFactoredAmountReceipt"]));
+            Assert.Equal(33.0, Convert.ToDouble(Load("PAY-2")["LoadFactoredAmountFee"]));
+            Assert.Equal("T-77", TestDb.Scalar("SELECT InvoiceNumberFactoringCo FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc AND LoadNumber = 'PAY-2' AND Payer = 'Factor'", "@mc", MC));
         }
 
         [Fact]
