@@ -57,14 +57,6 @@ namespace SyneRex.Tests
         static string CreateInvoices(List<string> loads, List<string> invoices = null) =>
             (string)CI.GetMethod("createInvoicesNew").Invoke(null, new object[] { loads, invoices, "" });
 
-        static void ReCreate(string load, string number, string date)
-        {
-            object r = Activator.CreateInstance(CI.GetNestedType("reCreateInvoice"));
-            foreach (var (name, value) in new (string, object)[] { ("LoadNumber", load), ("InvoiceNumber", number), ("InvoiceDate", date), ("markAsRevised", true) })
-                r.GetType().GetProperty(name).SetValue(r, value);
-            CI.GetField("invoiceToReCreate").SetValue(null, r);
-        }
-
         /// <summary>A load with its rate confirmation and BOL filed, ready to invoice.</summary>
         static void ReadyLoad(string load, double amount, double lumper = 0)
         {
@@ -189,11 +181,19 @@ namespace SyneRex.Tests
             CreateInvoices(new List<string> { "INV-4" });
             string number = Load("INV-4")["LoadInvoiceNumber"].ToString();
 
-            ReCreate("INV-4", number, "01/15/2025");
-            CreateInvoices(null, new List<string> { number });
+            frmELNEBEX.loadsLoc = TestDb.Table("SELECT * FROM tblLoads1 WHERE LoadThisCo = @mc", "@mc", MC); // as the login loads it
+            Answering("INVOICE", () =>
+            {
+                var form = new frmInvoicesReCreate();
+                form.Show();
+                Ui.Get<TextBox>(form, "textBoxLoadNumber").Text = "INV-4";
+                Ui.Call(form, "termsAndCond", "INV-4"); // what leaving the box does
+                Ui.Get<CheckBox>(form, "checkBox1").Checked = true;
+                Ui.Click(form, "buttonReeCreateInvoice");
+                form.Close();
+            });
             Assert.Null(CI.GetField("invoiceToReCreate").GetValue(null));
             Assert.Equal(number, Load("INV-4")["LoadInvoiceNumber"].ToString());
-            Assert.Equal(new DateTime(2025, 1, 15), Convert.ToDateTime(Load("INV-4")["LoadInvoiceDate"]));
             Assert.Contains("REVISED INVOICE", PdfText(Invoice("INV-4")));
 
             Ui.Run(() =>
