@@ -173,7 +173,7 @@ namespace SyneRex.Tests
         }
 
         [Fact]
-        public void Recreating_keeps_the_number_marks_it_revised_and_do_not_invoice_holds_a_load_back()
+        public void Recreating_keeps_the_number_marks_it_revised_deleting_clears_it_and_do_not_invoice_holds_a_load_back()
         {
             Start();
             ReadyLoad("INV-4", 1200);
@@ -196,12 +196,18 @@ namespace SyneRex.Tests
             Assert.Equal(number, Load("INV-4")["LoadInvoiceNumber"].ToString());
             Assert.Contains("REVISED INVOICE", PdfText(Invoice("INV-4")));
 
-            Ui.Run(() =>
-            {
-                var form = new frmInvoices();
-                Ui.Call(form, "editLoadInvoiceInfo", "doNotInvoice = 'Yes'", "INV-5", "Loads");
-                form.Dispose();
-            });
+            // Deleting the load's invoices (both documents) clears its invoice columns.
+            foreach (var (keyword, button, load) in new[] { ("DELETE MULTIPLE", "btnDeleteInvoices_Click", "INV-4"), ("DO NOT", "btnDoNotInvoice_Click", "INV-5") })
+                Answering(keyword, () =>
+                {
+                    var form = new frmInvoices();
+                    form.Show();
+                    Ui.Get<RichTextBox>(form, "richTextBoxLoadSelected").Text = load;
+                    Ui.Call(form, button, form, EventArgs.Empty);
+                    form.Close();
+                });
+            Assert.Equal(DBNull.Value, Load("INV-4")["LoadInvoiceNumber"]);
+            Assert.Equal(0.0, Convert.ToDouble(Load("INV-4")["LoadInvoiceAmount"]));
             Assert.Equal("No qualifying invoices were found", CreateInvoices(new List<string> { "INV-5" }));
         }
 
