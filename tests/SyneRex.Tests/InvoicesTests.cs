@@ -106,10 +106,11 @@ namespace SyneRex.Tests
                     {
                         var controls = f.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToList();
                         var fileName = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle != ComboBoxStyle.DropDownList);
-                        if (file != null && f.Text == "Open" && fileName != null)
+                        var openSave = controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
+                        if (file != null && fileName != null && openSave != null)
                         {
                             fileName.Text = file;
-                            controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                            openSave.PerformClick();
                         }
                         else if (f is frmInputCommands input)
                         {
@@ -292,11 +293,13 @@ namespace SyneRex.Tests
         }
 
         [Fact]
-        public void A_broker_payment_entered_on_the_grid_is_saved_to_the_load()
+        public void A_broker_payment_entered_on_the_grid_is_saved_to_the_load_and_the_grid_exports()
         {
             Start("1015");
             ReadyLoad("PAY-1", 1100);
             CreateInvoices(new List<string> { "PAY-1" });
+            string csv = Path.Combine(Path.GetTempPath(), "invoices-factored.csv");
+            File.Delete(csv);
             Answering("", () =>
             {
                 var form = new frmFactorAndBroker();
@@ -307,9 +310,11 @@ namespace SyneRex.Tests
                 grid["FundedDate_Broker", 0].Value = new DateTime(2025, 2, 3);
                 Ui.Click(form, "btnFactoringAndBrokerPmtsSaveInfo");
                 Assert.True(Ui.PumpUntil(() => Convert.ToDouble(Load("PAY-1")["LoadBrokerAmountReceipt"]) == 1100.0));
+                Ui.Click(form, "btnFactorSaveAsExcel");
                 form.Close();
-            });
+            }, csv);
             Assert.Equal(new DateTime(2025, 2, 3), Convert.ToDateTime(Load("PAY-1")["LoadBrokerAmountReceiptDate"]));
+            Assert.Contains("PAY-1", File.ReadAllText(csv));
         }
 
         [Fact]
