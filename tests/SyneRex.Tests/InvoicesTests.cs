@@ -365,10 +365,12 @@ namespace SyneRex.Tests
         }
 
         [Fact]
-        public void Accounts_codes_a_driver_expense_type_to_a_chart_account()
+        public void Accounts_codes_a_driver_expense_type_to_a_chart_account_and_drafts_the_income_statement()
         {
             Start();
             TestDb.Exec("INSERT INTO tblExpenseForm (DriverID, dExpenseDate, dSelectExpenseType, dExpenseAmount, MC_Number) VALUES ('D1', @d, 'Fuel', 250, @mc), ('D1', @d, 'Tolls', 20, @mc)", "@d", today, "@mc", MC);
+            TestDb.Exec("DELETE FROM tblListItems WHERE Category = 'ChartOfAccounts' AND MC_Number = @mc", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblListItems (Category, ListItem, Description, MC_Number) VALUES ('ChartOfAccounts', '6100 - Fuel', 'Expense', @mc)", "@mc", MC);
             Ui.Run(() =>
             {
                 var form = new frmAccounts();
@@ -379,6 +381,14 @@ namespace SyneRex.Tests
                 var table = (DataTable)Ui.Get<DataGridView>(form, "dgvChartOfAccAssign").DataSource;
                 table.AsEnumerable().Single(r => r["dSelectExpenseType"].ToString() == "Fuel")["ChartOfAccNumber"] = "6100";
                 Ui.Click(form, "btnUpdateChartingExpenses");
+                // The draft income statement then carries the coded and the uncoded expense.
+                Ui.Get<DateTimePicker>(form, "dateTimePicker2").Value = DateTime.Today.AddDays(-1);
+                Ui.Get<DateTimePicker>(form, "dateTimePicker1").Value = DateTime.Today.AddDays(1);
+                Ui.Call(form, "btnGetDraftIncomeStatement_Click", form, EventArgs.Empty); // on the statement tab
+                var statement = ((DataTable)Ui.Get<DataGridView>(form, "dgvDraftIncomeStatement").DataSource).AsEnumerable().ToDictionary(r => r["Title"].ToString(), r => r);
+                Assert.Equal(250.0, Convert.ToDouble(statement.Single(r => r.Key.StartsWith("    6100")).Value["Expense"]));
+                Assert.Equal(20.0, Convert.ToDouble(statement["    Not Coded - Tolls"]["Expense"]));
+                Assert.Equal(-270.0, Convert.ToDouble(statement["NET INCOME"]["Income"]));
                 form.Close();
             });
             Assert.Equal("6100", TestDb.Scalar("SELECT ChartOfAccNumber FROM tblExpenseForm WHERE MC_Number = @mc AND dSelectExpenseType = 'Fuel'", "@mc", MC));
