@@ -40,6 +40,12 @@ namespace SyneRex.Tests
                             Ui.Get<TextBox>(input, "txtInputCommand").Text = Regex.Match(frmELNEBEX.msgPlaceHolder ?? "", "'([^']*)'").Groups[1].Value;
                             Ui.Click(input, "btnInputOk");
                         }
+                        else if (f.Modal && f.GetType().Name == "DialogForm")
+                        {
+                            // The open-file dialog: the file name box, then Open.
+                            All(f).OfType<ComboBox>().OrderBy(c => c.Top).ElementAt(1).Text = upload;
+                            All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                        }
                         else if (f.Modal && !(f is frmInputCommands)) { f.DialogResult = DialogResult.Yes; f.Close(); }
                     }
                 };
@@ -50,6 +56,10 @@ namespace SyneRex.Tests
                 try { job(setup); } finally { t.Stop(); setup.Close(); }
             });
         }
+
+        static string upload = "";
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         static void Type(frmSetup f, string control, string text) => Ui.Get<Control>(f, control).Text = text;
 
@@ -304,10 +314,14 @@ namespace SyneRex.Tests
         }
 
         [Fact]
-        public void KeepTruckin_key_is_saved_and_a_new_key_replaces_it()
+        public void KeepTruckin_key_replaces_the_last_and_logo_and_broker_packet_files_are_uploaded()
         {
             Start();
-            TestDb.Exec("DELETE FROM tblAPI WHERE MC_Number = @mc", "@mc", MC);
+            TestDb.Exec("DELETE FROM tblAPI WHERE MC_Number = @mc; DELETE FROM tblTestDocs WHERE Doc_MC = @mc AND Doc_Dept = '1018'", "@mc", MC);
+            string logo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "setup-logo.png"), w9 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "setup-w9.pdf");
+            using (var bmp = new System.Drawing.Bitmap(40, 20)) bmp.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+            var doc = new iTextSharp.text.Document();
+            using (var fs = new System.IO.FileStream(w9, System.IO.FileMode.Create)) { iTextSharp.text.pdf.PdfWriter.GetInstance(doc, fs); doc.Open(); doc.Add(new iTextSharp.text.Paragraph("W-9")); doc.Close(); }
             WithSetup(f =>
             {
                 Ui.Click(f, "btnAppSettings");
@@ -316,8 +330,14 @@ namespace SyneRex.Tests
                     Type(f, "txtKeepTruckinAPI", key);
                     Ui.Click(f, "btnKeepTruckinAPISave");
                 }
+                upload = logo;
+                Ui.Click(f, "btnUploadLatestCompanyLogo");
+                Assert.NotNull(Ui.Get<PictureBox>(f, "pictureBoxLogo").Image);
+                upload = w9;
+                Ui.Click(f, "btnAddNewFormW9");
             });
             Assert.Equal("KEY-TWO", Scalar("SELECT GROUP_CONCAT(API) FROM tblAPI WHERE MC_Number = @mc"));
+            Assert.Equal("Form W-9,Logo", Scalar("SELECT GROUP_CONCAT(Doc_Title ORDER BY Doc_Title) FROM tblTestDocs WHERE Doc_MC = @mc AND Doc_Dept = '1018'"));
         }
 
         [Fact]
