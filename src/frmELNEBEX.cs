@@ -149,6 +149,8 @@ namespace SyneRex
             mainMenu.Items.Add(windows);
             windows.DropDownItems.Add("Change Carrier (Login)", null, (s, e) => changeCarrier());
             windows.DropDownItems.Add("Switch Carrier", null, (s, e) => new frmSwitchMC().Show());
+            windows.DropDownItems.Add("Setup", null, (s, e) => new frmSetup().Show());
+            windows.DropDownItems.Add("Driver With Multiple Trucks", null, (s, e) => new frmDriverMultipleTrucks().Show());
         }
 
         private void layoutShell()

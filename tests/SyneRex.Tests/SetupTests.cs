@@ -143,6 +143,23 @@ namespace SyneRex.Tests
         static void Person(frmSetup f, string who) { for (int i = 0; i < person.Length; i += 2) Type(f, "txt" + who + person[i], person[i + 1]); }
 
         [Fact]
+        public void Driver_app_credentials_are_made_on_the_web_app_and_kept_with_the_driver()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblDrivers WHERE MC_Number = @mc; INSERT INTO tblDrivers (DriverNumber, FirstName, LastName, FullName, EmailAddress, MC_Number) VALUES ('D5', 'KIM', 'RAY', 'KIM RAY', 'kim@setup1.test', @mc)", "@mc", MC);
+            string password = null;
+            WithSetup(f =>
+            {
+                Ui.Call(f, "updateDriverData");
+                Leave(f, "txtDriverNumber", "D5", "txtDriverNumber_Leave");
+                Ui.Click(f, "btnCreateAndGetCreds");
+                Assert.True(Ui.PumpUntil(() => Ui.Get<TextBox>(f, "txtAppPassword").Text.Length == 10));
+                password = Ui.Get<TextBox>(f, "txtAppPassword").Text;
+            });
+            Assert.Equal(password, Scalar("SELECT AppPassword FROM tblDrivers WHERE MC_Number = @mc AND DriverNumber = 'D5'"));
+        }
+
+        [Fact]
         public void Owner_staff_truck_and_trailer_are_added_and_edited_and_a_known_VIN_is_refused()
         {
             Start();
