@@ -62,6 +62,8 @@ namespace SyneRex.UI
             bind(cmbTruck, table("SELECT TrNumber AS Num, CONCAT_WS(' ', TrNumber, TrMake, TrModel) AS Display FROM tblTrucks WHERE TrMC = @MC AND (TrEndDate IS NULL OR TrEndDate >= @Today) ORDER BY TrNumber", today), true);
             bind(cmbDispatcher, table("SELECT sStaffNumber AS Num, CONCAT_WS(' ', sStaffNumber, sFirstName, sLastName) AS Display FROM tblStaff WHERE MC_Number = @MC AND (sEndDate IS NULL OR sEndDate >= @Today) ORDER BY sStaffNumber", today), true);
             bind(cmbDriver, table("SELECT DriverNumber AS Num, CONCAT_WS(' - ', DriverNumber, FullName) AS Display FROM tblDrivers WHERE MC_Number = @MC AND (EndDate IS NULL OR EndDate >= @Today) ORDER BY DriverNumber", today), false);
+            // Binding does not always raise a selection change, so the first driver is shown here.
+            cmbDriver_SelectedIndexChanged(cmbDriver, EventArgs.Empty);
         }
 
         /// <summary>
