@@ -144,91 +144,6 @@ namespace SyneRex.UI
             }
         }
 
-        private void CalculateLoan(string _startDate, string _principal, string _interestRate, string _periodMonths, string _periodYears)
-        {
-            // Builds the schedule locally from raw text inputs. It uses one payment per month, and
-            // every due date is the start date plus a whole number of months.
-            DateTime dateTime = DateTime.Parse(_startDate);
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3;
-            double num4 = 0.0;
-            double num5;
-            double num6 = 0.0;
-            double num7 = 0.0;
-            double num8 = 0.0;
-            double num9 = 0.0;
-            num3 = double.Parse(format.moneyFormat_to_db(_principal));
-            num5 = num3;
-            num = double.Parse(format.percentFormat_to_db(_interestRate));
-            // A months value that will not parse leaves the term at zero; the exception is
-            // swallowed on purpose.
-            try
-            {
-                num4 = short.Parse(_periodMonths);
-            }
-            catch
-            {
-            }
-            // A non-empty years value replaces the months value entirely; the two are never added.
-            // For example, months 6 and years 2 gives a term of 24.
-            try
-            {
-                if (_periodYears != "")
-                {
-                    num4 = short.Parse(_periodYears) * short.Parse(12.ToString());
-                }
-            }
-            catch
-            {
-            }
-            // This is the level-payment formula P * r / (1 - (1 + r)^-n) with r as the annual rate
-            // divided by 12. With a rate of 0.12, a principal of 1000 and 12 periods: r = 0.01,
-            // and the payment is 0.01 / (1 - 1.01^-12) * 1000, which is about 88.85.
-            double num10 = num / 12.0 / (1.0 - Math.Pow(1.0 + num / 12.0, 0.0 - num4)) * num3;
-            // At zero interest the formula above divides 0 by 0, so the payment becomes a straight
-            // split of principal over the term.
-            if (num == 0.0)
-            {
-                num10 = 1.0 / num4 * num3;
-            }
-            // The payment is rounded before the loop so every row uses the same cent amount. The
-            // drift this causes is settled on the last row.
-            num10 = Math.Round(num10, 2);
-            amortHeaders = amortColumns.Split(',');
-            amortPmt = new DataTable();
-            string[] array = amortHeaders;
-            foreach (string text in array)
-            {
-                amortPmt.Columns.Add(text, text == amortHeaders[0] ? typeof(int) : ((text == amortHeaders[1]) ? typeof(DateTime) : typeof(double)));
-            }
-            // Each row takes interest on the running balance, and the rest of the payment reduces
-            // principal.
-            for (int j = 0; j < num4; j++)
-            {
-                num2 = num5 * num / 12.0;
-                num7 = num10 - num2;
-                num5 -= num7;
-                // On the final period, whatever balance is left from rounding the payment is added
-                // to that payment, and the balance is forced to zero so the schedule closes
-                // exactly.
-                if ((double)j == num4 - 1.0 && num5 != num10)
-                {
-                    num10 += num5;
-                    num5 = 0.0;
-                }
-                dateTime = dateTime.AddMonths(1);
-                num6 += num2;
-                num8 += num7;
-                // This is the running total of principal plus interest so far, not the sum of
-                // payments made.
-                num9 = num3 + num6;
-                amortPmt.Rows.Add(j + 1, dateTime, Math.Round(num10, 2), Math.Round(num2, 2), Math.Round(num10 - num2, 2), Math.Round(num5, 2), Math.Round(num6, 2), Math.Round(num8, 2), Math.Round(num9, 2));
-            }
-            lblLoanCalcResult3.Text = "Principal :      \nTotal Interest : \nTotal Payments :";
-            lblLoanCalcResult4.Text = format.moneyFormat_to_display(num3.ToString()) + "\n" + format.moneyFormat_to_display(num6.ToString()) + "\n" + format.moneyFormat_to_display(num9.ToString());
-        }
-
         /// <summary>
         /// Writes the grid's current schedule to a PDF named after the driver and account, then
         /// tries to open it. Nothing is written unless the user types the confirmation word and a
@@ -261,19 +176,19 @@ namespace SyneRex.UI
                         DataTable dataTable = (DataTable)dgvLoanCalcView.DataSource;
                         PdfPTable pdfPTable = new PdfPTable(1);
                         pdfPTable.TotalWidth = 540f;
-                        PdfPCell cell = new PdfPCell(new Phrase("Schedule 1 for " + text4 + " in the amount of " + text6, new PdfFont(PdfFont.FontFamily.HELVETICA, 12f, 1, BaseColor.BLACK)));
-                        cell.BackgroundColor = BaseColor.WHITE;
+                        PdfPCell cell = new PdfPCell(new Phrase("Schedule 1 for " + text4 + " in the amount of " + text6, new PdfFont(PdfFont.HELVETICA, 12f, 1, BaseColor.Black)));
+                        cell.BackgroundColor = BaseColor.White;
                         cell.HorizontalAlignment = 0;
                         cell.BorderWidth = 0f;
                         cell.MinimumHeight = 24f;
-                        cell.BorderColor = BaseColor.BLACK;
+                        cell.BorderColor = BaseColor.Black;
                         pdfPTable.AddCell(cell);
-                        cell = new PdfPCell(new Phrase("Description of Loan: " + text5, new PdfFont(PdfFont.FontFamily.HELVETICA, 10f, 1, BaseColor.BLACK)));
-                        cell.BackgroundColor = BaseColor.WHITE;
+                        cell = new PdfPCell(new Phrase("Description of Loan: " + text5, new PdfFont(PdfFont.HELVETICA, 10f, 1, BaseColor.Black)));
+                        cell.BackgroundColor = BaseColor.White;
                         cell.HorizontalAlignment = 0;
                         cell.BorderWidth = 0f;
                         cell.MinimumHeight = 24f;
-                        cell.BorderColor = BaseColor.BLACK;
+                        cell.BorderColor = BaseColor.Black;
                         pdfPTable.AddCell(cell);
                         // Header row of column titles. It is rebuilt for every page because a
                         // PdfPTable that has received data rows cannot be reused as a fresh
@@ -288,29 +203,29 @@ namespace SyneRex.UI
                         pdfPTable2.LockedWidth = true;
                         foreach (DataColumn column in dataTable.Columns)
                         {
-                            pdfPCell = new PdfPCell(new Phrase(column.ColumnName.ToString().Replace("_", " "), new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.WHITE)));
-                            pdfPCell.BackgroundColor = BaseColor.GRAY;
+                            pdfPCell = new PdfPCell(new Phrase(column.ColumnName.ToString().Replace("_", " "), new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.White)));
+                            pdfPCell.BackgroundColor = BaseColor.Gray;
                             pdfPCell.HorizontalAlignment = ((column.ColumnName == "Pmt_Number") ? 1 : 2);
                             pdfPCell.BorderWidth = 1f;
                             pdfPCell.MinimumHeight = 24f;
-                            pdfPCell.BorderColor = BaseColor.WHITE;
+                            pdfPCell.BorderColor = BaseColor.White;
                             pdfPTable2.AddCell(pdfPCell);
                         }
                         PdfPTable pdfPTable3 = new PdfPTable(1);
                         pdfPTable3.TotalWidth = 540f;
-                        PdfPCell pdfPCell2 = new PdfPCell(new Phrase("Driver Number: " + text, new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.BLACK)));
-                        pdfPCell2.BackgroundColor = BaseColor.WHITE;
+                        PdfPCell pdfPCell2 = new PdfPCell(new Phrase("Driver Number: " + text, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black)));
+                        pdfPCell2.BackgroundColor = BaseColor.White;
                         pdfPCell2.HorizontalAlignment = 0;
                         pdfPCell2.BorderWidth = 0f;
                         pdfPCell2.MinimumHeight = 24f;
-                        pdfPCell2.BorderColor = BaseColor.BLACK;
+                        pdfPCell2.BorderColor = BaseColor.Black;
                         pdfPTable3.AddCell(pdfPCell2);
-                        pdfPCell2 = new PdfPCell(new Phrase("Driver Name: " + text2 + "  Signature: _____________________________________Date:__/__/_____", new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.BLACK)));
-                        pdfPCell2.BackgroundColor = BaseColor.WHITE;
+                        pdfPCell2 = new PdfPCell(new Phrase("Driver Name: " + text2 + "  Signature: _____________________________________Date:__/__/_____", new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black)));
+                        pdfPCell2.BackgroundColor = BaseColor.White;
                         pdfPCell2.HorizontalAlignment = 0;
                         pdfPCell2.BorderWidth = 0f;
                         pdfPCell2.MinimumHeight = 24f;
-                        pdfPCell2.BorderColor = BaseColor.BLACK;
+                        pdfPCell2.BorderColor = BaseColor.Black;
                         pdfPTable3.AddCell(pdfPCell2);
                         // The tick count keeps repeated saves for the same driver and account from
                         // overwriting each other.
@@ -318,7 +233,7 @@ namespace SyneRex.UI
                         // Letter page with 10-point margins. Every table below is placed with
                         // WriteSelectedRows at absolute coordinates, so these margins do not
                         // affect their position.
-                        Document document = new Document(PageSize.LETTER, 10f, 10f, 10f, 10f);
+                        Document document = new Document(PageSize.Letter, 10f, 10f, 10f, 10f);
                         PdfWriter instance = PdfWriter.GetInstance(document, new FileStream(text11, FileMode.Create));
                         PdfPTable pdfPTable4 = new PdfPTable(9);
                         PdfPCell pdfPCell3 = new PdfPCell();
@@ -359,14 +274,14 @@ namespace SyneRex.UI
                                 {
                                     phrase = item[column2.ColumnName].ToString();
                                 }
-                                pdfPCell3 = new PdfPCell(new Phrase(phrase, new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.BLACK)));
+                                pdfPCell3 = new PdfPCell(new Phrase(phrase, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black)));
                                 // The row counter runs across pages, so shading alternates
                                 // continuously rather than restarting on each page.
-                                pdfPCell3.BackgroundColor = ((num % 2 == 1) ? BaseColor.LIGHT_GRAY : BaseColor.WHITE);
+                                pdfPCell3.BackgroundColor = ((num % 2 == 1) ? BaseColor.LightGray : BaseColor.White);
                                 pdfPCell3.HorizontalAlignment = ((column2.ColumnName == "Pmt_Number") ? 1 : 2);
                                 pdfPCell3.BorderWidth = 1f;
                                 pdfPCell3.MinimumHeight = 19f;
-                                pdfPCell3.BorderColor = BaseColor.BLACK;
+                                pdfPCell3.BorderColor = BaseColor.Black;
                                 pdfPTable4.AddCell(pdfPCell3);
                             }
                             num++;
@@ -383,11 +298,11 @@ namespace SyneRex.UI
                                 if (num == dataTable.Rows.Count)
                                 {
                                     string text12 = "";
-                                    Phrase text13 = new Phrase("Page " + num2 + " of " + num4 + text12, new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.BLACK));
+                                    Phrase text13 = new Phrase("Page " + num2 + " of " + num4 + text12, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black));
                                     PdfPTable pdfPTable5 = new PdfPTable(1);
                                     pdfPTable5.TotalWidth = 250f;
                                     PdfPCell pdfPCell4 = new PdfPCell(text13);
-                                    pdfPCell4.BorderColor = BaseColor.WHITE;
+                                    pdfPCell4.BorderColor = BaseColor.White;
                                     pdfPTable5.AddCell(pdfPCell4);
                                     pdfPTable5.WriteSelectedRows(0, -1, 450f, 30f, instance.DirectContent);
                                     pdfPTable3.WriteSelectedRows(0, -1, 30f, 100f, instance.DirectContent);
@@ -401,22 +316,22 @@ namespace SyneRex.UI
                                 pdfPTable2.LockedWidth = true;
                                 foreach (DataColumn column3 in dataTable.Columns)
                                 {
-                                    pdfPCell = new PdfPCell(new Phrase(column3.ColumnName.ToString().Replace("_", " "), new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.WHITE)));
-                                    pdfPCell.BackgroundColor = BaseColor.GRAY;
+                                    pdfPCell = new PdfPCell(new Phrase(column3.ColumnName.ToString().Replace("_", " "), new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.White)));
+                                    pdfPCell.BackgroundColor = BaseColor.Gray;
                                     pdfPCell.HorizontalAlignment = ((column3.ColumnName == "Pmt_Number") ? 1 : 2);
                                     pdfPCell.BorderWidth = 1f;
                                     pdfPCell.MinimumHeight = 24f;
-                                    pdfPCell.BorderColor = BaseColor.WHITE;
+                                    pdfPCell.BorderColor = BaseColor.White;
                                     pdfPTable2.AddCell(pdfPCell);
                                 }
                                 // Non-final pages carry an initials blank next to the page number.
                                 // The last page carries the signature line instead.
                                 string text14 = "  Initials_______";
-                                Phrase text15 = new Phrase("Page " + num2 + " of " + num4 + text14, new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.BLACK));
+                                Phrase text15 = new Phrase("Page " + num2 + " of " + num4 + text14, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black));
                                 PdfPTable pdfPTable6 = new PdfPTable(1);
                                 pdfPTable6.TotalWidth = 250f;
                                 PdfPCell pdfPCell5 = new PdfPCell(text15);
-                                pdfPCell5.BorderColor = BaseColor.WHITE;
+                                pdfPCell5.BorderColor = BaseColor.White;
                                 pdfPTable6.AddCell(pdfPCell5);
                                 pdfPTable6.WriteSelectedRows(0, -1, 450f, 30f, instance.DirectContent);
                                 // The next page's grid starts from the freshly built header table.
@@ -430,11 +345,11 @@ namespace SyneRex.UI
                                 pdfPTable4.WriteSelectedRows(0, -1, 30f, 655f, instance.DirectContent);
                                 pdfPTable3.WriteSelectedRows(0, -1, 30f, 100f, instance.DirectContent);
                                 string text16 = "";
-                                Phrase text17 = new Phrase("Page " + num2 + " of " + num4 + text16, new PdfFont(PdfFont.FontFamily.HELVETICA, 9f, 1, BaseColor.BLACK));
+                                Phrase text17 = new Phrase("Page " + num2 + " of " + num4 + text16, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black));
                                 PdfPTable pdfPTable7 = new PdfPTable(1);
                                 pdfPTable7.TotalWidth = 250f;
                                 PdfPCell pdfPCell6 = new PdfPCell(text17);
-                                pdfPCell6.BorderColor = BaseColor.WHITE;
+                                pdfPCell6.BorderColor = BaseColor.White;
                                 pdfPTable7.AddCell(pdfPCell6);
                                 pdfPTable7.WriteSelectedRows(0, -1, 450f, 30f, instance.DirectContent);
                             }

@@ -17,7 +17,7 @@ namespace SyneRex.BusinessLogic.emails
 {
     public class sendTextMessage
     {
-        public static string textMessageSentFile = frmELNEBEX.doc_Destination + "\\textMessages.txt";
+        public static string textMessageSentFile = Path.Combine(frmELNEBEX.doc_Destination, "textMessages.txt");
         public class sendTextMessageParameters
         {
             public string textFrom { get; set; }
@@ -320,6 +320,32 @@ namespace SyneRex.BusinessLogic.emails
         private static string authToken { get { return System.Configuration.ConfigurationManager.ConnectionStrings["twilio_token"].ConnectionString; } }
 
         public static string senderPhone = "+15555550100";
+
+        /// <summary>
+        /// Where the "twilioApiBase" setting names a server (this machine's stand-in), every
+        /// Twilio request goes there instead; later Init calls with the same credentials keep it.
+        /// </summary>
+        static twilio_use()
+        {
+            string apiBase = System.Configuration.ConfigurationManager.AppSettings["twilioApiBase"];
+            if (!string.IsNullOrWhiteSpace(apiBase))
+            {
+                TwilioClient.Init(accountSid, authToken);
+                TwilioClient.SetRestClient(new Twilio.Clients.TwilioRestClient(accountSid, authToken,
+                    httpClient: new Twilio.Http.SystemNetHttpClient(new System.Net.Http.HttpClient(new apiBaseHandler(new Uri(apiBase))))));
+            }
+        }
+
+        private class apiBaseHandler : System.Net.Http.DelegatingHandler
+        {
+            private readonly Uri apiBase;
+            public apiBaseHandler(Uri apiBase) : base(new System.Net.Http.HttpClientHandler()) { this.apiBase = apiBase; }
+            protected override System.Threading.Tasks.Task<System.Net.Http.HttpResponseMessage> SendAsync(System.Net.Http.HttpRequestMessage request, System.Threading.CancellationToken cancellationToken)
+            {
+                request.RequestUri = new Uri(apiBase, request.RequestUri.PathAndQuery);
+                return base.SendAsync(request, cancellationToken);
+            }
+        }
 
         #endregion
 

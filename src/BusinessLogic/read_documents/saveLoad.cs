@@ -1,5 +1,4 @@
-using SyneRex.BusinessLogic.Find_Rates;
-using SyneRex.BusinessLogic.maps;
+using SyneRex.BusinessLogic.classes;
 using SyneRex.DataAccess;
 using MySql.Data.MySqlClient;
 using System;
