@@ -30,8 +30,9 @@ namespace SyneRex.Tests
         }
 
         /// <summary>A load of this carrier, its other rows removed first.</summary>
-        static void Load(string load, string date = "2026-12-15")
+        static void Load(string load, string date = null)
         {
+            date = date ?? Day(1);
             foreach (var t in new[] { "tblLoads1 WHERE LoadThisCo", "tblNotes WHERE MC_Number", "tblTestDocs WHERE Doc_MC", "tblIFTA WHERE MC_Number", "tblExpenseForm WHERE MC_Number", "tblRateConData WHERE LoadMC" })
                 TestDb.Exec("DELETE FROM " + t + " = @mc AND LoadNumber = @l", "@mc", MC, "@l", load);
             TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadBroker, LoadDispatcher, LoadDriver1, LoadTruck, LoadTrailer, LoadAmount, Stop1, Stop1_Date, Stop1_Time, Stop2, Stop2_Date, Stop2_Time, LoadDate, LoadTime, LoadLastStopDate, LoadLastStopTime) " +
@@ -69,6 +70,9 @@ namespace SyneRex.Tests
             Assert.True(Ui.PumpUntil(() => Ui.Get<Control>(f, "materialtxtStop2Address").Text != ""));
         }
 
+        /// <summary>The date this many days from today, as the database writes it.</summary>
+        static string Day(int days, string format = "yyyy-MM-dd") => DateTime.Today.AddDays(days).ToString(format);
+
         static object Value(string load, string column) =>
             TestDb.Scalar("SELECT " + column + " FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = @l", "@mc", MC, "@l", load);
 
@@ -93,7 +97,7 @@ namespace SyneRex.Tests
             Load("RC100");
             TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'RC100'", "@mc", MC);
             string pdf = RateCon("ACME LOGISTICS LLC", "Load # RC100   Phone (214) 555-1212   ops@acme.test", "Pick Up", "1200 INDUSTRIAL BLVD", "DALLAS, TX 75242",
-                "12/15/2026 08:00", "Delivery", "55 COMMERCE DR", "ST LOUIS, MO 63101", "12/16/2026 14:30", "Lumper: $150.00", "Total Carrier Pay: $2,450.00");
+                Day(1, "MM/dd/yyyy") + " 08:00", "Delivery", "55 COMMERCE DR", "ST LOUIS, MO 63101", Day(2, "MM/dd/yyyy") + " 14:30", "Lumper: $150.00", "Total Carrier Pay: $2,450.00");
             Ui.Run(() =>
             {
                 // The reader window shows what it read; the user picks the people and saves.
@@ -190,7 +194,7 @@ namespace SyneRex.Tests
                 table.Rows.Add(table.NewRow());
                 table.Rows[2]["Stop"] = 3;
                 table.Rows[2]["Stop_Address"] = "*, CHICAGO, IL 60601, USA";
-                table.Rows[2]["Stop_Date"] = "12/17/2026";
+                table.Rows[2]["Stop_Date"] = Day(3, "MM/dd/yyyy");
                 table.Rows[2]["Stop_Time"] = "09:00";
                 // Double-clicking stop 2 deletes it; the rest are renumbered.
                 new SyneRex.BusinessLogic.delete.loadStopsDelete(1, 1, stops, "Stop_Address", "Stop");
@@ -200,7 +204,7 @@ namespace SyneRex.Tests
             });
             Assert.Equal("*, CHICAGO, IL 60601, USA", Value("F400", "Stop2"));
             Assert.Equal(DBNull.Value, Value("F400", "Stop3"));
-            Assert.Equal("2026-12-17", Convert.ToDateTime(Value("F400", "LoadLastStopDate")).ToString("yyyy-MM-dd"));
+            Assert.Equal(Day(3), Convert.ToDateTime(Value("F400", "LoadLastStopDate")).ToString("yyyy-MM-dd"));
         }
 
         [Fact]
@@ -293,8 +297,8 @@ namespace SyneRex.Tests
         public void A_repeated_load_opens_the_duplicate_window_where_it_is_marked_not_duplicate()
         {
             Seed();
-            Load("U110", "2026-12-20");
-            Load("U111", "2026-12-20");
+            Load("U110", Day(5));
+            Load("U111", Day(5));
             TestDb.Exec("UPDATE tblLoads1 SET LoadAmount = 1234 WHERE LoadThisCo = @mc AND LoadNumber IN ('U110', 'U111')", "@mc", MC);
             InForm2(f =>
             {
@@ -368,7 +372,7 @@ namespace SyneRex.Tests
             foreach (var c in new[] { "Block ID", "Trip ID", "Load ID", "Driver Name", "Tractor Vehicle ID", "Trailer ID", "Estimate Distance", "Estimated Cost", "Stop 1", "Stop 2",
                 "Stop 1  Planned Departure Date", "Stop 2  Planned Departure Date", "Stop 1  Planned Departure Time", "Stop 2  Planned Departure Time", "Trip Stage", "Load Execution Status" })
                 trips.Columns.Add(c);
-            trips.Rows.Add("B1", "AMZ140", "L1", "ANN LEE", "T1", "TR1", "640", "1500", "*, DALLAS, TX 75242, USA", "*, ST LOUIS, MO 63101, USA", "12/21/2026", "12/22/2026", "08:00", "14:00", "Upcoming", "Not Started");
+            trips.Rows.Add("B1", "AMZ140", "L1", "ANN LEE", "T1", "TR1", "640", "1500", "*, DALLAS, TX 75242, USA", "*, ST LOUIS, MO 63101, USA", Day(6, "MM/dd/yyyy"), Day(7, "MM/dd/yyyy"), "08:00", "14:00", "Upcoming", "Not Started");
             Ui.Run(() =>
             {
                 var read = new AmazonLoads(trips, getData.get_dt("SELECT * FROM tblBrokerCodes"));
@@ -383,8 +387,8 @@ namespace SyneRex.Tests
         public void Empty_miles_are_recomputed_from_the_drivers_previous_load()
         {
             Seed();
-            Load("K160", "2026-12-01");
-            Load("K161", "2026-12-03");
+            Load("K160", Day(-13));
+            Load("K161", Day(-11));
             TestDb.Exec("UPDATE tblLoads1 SET LoadDriver1 = 'D9' WHERE LoadThisCo = @mc AND LoadNumber IN ('K160', 'K161'); UPDATE tblLoads1 SET LoadMappedDeadHeadMileage = 999 WHERE LoadThisCo = @mc AND LoadNumber = 'K161'", "@mc", MC);
             getData.getTablesFromDB("Loads");
             InForm2(f =>
@@ -458,7 +462,7 @@ namespace SyneRex.Tests
             var rc = new rate_con_read
             {
                 load = new newRateCon.load_just_read { load_number = "M190", load_broker = "ACME LOGISTICS LLC", load_amount = 5000 },
-                stops = zips.Select((z, i) => new newRateCon.load_stop { Address = "*, " + z.Substring(6) + " " + z.Substring(0, 5) + ", USA", DateTime = new DateTime(2026, 12, 15, 6, 0, 0).AddHours(2 * i) }).ToList(),
+                stops = zips.Select((z, i) => new newRateCon.load_stop { Address = "*, " + z.Substring(6) + " " + z.Substring(0, 5) + ", USA", DateTime = DateTime.Today.AddDays(1).AddHours(6 + 2 * i) }).ToList(),
                 driver_number = "D1", truck_number = "T1", trailer_number = "TR1", dispatcher_number = "DS1"
             };
             rc.stops.ForEach(x => { x.Date = x.DateTime.ToString("MM/dd/yyyy"); x.Time = x.DateTime.ToString("HH:mm"); });
@@ -466,6 +470,24 @@ namespace SyneRex.Tests
             Assert.Equal("*, MEMPHIS, TN 38103, USA", Value("M190", "Stop12"));
             Assert.Equal("*, LITTLE ROCK, AR 72201, USA", Value("M190", "LoadLastDelivery"));
             Assert.Equal(13, getData.load_Data("M190", MC).Stop_All.Count);
+        }
+    
+        [Fact]
+        public void The_loads_list_is_filtered_by_driver()
+        {
+            Seed();
+            Load("Z210");
+            TestDb.Exec("UPDATE tblLoads1 SET LoadDriver1 = 'D7' WHERE LoadThisCo = @mc AND LoadNumber = 'Z210'", "@mc", MC);
+            getData.getTablesFromDB("Loads");
+            InForm2(f =>
+            {
+                Ui.Get<ComboBox>(f, "cmbShowFilteredLoadsCategory").Text = "Driver 1";
+                Ui.Get<ComboBox>(f, "cmbShowFilteredLoadsSearchItem").Text = "D7";
+                Ui.Get<DateTimePicker>(f, "dtpShowFilteredLoadsEndDate").Value = DateTime.Today.AddDays(30);
+                Ui.Call(f, "btnShowFilteredLoadsGetData_Click", f, EventArgs.Empty);
+                var shown = Ui.Get<DataGridView>(f, "dgvLoadSelector").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["LoadNumber"].Value.ToString()).ToList();
+                Assert.Equal(new[] { "Z210" }, shown);
+            });
         }
     }
 }
