@@ -489,5 +489,50 @@ namespace SyneRex.Tests
                 Assert.Equal(new[] { "Z210" }, shown);
             });
         }
+    
+        [Fact]
+        public void Form2_does_not_save_a_load_settled_for_another_driver()
+        {
+            Seed();
+            Load("G220");
+            TestDb.Exec("UPDATE tblLoads1 SET LoadDriver1SettleAddress = '1-D5-Statement.pdf', LoadDriver1SettleDate = CURDATE() WHERE LoadThisCo = @mc AND LoadNumber = 'G220'", "@mc", MC);
+            object before = Value("G220", "LoadAmount");
+            string said = "";
+            InForm2(f =>
+            {
+                View(f, "G220");
+                Ui.Get<Control>(f, "materialLoadAmount").Text = "9999";
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    var m = Application.OpenForms.OfType<frmMyMessageBox>().FirstOrDefault();
+                    if (m == null || !m.Visible) return;
+                    t.Stop();
+                    said = m.Text + " " + string.Join(" ", m.Controls.Cast<Control>().Select(c => c.Text));
+                    Ui.Click(m, "btnMessageOk");
+                };
+                t.Start();
+                Ui.Call(f, "materialbtnSaveLoad_Click", f, EventArgs.Empty);
+            });
+            Assert.Contains("does not match the driver who was settled", said);
+            Assert.Equal(before, Value("G220", "LoadAmount"));
+        }
+
+        [Fact]
+        public void A_rate_confirmation_of_a_broker_not_set_up_is_not_saved()
+        {
+            Seed();
+            Load("B230");
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'B230'", "@mc", MC);
+            var rc = new rate_con_read
+            {
+                load = new newRateCon.load_just_read { load_number = "B230", load_broker = "NOBODY FREIGHT", load_amount = 900 },
+                stops = new[] { "*, DALLAS, TX 75242, USA", "*, AUSTIN, TX 78701, USA" }.Select((a, i) => new newRateCon.load_stop { Address = a, DateTime = DateTime.Today.AddDays(1).AddHours(8 + 5 * i) }).ToList(),
+                driver_number = "D1", truck_number = "T1", trailer_number = "TR1", dispatcher_number = "DS1"
+            };
+            rc.stops.ForEach(x => { x.Date = x.DateTime.ToString("MM/dd/yyyy"); x.Time = x.DateTime.ToString("HH:mm"); });
+            Assert.Contains("NOBODY FREIGHT is not setup", frmRateConReadMessage.saveNewLoad(rc));
+            Assert.Null(Value("B230", "LoadID"));
+        }
     }
 }
