@@ -636,6 +636,7 @@ namespace SyneRex.UI
             BackgroundWorker background = new BackgroundWorker();
             background.DoWork += (s, ee) =>
             {
+                loadDelete.delete_Load(dt.AsEnumerable().Select(r => r["LoadNumber"].ToString()).ToList());
             };
             background.RunWorkerCompleted += (s, ee) =>
             {
