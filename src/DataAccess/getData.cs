@@ -18,7 +18,7 @@ namespace SyneRex.DataAccess
     /// concurrent dictionary. Each cached table belongs to the carrier in frmELNEBEX._MC at the
     /// time it was read.
     /// </summary>
-    public class getData
+    public partial class getData
     {
         private static readonly ConcurrentDictionary<string, DataTable> tablesHeld = new ConcurrentDictionary<string, DataTable>();
 
@@ -196,7 +196,8 @@ namespace SyneRex.DataAccess
 
         /// <summary>
         /// Rereads the driver and truck tables when a driver is chosen, so that the truck and
-        /// dispatcher assignments read next are current.
+        /// dispatcher assignments read next are current. With the App Settings switch on, a driver
+        /// whose loads used more than one truck gets frmDriverMultipleTrucks to pick from.
         /// </summary>
         public static void checkTrucksDataAssociatedWithDriver(string driverNumber)
         {
@@ -204,6 +205,12 @@ namespace SyneRex.DataAccess
                 return;
             getTablesFromDB("Drivers");
             getTablesFromDB("Trucks");
+            if (UI.frmDriverMultipleTrucks.displayDriverMultipleTrucks && getTableData("Loads").Select("LoadDriver1 = '" + driverNumber.Replace("'", "''") + "' AND Cancelled IS NULL")
+                .Select(r => r["LoadTruck"].ToString()).Where(t => t != "").Distinct().Count() > 1)
+            {
+                UI.frmDriverMultipleTrucks.driverNumber = driverNumber;
+                new UI.frmDriverMultipleTrucks().Show();
+            }
         }
 
         /// <summary>
@@ -274,6 +281,91 @@ namespace SyneRex.DataAccess
         public static Load_Data get_load_data(string loadNumber)
         {
             return load_Data(loadNumber, frmELNEBEX._MC);
+        }
+
+        /// <summary>
+        /// The driver's live loads (first or second driver) dated or ending in the period, oldest
+        /// first; a truck number keeps that truck's loads only.
+        /// </summary>
+        public static List<Load_Data.Load> getLoads_List(string startDate, string endDate, string driverNumber, string truckNumber = "")
+        {
+            using (MySqlConnection conn = new MySqlConnection(Helper.ConnectionString))
+            {
+                try
+                {
+                    return rowsTo<Load_Data.Load>(conn, "SELECT " + Helper.masterSelectLoad + " FROM tblLoads1 WHERE LoadThisCo = @MC AND (LoadDriver1 = @Driver OR LoadDriver2 = @Driver)" +
+                        " AND (@Truck = '' OR LoadTruck = @Truck) AND Cancelled IS NULL AND (LoadDate BETWEEN @Start AND @End OR LoadLastStopDate BETWEEN @Start AND @End) ORDER BY LoadDate, LoadID",
+                        new { MC = frmELNEBEX._MC, Driver = driverNumber, Truck = truckNumber ?? "", Start = DateTime.Parse(startDate).ToString("yyyy-MM-dd"), End = DateTime.Parse(endDate).ToString("yyyy-MM-dd") });
+                }
+                catch (Exception ex)
+                {
+                    reportError("getLoads_List " + driverNumber, ex.Message);
+                    return new List<Load_Data.Load>();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The driver's expenses dated in the period, oldest first; a truck number keeps that
+        /// truck's expenses only.
+        /// </summary>
+        public static List<BusinessLogic.classes.ExpenseForm> getExpenses_List(string startDate, string endDate, string driverNumber, string truckNumber = "")
+        {
+            using (MySqlConnection conn = new MySqlConnection(Helper.ConnectionString))
+            {
+                try
+                {
+                    return rowsTo<BusinessLogic.classes.ExpenseForm>(conn, "SELECT * FROM tblExpenseForm WHERE MC_Number = @MC AND DriverID = @Driver AND (@Truck = '' OR TruckNumber = @Truck)" +
+                        " AND dExpenseDate BETWEEN @Start AND @End ORDER BY dExpenseDate, EntryID",
+                        new { MC = frmELNEBEX._MC, Driver = driverNumber, Truck = truckNumber ?? "", Start = DateTime.Parse(startDate).ToString("yyyy-MM-dd"), End = DateTime.Parse(endDate).ToString("yyyy-MM-dd") });
+                }
+                catch (Exception ex)
+                {
+                    reportError("getExpenses_List " + driverNumber, ex.Message);
+                    return new List<BusinessLogic.classes.ExpenseForm>();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The first table of the web page at url, a column per cell. With firstRowIsHeader the
+        /// first row names the columns; otherwise they are Column1, Column2... and heading rows
+        /// are left out. A cell holding a link gives the link's address.
+        /// </summary>
+        public static DataTable getHTMLToTable(string url, bool firstRowIsHeader)
+        {
+            DataTable dt = new DataTable();
+            HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
+            doc.LoadHtml(SyneRex.Stubs.OutsidePages.Fetch(url));
+            HtmlAgilityPack.HtmlNodeCollection rows = doc.DocumentNode.SelectNodes("(//table)[1]//tr");
+            if (rows == null)
+                return dt;
+            bool first = true;
+            foreach (HtmlAgilityPack.HtmlNode tr in rows)
+            {
+                List<HtmlAgilityPack.HtmlNode> cells = tr.Elements("td").Concat(tr.Elements("th")).OrderBy(c => c.StreamPosition).ToList();
+                bool heading = tr.Elements("td").Count() == 0;
+                if (first && firstRowIsHeader)
+                {
+                    foreach (HtmlAgilityPack.HtmlNode c in cells)
+                        dt.Columns.Add(System.Net.WebUtility.HtmlDecode(c.InnerText.Trim()));
+                    first = false;
+                    continue;
+                }
+                first = false;
+                if (heading)
+                    continue;
+                while (dt.Columns.Count < cells.Count)
+                    dt.Columns.Add("Column" + (dt.Columns.Count + 1));
+                DataRow dr = dt.NewRow();
+                for (int i = 0; i < cells.Count; i++)
+                {
+                    HtmlAgilityPack.HtmlNode a = cells[i].SelectSingleNode(".//a[@href]");
+                    dr[i] = a != null ? a.GetAttributeValue("href", "") : System.Net.WebUtility.HtmlDecode(cells[i].InnerText.Trim());
+                }
+                dt.Rows.Add(dr);
+            }
+            return dt;
         }
 
         /// <summary>
@@ -351,6 +443,50 @@ namespace SyneRex.DataAccess
                     return new List<emailClass>();
                 }
             }
+        }
+        #endregion
+
+        #region driver loads and expenses
+        /// <summary>
+        /// Every load and every expense of the carrier's drivers, settled or not, with the drivers
+        /// (DriverInfo starts with the driver number), for the all-loads-and-expenses window.
+        /// Tables: Loads, ExpensesAll (newest first), Drivers.
+        /// </summary>
+        public static DataSet getDriverSettlementExpenses()
+        {
+            DataSet ds = new DataSet();
+            string lastStop = "COALESCE(NULLIF(Stop12,''),NULLIF(Stop11,''),NULLIF(Stop10,''),NULLIF(Stop9,''),NULLIF(Stop8,''),NULLIF(Stop7,''),NULLIF(Stop6,''),NULLIF(Stop5,''),NULLIF(Stop4,''),NULLIF(Stop3,''),NULLIF(Stop2,''))";
+            string[][] tables = new[]
+            {
+                new[] { "Loads", "SELECT LoadID,IF(Cancelled IS NULL OR Cancelled = '',IF(LoadDriver1SettleAddress IS NULL OR LoadDriver1SettleAddress = '','Pending','Settled'),'Cancelled') AS Status," +
+                    "LoadDate AS Date,LoadNumber,IFNULL(LoadAmount,0) AS LoadAmount,LoadDispatcher AS Dispatcher,LoadBroker AS Broker,LoadDriver1 AS Driver,LoadTruck AS Truck,LoadTrailer AS Trailer," +
+                    "IF(LoadDriver1SettleAddress IS NULL OR LoadDriver1SettleAddress = '','',IFNULL(DATE_FORMAT(LoadDriver1SettleDate,'%m/%d/%Y'),'Settled')) AS DriverSettled," +
+                    "IF(LoadDispatcherSettleAddress IS NULL OR LoadDispatcherSettleAddress = '','',IFNULL(DATE_FORMAT(LoadDispatcherSettleDate,'%m/%d/%Y'),'Settled')) AS DispatcherSettled," +
+                    "CONCAT_WS('  -  ',Stop1," + lastStop + ") AS From_To,Cancelled FROM tblLoads1 WHERE LoadThisCo = @MC ORDER BY LoadDate DESC" },
+                new[] { "ExpensesAll", "SELECT EntryID,DriverID,IF(SettleDocNameString IS NULL OR SettleDocNameString = '','Pending','Settled') AS Status,dExpenseDate,TruckNumber,dSelectExpenseType,dExpenseFor," +
+                    "IFNULL(dExpenseAmount,0) AS dExpenseAmount,IFNULL(dExpenseAmountRefundable,0) AS dExpenseAmountRefundable,dExpenseLocation,ChartOfAccNumber,SettleDate,SettleDocNameString,dReconciled " +
+                    "FROM tblExpenseForm WHERE MC_Number = @MC ORDER BY dExpenseDate DESC, EntryID DESC" },
+                new[] { "Drivers", "SELECT DriverNumber,CONCAT_WS(' - ',DriverNumber,IFNULL(NULLIF(FullName,''),CONCAT_WS(' ',FirstName,LastName))) AS DriverInfo,FullName,EndDate,CellPhone,EmailAddress " +
+                    "FROM tblDrivers WHERE MC_Number = @MC ORDER BY DriverNumber" },
+            };
+            foreach (string[] t in tables)
+            {
+                DataTable dt = new DataTable(t[0]);
+                using (MySqlDataAdapter adapt = new MySqlDataAdapter(t[1], Helper.ConnectionString))
+                {
+                    adapt.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC ?? "");
+                    try
+                    {
+                        adapt.Fill(dt);
+                    }
+                    catch (Exception e)
+                    {
+                        reportError(t[1], e.Message);
+                    }
+                }
+                ds.Tables.Add(dt);
+            }
+            return ds;
         }
         #endregion
     }

@@ -18,21 +18,14 @@ using System.ComponentModel;
 using SyneRex.BusinessLogic.Notes;
 using SyneRex.DataAccess;
 
-using SyneRex.BusinessLogic.displayForms;
 using SyneRex.BusinessLogic.invoices;
 using SyneRex.BusinessLogic.companyCarrier;
 using SyneRex.BusinessLogic.files;
 using SyneRex.BusinessLogic.files_ftp;
-using SyneRex.BusinessLogic.print;
-using SyneRex.BusinessLogic.formats.googleMaps;
 
 using SyneRex.BusinessLogic.delete;
 using SyneRex.BusinessLogic.edits;
-using SyneRex.BusinessLogic.files_transform;
-using SyneRex.BusinessLogic.files_general;
 using SyneRex.BusinessLogic.FactoringCompanies.Funding;
-using SyneRex.BusinessLogic.FactoringCompanies.CreditReport;
-using SyneRex.BusinessLogic.FactoringCompanies.Signing;
 
 namespace SyneRex.UI
 {
@@ -83,10 +76,9 @@ namespace SyneRex.UI
                         string fr = f.factorPercent.ToString();
                         string rr = f.factorReserve.ToString();
 
-                        getReserveRate = rr;
-                        getFactorRate = fr;
+                        frmELNEBEX.getReserveRate = rr;
+                        frmELNEBEX.getFactorRate = fr;
 
-                        getFactoringCompanyName = f.factorCompName;
 
                         frmELNEBEX.getFactorRate = fr;
                         frmELNEBEX.getReserveRate = rr;
@@ -102,7 +94,7 @@ namespace SyneRex.UI
 
                     //  ================================== RTS ===================================
 
-                    if (getFactoringCompanyName == "RTS FINANCIAL SERVICE, INC.")
+                    if (f.factorCompName == "RTS FINANCIAL SERVICE, INC.")
                     {
 
                         RTSFinancial rTSFinancial = new RTSFinancial();
@@ -110,7 +102,7 @@ namespace SyneRex.UI
 
                     //  ================================== TRIUMPH BUSINESS CAPITAL ===================================
 
-                    else if (getFactoringCompanyName == "TRIUMPH BUSINESS CAPITAL LLC")
+                    else if (f.factorCompName == "TRIUMPH BUSINESS CAPITAL LLC")
                     {
                         triumphBusinessCapital triumphBusiness = new triumphBusinessCapital();
 
@@ -892,8 +884,8 @@ namespace SyneRex.UI
 
                 DataTable dt = (DataTable)dgvFactor_Holder_All_Loads.DataSource;
 
-                DateTime start_Date = DateTime.Parse(dtpFactoringAndBrokerPmtsViewAllBalancesRangeStart.Text);
-                DateTime end_Date = DateTime.Parse(dtpFactoringAndBrokerPmtsViewAllBalancesRangeEnd.Text);
+                DateTime start_Date = dtpFactoringAndBrokerPmtsViewAllBalancesRangeStart.Value.Date;
+                DateTime end_Date = dtpFactoringAndBrokerPmtsViewAllBalancesRangeEnd.Value.Date;
 
                 // Both ends of the range are inclusive. If factored dates carry a time of day,
                 // rows later than the end value's time on the last day are left out.
