@@ -323,12 +323,6 @@ CREATE OR REPLACE VIEW viewLoadDuplicates AS
   FROM tblLoads1 WHERE Cancelled IS NULL
   GROUP BY CONCAT_WS('|', Stop1, Stop2, LoadAmount, LoadDate, LoadDriver1), LoadThisCo HAVING COUNT(*) > 1;
 
--- Loads part (keep last): the load number on the expense and settlement rows that a load's
--- lumper, delete and number change write.
-ALTER TABLE IF EXISTS tblExpenseForm ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
-
-ALTER TABLE IF EXISTS tblDispatcherAndOwnerSettle ADD COLUMN IF NOT EXISTS LoadNumber VARCHAR(64);
-
 -- Setup part: driver, owner and staff columns the setup screens read and write, the driver's
 -- assigned truck and dispatcher, and the broker options.
 ALTER TABLE tblDrivers
