@@ -98,6 +98,7 @@ namespace SyneRex.Tests
             TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'RC100'", "@mc", MC);
             string pdf = RateCon("ACME LOGISTICS LLC", "Load # RC100   Phone (214) 555-1212   ops@acme.test", "Pick Up", "1200 INDUSTRIAL BLVD", "DALLAS, TX 75242",
                 Day(1, "MM/dd/yyyy") + " 08:00", "Delivery", "55 COMMERCE DR", "ST LOUIS, MO 63101", Day(2, "MM/dd/yyyy") + " 14:30", "Lumper: $150.00", "Total Carrier Pay: $2,450.00");
+            string read = "";
             Ui.Run(() =>
             {
                 // The reader window shows what it read; the user picks the people and saves.
@@ -107,8 +108,7 @@ namespace SyneRex.Tests
                     var r = Application.OpenForms.OfType<frmRateConReadMessage>().FirstOrDefault();
                     if (r == null || !r.Visible) return;
                     t.Stop();
-                    Assert.Equal("RC100", r.Controls["txtLoadNumber"].Text);
-                    Assert.Equal("ACME LOGISTICS LLC", r.Controls["cmbBroker"].Text);
+                    read = r.Controls["txtLoadNumber"].Text + "|" + r.Controls["cmbBroker"].Text;
                     r.Controls["cmbDriver"].Text = "D1"; r.Controls["cmbTruck"].Text = "T1"; r.Controls["cmbTrailer"].Text = "TR1"; r.Controls["cmbDispatcher"].Text = "DS1";
                     Ui.Call(r, "btnSave_Click", r, EventArgs.Empty);
                 };
@@ -116,6 +116,7 @@ namespace SyneRex.Tests
                 SyneRex.BusinessLogic.formats.ManageDocuments.getNewDocumentRateCon(pdf);
             });
 
+            Assert.Equal("RC100|ACME LOGISTICS LLC", read);
             Assert.Equal(2450.0, Convert.ToDouble(Value("RC100", "LoadAmount")));
             Assert.Equal("55 COMMERCE DR, ST LOUIS, MO 63101, USA", Value("RC100", "Stop2"));
             Assert.True(Convert.ToDouble(Value("RC100", "LoadMappedMileage")) > 200);
