@@ -358,7 +358,7 @@ public partial class frmSetup : System.Windows.Forms.Form
             // frmSetup
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1588, 712);
             this.Controls.Add(this.panelSetupBroker);
             this.Controls.Add(this.panelAppSettings);
