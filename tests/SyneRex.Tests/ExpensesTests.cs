@@ -13,7 +13,8 @@ namespace SyneRex.Tests
     /// <summary>Expenses, all loads and expenses of a driver, fuel-card and payment uploads, templates and fuel cards.</summary>
     public class ExpensesTests
     {
-        const string MC = "710001";
+        // One carrier per test process, so runs that overlap on the shared database do not meet.
+        static readonly string MC = "71" + (System.Diagnostics.Process.GetCurrentProcess().Id % 10000).ToString("0000");
 
         /// <summary>
         /// Answers the dialogs the job opens while it runs: types the word into frmInputCommands,
@@ -60,9 +61,9 @@ namespace SyneRex.Tests
         {
             foreach (var t in new[] { "tblDrivers", "tblStaff", "tblOwners" })
                 TestDb.Exec("DELETE FROM " + t + " WHERE MC_Number = @mc", "@mc", MC);
-            TestDb.Exec("INSERT INTO tblDrivers (DriverNumber, FirstName, LastName, FullName, CellPhone, MC_Number, unik_Field_Added) VALUES ('D71','Dan','Hale','Dan Hale','555-0101',@mc,'D71x'),('D72','Eve','Moss','Eve Moss','555-0102',@mc,'D72x')", "@mc", MC);
-            TestDb.Exec("INSERT INTO tblStaff (sStaffNumber, sFirstName, sLastName, MC_Number, unik_Field_Added) VALUES ('S71','Sam','Ray',@mc,'S71x')", "@mc", MC);
-            TestDb.Exec("INSERT INTO tblOwners (sStaffNumber, sFirstName, sLastName, MC_Number, unik_Field_Added) VALUES ('O71','Ola','Finn',@mc,'O71x')", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblDrivers (DriverNumber, FirstName, LastName, FullName, CellPhone, MC_Number, unik_Field_Added) VALUES ('D71','Dan','Hale','Dan Hale','555-0101',@mc,CONCAT(@mc,'D71')),('D72','Eve','Moss','Eve Moss','555-0102',@mc,CONCAT(@mc,'D72'))", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblStaff (sStaffNumber, sFirstName, sLastName, MC_Number, unik_Field_Added) VALUES ('S71','Sam','Ray',@mc,CONCAT(@mc,'S71'))", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblOwners (sStaffNumber, sFirstName, sLastName, MC_Number, unik_Field_Added) VALUES ('O71','Ola','Finn',@mc,CONCAT(@mc,'O71'))", "@mc", MC);
             foreach (var t in new[] { "tblExpenseForm", "tblExpensesMain", "tblDispatcherAndOwnerSettle", "tblRecurringExpenses", "tblFuelCardsAssigned", "tblBrokerFactoringPmtsMain" })
                 TestDb.Exec("DELETE FROM " + t + " WHERE MC_Number = @mc", "@mc", MC);
             TestDb.Exec("DELETE FROM tblCardSettings WHERE MC_Number = @mc", "@mc", MC);
@@ -118,9 +119,9 @@ namespace SyneRex.Tests
 
             // Edit the driver expense as the settlements window hands it over, then delete it.
             var row = TestDb.Table("SELECT EntryID, expKey FROM tblExpenseForm WHERE MC_Number = @mc AND DriverID = 'D71'", "@mc", MC).Rows[0];
-            TestDb.Exec("INSERT INTO tblExpensesMain (Card_Number, MC_Number, expKey, UniqueID) VALUES ('12345', @mc, 'fuelkey71', 'fuelkey71')", "@mc", MC);
-            TestDb.Exec("INSERT INTO tblExpenseForm (DriverID, dExpenseDate, dSelectExpenseType, dExpenseAmount, MC_Number, expKey, dOther9) VALUES ('D71', CURDATE(), 'Fuel - Truck', 99, @mc, 'fuelkey71', 'fuelkey71')", "@mc", MC);
-            long fuelRow = Convert.ToInt64(TestDb.Scalar("SELECT EntryID FROM tblExpenseForm WHERE expKey = 'fuelkey71'"));
+            TestDb.Exec("INSERT INTO tblExpensesMain (Card_Number, MC_Number, expKey, UniqueID) VALUES ('12345', @mc, CONCAT(@mc,'fk'), CONCAT(@mc,'fk'))", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblExpenseForm (DriverID, dExpenseDate, dSelectExpenseType, dExpenseAmount, MC_Number, expKey, dOther9) VALUES ('D71', CURDATE(), 'Fuel - Truck', 99, @mc, CONCAT(@mc,'fk'), CONCAT(@mc,'fk'))", "@mc", MC);
+            long fuelRow = Convert.ToInt64(TestDb.Scalar("SELECT EntryID FROM tblExpenseForm WHERE expKey = CONCAT(@mc,'fk')", "@mc", MC));
             List<string> notices = null;
             Ui.Run(() =>
             {
@@ -146,8 +147,8 @@ namespace SyneRex.Tests
         public void All_loads_and_expenses_of_a_driver_marked_settled_and_not_settled()
         {
             People();
-            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadDriver1, LoadDate, LoadAmount, Stop1, Stop2) VALUES ('L71', @mc, 'L71k', 'D71', CURDATE(), 1500, 'Dallas, TX', 'Tulsa, OK'),('L72', @mc, 'L72k', 'D72', CURDATE(), 900, 'Waco, TX', 'Austin, TX')", "@mc", MC);
-            TestDb.Exec("INSERT INTO tblExpenseForm (DriverID, dExpenseDate, dSelectExpenseType, dExpenseAmount, MC_Number, expKey) VALUES ('D71', CURDATE(), 'Escrow', 25, @mc, 'e71'),('D71', CURDATE(), 'Tolls', 12, @mc, 'e72')", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadDriver1, LoadDate, LoadAmount, Stop1, Stop2) VALUES ('L71', @mc, CONCAT(@mc,'L71'), 'D71', CURDATE(), 1500, 'Dallas, TX', 'Tulsa, OK'),('L72', @mc, CONCAT(@mc,'L72'), 'D72', CURDATE(), 900, 'Waco, TX', 'Austin, TX')", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblExpenseForm (DriverID, dExpenseDate, dSelectExpenseType, dExpenseAmount, MC_Number, expKey) VALUES ('D71', CURDATE(), 'Escrow', 25, @mc, CONCAT(@mc,'e71')),('D71', CURDATE(), 'Tolls', 12, @mc, CONCAT(@mc,'e72'))", "@mc", MC);
             frmELNEBEX.selectedDriverNumber = "D71";
             Ui.Run(() =>
             {
@@ -220,7 +221,7 @@ namespace SyneRex.Tests
         {
             People();
             TestDb.Exec("INSERT INTO tblFuelCardsAssigned (Card_Number, Card_By, DriverNumber, MC_Number, Card_Key) VALUES ('23456','TCHX','D71',@mc,'23456' @mc 'TCHX')".Replace("'23456' @mc 'TCHX'", "CONCAT('23456',@mc,'TCHX')"), "@mc", MC);
-            string dir = Path.Combine(Path.GetTempPath(), "exp71");
+            string dir = Path.Combine(Path.GetTempPath(), "exp" + MC);
             Directory.CreateDirectory(dir);
             string csv = Path.Combine(dir, "fuel.csv"), xlsx = Path.Combine(dir, "fuel.xlsx");
             File.WriteAllLines(csv, new[] { string.Join(",", FuelHeaders), "12/01/2026,08:15,7123456,Pilot 12,Dallas,TX,ULSD,100.5,402.00", "12/02/2026,17:40,7123456,Loves 7,Tulsa,OK,ULSD,80,330.50" });
@@ -242,6 +243,8 @@ namespace SyneRex.Tests
             Assert.Equal(1L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblCardSettings WHERE MC_Number = @mc AND Card_By = 'TCHX'", "@mc", MC)));
 
             // The same card's next statement as .xlsx: matched by the saved columns and written at once.
+            // An upload batch is its submission second, so the second upload waits for the next one.
+            System.Threading.Thread.Sleep(1100);
             WriteXlsx(xlsx, new[] { FuelHeaders, new[] { "12/03/2026", "09:05", "7123456", "TA 3", "Waco", "TX", "ULSD", "50", "210.25" } });
             Ui.Run(() => Upload("Fuel Transactions", "TCHX", xlsx));
             Assert.Equal(210.25, Convert.ToDouble(TestDb.Scalar("SELECT dExpenseAmount FROM tblExpenseForm WHERE MC_Number = @mc AND dExpenseDate = '2026-12-03'", "@mc", MC)));
@@ -269,9 +272,9 @@ namespace SyneRex.Tests
         static void Factor()
         {
             TestDb.Exec("DELETE FROM tblFactoringCompany WHERE MC = @mc", "@mc", MC);
-            TestDb.Exec("DELETE FROM tblConfiguredFactoringCo WHERE FNumber = '7171'");
-            TestDb.Exec("INSERT INTO tblFactoringCompany (FName, FNumber, MC, FactorRate) VALUES ('Apex Factor 71', '7171', @mc, 0.03)", "@mc", MC);
-            TestDb.Exec("INSERT INTO tblConfiguredFactoringCo (FNumber, FName) VALUES ('7171', 'Apex Factor 71')");
+            TestDb.Exec("DELETE FROM tblConfiguredFactoringCo WHERE FNumber = @mc", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblFactoringCompany (FName, FNumber, MC, FactorRate) VALUES (CONCAT('Apex ',@mc), @mc, @mc, 0.03)", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblConfiguredFactoringCo (FNumber, FName) VALUES (@mc, CONCAT('Apex ',@mc))", "@mc", MC);
         }
 
         [Fact]
@@ -279,8 +282,8 @@ namespace SyneRex.Tests
         {
             Factor();
             People();
-            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadBroker, LoadAmount, LoadInvoiceNumber, LoadInvoiceAmount) VALUES ('L75', @mc, 'L75k', 'Acme Brokers', 2000, '7501', 2000),('L76', @mc, 'L76k', 'Best Brokers', 1000, '7601', 1000)", "@mc", MC);
-            string dir = Path.Combine(Path.GetTempPath(), "exp71");
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadBroker, LoadAmount, LoadInvoiceNumber, LoadInvoiceAmount) VALUES ('L75', @mc, CONCAT(@mc,'L75'), 'Acme Brokers', 2000, '7501', 2000),('L76', @mc, CONCAT(@mc,'L76'), 'Best Brokers', 1000, '7601', 1000)", "@mc", MC);
+            string dir = Path.Combine(Path.GetTempPath(), "exp" + MC);
             Directory.CreateDirectory(dir);
             string factoring = Path.Combine(dir, "factor.csv"), broker = Path.Combine(dir, "broker.csv");
             File.WriteAllLines(factoring, new[] { "Date,pmtRefNumber,LoadNumber,InvoiceNumber,BrokerName,FactoringCompanyName,FactoringRate,FactoringAmount,FactoringFeeAmount,ReserveRate,ReserveAmount,FactoringNetAmount",
@@ -331,7 +334,7 @@ namespace SyneRex.Tests
         public void Fuel_cards_are_assigned_transferred_and_removed()
         {
             People();
-            TestDb.Exec("INSERT INTO tblExpensesMain (Date, Time, Card_Number, Card_By, MC_Number, expKey, UniqueID, OtherExp3) VALUES ('2026-12-01','08:00','55555','TCHX',@mc,'k55',CONCAT('k55',@mc),'100'),('2026-12-01','09:00','66666','TCHX',@mc,'k66',CONCAT('k66',@mc),'200')", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblExpensesMain (Date, Time, Card_Number, Card_By, MC_Number, expKey, UniqueID, OtherExp3) VALUES ('2026-12-01','08:00','55555','TCHX',@mc,CONCAT('k55',@mc),CONCAT('k55',@mc),'100'),('2026-12-01','09:00','66666','TCHX',@mc,CONCAT('k66',@mc),CONCAT('k66',@mc),'200')", "@mc", MC);
             Action<string, string, string> pick = (card, driver, typed) => Ui.Run(() =>
             {
                 var f = new frmAssignFuelCards();
