@@ -19,7 +19,8 @@ namespace SyneRex.Tests
     [Collection("ui")]
     public class InvoicesTests
     {
-        const string MC = "880088";
+        // One carrier per test process, so runs overlapping on a shared database do not meet.
+        static readonly string MC = "8" + (System.Diagnostics.Process.GetCurrentProcess().Id % 100000).ToString("00000");
         static string today => DateTime.Today.ToString("yyyy-MM-dd");
 
         static void Start(string factorNumber = null, string ftp = "", string factorName = "TEST FACTOR LLC")
