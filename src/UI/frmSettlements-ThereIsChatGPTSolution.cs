@@ -427,12 +427,6 @@ namespace SyneRex.UI
             });
             BGW.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler((s, ev) =>
             {
-                this.dgvDrivers.DataSource = this.driversBindingSource;
-                this.dgvDriverDocs.DataSource = driverDocsBindingSource;
-                this.dgvDriverExps.DataSource = driverExpensesBindingSource;
-                this.dgvDriverLoads.DataSource = driverLoadsBindingSource;
-                this.dgvDriverNotes.DataSource = driverNotesBindingSource;
-                this.dgvDriverAdjust.DataSource = driverAdjustBindingSource;
 
                 // Child sources bind through the parent so that each grid follows the selected
                 // driver row. That needs the named relations to exist in the returned set.
@@ -448,6 +442,14 @@ namespace SyneRex.UI
                 driverNotesBindingSource.DataMember = "DriverNotes";
                 driverAdjustBindingSource.DataSource = this.driversBindingSource;
                 driverAdjustBindingSource.DataMember = "DriverAdjustments";
+                // The grids are bound once their sources hold the data (Mono's grid does not take
+                // up a source that gets its data after binding).
+                this.dgvDrivers.DataSource = this.driversBindingSource;
+                this.dgvDriverDocs.DataSource = driverDocsBindingSource;
+                this.dgvDriverExps.DataSource = driverExpensesBindingSource;
+                this.dgvDriverLoads.DataSource = driverLoadsBindingSource;
+                this.dgvDriverNotes.DataSource = driverNotesBindingSource;
+                this.dgvDriverAdjust.DataSource = driverAdjustBindingSource;
 
 
 

@@ -529,12 +529,6 @@ namespace SyneRex.UI
 			};
 			bw.RunWorkerCompleted += (s, ee) =>
 			{
-				dgvDispatchers.DataSource = dispatchersBindingSource;
-				dgvDispatcherDocs.DataSource = dispatcherDocsBindingSource;
-				dgvDispatcherExps.DataSource = dispatcherExpensesBindingSource;
-				dgvDispatcherLoads.DataSource = dispatcherLoadsBindingSource;
-				dgvDispatcherNotes.DataSource = dispatcherNotesBindingSource;
-
 				// The child sources bind to dispatchersBindingSource by relation name, so the
 				// DataSet must hold a "Dispatchers" table and relations with these names.
 				dispatchersBindingSource.DataSource = ds;
@@ -547,6 +541,13 @@ namespace SyneRex.UI
 				dispatcherLoadsBindingSource.DataMember = "DispatchLoads";
 				dispatcherNotesBindingSource.DataSource = dispatchersBindingSource;
 				dispatcherNotesBindingSource.DataMember = "DispatchNotes";
+				// The grids are bound once their sources hold the data (Mono's grid does not take
+				// up a source that gets its data after binding).
+				dgvDispatchers.DataSource = dispatchersBindingSource;
+				dgvDispatcherDocs.DataSource = dispatcherDocsBindingSource;
+				dgvDispatcherExps.DataSource = dispatcherExpensesBindingSource;
+				dgvDispatcherLoads.DataSource = dispatcherLoadsBindingSource;
+				dgvDispatcherNotes.DataSource = dispatcherNotesBindingSource;
 
 				// The dispatcher list is reloaded only when it is missing or holds no row for the
 				// current MC number.

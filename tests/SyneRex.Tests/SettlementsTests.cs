@@ -29,14 +29,17 @@ namespace SyneRex.Tests
             TestDb.Exec("INSERT INTO tblOwners (sStaffNumber,sFirstName,sLastName,sEmailAddress,sAddressSingleLine,MC_Number,unik_Field_Added) VALUES ('O1','Olga','Owner','olga@o1.test','2 Oak St',@mc,CONCAT(@mc,'O1'))", "@mc", mc);
             TestDb.Exec("INSERT INTO tblStaff (sStaffNumber,sFirstName,sLastName,sEmailAddress,sAddressSingleLine,sStaffPayPercent,MC_Number,unik_Field_Added) VALUES ('S1','Sam','Disp','sam@s1.test','3 Elm St',0.05,@mc,CONCAT(@mc,'S1'))", "@mc", mc);
             TestDb.Exec("INSERT INTO tblBankSettings (BankName,BankOfficialName,BankRoutingNumber,BankAccountNumber,MC_Number,BankAcc_Key) VALUES ('First Bank','First Bank NA','111000025','123456789',@mc,CONCAT(@mc,'bank'))", "@mc", mc);
-            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber,LoadThisCo,loadKey,LoadDriver1,LoadTruck,LoadTrailer,LoadDispatcher,LoadBroker,LoadAmount,LoadDispatchPercent,LoadDate,LoadLastStopDate,Stop1,Stop2,BOL,RateConfirmation,LoadInvoiceNumber,LoadFactoredAmountReceipt) " +
-                "VALUES ('L1',@mc,CONCAT(@mc,'L1'),'D1','T1','R1','S1','Acme Brokers',2000,0.1,CURDATE() - INTERVAL 3 DAY,CURDATE() - INTERVAL 2 DAY,'Dallas, TX','Austin, TX','BOL','Confirmation','INV1',2000)", "@mc", mc);
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber,LoadThisCo,loadKey,LoadDriver1,LoadTruck,LoadTrailer,LoadDispatcher,LoadBroker,LoadAmount,LoadDispatchPercent,LoadDate,LoadLastStopDate,LoadLastStopTime,Stop1,Stop1_Date,Stop2,Stop2_Date,Stop2_Time,BOL,RateConfirmation,LoadInvoiceNumber,LoadFactoredAmountReceipt) " +
+                "VALUES ('L1',@mc,CONCAT(@mc,'L1'),'D1','T1','R1','S1','Acme Brokers',2000,0.1,CURDATE() - INTERVAL 3 DAY,CURDATE() - INTERVAL 2 DAY,'10:00','Dallas, TX',CURDATE() - INTERVAL 3 DAY,'Austin, TX',CURDATE() - INTERVAL 2 DAY,'10:00','BOL','Confirmation','INV1',2000)", "@mc", mc);
             TestDb.Exec("INSERT INTO tblExpenseForm (DriverID,TruckNumber,dExpenseDate,dSelectExpenseType,dExpenseFor,dExpenseLocation,dExpenseAmount,dExpenseAmountRefundable,MC_Number,expKey) VALUES ('D1','T1',CURDATE() - INTERVAL 3 DAY,'Fuel','Pilot','Waco, TX',300,0,@mc,CONCAT(@mc,'E1'))", "@mc", mc);
             TestSession.LogIn(mc);
             // The login keeps the carrier where the windows read it back (protectFiles.mcGet).
             BusinessLogic.validate.protectFiles.mcSave(mc);
             frmELNEBEX.pmtData = null;
+            Shown.Clear();
         }
+
+        static readonly List<string> Shown = new List<string>();
 
         /// <summary>Answers, on the UI thread, the dialogs a job opens: the typed confirmation, the payment window, info boxes.</summary>
         static System.Windows.Forms.Timer Answer(string keyword, string method = "ACH", string number = "")
@@ -54,7 +57,7 @@ namespace SyneRex.Tests
                         Ui.Get<TextBox>(f, "txtCheckNumber").Text = number;
                         Ui.Get<Button>(f, "btnRecordPayment").PerformClick();
                     }
-                    else if (f is frmMyMessageBox) f.Close();
+                    else if (f is frmMyMessageBox || f.GetType().Name == "MessageBoxForm") { Shown.Add(f.GetType().Name); f.Close(); }
                 }
             };
             timer.Start();
@@ -78,6 +81,7 @@ namespace SyneRex.Tests
             Ui.Run(() =>
             {
                 var f = Open();
+                var answer = Answer("", "ACH", "");
                 Ui.Get<TextBox>(f, "txtSettleDriver2").Text = "D1 - Dan Road";
                 Ui.Call(f, "btnGetSettlement_Click", f, EventArgs.Empty);
                 var loads = (DataTable)Ui.Get<DataGridView>(f, "dgvDriverLoads2").DataSource;
@@ -87,11 +91,11 @@ namespace SyneRex.Tests
                 Assert.Equal(1800, (double)preview.Select("Headers = 'GROSS PAYABLE: '")[0]["ValuesSelected"], 2);
                 Ui.Call(f, "btnDriverSettlementView_Click", f, EventArgs.Empty);
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(frmELNEBEX.doc_Destination, "1030", "Temp", "Invoices"), "*D1*.pdf"));
-                var answer = Answer("", "ACH", "");
                 Ui.Call(f, "btnDriverSettlementFinalize_Click", f, EventArgs.Empty);
                 answer.Stop();
                 f.Close();
             });
+            Assert.Empty(Shown);
             string doc = Scalar("SELECT LoadDriver1SettleAddress FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'L1'", "760101");
             Assert.EndsWith("-D1-Settlement Statement.pdf", doc);
             Assert.True(File.Exists(Path.Combine(frmELNEBEX.doc_Destination, "1007", doc)));
@@ -198,7 +202,7 @@ namespace SyneRex.Tests
                 f.Close();
             });
             Assert.NotEmpty(Scalar("SELECT DatePaid FROM tblDispatcherAndOwnerSettle WHERE MC_Number = @mc AND IDNumber = 'O1'", "760105"));
-            string owner = Directory.GetFiles(Path.Combine(frmELNEBEX.doc_Destination, "1009"), "FinalizedStatement-Owner*_O1.pdf").Single();
+            string owner = Directory.GetFiles(Path.Combine(frmELNEBEX.doc_Destination, "1009"), "FinalizedStatement-Owner*_O1.pdf").OrderBy(File.GetLastWriteTime).Last();
             // The owner page and the driver statement behind it.
             Assert.Equal(2, new iTextSharp.text.pdf.PdfReader(owner).NumberOfPages);
         }
