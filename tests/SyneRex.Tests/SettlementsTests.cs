@@ -14,8 +14,14 @@ using Xunit;
 namespace SyneRex.Tests
 {
     /// <summary>The settlement jobs: driver (both tabs), dispatcher, owner, payment, loans, deposits, adjustments.</summary>
-    public class SettlementsTests
+    public class SettlementsTests : IDisposable
     {
+        // The windows read the logged-in carrier back from a file under the document root; a
+        // folder of this run's own keeps other programs' logins on this machine out of it.
+        readonly string documentRoot = frmELNEBEX.pre_doc_Destination;
+        public SettlementsTests() => frmELNEBEX.pre_doc_Destination = Path.Combine(documentRoot, "settlement-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id) + Path.DirectorySeparatorChar;
+        public void Dispose() => frmELNEBEX.pre_doc_Destination = documentRoot;
+
         /// <summary>One carrier with driver D1 (75 %, truck T1 of owner O1), dispatcher S1, a delivered load and a fuel expense.</summary>
         static void Seed(string mc)
         {
@@ -37,14 +43,25 @@ namespace SyneRex.Tests
             BusinessLogic.validate.protectFiles.mcSave(mc);
             frmELNEBEX.pmtData = null;
             Shown.Clear();
+            Ui.Run(() =>
+            {
+                answering?.Stop();
+                // Errors raised while the window's messages are pumped are recorded (libgdiplus's
+                // paint errors under Xvfb aside) instead of breaking out of the program's waits.
+                if (!handling) Application.ThreadException += (s, e) => { if (!e.Exception.Message.Contains("GDI+")) Shown.Add(e.Exception.Message); };
+                handling = true;
+            });
         }
 
         static readonly List<string> Shown = new List<string>();
+        static System.Windows.Forms.Timer answering;
+        static bool handling;
 
         /// <summary>Answers, on the UI thread, the dialogs a job opens: the typed confirmation, the payment window, info boxes.</summary>
         static System.Windows.Forms.Timer Answer(string keyword, string method = "ACH", string number = "")
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            answering?.Stop();
+            var timer = answering = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
@@ -64,11 +81,13 @@ namespace SyneRex.Tests
             return timer;
         }
 
-        static frmSettlements Open()
+        static frmSettlements Open(string tab = null)
         {
             var f = new frmSettlements();
             f.Show();
             Ui.Pump(300);
+            if (tab != null) Ui.Get<TabControl>(f, "tabControl1").SelectedTab = Ui.Get<TabPage>(f, tab);
+            Ui.Pump(100);
             return f;
         }
 
@@ -112,7 +131,7 @@ namespace SyneRex.Tests
             Seed("760102");
             Ui.Run(() =>
             {
-                var f = Open();
+                var f = Open("tabPageDriverSettlement");
                 Ui.Get<TextBox>(f, "txtSettleDriver").Text = "D1 - Dan Road";
                 Ui.Call(f, "btnGetDriver_Click", f, EventArgs.Empty);
                 var loads = Ui.Get<ListView>(f, "listViewDriverSettleLoads");
@@ -162,11 +181,12 @@ namespace SyneRex.Tests
             Seed("760104");
             Ui.Run(() =>
             {
-                var f = Open();
+                var f = Open("tabPageDispatcherSettlement");
                 Ui.Get<TextBox>(f, "txtSettleDispatcher").Text = "S1 - Sam Disp";
                 Ui.Call(f, "btnGetDispatcher_Click", f, EventArgs.Empty);
                 var loads = Ui.Get<ListView>(f, "listViewDispatcherSettleLoads");
-                Assert.Equal("$ 200.00", loads.Items[0].SubItems[10].Text);
+                // 5 % of the load for dispatcher S1.
+                Assert.Equal("$ 100.00", loads.Items[0].SubItems[10].Text);
                 loads.Items[0].Checked = true;
                 var answer = Answer("DELETE");
                 Ui.Call(f, "btnSettleDispatcherFinalize_Click", f, EventArgs.Empty);
@@ -190,7 +210,7 @@ namespace SyneRex.Tests
             WritePdf(Path.Combine(frmELNEBEX.doc_Destination, "1007", "d1.pdf"));
             Ui.Run(() =>
             {
-                var f = Open();
+                var f = Open("tabPageOwnerSettlement");
                 Ui.Get<TextBox>(f, "txtSettleOwner").Text = "O1 - Olga Owner";
                 Ui.Call(f, "btnGetOwner_Click", f, EventArgs.Empty);
                 var loads = Ui.Get<ListView>(f, "listViewOwnerSettleLoads");
