@@ -102,7 +102,6 @@ namespace SyneRex.Tests
         {
             TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = '700021'");
             TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadDate) VALUES ('S-7','700021','700021S-7',CURDATE())");
-            TestSession.LogIn("700021", "Shell Carrier");
             Ui.Run(() =>
             {
                 var shell = new frmELNEBEX();
@@ -110,6 +109,7 @@ namespace SyneRex.Tests
                 try
                 {
                     // What the login sets when it succeeds.
+                    TestSession.LogIn("700021", "Shell Carrier");
                     Form2.logOutMC = "700021";
                     Form2.showMainMenu = true;
                     Assert.True(Ui.PumpUntil(() => Ui.Get<Form2>(shell, "form2") != null));
