@@ -152,9 +152,26 @@ namespace SyneRex
             mainMenu.Items.Add(windows);
             windows.DropDownItems.Add("Change Carrier (Login)", null, (s, e) => changeCarrier());
             windows.DropDownItems.Add("Switch Carrier", null, (s, e) => new frmSwitchMC().Show());
+            windows.DropDownItems.Add("Setup", null, (s, e) => new frmSetup().Show());
+            windows.DropDownItems.Add("Driver With Multiple Trucks", null, (s, e) => new frmDriverMultipleTrucks().Show());
             windows.DropDownItems.Add("Safety", null, (s, e) => new UI.frmSafety().Show());
             windows.DropDownItems.Add("Log Book Analysis", null, (s, e) => new UI.frmLogBook_Analysis().Show());
             windows.DropDownItems.Add("Settlements", null, (s, e) => new UI.frmSettlements().Show());
+            windows.DropDownItems.Add("Factor And Broker Payments", null, (s, e) => new frmFactorAndBroker().Show());
+            windows.DropDownItems.Add("Accounts", null, (s, e) => new frmAccounts().Show());
+            windows.DropDownItems.Add("Text Messages", null, (s, e) => get_text_dialog());
+            windows.DropDownItems.Add("Upload Fuel Card Transactions", null, (s, e) => { frmUploadSpreadsheet.department = "Fuel Transactions"; new frmUploadSpreadsheet().Show(); });
+        }
+
+        /// <summary>
+        /// Opens the text message window filled from currentMessage (From, To, subject, message);
+        /// its Import button loads currentMessage again.
+        /// </summary>
+        public static void get_text_dialog()
+        {
+            var m = currentMessage ?? new BusinessLogic.emails.sendTextMessage.sendTextMessageParameters();
+            frmTextMessages.textMsg = new BusinessLogic.emails.emailsSent { sentFrom = m.textFrom, sentTo = m.textTo, subject = m.textSubject, bodyMessage = m.textMessage };
+            new frmTextMessages().Show();
         }
 
         private void layoutShell()

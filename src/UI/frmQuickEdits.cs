@@ -636,6 +636,7 @@ namespace SyneRex.UI
             BackgroundWorker background = new BackgroundWorker();
             background.DoWork += (s, ee) =>
             {
+                loadDelete.delete_Load(dt.AsEnumerable().Select(r => r["LoadNumber"].ToString()).ToList());
             };
             background.RunWorkerCompleted += (s, ee) =>
             {
@@ -826,8 +827,7 @@ namespace SyneRex.UI
             string driverTo = txtDriverNumberTo.Text.Trim().ToUpper();
             try
             {
-                // The driver save goes through change_load_number.
-                if (makeEdits.change_load_number(driverFrom, driverTo) == "Success")
+                if (BusinessLogic.Setups.Driver.changeDriverNumber(driverFrom, driverTo).StartsWith("SUCCESS"))
                 {
                     //update state
                     btnSaveNewDriverNumber.Text = "Saving...";

@@ -30,15 +30,48 @@ namespace SyneRex.Tests
         }
 
         /// <summary>A load of this carrier, its other rows removed first.</summary>
-        static void Load(string load, string date = "2026-12-15")
+        static void Load(string load, string date = null)
         {
+            date = date ?? Day(1);
             foreach (var t in new[] { "tblLoads1 WHERE LoadThisCo", "tblNotes WHERE MC_Number", "tblTestDocs WHERE Doc_MC", "tblIFTA WHERE MC_Number", "tblExpenseForm WHERE MC_Number", "tblRateConData WHERE LoadMC" })
                 TestDb.Exec("DELETE FROM " + t + " = @mc AND LoadNumber = @l", "@mc", MC, "@l", load);
             TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadBroker, LoadDispatcher, LoadDriver1, LoadTruck, LoadTrailer, LoadAmount, Stop1, Stop1_Date, Stop1_Time, Stop2, Stop2_Date, Stop2_Time, LoadDate, LoadTime, LoadLastStopDate, LoadLastStopTime) " +
-                "VALUES (@l, @mc, CONCAT(@mc, '_', @l), 'ACME LOGISTICS LLC', 'DS1', 'D1', 'T1', 'TR1', 1800, '*, DALLAS, TX 75242, USA', @d, '08:00:00', '*, ST LOUIS, MO 63101, USA', DATE_ADD(@d, INTERVAL 1 DAY), '14:00:00', @d, '08:00:00', DATE_ADD(@d, INTERVAL 1 DAY), '14:00:00')",
-                "@l", load, "@mc", MC, "@d", date);
+                "VALUES (@l, @mc, CONCAT(@mc, '_', @l), 'ACME LOGISTICS LLC', 'DS1', 'D1', 'T1', 'TR1', @amount, '*, DALLAS, TX 75242, USA', @d, '08:00:00', '*, ST LOUIS, MO 63101, USA', DATE_ADD(@d, INTERVAL 1 DAY), '14:00:00', @d, '08:00:00', DATE_ADD(@d, INTERVAL 1 DAY), '14:00:00')",
+                "@l", load, "@mc", MC, "@d", date, "@amount", 1000 + Math.Abs(load.GetHashCode() % 997));
             getData.getTablesFromDB("Loads");
         }
+
+        /// <summary>Runs the steps on a shown Form2 and closes it whatever happens.</summary>
+        static void InForm2(Action<Form2> steps)
+        {
+            frmLogin.mLoads = getData.getTableData("Loads");
+            Ui.Run(() =>
+            {
+                var f = new Form2();
+                try
+                {
+                    f.Show();
+                    steps(f);
+                }
+                finally
+                {
+                    f.Close();
+                    foreach (var d in Application.OpenForms.OfType<frmDuplicateLoad>().ToList()) d.Close();
+                    Form2.showMainMenu = false;
+                }
+            });
+        }
+
+        /// <summary>Shows the load in Form2 as typing its number does.</summary>
+        static void View(Form2 f, string load)
+        {
+            Ui.Get<Control>(f, "materialtxtLoadNumber").Text = load;
+            Ui.Call(f, "materialtxtLoadNumber_Leave", f, EventArgs.Empty);
+            Assert.True(Ui.PumpUntil(() => Ui.Get<Control>(f, "materialtxtStop2Address").Text != ""));
+        }
+
+        /// <summary>The date this many days from today, as the database writes it.</summary>
+        static string Day(int days, string format = "yyyy-MM-dd") => DateTime.Today.AddDays(days).ToString(format);
 
         static object Value(string load, string column) =>
             TestDb.Scalar("SELECT " + column + " FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = @l", "@mc", MC, "@l", load);
@@ -64,22 +97,35 @@ namespace SyneRex.Tests
             Load("RC100");
             TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'RC100'", "@mc", MC);
             string pdf = RateCon("ACME LOGISTICS LLC", "Load # RC100   Phone (214) 555-1212   ops@acme.test", "Pick Up", "1200 INDUSTRIAL BLVD", "DALLAS, TX 75242",
-                "12/15/2026 08:00", "Delivery", "55 COMMERCE DR", "ST LOUIS, MO 63101", "12/16/2026 14:30", "Lumper: $150.00", "Total Carrier Pay: $2,450.00");
-            rate_con_read rc = newRateCon.read(pdf);
-            Assert.Equal("RC100", rc.load.load_number);
-            Assert.Equal("ACME LOGISTICS LLC", rc.load.load_broker);
-            Assert.Equal(2, rc.stops.Count);
-            rc.driver_number = "D1"; rc.truck_number = "T1"; rc.trailer_number = "TR1"; rc.dispatcher_number = "DS1";
+                Day(1, "MM/dd/yyyy") + " 08:00", "Delivery", "55 COMMERCE DR", "ST LOUIS, MO 63101", Day(2, "MM/dd/yyyy") + " 14:30", "Lumper: $150.00", "Total Carrier Pay: $2,450.00");
+            string read = "";
+            Ui.Run(() =>
+            {
+                // The reader window shows what it read; the user picks the people and saves.
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    var r = Application.OpenForms.OfType<frmRateConReadMessage>().FirstOrDefault();
+                    if (r == null || !r.Visible) return;
+                    t.Stop();
+                    read = r.Controls["txtLoadNumber"].Text + "|" + r.Controls["cmbBroker"].Text;
+                    r.Controls["cmbDriver"].Text = "D1"; r.Controls["cmbTruck"].Text = "T1"; r.Controls["cmbTrailer"].Text = "TR1"; r.Controls["cmbDispatcher"].Text = "DS1";
+                    Ui.Call(r, "btnSave_Click", r, EventArgs.Empty);
+                };
+                t.Start();
+                SyneRex.BusinessLogic.formats.ManageDocuments.getNewDocumentRateCon(pdf);
+            });
 
-            Assert.Equal("", frmRateConReadMessage.saveNewLoad(rc));
-
+            Assert.Equal("RC100|ACME LOGISTICS LLC", read);
             Assert.Equal(2450.0, Convert.ToDouble(Value("RC100", "LoadAmount")));
             Assert.Equal("55 COMMERCE DR, ST LOUIS, MO 63101, USA", Value("RC100", "Stop2"));
             Assert.True(Convert.ToDouble(Value("RC100", "LoadMappedMileage")) > 200);
             Assert.Equal("Confirmation", Value("RC100", "RateConfirmation"));
             Assert.Equal(1L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'RC100' AND Doc_Title = 'Confirmation'", "@mc", MC)));
             // The same rate confirmation again is refused as a duplicate.
-            Assert.Contains("already entered", frmRateConReadMessage.saveNewLoad(newRateCon.read(pdf)).Replace("\n", " ") + (newRateCon.read(pdf).is_duplicate_load ? " already entered" : ""));
+            rate_con_read again = newRateCon.read(pdf);
+            again.driver_number = "D1"; again.truck_number = "T1"; again.trailer_number = "TR1"; again.dispatcher_number = "DS1";
+            Assert.Equal("Load number RC100 is already entered.", frmRateConReadMessage.saveNewLoad(again));
         }
 
         [Fact]
@@ -87,20 +133,14 @@ namespace SyneRex.Tests
         {
             Seed();
             Load("V200");
-            frmLogin.mLoads = getData.getTableData("Loads");
-            Ui.Run(() =>
+            InForm2(f =>
             {
-                var f = new Form2();
-                f.Show();
                 Ui.Pump(300);
                 var grid = Ui.Get<DataGridView>(f, "dgvLoadSelector");
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["LoadNumber"].Value?.ToString() == "V200");
-                Ui.Get<Control>(f, "materialtxtLoadNumber").Text = "V200";
-                Ui.Call(f, "materialtxtLoadNumber_Leave", f, EventArgs.Empty);
-                Assert.True(Ui.PumpUntil(() => Ui.Get<Control>(f, "materialtxtStop2Address").Text != ""));
+                View(f, "V200");
                 Assert.Equal("*, ST LOUIS, MO 63101, USA", Ui.Get<Control>(f, "materialtxtStop2Address").Text);
                 Assert.Equal("D1", Ui.Get<Control>(f, "materialDriver1").Text);
-                f.Close();
             });
         }
     
@@ -125,19 +165,13 @@ namespace SyneRex.Tests
             Seed();
             Load("E300");
             TestDb.Exec("DELETE FROM tblIncomeAdjustments WHERE MC_Number = @mc AND LoadNumber = 'E300'", "@mc", MC);
-            frmLogin.mLoads = getData.getTableData("Loads");
-            Ui.Run(() =>
+            InForm2(f =>
             {
-                var f = new Form2();
-                f.Show();
-                Ui.Get<Control>(f, "materialtxtLoadNumber").Text = "E300";
-                Ui.Call(f, "materialtxtLoadNumber_Leave", f, EventArgs.Empty);
-                Assert.True(Ui.PumpUntil(() => Ui.Get<Control>(f, "materialDriver1").Text == "D1"));
+                View(f, "E300");
                 Ui.Get<Control>(f, "materialLoadAmount").Text = "2000";
                 Ui.Get<Control>(f, "materialLoadDetention").Text = "100";
                 Answer("YES");
                 Ui.Call(f, "materialbtnSaveLoad_Click", f, EventArgs.Empty);
-                f.Close();
             });
             Assert.Equal(2000.0, Convert.ToDouble(Value("E300", "LoadAmount")));
             Assert.Equal(100.0, Convert.ToDouble(Value("E300", "LoadDetention")));
@@ -161,7 +195,7 @@ namespace SyneRex.Tests
                 table.Rows.Add(table.NewRow());
                 table.Rows[2]["Stop"] = 3;
                 table.Rows[2]["Stop_Address"] = "*, CHICAGO, IL 60601, USA";
-                table.Rows[2]["Stop_Date"] = "12/17/2026";
+                table.Rows[2]["Stop_Date"] = Day(3, "MM/dd/yyyy");
                 table.Rows[2]["Stop_Time"] = "09:00";
                 // Double-clicking stop 2 deletes it; the rest are renumbered.
                 new SyneRex.BusinessLogic.delete.loadStopsDelete(1, 1, stops, "Stop_Address", "Stop");
@@ -171,7 +205,7 @@ namespace SyneRex.Tests
             });
             Assert.Equal("*, CHICAGO, IL 60601, USA", Value("F400", "Stop2"));
             Assert.Equal(DBNull.Value, Value("F400", "Stop3"));
-            Assert.Equal("2026-12-17", Convert.ToDateTime(Value("F400", "LoadLastStopDate")).ToString("yyyy-MM-dd"));
+            Assert.Equal(Day(3), Convert.ToDateTime(Value("F400", "LoadLastStopDate")).ToString("yyyy-MM-dd"));
         }
 
         [Fact]
@@ -182,7 +216,15 @@ namespace SyneRex.Tests
             Load("Q501");
             TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'Q501'", "@mc", MC);
             TestDb.Exec("INSERT INTO tblNotes (NoteText, LoadNumber, MC_Number) VALUES ('n', 'Q500', @mc); INSERT INTO tblTestDocs (Doc_Name, LoadNumber, Doc_MC, Doc_Title, DocKey) VALUES ('1-Q500-BOL.pdf', 'Q500', @mc, 'BOL', CONCAT(@mc, '_Q500_BOL'))", "@mc", MC);
-            Assert.Equal("Success", SyneRex.BusinessLogic.edits.makeEdits.change_load_number("Q500", "Q501"));
+            Ui.Run(() =>
+            {
+                var f = new frmQuickEdits();
+                f.Show();
+                Ui.Get<TextBox>(f, "txtLoadNumberFrom").Text = "Q500";
+                Ui.Get<TextBox>(f, "txtLoadNumberTo").Text = "Q501";
+                Ui.Call(f, "btnSaveNewLoadNumber_Click", f, EventArgs.Empty);
+                f.Close();
+            });
             Assert.Equal("Q501", Value("Q501", "LoadNumber"));
             Assert.Null(Value("Q500", "LoadNumber"));
             Assert.Equal("Q501", TestDb.Scalar("SELECT LoadNumber FROM tblNotes WHERE MC_Number = @mc AND NoteText = 'n' AND LoadNumber = 'Q501'", "@mc", MC));
@@ -250,6 +292,248 @@ namespace SyneRex.Tests
             getData.getTablesFromDB("Loads");
             var found = get_load_number_and_pod_title.get_POD_load_number_OCR("BILL OF LADING SHIPPER 9 MILL ST, DENVER, CO 80202 11/02/2026 CONSIGNEE 4 SUN AVE, PHOENIX, AZ 85004");
             Assert.Equal("P900", found.Item1);
+        }
+    
+        [Fact]
+        public void A_repeated_load_opens_the_duplicate_window_where_it_is_marked_not_duplicate()
+        {
+            Seed();
+            Load("U110", Day(5));
+            Load("U111", Day(5));
+            TestDb.Exec("UPDATE tblLoads1 SET LoadAmount = 1234 WHERE LoadThisCo = @mc AND LoadNumber IN ('U110', 'U111')", "@mc", MC);
+            InForm2(f =>
+            {
+                View(f, "U111");
+                Assert.True(Ui.PumpUntil(() => Application.OpenForms.OfType<frmDuplicateLoad>().Any()));
+                var d = Application.OpenForms.OfType<frmDuplicateLoad>().First();
+                var rows = (DataTable)Ui.Get<DataGridView>(d, "dataGridView1").DataSource;
+                rows.Select("LoadNumber = 'U111'")[0]["NotDuplicate"] = true;
+                Answer("DUPLICATE");
+                Ui.Call(d, "btnDuplicateMarkSelectedAsNotDuplicate_Click", d, EventArgs.Empty);
+            });
+            Assert.NotEqual(DBNull.Value, Value("U111", "is_duplicate"));
+            Assert.Equal(DBNull.Value, Value("U110", "is_duplicate"));
+        }
+
+        [Fact]
+        public void A_note_is_added_to_a_load()
+        {
+            Seed();
+            Load("N120");
+            Ui.Run(() =>
+            {
+                SyneRex.BusinessLogic.Notes.enterNotes.displayNotesStatic("1001", "N120", getData.get_dt("SELECT * FROM tblNotes WHERE LoadNumber = 'N120'"));
+                var f = Application.OpenForms.OfType<frmNotes>().Last();
+                Ui.Get<RichTextBox>(f, "richTextNotesNew").Text = "Driver called at pick up";
+                Ui.Call(f, "btnNotesSaveNote_Click", f, EventArgs.Empty);
+                f.Close();
+            });
+            Assert.Equal("Driver called at pick up", TestDb.Scalar("SELECT NoteText FROM tblNotes WHERE MC_Number = @mc AND LoadNumber = 'N120'", "@mc", MC));
+        }
+
+        [Fact]
+        public void The_trip_sheet_of_a_load_is_written_as_a_pdf()
+        {
+            Seed();
+            Load("T130");
+            string folder = Path.Combine(frmELNEBEX.doc_Destination, "1001");
+            Ui.Run(() =>
+            {
+                var f = new frmEditLoad();
+                f.Show();
+                Ui.Get<ComboBox>(f, "cmbEditLoadNumber").Text = "T130";
+                Ui.Call(f, "cmbEditLoadNumber_Leave", f, EventArgs.Empty);
+                Assert.True(Ui.PumpUntil(() => Ui.Get<DataGridView>(f, "dgvFactorStops").Rows.Count >= 2));
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    var sheet = Application.OpenForms.OfType<frmTripSheet>().FirstOrDefault();
+                    if (sheet == null) return;
+                    t.Stop();
+                    Ui.Get<TextBox>(sheet, "txtTripSheetPickUpNumber").Text = "PU-77";
+                    Ui.Click(sheet, "btnTripSheetOK");
+                };
+                t.Start();
+                Ui.Call(f, "btnLoadInfoSendDriverTripSheet_Click", f, EventArgs.Empty);
+                f.Close();
+            });
+            string pdf = Directory.GetFiles(folder, "*-T130-Trip Instructions.pdf").OrderBy(x => x).Last();
+            string text = newRateCon.pdfText(pdf);
+            Assert.Contains("PU-77", text);
+            Assert.Contains("ST LOUIS, MO 63101", text);
+        }
+
+        [Fact]
+        public void Amazon_trips_from_a_spreadsheet_become_loads()
+        {
+            Seed();
+            Load("AMZ140");
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'AMZ140'", "@mc", MC);
+            var trips = new DataTable();
+            foreach (var c in new[] { "Block ID", "Trip ID", "Load ID", "Driver Name", "Tractor Vehicle ID", "Trailer ID", "Estimate Distance", "Estimated Cost", "Stop 1", "Stop 2",
+                "Stop 1  Planned Departure Date", "Stop 2  Planned Departure Date", "Stop 1  Planned Departure Time", "Stop 2  Planned Departure Time", "Trip Stage", "Load Execution Status" })
+                trips.Columns.Add(c);
+            trips.Rows.Add("B1", "AMZ140", "L1", "ANN LEE", "T1", "TR1", "640", "1500", "*, DALLAS, TX 75242, USA", "*, ST LOUIS, MO 63101, USA", Day(6, "MM/dd/yyyy"), Day(7, "MM/dd/yyyy"), "08:00", "14:00", "Upcoming", "Not Started");
+            Ui.Run(() =>
+            {
+                var read = new AmazonLoads(trips, getData.get_dt("SELECT * FROM tblBrokerCodes"));
+                Assert.Single(read.New_Load_Entries);
+                new AmazonLoads(read.New_Load_Entries, getData.getTableData("Loads"), getData.getTableData("Trucks"), getData.getTableData("Drivers"));
+            });
+            Assert.Equal("*, DALLAS, TX 75242, USA", Value("AMZ140", "Stop1"));
+            Assert.Equal(1500.0, Convert.ToDouble(Value("AMZ140", "LoadAmount")));
+        }
+    
+        [Fact]
+        public void Empty_miles_are_recomputed_from_the_drivers_previous_load()
+        {
+            Seed();
+            Load("K160", Day(-13));
+            Load("K161", Day(-11));
+            TestDb.Exec("UPDATE tblLoads1 SET LoadDriver1 = 'D9' WHERE LoadThisCo = @mc AND LoadNumber IN ('K160', 'K161'); UPDATE tblLoads1 SET LoadMappedDeadHeadMileage = 999 WHERE LoadThisCo = @mc AND LoadNumber = 'K161'", "@mc", MC);
+            getData.getTablesFromDB("Loads");
+            InForm2(f =>
+            {
+                View(f, "K161");
+                Ui.Call(f, "materiallblEmptyMiles_Click", f, EventArgs.Empty);
+            });
+            // From the last stop of K160 (St Louis) back to Dallas.
+            Assert.InRange(Convert.ToDouble(Value("K161", "LoadMappedDeadHeadMileage")), 550, 750);
+            Assert.Equal("*, ST LOUIS, MO 63101, USA", Value("K161", "deadHeadStartStop"));
+            Assert.True(Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblIFTA WHERE MC_Number = @mc AND LoadNumber = 'K161' AND ifta_Key LIKE '%Empty'", "@mc", MC)) > 0);
+        }
+
+        [Fact]
+        public void The_column_order_is_set_and_kept()
+        {
+            Seed();
+            Load("O170");
+            string file = frmELNEBEX.doc_Destination + @"\indexData.txt";
+            int place = -1;
+            InForm2(f =>
+            {
+                Ui.Pump(200);
+                Ui.Call(f, "btnColumnOrder_Click", f, EventArgs.Empty);
+                var order = Ui.Get<DataGridView>(f, "dgvColumnOrder");
+                int row = ((DataTable)order.DataSource).Rows.IndexOf(((DataTable)order.DataSource).Select("Name = 'LoadNumber'")[0]);
+                var loadNumber = Ui.Get<DataGridView>(f, "dgvLoadSelector").Columns["LoadNumber"];
+                int before = loadNumber.DisplayIndex;
+                order["Place", row].Value = before > 3 ? 2 : 5;
+                Ui.Call(f, "dgvColumnOrder_CellEndEdit", order, new DataGridViewCellEventArgs(1, row));
+                Assert.NotEqual(before, loadNumber.DisplayIndex);
+                place = loadNumber.DisplayIndex;
+                Ui.Call(f, "btnColumnOrder_Click", f, EventArgs.Empty);
+            });
+            Assert.Contains(place + "|LoadNumber", File.ReadAllLines(file));
+        }
+
+        [Fact]
+        public void A_drivers_carrier_percent_changes_on_his_unsettled_loads_only()
+        {
+            Seed();
+            Load("R180");
+            Load("R181");
+            TestDb.Exec("UPDATE tblLoads1 SET LoadDispatchPercent = 0.1 WHERE LoadThisCo = @mc AND LoadDriver1 = 'D1'; UPDATE tblLoads1 SET LoadDriver1SettleAddress = 'statement.pdf' WHERE LoadThisCo = @mc AND LoadNumber = 'R181'", "@mc", MC);
+            Ui.Run(() =>
+            {
+                var f = new frmEditLoad();
+                f.Show();
+                Ui.Get<ComboBox>(f, "cmbEditLoadNumber").Text = "R180";
+                Ui.Call(f, "cmbEditLoadNumber_Leave", f, EventArgs.Empty);
+                Assert.True(Ui.PumpUntil(() => Ui.Get<DataGridView>(f, "dgvFactorStops").Rows.Count >= 2));
+                Ui.Get<ComboBox>(f, "cmbChangePercentageForID").Text = "Driver";
+                Ui.Get<TextBox>(f, "txtLoadInfoChangeCarrierPercentDriverNumber").Text = "D1";
+                Ui.Get<TextBox>(f, "txtLoadInfoChangeCarrierPercentTo").Text = "15%";
+                Answer("CHANGE");
+                Ui.Call(f, "btnLoadInfoChangeCarrierPercent_Click", f, EventArgs.Empty);
+                f.Close();
+            });
+            Assert.Equal(0.15, Convert.ToDouble(Value("R180", "LoadDispatchPercent")), 3);
+            Assert.Equal(0.1, Convert.ToDouble(Value("R181", "LoadDispatchPercent")), 3);
+        }
+    
+        [Fact]
+        public void A_load_of_more_than_12_stops_keeps_all_of_them_in_tblStops()
+        {
+            Seed();
+            Load("M190");
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'M190'; DELETE FROM tblStops WHERE MC_Number = @mc AND Load_Number = 'M190'", "@mc", MC);
+            string[] zips = { "75242 DALLAS, TX", "76102 FORT WORTH, TX", "78701 AUSTIN, TX", "78205 SAN ANTONIO, TX", "77002 HOUSTON, TX", "70112 NEW ORLEANS, LA", "39201 JACKSON, MS",
+                "35203 BIRMINGHAM, AL", "30303 ATLANTA, GA", "37402 CHATTANOOGA, TN", "37203 NASHVILLE, TN", "38103 MEMPHIS, TN", "72201 LITTLE ROCK, AR" };
+            var rc = new rate_con_read
+            {
+                load = new newRateCon.load_just_read { load_number = "M190", load_broker = "ACME LOGISTICS LLC", load_amount = 5000 },
+                stops = zips.Select((z, i) => new newRateCon.load_stop { Address = "*, " + z.Substring(6) + " " + z.Substring(0, 5) + ", USA", DateTime = DateTime.Today.AddDays(1).AddHours(6 + 2 * i) }).ToList(),
+                driver_number = "D1", truck_number = "T1", trailer_number = "TR1", dispatcher_number = "DS1"
+            };
+            rc.stops.ForEach(x => { x.Date = x.DateTime.ToString("MM/dd/yyyy"); x.Time = x.DateTime.ToString("HH:mm"); });
+            Assert.Equal("", frmRateConReadMessage.saveNewLoad(rc));
+            Assert.Equal("*, MEMPHIS, TN 38103, USA", Value("M190", "Stop12"));
+            Assert.Equal("*, LITTLE ROCK, AR 72201, USA", Value("M190", "LoadLastDelivery"));
+            Assert.Equal(13, getData.load_Data("M190", MC).Stop_All.Count);
+        }
+    
+        [Fact]
+        public void The_loads_list_is_filtered_by_driver()
+        {
+            Seed();
+            Load("Z210");
+            TestDb.Exec("UPDATE tblLoads1 SET LoadDriver1 = 'D7' WHERE LoadThisCo = @mc AND LoadNumber = 'Z210'", "@mc", MC);
+            getData.getTablesFromDB("Loads");
+            InForm2(f =>
+            {
+                Ui.Get<ComboBox>(f, "cmbShowFilteredLoadsCategory").Text = "Driver 1";
+                Ui.Get<ComboBox>(f, "cmbShowFilteredLoadsSearchItem").Text = "D7";
+                Ui.Get<DateTimePicker>(f, "dtpShowFilteredLoadsEndDate").Value = DateTime.Today.AddDays(30);
+                Ui.Call(f, "btnShowFilteredLoadsGetData_Click", f, EventArgs.Empty);
+                var shown = Ui.Get<DataGridView>(f, "dgvLoadSelector").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["LoadNumber"].Value.ToString()).ToList();
+                Assert.Equal(new[] { "Z210" }, shown);
+            });
+        }
+    
+        [Fact]
+        public void Form2_does_not_save_a_load_settled_for_another_driver()
+        {
+            Seed();
+            Load("G220");
+            TestDb.Exec("UPDATE tblLoads1 SET LoadDriver1SettleAddress = '1-D5-Statement.pdf', LoadDriver1SettleDate = CURDATE() WHERE LoadThisCo = @mc AND LoadNumber = 'G220'", "@mc", MC);
+            object before = Value("G220", "LoadAmount");
+            string said = "";
+            InForm2(f =>
+            {
+                View(f, "G220");
+                Ui.Get<Control>(f, "materialLoadAmount").Text = "9999";
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    var m = Application.OpenForms.OfType<frmMyMessageBox>().FirstOrDefault();
+                    if (m == null || !m.Visible) return;
+                    t.Stop();
+                    said = m.Text + " " + string.Join(" ", m.Controls.Cast<Control>().Select(c => c.Text));
+                    Ui.Click(m, "btnMessageOk");
+                };
+                t.Start();
+                Ui.Call(f, "materialbtnSaveLoad_Click", f, EventArgs.Empty);
+            });
+            Assert.Contains("does not match the driver who was settled", said);
+            Assert.Equal(before, Value("G220", "LoadAmount"));
+        }
+
+        [Fact]
+        public void A_rate_confirmation_of_a_broker_not_set_up_is_not_saved()
+        {
+            Seed();
+            Load("B230");
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'B230'", "@mc", MC);
+            var rc = new rate_con_read
+            {
+                load = new newRateCon.load_just_read { load_number = "B230", load_broker = "NOBODY FREIGHT", load_amount = 900 },
+                stops = new[] { "*, DALLAS, TX 75242, USA", "*, AUSTIN, TX 78701, USA" }.Select((a, i) => new newRateCon.load_stop { Address = a, DateTime = DateTime.Today.AddDays(1).AddHours(8 + 5 * i) }).ToList(),
+                driver_number = "D1", truck_number = "T1", trailer_number = "TR1", dispatcher_number = "DS1"
+            };
+            rc.stops.ForEach(x => { x.Date = x.DateTime.ToString("MM/dd/yyyy"); x.Time = x.DateTime.ToString("HH:mm"); });
+            Assert.Contains("NOBODY FREIGHT is not setup", frmRateConReadMessage.saveNewLoad(rc));
+            Assert.Null(Value("B230", "LoadID"));
         }
     }
 }
