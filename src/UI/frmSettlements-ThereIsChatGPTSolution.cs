@@ -430,9 +430,6 @@ namespace SyneRex.UI
 
                 // Child sources bind through the parent so that each grid follows the selected
                 // driver row. That needs the named relations to exist in the returned set.
-                // A fresh source each load, as for the child sources (Mono's grid does not refresh
-                // when the source it is bound to gets another data set).
-                this.driversBindingSource = new System.Windows.Forms.BindingSource();
                 this.driversBindingSource.DataSource = ds;
                 this.driversBindingSource.DataMember = "Drivers";
                 driverDocsBindingSource.DataSource = this.driversBindingSource;

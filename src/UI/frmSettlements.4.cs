@@ -531,9 +531,6 @@ namespace SyneRex.UI
 			{
 				// The child sources bind to dispatchersBindingSource by relation name, so the
 				// DataSet must hold a "Dispatchers" table and relations with these names.
-				// A fresh source each load, as for the child sources (Mono's grid does not refresh
-				// when the source it is bound to gets another data set).
-				dispatchersBindingSource = new BindingSource();
 				dispatchersBindingSource.DataSource = ds;
 				dispatchersBindingSource.DataMember = "Dispatchers";
 				dispatcherDocsBindingSource.DataSource = dispatchersBindingSource;
