@@ -41,21 +41,16 @@ namespace SyneRex.Tests
             TestSession.LogIn(mc);
             // The login keeps the carrier where the windows read it back (protectFiles.mcGet).
             BusinessLogic.validate.protectFiles.mcSave(mc);
+            // The shell's size, which the settlement windows use to place the document viewer.
+            frmELNEBEX.formHeight = 1000;
+            frmELNEBEX.formWidth = 1600;
             frmELNEBEX.pmtData = null;
             Shown.Clear();
-            Ui.Run(() =>
-            {
-                answering?.Stop();
-                // Errors raised while the window's messages are pumped are recorded (libgdiplus's
-                // paint errors under Xvfb aside) instead of breaking out of the program's waits.
-                if (!handling) Application.ThreadException += (s, e) => { if (!e.Exception.Message.Contains("GDI+")) Shown.Add(e.Exception.Message); };
-                handling = true;
-            });
+            Ui.Run(() => answering?.Stop());
         }
 
         static readonly List<string> Shown = new List<string>();
         static System.Windows.Forms.Timer answering;
-        static bool handling;
 
         /// <summary>Answers, on the UI thread, the dialogs a job opens: the typed confirmation, the payment window, info boxes.</summary>
         static System.Windows.Forms.Timer Answer(string keyword, string method = "ACH", string number = "")
