@@ -253,7 +253,28 @@ namespace SyneRex.Tests
             });
             Assert.Equal("BOL", TestDb.Scalar("SELECT Doc_Title FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'L790001'", "@mc", MC));
             Assert.Contains((List<string>)found, f => f.EndsWith("file:ratecon-790.pdf"));
-            Assert.True(File.Exists(Path.Combine(frmELNEBEX.doc_Destination, "1001", "1001", "RateCon", "ratecon-790.pdf")));
+            Assert.True(File.Exists(frmELNEBEX.doc_Destination + @"\1001\1001\RateCon\ratecon-790.pdf"));
+        }
+
+        [Fact]
+        public void Signature_request_link_is_emailed_to_the_driver_prefilled()
+        {
+            File.WriteAllText(frmELNEBEX.doc_Destination + @"\1029\Defensive Driving Training1.pdf", "%PDF-1.4");
+            var since = DateTime.Now.AddSeconds(-1);
+            Ui.Run(() =>
+            {
+                // The confirmation box is answered Yes, as the user would.
+                var yes = new Timer { Interval = 100 };
+                yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>())
+                    .Where(b => b.Text.Replace("&", "") == "Yes").ToList().ForEach(b => { yes.Stop(); b.PerformClick(); });
+                yes.Start();
+                BusinessLogic.signatures.docuSign.sendDocuSignComms(new List<string> { "D790" }, new List<string>(), new List<string>(), "", "", "Sam Safety", Office,
+                    "Defensive Driving Quiz", "", "", new BusinessLogic.signatures.docuSign.driverAddresses(), "", "");
+            });
+            var mail = Outlook(Office, "Drafts", since).Single(m => m.Contains("Defensive Driving Training Material"));
+            Assert.Contains("dan@790009.test", mail);
+            Assert.Contains("YOUR_DEFENSIVE_DRIVING_QUIZ_POWERFORM_ID&env=na3-eu1&acct=YOUR_DOCUSIGN_ACCOUNT_ID&Driver_UserName=Dan%20Driver&Driver_Email=dan@790009.test", mail);
+            Assert.EndsWith("Defensive Driving Training1.pdf", mail);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace SyneRex.BusinessLogic.auto_communicate
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += delegate (object s, DoWorkEventArgs ee)
             {
-                string textSetupTextFile = Path.Combine(frmELNEBEX.doc_Destination, "textSetupRequired.txt");
+                string textSetupTextFile = frmELNEBEX.doc_Destination + "\\textSetupRequired.txt";
                 List<string> textSetup = new List<string>();
                 // Clears the sent-messages file so it only lists this run; a failed delete is
                 // ignored and the old file stays.

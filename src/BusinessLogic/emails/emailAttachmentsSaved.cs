@@ -25,9 +25,9 @@ namespace SyneRex.BusinessLogic.emails
         /// The path is built once, when the type is first used. A later change to
         /// frmELNEBEX.doc_Destination does not reach it.
         /// </summary>
-        public static string bol_downloadFolder = System.IO.Path.Combine(frmELNEBEX.doc_Destination, "1001", "BOL_Downloads") + System.IO.Path.DirectorySeparatorChar;
+        public static string bol_downloadFolder = frmELNEBEX.doc_Destination + @"\1001\BOL_Downloads\";
 
-        public static string rateCon_downloadFolder = System.IO.Path.Combine(frmELNEBEX.doc_Destination, "1001", "RateCon_Downloads") + System.IO.Path.DirectorySeparatorChar;
+        public static string rateCon_downloadFolder = frmELNEBEX.doc_Destination + @"\1001\RateCon_Downloads\";
 
         public string receiverEml { get; set; }
         public string senderEml { get; set; }

@@ -520,9 +520,9 @@ namespace SyneRex.BusinessLogic.emails
 
         public static List<string> getEmailsSentToDriversWithPDF_RateCon(List<string> outlookEmailAddresses, string last_date_checked)
         {
-            string destination = Path.Combine(frmELNEBEX.doc_Destination, "1001", "1001", "RateCon") + Path.DirectorySeparatorChar;
+            string destination = $"{frmELNEBEX.doc_Destination}\\1001\\1001\\RateCon\\";
             frmELNEBEX.fromOutlookSentRateConFolder = destination;
-            frmELNEBEX.fromOutlookInboxBOLFolder = Path.Combine(frmELNEBEX.doc_Destination, "1001", "1001", "BOL") + Path.DirectorySeparatorChar;
+            frmELNEBEX.fromOutlookInboxBOLFolder = $@"{frmELNEBEX.doc_Destination}\1001\1001\BOL\";
             string downloadedFileNames = $@"{frmELNEBEX.fromOutlookSentRateConFolder}RateConsSent.txt";
             string downloadedFileNames_AutoProcessed = $@"{frmELNEBEX.fromOutlookSentRateConFolder}RateConsSentProcessed.txt";
 
@@ -721,7 +721,7 @@ namespace SyneRex.BusinessLogic.emails
                     }
 
                     List<outlookStatus> statuses = isOutLookSetup(emails);
-                    File.WriteAllText(Path.Combine(frmELNEBEX.doc_Destination, "outlookSetupStatus.txt"), statuses[0].emailSetupMessage);
+                    File.WriteAllText(@frmELNEBEX.doc_Destination + "\\outlookSetupStatus.txt", statuses[0].emailSetupMessage);
                     // will hold load emails that come in
                     emailAttachmentsSaved.email_BOL_AttachmentsToProcess = new List<emailAttachmentsSaved>();
 
@@ -733,7 +733,7 @@ namespace SyneRex.BusinessLogic.emails
                         return;
                     }
                     // This folder holds the auto processed documents
-                    emailAttachmentsSaved.bol_downloadFolder = Path.Combine(frmELNEBEX.doc_Destination, "1001", "BOL_Downloads") + Path.DirectorySeparatorChar;
+                    emailAttachmentsSaved.bol_downloadFolder = frmELNEBEX.doc_Destination + "\\1001\\BOL_Downloads\\";
                     if (!Directory.Exists(emailAttachmentsSaved.bol_downloadFolder))
                     {
                         Directory.CreateDirectory(emailAttachmentsSaved.bol_downloadFolder);

@@ -17,7 +17,7 @@ namespace SyneRex.BusinessLogic.emails
 {
     public class sendTextMessage
     {
-        public static string textMessageSentFile = Path.Combine(frmELNEBEX.doc_Destination, "textMessages.txt");
+        public static string textMessageSentFile = frmELNEBEX.doc_Destination + "\\textMessages.txt";
         public class sendTextMessageParameters
         {
             public string textFrom { get; set; }

@@ -238,7 +238,7 @@ namespace SyneRex.BusinessLogic.signatures
                         string accidentPath = "1029";
                         List<string> files = new List<string>()
                         {
-                            Path.Combine(frmELNEBEX.doc_Destination, accidentPath, "Accident Procedure Training1.pdf"),
+                            frmELNEBEX.doc_Destination + @"\"+accidentPath+@"\Accident Procedure Training1.pdf",
                         };
 
                         // accident procedure quiz
@@ -316,7 +316,7 @@ namespace SyneRex.BusinessLogic.signatures
 
 
                         string defPath = "1029";
-                        var defFile = Path.Combine(frmELNEBEX.doc_Destination, defPath, "Defensive Driving Training1.pdf");
+                        var defFile = @frmELNEBEX.doc_Destination + @"\"+defPath+@"\Defensive Driving Training1.pdf";
 
                         emailDataFunction gf = new emailDataFunction(Safety_Email,
                             new List<string>() { email_add },
@@ -374,8 +374,8 @@ namespace SyneRex.BusinessLogic.signatures
 
 
                         string hosPath = "1029";
-                        var hosFile_1 = Path.Combine(frmELNEBEX.doc_Destination, hosPath, "Hours Of Service Training1.pdf");
-                        var hosFile_2 = Path.Combine(frmELNEBEX.doc_Destination, hosPath, "Hours Of Service Training2.pdf");
+                        var hosFile_1 = @frmELNEBEX.doc_Destination + @"\" + hosPath+@"\Hours Of Service Training1.pdf";
+                        var hosFile_2 = @frmELNEBEX.doc_Destination + @"\" + hosPath+@"\Hours Of Service Training2.pdf";
 
                         emailDataFunction gf = new emailDataFunction(Safety_Email,
                             new List<string>() { email_add },
@@ -576,7 +576,7 @@ namespace SyneRex.BusinessLogic.signatures
             }
             // AppendText creates the file if it is missing, so every run adds a timestamped block.
             // The subfolder must already exist.
-            var path = Path.Combine(frmELNEBEX.doc_Destination, "1030", "safetyEmails.txt");
+            var path = frmELNEBEX.doc_Destination + @"\1030\safetyEmails.txt";
             using (StreamWriter sw = File.AppendText(path))
             {
                 sw.WriteLine(DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss tt"));
