@@ -29,7 +29,7 @@ namespace SyneRex.Tests
                 "INSERT INTO tblCellProviders (cellCompany, cellDomain) VALUES ('Verizon', 'number@vtext.example');" +
                 "INSERT INTO tblListItems (Category, ListItem, Description) VALUES ('TextMessageTemplate', 'LOAD pickup', 'Load <<LoadNumber>> picks up <<PickUpDate>> near <<PickUpZipCode>>');" +
                 "INSERT INTO tblThisCoEmail (email, emailCredentials, emailDept, MC_Number) VALUES (@g, 'app-password', 'Safety', @mc), (@o, '', 'POD', @mc);" +
-                "INSERT INTO tblDrivers (DriverNumber, FullName, CellPhone, EmailAddress, AppPassword, MC_Number) VALUES ('D790', 'Dan Driver', '555-010-7901', 'dan@790009.test', 'pw', @mc);" +
+                "INSERT INTO tblDrivers (DriverNumber, FullName, CellPhone, EmailAddress, AppPassword, ELD_DriverID_Number, MC_Number) VALUES ('D790', 'Dan Driver', '555-010-7901', 'dan@790009.test', 'pw', '7901', @mc);" +
                 "INSERT INTO tblStaff (sStaffNumber, sFirstName, sLastName, sPhone, sEmailAddress, MC_Number) VALUES ('S790', 'Sue', 'Staff', '555-010-7902', 'sue@790009.test', @mc);" +
                 "INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadDate, Stop1, Stop2, LoadDriver1, LoadBroker) " +
                 "VALUES ('L790001', @mc, '2026-12-20', '1 Main St, Dallas, TX 75201', '9 Oak St, Austin, TX 78701', 'D790', 'Acme')",
@@ -275,6 +275,41 @@ namespace SyneRex.Tests
             Assert.Contains("dan@790009.test", mail);
             Assert.Contains("YOUR_DEFENSIVE_DRIVING_QUIZ_POWERFORM_ID&env=na3-eu1&acct=YOUR_DOCUSIGN_ACCOUNT_ID&Driver_UserName=Dan%20Driver&Driver_Email=dan@790009.test", mail);
             Assert.EndsWith("Defensive Driving Training1.pdf", mail);
+        }
+
+        [Fact]
+        public void Safety_scan_over_the_eld_data_finds_speeding_and_a_break_running_out()
+        {
+            // The ELD service stand-in (stubs/KeepTruckin) answers from this data: Dan drives T790 at
+            // 75 mi/hour with 20 minutes left before his required break.
+            string data = Path.Combine(Path.GetTempPath(), "kt790"), root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "stubs", "KeepTruckin"))) root = Path.GetDirectoryName(root);
+            Directory.CreateDirectory(data);
+            File.WriteAllText(Path.Combine(data, "api_keys.txt"), "kt790-key\n");
+            File.WriteAllText(Path.Combine(data, "users.json"), "[{\"id\": 7901, \"first_name\": \"DAN\", \"last_name\": \"DRIVER\", \"role\": \"driver\", \"status\": \"active\"," +
+                " \"duty_status\": \"driving\", \"available_time\": {\"break\": 1200, \"drive\": 20000, \"shift\": 30000, \"cycle\": 100000}}]");
+            File.WriteAllText(Path.Combine(data, "vehicles.json"), "[{\"id\": 7902, \"number\": \"T790\", \"current_driver_id\": 7901, \"current_location\": {\"speed\": \"75\"}}]");
+            var kt = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3",
+                $"\"{root}/stubs/KeepTruckin/kt_server.py\" --port 8095 --data \"{data}\"") { UseShellExecute = false });
+            string baseUrl = BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL;
+            try
+            {
+                Ui.PumpUntil(() => { try { new System.Net.Sockets.TcpClient("127.0.0.1", 8095).Close(); return true; } catch { return false; } });
+                BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL = "http://127.0.0.1:8095/v1/";
+                frmELNEBEX.API_Key = "kt790-key";
+                frmELNEBEX.previewTexts = true;
+                Ui.Run(() => speedAndTime.check_on_speeding_and_available_times());
+            }
+            finally
+            {
+                kt.Kill();
+                BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL = baseUrl;
+                frmELNEBEX.previewTexts = false;
+            }
+            var notices = speedAndTime.newEmailsTextsToSend.Where(n => n.id_number == "D790").Select(n => n.textSubject).ToList();
+            Assert.Contains("Speed Watch (75.0 mi/hour)", notices);
+            Assert.Contains(notices, n => n.StartsWith("BREAK Watch"));
+            Assert.Equal(speedAndTime.newEmailsTextsToSend.Count, frmELNEBEX.previewTextEmail.Rows.Count);
         }
     }
 }
