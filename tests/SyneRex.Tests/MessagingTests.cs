@@ -34,10 +34,16 @@ namespace SyneRex.Tests
                 "INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadDate, Stop1, Stop2, LoadDriver1, LoadBroker) " +
                 "VALUES ('L790001', @mc, '2026-12-20', '1 Main St, Dallas, TX 75201', '9 Oak St, Austin, TX 78701', 'D790', 'Acme')",
                 "@mc", MC, "@g", Gmail, "@o", Office);
-            TestSession.LogIn(MC);
-            frmELNEBEX.thisCompNameEmail = Office;
+            LogIn();
             foreach (var account in new[] { Gmail, Office })
                 Directory.CreateDirectory(Path.Combine(outlook, account));
+        }
+
+        /// <summary>The carrier's logged-in state (a new shell starts from none).</summary>
+        static void LogIn()
+        {
+            TestSession.LogIn(MC);
+            frmELNEBEX.thisCompNameEmail = Office;
         }
 
         static string Attachment(string name, int bytes = 64)
@@ -165,14 +171,19 @@ namespace SyneRex.Tests
         }
 
         [Fact]
-        public void Current_message_is_imported_then_texted_and_called_through_twilio()
+        public void Text_window_from_the_main_menu_imports_the_current_message_and_texts_and_calls_it_through_twilio()
         {
-            frmELNEBEX.phones_twilio = new List<string> { "+15550100100" };
             string body = "Dock 4 is ready " + DateTime.Now.Ticks;
-            frmELNEBEX.currentMessage = new sendTextMessage.sendTextMessageParameters { textFrom = "+15550100100", textTo = "555-010-7901  Driver  D790  Dan Driver", textSubject = "Load L790001", textMessage = body };
             Ui.Run(() =>
             {
-                frmELNEBEX.get_text_dialog();
+                using (var shell = new frmELNEBEX())
+                {
+                    LogIn();
+                    frmELNEBEX.phones_twilio = new List<string> { "+15550100100" };
+                    frmELNEBEX.currentMessage = new sendTextMessage.sendTextMessageParameters { textFrom = "+15550100100", textTo = "555-010-7901  Driver  D790  Dan Driver", textSubject = "Load L790001", textMessage = body };
+                    Ui.Get<MenuStrip>(shell, "mainMenu").Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                        .Single(i => i.Text == "Text Messages").PerformClick();
+                }
                 var f = Application.OpenForms.OfType<frmTextMessages>().Last();
                 Ui.Get<RichTextBox>(f, "richTextBoxTextMessagesMessage").Text = "";
                 Ui.Click(f, "btnImportMessage");
