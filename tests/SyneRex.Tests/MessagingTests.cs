@@ -24,12 +24,14 @@ namespace SyneRex.Tests
         static MessagingTests()
         {
             TestDb.Exec("DELETE FROM tblThisCoEmail WHERE MC_Number = @mc; DELETE FROM tblDrivers WHERE MC_Number = @mc; DELETE FROM tblStaff WHERE MC_Number = @mc;" +
-                "DELETE FROM tblLoads1 WHERE LoadThisCo = @mc; DELETE FROM tblEmailAppDataLink WHERE mc_number = @mc; DELETE FROM tblAutoSentEmailsTexts WHERE MC_Number = @mc;" +
+                "DELETE FROM tblLoads1 WHERE LoadThisCo = @mc; DELETE FROM tblTrucks WHERE TrMC = @mc; DELETE FROM tblOwners WHERE MC_Number = @mc; DELETE FROM tblEmailAppDataLink WHERE mc_number = @mc; DELETE FROM tblAutoSentEmailsTexts WHERE MC_Number = @mc;" +
                 "DELETE FROM tblListItems WHERE Category = 'TextMessageTemplate'; DELETE FROM tblCellProviders;" +
                 "INSERT INTO tblCellProviders (cellCompany, cellDomain) VALUES ('Verizon', 'number@vtext.example');" +
                 "INSERT INTO tblListItems (Category, ListItem, Description) VALUES ('TextMessageTemplate', 'LOAD pickup', 'Load <<LoadNumber>> picks up <<PickUpDate>> near <<PickUpZipCode>>');" +
                 "INSERT INTO tblThisCoEmail (email, emailCredentials, emailDept, MC_Number) VALUES (@g, 'app-password', 'Safety', @mc), (@o, '', 'POD', @mc);" +
                 "INSERT INTO tblDrivers (DriverNumber, FullName, CellPhone, EmailAddress, AppPassword, ELD_DriverID_Number, MC_Number) VALUES ('D790', 'Dan Driver', '555-010-7901', 'dan@790009.test', 'pw', '7901', @mc);" +
+                "INSERT INTO tblTrucks (TrNumber, TrMake, OwnerID, TrMC) VALUES ('T790', 'KENWORTH', 'O790', @mc);" +
+                "INSERT INTO tblOwners (sStaffNumber, sFirstName, sLastName, sEmailAddress, MC_Number) VALUES ('O790', 'Olga', 'Owner', 'olga@790009.test', @mc);" +
                 "INSERT INTO tblStaff (sStaffNumber, sFirstName, sLastName, sPhone, sEmailAddress, MC_Number) VALUES ('S790', 'Sue', 'Staff', '555-010-7902', 'sue@790009.test', @mc);" +
                 "INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadDate, Stop1, Stop2, LoadDriver1, LoadBroker) " +
                 "VALUES ('L790001', @mc, '2026-12-20', '1 Main St, Dallas, TX 75201', '9 Oak St, Austin, TX 78701', 'D790', 'Acme')",
@@ -69,6 +71,15 @@ namespace SyneRex.Tests
             m.Body = body.ToMessageBody();
             Directory.CreateDirectory(Path.Combine(outlook, account, folder));
             m.WriteTo(Path.Combine(outlook, account, folder, DateTime.Now.Ticks + ".eml"));
+        }
+
+        /// <summary>Answers the next confirmation box Yes, as the user would.</summary>
+        static void AnswerYes()
+        {
+            var yes = new Timer { Interval = 100 };
+            yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>())
+                .Where(b => b.Text.Replace("&", "") == "Yes").ToList().ForEach(b => { yes.Stop(); b.PerformClick(); });
+            yes.Start();
         }
 
         static object Call(string type, string method, params object[] args) =>
@@ -274,11 +285,7 @@ namespace SyneRex.Tests
             var since = DateTime.Now.AddSeconds(-1);
             Ui.Run(() =>
             {
-                // The confirmation box is answered Yes, as the user would.
-                var yes = new Timer { Interval = 100 };
-                yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>())
-                    .Where(b => b.Text.Replace("&", "") == "Yes").ToList().ForEach(b => { yes.Stop(); b.PerformClick(); });
-                yes.Start();
+                AnswerYes();
                 BusinessLogic.signatures.docuSign.sendDocuSignComms(new List<string> { "D790" }, new List<string>(), new List<string>(), "", "", "Sam Safety", Office,
                     "Defensive Driving Quiz", "", "", new BusinessLogic.signatures.docuSign.driverAddresses(), "", "");
             });
@@ -321,6 +328,20 @@ namespace SyneRex.Tests
             Assert.Contains("Speed Watch (75.0 mi/hour)", notices);
             Assert.Contains(notices, n => n.StartsWith("BREAK Watch"));
             Assert.Equal(speedAndTime.newEmailsTextsToSend.Count, frmELNEBEX.previewTextEmail.Rows.Count);
+        }
+
+        [Fact]
+        public void Lease_contract_link_is_made_from_the_drivers_truck_and_its_owner()
+        {
+            string log = frmELNEBEX.doc_Destination + @"\1030\safetyEmails.txt";
+            File.Delete(log);
+            Ui.Run(() =>
+            {
+                AnswerYes();
+                BusinessLogic.signatures.docuSign.sendDocuSignComms(new List<string> { "D790" }, new List<string>(), new List<string>(), "", "", "Sam Safety", Office,
+                    "Driver Lease Contract", "T790", "", new BusinessLogic.signatures.docuSign.driverAddresses(), "", "");
+            });
+            Assert.Equal("1 of 1 emails sent", File.ReadAllLines(log)[1]);
         }
     }
 }
