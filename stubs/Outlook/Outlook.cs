@@ -60,7 +60,6 @@ namespace Microsoft.Office.Interop.Outlook
     {
         internal readonly List<Account> list = Directory.GetDirectories(Application.Root).OrderBy(d => d)
             .Select(d => new Account { DisplayName = Path.GetFileName(d) }).ToList();
-        public int Count { get { return list.Count; } }
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
@@ -111,12 +110,10 @@ namespace Microsoft.Office.Interop.Outlook
         public bool Resolve() { return Address.Split(',', ';').All(a => string.IsNullOrWhiteSpace(a) || MailboxAddress.TryParse(a.Trim(), out _)); }
     }
 
-    public class Recipients : IEnumerable
+    public class Recipients
     {
         internal readonly List<Recipient> list = new List<Recipient>();
         public Recipient Add(string name) { var r = new Recipient { Address = name ?? "" }; list.Add(r); return r; }
-        public int Count { get { return list.Count; } }
-        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
     public class Attachment
@@ -131,7 +128,7 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
-    public class Attachments : IEnumerable
+    public class Attachments
     {
         internal readonly List<Attachment> list = new List<Attachment>();
         public int Count { get { return list.Count; } }
@@ -144,7 +141,6 @@ namespace Microsoft.Office.Interop.Outlook
             list.Add(a);
             return a;
         }
-        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
     public class MailItem

@@ -42,8 +42,7 @@ namespace System.Speech.Synthesis
 
 namespace System.Speech.Recognition
 {
-    public class SpeechRecognitionEngine : IDisposable
+    public class SpeechRecognitionEngine
     {
-        public void Dispose() { }
     }
 }

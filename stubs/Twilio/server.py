@@ -3,7 +3,7 @@
 # program makes through the Twilio SDK, POST /2010-04-01/Accounts/{AccountSid}/Messages.json (SMS)
 # and .../Calls.json (voice call with TwiML), checks the Basic credentials name that account, keeps
 # each accepted request as one JSON line in <folder>/Messages.jsonl or Calls.jsonl, and answers
-# with the new resource. GET on the same paths lists what was kept.
+# with the new resource.
 # Usage: server.py PORT FOLDER     (run/services starts it on 127.0.0.1:8026, /tmp/synerex/twilio)
 import base64, json, os, re, sys, time, uuid
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
@@ -34,13 +34,6 @@ class Handler(BaseHTTPRequestHandler):
             self.answer(401, {"code": 20003, "message": "Authenticate", "status": 401})
             return None
         return m.group(1), m.group(2)
-
-    def do_GET(self):
-        r = self.route()
-        if r:
-            path = os.path.join(folder, r[1] + ".jsonl")
-            rows = [json.loads(l) for l in open(path)] if os.path.exists(path) else []
-            self.answer(200, {r[1].lower(): [x for x in rows if x["account_sid"] == r[0]]})
 
     def do_POST(self):
         r = self.route()
