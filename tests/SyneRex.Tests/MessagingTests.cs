@@ -233,7 +233,7 @@ namespace SyneRex.Tests
             });
             Assert.Contains("5550107901@vtext.example", Smtp(subject).Single());
             Assert.Equal("5550107901@vtext.example", TestDb.Scalar("SELECT sentTo FROM tblAutoSentEmailsTexts WHERE subject = @s AND MC_Number = @mc", "@s", subject, "@mc", MC));
-            Assert.True(Ui.PumpUntil(() => Directory.GetFiles(speech).Length >= spoken + 2));
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => Directory.GetFiles(speech).Length >= spoken + 2, 20000));
         }
 
         [Fact]
@@ -312,7 +312,7 @@ namespace SyneRex.Tests
             string baseUrl = BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL;
             try
             {
-                Ui.PumpUntil(() => { try { new System.Net.Sockets.TcpClient("127.0.0.1", 8095).Close(); return true; } catch { return false; } });
+                System.Threading.SpinWait.SpinUntil(() => { try { new System.Net.Sockets.TcpClient("127.0.0.1", 8095).Close(); return true; } catch { return false; } }, 20000);
                 BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL = "http://127.0.0.1:8095/v1/";
                 frmELNEBEX.API_Key = "kt790-key";
                 frmELNEBEX.previewTexts = true;
