@@ -25,7 +25,7 @@ namespace SyneRex.Tests
         {
             TestDb.Exec("DELETE FROM tblThisCoEmail WHERE MC_Number = @mc; DELETE FROM tblDrivers WHERE MC_Number = @mc; DELETE FROM tblStaff WHERE MC_Number = @mc;" +
                 "DELETE FROM tblLoads1 WHERE LoadThisCo = @mc; DELETE FROM tblTrucks WHERE TrMC = @mc; DELETE FROM tblOwners WHERE MC_Number = @mc; DELETE FROM tblEmailAppDataLink WHERE mc_number = @mc; DELETE FROM tblAutoSentEmailsTexts WHERE MC_Number = @mc;" +
-                "DELETE FROM tblListItems WHERE Category = 'TextMessageTemplate'; DELETE FROM tblCellProviders;" +
+                "DELETE FROM tblListItems WHERE Category = 'TextMessageTemplate' AND ListItem = 'LOAD pickup'; DELETE FROM tblCellProviders WHERE cellCompany = 'Verizon';" +
                 "INSERT INTO tblCellProviders (cellCompany, cellDomain) VALUES ('Verizon', 'number@vtext.example');" +
                 "INSERT INTO tblListItems (Category, ListItem, Description) VALUES ('TextMessageTemplate', 'LOAD pickup', 'Load <<LoadNumber>> picks up <<PickUpDate>> near <<PickUpZipCode>>');" +
                 "INSERT INTO tblThisCoEmail (email, emailCredentials, emailDept, MC_Number) VALUES (@g, 'app-password', 'Safety', @mc), (@o, '', 'POD', @mc);" +
