@@ -143,8 +143,8 @@ namespace SyneRex.UI
             try
             {
                 btnFactoringAndBrokerPmtsEnterReceiptFactor.Enabled = false;
-                double getEntry = format.toDouble_string(getFactorRate);
-                string receiptDate = format.dateFormat_to_db(dtpFactoringAndBrokerPmtsReceiptDateFactor.Text);
+                double getEntry = format.toDouble_string(frmELNEBEX.getFactorRate);
+                string receiptDate = dtpFactoringAndBrokerPmtsReceiptDateFactor.Value.ToString("yyyy-MM-dd");
                 string reservePercent = txtFactoringAndBrokerPmtsReservePercent.Text;
                 string factorCompany = f.factorCompName;
 
@@ -184,15 +184,14 @@ namespace SyneRex.UI
             btnFactoringAndBrokerPmtsEnterReceiptBroker.Enabled = false;
             try
             {
-                string receiptDate = format.dateFormat_to_db(dtpFactoringAndBrokerPmtsReceiptDateBroker.Text);
+                string receiptDate = dtpFactoringAndBrokerPmtsReceiptDateBroker.Value.ToString("yyyy-MM-dd");
                 bool updateDB = true;
-                getFactoringCompanyName = f.factorCompName;
 
-                if (getFactoringCompanyName == "RTS FINANCIAL SERVICE, INC.")
+                if (f.factorCompName == "RTS FINANCIAL SERVICE, INC.")
                 {
                     return;
                 }
-                else if (getFactoringCompanyName == "TRIUMPH BUSINESS CAPITAL LLC")
+                else if (f.factorCompName == "TRIUMPH BUSINESS CAPITAL LLC")
                 {
                     if (showAlert.msg_Question("Would you like to upload an Excel spreadsheet for this update?", "USE SPREADSHEET TO UPDATE") == "Yes")
                     {
@@ -207,7 +206,7 @@ namespace SyneRex.UI
                 else if (showAlert.msg_Question("Would you like to upload an Excel spreadsheet for this update?", "USE SPREADSHEET TO UPDATE") == "Yes")
                 {
                     frmUploadSpreadsheet.department = "Broker Receipts";
-                    frmUploadSpreadsheet.cardProviderOrFactoringCompany = getFactoringCompanyName;
+                    frmUploadSpreadsheet.cardProviderOrFactoringCompany = f.factorCompName;
                     frmUploadSpreadsheet instance = new frmUploadSpreadsheet();
                     instance.Show();
                 }
@@ -331,7 +330,7 @@ namespace SyneRex.UI
                 updateData.updateQRY(q1 + ";" + q2);
             }
 
-            dgvAmazonPriorUploads.DataSource = getData.get_dt("SELECT Date AS Pmt_Date,SUM(pmtAmount) AS Total_Pmt, submittedLocalTime AS Uploaded_Time FROM tblBrokerFactoringPmtsMain WHERE MC_Number = '"+frmELNEBEX._MC+"' GROUP BY submittedLocalTime ORDER BY submittedTime DESC");
+            dgvAmazonPriorUploads.DataSource = getData.get_dt("SELECT Date AS Pmt_Date,SUM(pmtAmount) AS Total_Pmt, submittedLocalTime AS Uploaded_Time FROM tblBrokerFactoringPmtsMain WHERE MC_Number = '"+frmELNEBEX._MC+"' GROUP BY submittedLocalTime ORDER BY submittedLocalTime DESC");
         }
         private void dgvDisplayAmountDifferences_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -354,10 +353,10 @@ namespace SyneRex.UI
         {
             try
             {
-                showAlert.getProcessingCounter("View All Balances By Date Range", "Getting balances, please wait...", 500, "");
+                showAlert.getProcessingCounter("View All Balances By Date Range", "Getting balances, please wait...", 500);
                 DataTable dt = (DataTable)dgvFactor_Holder_All_Loads.DataSource;
-                string firstDate = format.dateFormat_to_db(dateTimePicker1.Text);
-                string secondDate = format.dateFormat_to_db(dateTimePicker2.Text);
+                string firstDate = dateTimePicker1.Value.ToString("yyyy-MM-dd");
+                string secondDate = dateTimePicker2.Value.ToString("yyyy-MM-dd");
                 string dateType = comboBox1.Text;
 
                 if (!comboBox1.Items.Contains(dateType))

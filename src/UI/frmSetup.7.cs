@@ -10,15 +10,11 @@ using System.Threading;
 
 using SyneRex.DataAccess;
 using SyneRex.BusinessLogic;
-using SyneRex.BusinessLogic.reportData;
 using SyneRex.BusinessLogic.time_settings;
 using System.Linq;
 using SyneRex.BusinessLogic.messages;
 using System.IO;
 using static SyneRex.BusinessLogic.Load_Data;
-using SyneRex.BusinessLogic.import_export_data;
-using SyneRex.BusinessLogic.lookUps;
-using SyneRex.BusinessLogic.sendDocs;
 using SyneRex.BusinessLogic.files;
 using SyneRex.BusinessLogic.files_ftp;
 using SyneRex.BusinessLogic.formats;
@@ -639,7 +635,7 @@ WHERE IP_ID = @IP_ID";
                 send_MAIL.DoWork += (s, ee) =>
                 {
                     new emailThru_Outlook(frmELNEBEX.c.compEmail, new List<string> { ktAPISupportEmail }, new List<string> { }, new List<string> { }, ktAPISupportEmailSubject,
-                                ktAPISupportEmailBody, true, new List<string> { });
+                                ktAPISupportEmailBody, true, new List<string> { }, null, "Display");
                 };
                 send_MAIL.RunWorkerCompleted += (s, ee) =>
                 {
@@ -684,7 +680,7 @@ WHERE IP_ID = @IP_ID";
                 send_MAIL.DoWork += (s, ee) =>
                 {
                     new emailThru_Outlook(frmELNEBEX.c.compEmail, new List<string> { ktAPISupportEmail }, new List<string> { }, new List<string> { }, ktAPISupportEmailSubject,
-                                ktAPISupportEmailBody, true, new List<string> { });
+                                ktAPISupportEmailBody, true, new List<string> { }, null, "Display");
                 };
                 send_MAIL.RunWorkerCompleted += (s, ee) =>
                 {
@@ -723,7 +719,7 @@ WHERE IP_ID = @IP_ID";
 
             if (dt.Rows.Count > 0)
             {
-                DataRow[] foundRow = dt.Select("API = '" + api + "'");
+                DataRow[] foundRow = dt.Select("NOT API = '" + api.Replace("'", "''") + "'");
                 if (foundRow.Count() > 0)
                 {
                     string api_ID = foundRow[0]["APIID"].ToString();
