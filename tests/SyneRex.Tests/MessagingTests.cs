@@ -309,7 +309,7 @@ namespace SyneRex.Tests
             File.WriteAllText(Path.Combine(data, "vehicles.json"), "[{\"id\": 7902, \"number\": \"T790\", \"current_driver_id\": 7901, \"current_location\": {\"speed\": \"75\"}}]");
             var kt = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3",
                 $"\"{root}/stubs/KeepTruckin/kt_server.py\" --port 8095 --data \"{data}\"") { UseShellExecute = false });
-            string baseUrl = BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL;
+            string baseUrl = BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL, apiKey = frmELNEBEX.API_Key;
             try
             {
                 System.Threading.SpinWait.SpinUntil(() => { try { new System.Net.Sockets.TcpClient("127.0.0.1", 8095).Close(); return true; } catch { return false; } }, 20000);
@@ -322,6 +322,7 @@ namespace SyneRex.Tests
             {
                 kt.Kill();
                 BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL = baseUrl;
+                frmELNEBEX.API_Key = apiKey;
                 frmELNEBEX.previewTexts = false;
             }
             var notices = speedAndTime.newEmailsTextsToSend.Where(n => n.id_number == "D790").Select(n => n.textSubject).ToList();

@@ -135,7 +135,7 @@ namespace SyneRex.Tests
             company.setupFolders();
             frmELNEBEX.c = new company();
             frmELNEBEX.f = new factoringCompany();
-            foreach (var t in new[] { "Loads", "Load_Documents", "Factor", "Dispatchers", "Brokers", "Drivers", "Trucks", "Trailers" })
+            foreach (var t in new[] { "Loads", "Load_Documents", "Factor", "Dispatchers", "Brokers", "Drivers", "Trucks", "Trailers", "Owners", "TruckMaintenance" })
                 getData.getTablesFromDB(t);
             frmLogin.mLoads = getData.getTableData("Loads");
             frmLogin.mDocs = getData.getTableData("Load_Documents");
