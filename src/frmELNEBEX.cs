@@ -152,6 +152,8 @@ namespace SyneRex
             mainMenu.Items.Add(windows);
             windows.DropDownItems.Add("Change Carrier (Login)", null, (s, e) => changeCarrier());
             windows.DropDownItems.Add("Switch Carrier", null, (s, e) => new frmSwitchMC().Show());
+            windows.DropDownItems.Add("Setup", null, (s, e) => new frmSetup().Show());
+            windows.DropDownItems.Add("Driver With Multiple Trucks", null, (s, e) => new frmDriverMultipleTrucks().Show());
             windows.DropDownItems.Add("Safety", null, (s, e) => new UI.frmSafety().Show());
             windows.DropDownItems.Add("Log Book Analysis", null, (s, e) => new UI.frmLogBook_Analysis().Show());
             windows.DropDownItems.Add("Settlements", null, (s, e) => new UI.frmSettlements().Show());
