@@ -24,20 +24,28 @@ namespace SyneRex.Tests
         static MessagingTests()
         {
             TestDb.Exec("DELETE FROM tblThisCoEmail WHERE MC_Number = @mc; DELETE FROM tblDrivers WHERE MC_Number = @mc; DELETE FROM tblStaff WHERE MC_Number = @mc;" +
-                "DELETE FROM tblLoads1 WHERE LoadThisCo = @mc; DELETE FROM tblEmailAppDataLink WHERE mc_number = @mc; DELETE FROM tblAutoSentEmailsTexts WHERE MC_Number = @mc;" +
-                "DELETE FROM tblListItems WHERE Category = 'TextMessageTemplate'; DELETE FROM tblCellProviders;" +
+                "DELETE FROM tblLoads1 WHERE LoadThisCo = @mc; DELETE FROM tblTrucks WHERE TrMC = @mc; DELETE FROM tblOwners WHERE MC_Number = @mc; DELETE FROM tblEmailAppDataLink WHERE mc_number = @mc; DELETE FROM tblAutoSentEmailsTexts WHERE MC_Number = @mc;" +
+                "DELETE FROM tblListItems WHERE Category = 'TextMessageTemplate' AND ListItem = 'LOAD pickup'; DELETE FROM tblCellProviders WHERE cellCompany = 'Verizon';" +
                 "INSERT INTO tblCellProviders (cellCompany, cellDomain) VALUES ('Verizon', 'number@vtext.example');" +
                 "INSERT INTO tblListItems (Category, ListItem, Description) VALUES ('TextMessageTemplate', 'LOAD pickup', 'Load <<LoadNumber>> picks up <<PickUpDate>> near <<PickUpZipCode>>');" +
                 "INSERT INTO tblThisCoEmail (email, emailCredentials, emailDept, MC_Number) VALUES (@g, 'app-password', 'Safety', @mc), (@o, '', 'POD', @mc);" +
-                "INSERT INTO tblDrivers (DriverNumber, FullName, CellPhone, EmailAddress, AppPassword, MC_Number) VALUES ('D790', 'Dan Driver', '555-010-7901', 'dan@790009.test', 'pw', @mc);" +
+                "INSERT INTO tblDrivers (DriverNumber, FullName, CellPhone, EmailAddress, AppPassword, ELD_DriverID_Number, MC_Number) VALUES ('D790', 'Dan Driver', '555-010-7901', 'dan@790009.test', 'pw', '7901', @mc);" +
+                "INSERT INTO tblTrucks (TrNumber, TrMake, OwnerID, TrMC) VALUES ('T790', 'KENWORTH', 'O790', @mc);" +
+                "INSERT INTO tblOwners (sStaffNumber, sFirstName, sLastName, sEmailAddress, MC_Number) VALUES ('O790', 'Olga', 'Owner', 'olga@790009.test', @mc);" +
                 "INSERT INTO tblStaff (sStaffNumber, sFirstName, sLastName, sPhone, sEmailAddress, MC_Number) VALUES ('S790', 'Sue', 'Staff', '555-010-7902', 'sue@790009.test', @mc);" +
                 "INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadDate, Stop1, Stop2, LoadDriver1, LoadBroker) " +
                 "VALUES ('L790001', @mc, '2026-12-20', '1 Main St, Dallas, TX 75201', '9 Oak St, Austin, TX 78701', 'D790', 'Acme')",
                 "@mc", MC, "@g", Gmail, "@o", Office);
-            TestSession.LogIn(MC);
-            frmELNEBEX.thisCompNameEmail = Office;
+            LogIn();
             foreach (var account in new[] { Gmail, Office })
                 Directory.CreateDirectory(Path.Combine(outlook, account));
+        }
+
+        /// <summary>The carrier's logged-in state (a new shell starts from none).</summary>
+        static void LogIn()
+        {
+            TestSession.LogIn(MC);
+            frmELNEBEX.thisCompNameEmail = Office;
         }
 
         static string Attachment(string name, int bytes = 64)
@@ -63,6 +71,15 @@ namespace SyneRex.Tests
             m.Body = body.ToMessageBody();
             Directory.CreateDirectory(Path.Combine(outlook, account, folder));
             m.WriteTo(Path.Combine(outlook, account, folder, DateTime.Now.Ticks + ".eml"));
+        }
+
+        /// <summary>Answers the next confirmation box Yes, as the user would.</summary>
+        static void AnswerYes()
+        {
+            var yes = new Timer { Interval = 100 };
+            yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>())
+                .Where(b => b.Text.Replace("&", "") == "Yes").ToList().ForEach(b => { yes.Stop(); b.PerformClick(); });
+            yes.Start();
         }
 
         static object Call(string type, string method, params object[] args) =>
@@ -165,14 +182,19 @@ namespace SyneRex.Tests
         }
 
         [Fact]
-        public void Current_message_is_imported_then_texted_and_called_through_twilio()
+        public void Text_window_from_the_main_menu_imports_the_current_message_and_texts_and_calls_it_through_twilio()
         {
-            frmELNEBEX.phones_twilio = new List<string> { "+15550100100" };
             string body = "Dock 4 is ready " + DateTime.Now.Ticks;
-            frmELNEBEX.currentMessage = new sendTextMessage.sendTextMessageParameters { textFrom = "+15550100100", textTo = "555-010-7901  Driver  D790  Dan Driver", textSubject = "Load L790001", textMessage = body };
             Ui.Run(() =>
             {
-                frmELNEBEX.get_text_dialog();
+                using (var shell = new frmELNEBEX())
+                {
+                    LogIn();
+                    frmELNEBEX.phones_twilio = new List<string> { "+15550100100" };
+                    frmELNEBEX.currentMessage = new sendTextMessage.sendTextMessageParameters { textFrom = "+15550100100", textTo = "555-010-7901  Driver  D790  Dan Driver", textSubject = "Load L790001", textMessage = body };
+                    Ui.Get<MenuStrip>(shell, "mainMenu").Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                        .Single(i => i.Text == "Text Messages").PerformClick();
+                }
                 var f = Application.OpenForms.OfType<frmTextMessages>().Last();
                 Ui.Get<RichTextBox>(f, "richTextBoxTextMessagesMessage").Text = "";
                 Ui.Click(f, "btnImportMessage");
@@ -211,7 +233,7 @@ namespace SyneRex.Tests
             });
             Assert.Contains("5550107901@vtext.example", Smtp(subject).Single());
             Assert.Equal("5550107901@vtext.example", TestDb.Scalar("SELECT sentTo FROM tblAutoSentEmailsTexts WHERE subject = @s AND MC_Number = @mc", "@s", subject, "@mc", MC));
-            Assert.True(Ui.PumpUntil(() => Directory.GetFiles(speech).Length >= spoken + 2));
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => Directory.GetFiles(speech).Length >= spoken + 2, 20000));
         }
 
         [Fact]
@@ -253,7 +275,74 @@ namespace SyneRex.Tests
             });
             Assert.Equal("BOL", TestDb.Scalar("SELECT Doc_Title FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'L790001'", "@mc", MC));
             Assert.Contains((List<string>)found, f => f.EndsWith("file:ratecon-790.pdf"));
-            Assert.True(File.Exists(Path.Combine(frmELNEBEX.doc_Destination, "1001", "1001", "RateCon", "ratecon-790.pdf")));
+            Assert.True(File.Exists(frmELNEBEX.doc_Destination + @"\1001\1001\RateCon\ratecon-790.pdf"));
+        }
+
+        [Fact]
+        public void Signature_request_link_is_emailed_to_the_driver_prefilled()
+        {
+            File.WriteAllText(frmELNEBEX.doc_Destination + @"\1029\Defensive Driving Training1.pdf", "%PDF-1.4");
+            var since = DateTime.Now.AddSeconds(-1);
+            Ui.Run(() =>
+            {
+                AnswerYes();
+                BusinessLogic.signatures.docuSign.sendDocuSignComms(new List<string> { "D790" }, new List<string>(), new List<string>(), "", "", "Sam Safety", Office,
+                    "Defensive Driving Quiz", "", "", new BusinessLogic.signatures.docuSign.driverAddresses(), "", "");
+            });
+            var mail = Outlook(Office, "Drafts", since).Single(m => m.Contains("Defensive Driving Training Material"));
+            Assert.Contains("dan@790009.test", mail);
+            Assert.Contains("YOUR_DEFENSIVE_DRIVING_QUIZ_POWERFORM_ID&env=na3-eu1&acct=YOUR_DOCUSIGN_ACCOUNT_ID&Driver_UserName=Dan%20Driver&Driver_Email=dan@790009.test", mail);
+            Assert.EndsWith("Defensive Driving Training1.pdf", mail);
+        }
+
+        [Fact]
+        public void Safety_scan_over_the_eld_data_finds_speeding_and_a_break_running_out()
+        {
+            // The ELD service stand-in (stubs/KeepTruckin) answers from this data: Dan drives T790 at
+            // 75 mi/hour with 20 minutes left before his required break.
+            string data = Path.Combine(Path.GetTempPath(), "kt790"), root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "stubs", "KeepTruckin"))) root = Path.GetDirectoryName(root);
+            Directory.CreateDirectory(data);
+            File.WriteAllText(Path.Combine(data, "api_keys.txt"), "kt790-key\n");
+            File.WriteAllText(Path.Combine(data, "users.json"), "[{\"id\": 7901, \"first_name\": \"DAN\", \"last_name\": \"DRIVER\", \"role\": \"driver\", \"status\": \"active\"," +
+                " \"duty_status\": \"driving\", \"available_time\": {\"break\": 1200, \"drive\": 20000, \"shift\": 30000, \"cycle\": 100000}}]");
+            File.WriteAllText(Path.Combine(data, "vehicles.json"), "[{\"id\": 7902, \"number\": \"T790\", \"current_driver_id\": 7901, \"current_location\": {\"speed\": \"75\"}}]");
+            var kt = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3",
+                $"\"{root}/stubs/KeepTruckin/kt_server.py\" --port 8095 --data \"{data}\"") { UseShellExecute = false });
+            string baseUrl = BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL, apiKey = frmELNEBEX.API_Key;
+            try
+            {
+                System.Threading.SpinWait.SpinUntil(() => { try { new System.Net.Sockets.TcpClient("127.0.0.1", 8095).Close(); return true; } catch { return false; } }, 20000);
+                BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL = "http://127.0.0.1:8095/v1/";
+                frmELNEBEX.API_Key = "kt790-key";
+                frmELNEBEX.previewTexts = true;
+                Ui.Run(() => speedAndTime.check_on_speeding_and_available_times());
+            }
+            finally
+            {
+                kt.Kill();
+                BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL = baseUrl;
+                frmELNEBEX.API_Key = apiKey;
+                frmELNEBEX.previewTexts = false;
+            }
+            var notices = speedAndTime.newEmailsTextsToSend.Where(n => n.id_number == "D790").Select(n => n.textSubject).ToList();
+            Assert.Contains("Speed Watch (75.0 mi/hour)", notices);
+            Assert.Contains(notices, n => n.StartsWith("BREAK Watch"));
+            Assert.Equal(speedAndTime.newEmailsTextsToSend.Count, frmELNEBEX.previewTextEmail.Rows.Count);
+        }
+
+        [Fact]
+        public void Lease_contract_link_is_made_from_the_drivers_truck_and_its_owner()
+        {
+            string log = frmELNEBEX.doc_Destination + @"\1030\safetyEmails.txt";
+            File.Delete(log);
+            Ui.Run(() =>
+            {
+                AnswerYes();
+                BusinessLogic.signatures.docuSign.sendDocuSignComms(new List<string> { "D790" }, new List<string>(), new List<string>(), "", "", "Sam Safety", Office,
+                    "Driver Lease Contract", "T790", "", new BusinessLogic.signatures.docuSign.driverAddresses(), "", "");
+            });
+            Assert.Equal("1 of 1 emails sent", File.ReadAllLines(log)[1]);
         }
     }
 }
