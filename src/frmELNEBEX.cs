@@ -51,7 +51,7 @@ namespace SyneRex
         #endregion
 
         #region paths and web addresses (settings "docsRoot" and "webAppBase" in App.config)
-        static string docsRoot = ConfigurationManager.AppSettings["docsRoot"]
+        public static string docsRoot = ConfigurationManager.AppSettings["docsRoot"]
             ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "SyneRex");
         public static string pre_doc_Destination = Path.Combine(docsRoot, "Carriers") + Path.DirectorySeparatorChar;
         public static string doc_Destination = pre_doc_Destination;

@@ -266,6 +266,26 @@ namespace SyneRex.Tests
             var weekly = Calculate_Loans.CalculateLoan("2026-01-01", "1000", "0", "12", "", "Weekly");
             Assert.Equal(52, weekly.amortTable.Rows.Count);
             Assert.Equal(new DateTime(2026, 1, 8), (DateTime)weekly.amortTable.Rows[0]["Due_Date"]);
+            Seed("760111");
+            Ui.Run(() =>
+            {
+                var f = new frmInstalmentLoans();
+                f.Show();
+                Ui.Pump(200);
+                Ui.Get<ComboBox>(f, "cmbCalculateLoanDriverNumber").Text = "D1";
+                Ui.Get<ComboBox>(f, "cmbCalculateAccountNumber").Text = "A7";
+                Ui.Get<TextBox>(f, "txtLoanCalcPrincipal").Text = "1000";
+                Ui.Get<TextBox>(f, "txtLoanCalcInterest").Text = "12%";
+                Ui.Get<TextBox>(f, "txtLoanCalcMonths").Text = "12";
+                Ui.Get<ComboBox>(f, "cmbLoanCalcInterval").Text = "Monthly";
+                Ui.Call(f, "btnCalculateAmort_Click", f, EventArgs.Empty);
+                Assert.Equal(12, ((DataTable)Ui.Get<DataGridView>(f, "dgvLoanCalcView").DataSource).Rows.Count);
+                var answer = Answer("YES");
+                Ui.Call(f, "btnCalculateSaveAndEnterLoan_Click", f, EventArgs.Empty);
+                answer.Stop();
+                f.Close();
+            });
+            Assert.NotEmpty(Directory.GetFiles(BusinessLogic.companyCarrier.company.ifta_path, "*_760111_D1_A7_LoanSchedule.pdf"));
         }
 
         [Fact]

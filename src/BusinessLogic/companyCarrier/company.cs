@@ -240,7 +240,7 @@ namespace SyneRex.BusinessLogic.companyCarrier
             get { return _lastFactoringSchedule; }
         }
 
-        public static string ifta_path = @"C:\TalneVik\IFTA\";
+        public static string ifta_path = Path.Combine(frmELNEBEX.docsRoot, "IFTA") + Path.DirectorySeparatorChar;
         #endregion
 
 
