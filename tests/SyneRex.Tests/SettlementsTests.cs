@@ -14,8 +14,14 @@ using Xunit;
 namespace SyneRex.Tests
 {
     /// <summary>The settlement jobs: driver (both tabs), dispatcher, owner, payment, loans, deposits, adjustments.</summary>
-    public class SettlementsTests
+    public class SettlementsTests : IDisposable
     {
+        // The windows read the logged-in carrier back from a file under the document root; a
+        // folder of this run's own keeps other programs' logins on this machine out of it.
+        readonly string documentRoot = frmELNEBEX.pre_doc_Destination;
+        public SettlementsTests() => frmELNEBEX.pre_doc_Destination = Path.Combine(documentRoot, "settlement-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id) + Path.DirectorySeparatorChar;
+        public void Dispose() => frmELNEBEX.pre_doc_Destination = documentRoot;
+
         /// <summary>One carrier with driver D1 (75 %, truck T1 of owner O1), dispatcher S1, a delivered load and a fuel expense.</summary>
         static void Seed(string mc)
         {
@@ -29,19 +35,28 @@ namespace SyneRex.Tests
             TestDb.Exec("INSERT INTO tblOwners (sStaffNumber,sFirstName,sLastName,sEmailAddress,sAddressSingleLine,MC_Number,unik_Field_Added) VALUES ('O1','Olga','Owner','olga@o1.test','2 Oak St',@mc,CONCAT(@mc,'O1'))", "@mc", mc);
             TestDb.Exec("INSERT INTO tblStaff (sStaffNumber,sFirstName,sLastName,sEmailAddress,sAddressSingleLine,sStaffPayPercent,MC_Number,unik_Field_Added) VALUES ('S1','Sam','Disp','sam@s1.test','3 Elm St',0.05,@mc,CONCAT(@mc,'S1'))", "@mc", mc);
             TestDb.Exec("INSERT INTO tblBankSettings (BankName,BankOfficialName,BankRoutingNumber,BankAccountNumber,MC_Number,BankAcc_Key) VALUES ('First Bank','First Bank NA','111000025','123456789',@mc,CONCAT(@mc,'bank'))", "@mc", mc);
-            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber,LoadThisCo,loadKey,LoadDriver1,LoadTruck,LoadTrailer,LoadDispatcher,LoadBroker,LoadAmount,LoadDispatchPercent,LoadDate,LoadLastStopDate,Stop1,Stop2,BOL,RateConfirmation,LoadInvoiceNumber,LoadFactoredAmountReceipt) " +
-                "VALUES ('L1',@mc,CONCAT(@mc,'L1'),'D1','T1','R1','S1','Acme Brokers',2000,0.1,CURDATE() - INTERVAL 3 DAY,CURDATE() - INTERVAL 2 DAY,'Dallas, TX','Austin, TX','BOL','Confirmation','INV1',2000)", "@mc", mc);
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber,LoadThisCo,loadKey,LoadDriver1,LoadTruck,LoadTrailer,LoadDispatcher,LoadBroker,LoadAmount,LoadDispatchPercent,LoadDate,LoadLastStopDate,LoadLastStopTime,Stop1,Stop1_Date,Stop2,Stop2_Date,Stop2_Time,BOL,RateConfirmation,LoadInvoiceNumber,LoadFactoredAmountReceipt) " +
+                "VALUES ('L1',@mc,CONCAT(@mc,'L1'),'D1','T1','R1','S1','Acme Brokers',2000,0.1,CURDATE() - INTERVAL 3 DAY,CURDATE() - INTERVAL 2 DAY,'10:00','Dallas, TX',CURDATE() - INTERVAL 3 DAY,'Austin, TX',CURDATE() - INTERVAL 2 DAY,'10:00','BOL','Confirmation','INV1',2000)", "@mc", mc);
             TestDb.Exec("INSERT INTO tblExpenseForm (DriverID,TruckNumber,dExpenseDate,dSelectExpenseType,dExpenseFor,dExpenseLocation,dExpenseAmount,dExpenseAmountRefundable,MC_Number,expKey) VALUES ('D1','T1',CURDATE() - INTERVAL 3 DAY,'Fuel','Pilot','Waco, TX',300,0,@mc,CONCAT(@mc,'E1'))", "@mc", mc);
             TestSession.LogIn(mc);
             // The login keeps the carrier where the windows read it back (protectFiles.mcGet).
             BusinessLogic.validate.protectFiles.mcSave(mc);
+            // The shell's size, which the settlement windows use to place the document viewer.
+            frmELNEBEX.formHeight = 1000;
+            frmELNEBEX.formWidth = 1600;
             frmELNEBEX.pmtData = null;
+            Shown.Clear();
+            Ui.Run(() => answering?.Stop());
         }
+
+        static readonly List<string> Shown = new List<string>();
+        static System.Windows.Forms.Timer answering;
 
         /// <summary>Answers, on the UI thread, the dialogs a job opens: the typed confirmation, the payment window, info boxes.</summary>
         static System.Windows.Forms.Timer Answer(string keyword, string method = "ACH", string number = "")
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            answering?.Stop();
+            var timer = answering = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
@@ -54,18 +69,20 @@ namespace SyneRex.Tests
                         Ui.Get<TextBox>(f, "txtCheckNumber").Text = number;
                         Ui.Get<Button>(f, "btnRecordPayment").PerformClick();
                     }
-                    else if (f is frmMyMessageBox) f.Close();
+                    else if (f is frmMyMessageBox || f.GetType().Name == "MessageBoxForm") { Shown.Add(f.GetType().Name); f.Close(); }
                 }
             };
             timer.Start();
             return timer;
         }
 
-        static frmSettlements Open()
+        static frmSettlements Open(string tab = null)
         {
             var f = new frmSettlements();
             f.Show();
             Ui.Pump(300);
+            if (tab != null) Ui.Get<TabControl>(f, "tabControl1").SelectedTab = Ui.Get<TabPage>(f, tab);
+            Ui.Pump(100);
             return f;
         }
 
@@ -78,6 +95,7 @@ namespace SyneRex.Tests
             Ui.Run(() =>
             {
                 var f = Open();
+                var answer = Answer("", "ACH", "");
                 Ui.Get<TextBox>(f, "txtSettleDriver2").Text = "D1 - Dan Road";
                 Ui.Call(f, "btnGetSettlement_Click", f, EventArgs.Empty);
                 var loads = (DataTable)Ui.Get<DataGridView>(f, "dgvDriverLoads2").DataSource;
@@ -87,11 +105,11 @@ namespace SyneRex.Tests
                 Assert.Equal(1800, (double)preview.Select("Headers = 'GROSS PAYABLE: '")[0]["ValuesSelected"], 2);
                 Ui.Call(f, "btnDriverSettlementView_Click", f, EventArgs.Empty);
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(frmELNEBEX.doc_Destination, "1030", "Temp", "Invoices"), "*D1*.pdf"));
-                var answer = Answer("", "ACH", "");
                 Ui.Call(f, "btnDriverSettlementFinalize_Click", f, EventArgs.Empty);
                 answer.Stop();
                 f.Close();
             });
+            Assert.Empty(Shown);
             string doc = Scalar("SELECT LoadDriver1SettleAddress FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'L1'", "760101");
             Assert.EndsWith("-D1-Settlement Statement.pdf", doc);
             Assert.True(File.Exists(Path.Combine(frmELNEBEX.doc_Destination, "1007", doc)));
@@ -108,7 +126,7 @@ namespace SyneRex.Tests
             Seed("760102");
             Ui.Run(() =>
             {
-                var f = Open();
+                var f = Open("tabPageDriverSettlement");
                 Ui.Get<TextBox>(f, "txtSettleDriver").Text = "D1 - Dan Road";
                 Ui.Call(f, "btnGetDriver_Click", f, EventArgs.Empty);
                 var loads = Ui.Get<ListView>(f, "listViewDriverSettleLoads");
@@ -158,11 +176,12 @@ namespace SyneRex.Tests
             Seed("760104");
             Ui.Run(() =>
             {
-                var f = Open();
+                var f = Open("tabPageDispatcherSettlement");
                 Ui.Get<TextBox>(f, "txtSettleDispatcher").Text = "S1 - Sam Disp";
                 Ui.Call(f, "btnGetDispatcher_Click", f, EventArgs.Empty);
                 var loads = Ui.Get<ListView>(f, "listViewDispatcherSettleLoads");
-                Assert.Equal("$ 200.00", loads.Items[0].SubItems[10].Text);
+                // 5 % of the load for dispatcher S1.
+                Assert.Equal("$ 100.00", loads.Items[0].SubItems[10].Text);
                 loads.Items[0].Checked = true;
                 var answer = Answer("DELETE");
                 Ui.Call(f, "btnSettleDispatcherFinalize_Click", f, EventArgs.Empty);
@@ -186,7 +205,7 @@ namespace SyneRex.Tests
             WritePdf(Path.Combine(frmELNEBEX.doc_Destination, "1007", "d1.pdf"));
             Ui.Run(() =>
             {
-                var f = Open();
+                var f = Open("tabPageOwnerSettlement");
                 Ui.Get<TextBox>(f, "txtSettleOwner").Text = "O1 - Olga Owner";
                 Ui.Call(f, "btnGetOwner_Click", f, EventArgs.Empty);
                 var loads = Ui.Get<ListView>(f, "listViewOwnerSettleLoads");
@@ -198,7 +217,7 @@ namespace SyneRex.Tests
                 f.Close();
             });
             Assert.NotEmpty(Scalar("SELECT DatePaid FROM tblDispatcherAndOwnerSettle WHERE MC_Number = @mc AND IDNumber = 'O1'", "760105"));
-            string owner = Directory.GetFiles(Path.Combine(frmELNEBEX.doc_Destination, "1009"), "FinalizedStatement-Owner*_O1.pdf").Single();
+            string owner = Directory.GetFiles(Path.Combine(frmELNEBEX.doc_Destination, "1009"), "FinalizedStatement-Owner*_O1.pdf").OrderBy(File.GetLastWriteTime).Last();
             // The owner page and the driver statement behind it.
             Assert.Equal(2, new iTextSharp.text.pdf.PdfReader(owner).NumberOfPages);
         }
@@ -247,6 +266,26 @@ namespace SyneRex.Tests
             var weekly = Calculate_Loans.CalculateLoan("2026-01-01", "1000", "0", "12", "", "Weekly");
             Assert.Equal(52, weekly.amortTable.Rows.Count);
             Assert.Equal(new DateTime(2026, 1, 8), (DateTime)weekly.amortTable.Rows[0]["Due_Date"]);
+            Seed("760111");
+            Ui.Run(() =>
+            {
+                var f = new frmInstalmentLoans();
+                f.Show();
+                Ui.Pump(200);
+                Ui.Get<ComboBox>(f, "cmbCalculateLoanDriverNumber").Text = "D1";
+                Ui.Get<ComboBox>(f, "cmbCalculateAccountNumber").Text = "A7";
+                Ui.Get<TextBox>(f, "txtLoanCalcPrincipal").Text = "1000";
+                Ui.Get<TextBox>(f, "txtLoanCalcInterest").Text = "12%";
+                Ui.Get<TextBox>(f, "txtLoanCalcMonths").Text = "12";
+                Ui.Get<ComboBox>(f, "cmbLoanCalcInterval").Text = "Monthly";
+                Ui.Call(f, "btnCalculateAmort_Click", f, EventArgs.Empty);
+                Assert.Equal(12, ((DataTable)Ui.Get<DataGridView>(f, "dgvLoanCalcView").DataSource).Rows.Count);
+                var answer = Answer("YES");
+                Ui.Call(f, "btnCalculateSaveAndEnterLoan_Click", f, EventArgs.Empty);
+                answer.Stop();
+                f.Close();
+            });
+            Assert.NotEmpty(Directory.GetFiles(BusinessLogic.companyCarrier.company.ifta_path, "*_760111_D1_A7_LoanSchedule.pdf"));
         }
 
         [Fact]
