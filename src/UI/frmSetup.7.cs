@@ -515,7 +515,7 @@ WHERE IP_ID = @IP_ID";
                             string docName = DateTime.Now.Ticks.ToString() + "-" + theFileName + "." + new FileInfo(ofd.FileName).Extension;
                             docName = docName.Replace("..", ".");
 
-                            string localFile = frmELNEBEX.doc_Destination + "\\" + doc_Dept + "\\" + docName;
+                            string localFile = Path.Combine(frmELNEBEX.doc_Destination, doc_Dept, docName);
 
                             #region FTP UPLOAD
 

@@ -21,7 +21,7 @@ namespace SyneRex.UI
         private System.Windows.Forms.Label lblStampDriver;
         private System.Windows.Forms.Label lblStampDispatch;
         private System.Windows.Forms.Label lblStampAccepted;
-        string fileWithPath = @"C:\TalneVik\Carriers\fileWithRateConPath.txt";
+        string fileWithPath = System.IO.Path.Combine(frmELNEBEX.pre_doc_Destination, "fileWithRateConPath.txt");
 
         public frmSignatureStamp()
         {
@@ -57,7 +57,7 @@ namespace SyneRex.UI
             string date2Print = $"{DateTime.Now:yyyy-MM-dd}";
 
             string pdfTemplate = rateCon_Path;
-            string newFile = @"C:\TalneVik\AcceptanceStamp0010015215.jpg";
+            string newFile = System.IO.Path.Combine(frmELNEBEX.docsRoot, "AcceptanceStamp0010015215.jpg");
             string outPutFile = pdfTemplate.Replace(".pdf", "-Signed.pdf");
             string stampPos = "6";
 
