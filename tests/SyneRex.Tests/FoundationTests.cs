@@ -110,6 +110,7 @@ namespace SyneRex.Tests
                 {
                     // What the login sets when it succeeds.
                     TestSession.LogIn("700021", "Shell Carrier");
+                    SyneRex.BusinessLogic.validate.protectFiles.mcSave("700021");
                     Form2.logOutMC = "700021";
                     Form2.showMainMenu = true;
                     Assert.True(Ui.PumpUntil(() => Ui.Get<Form2>(shell, "form2") != null));

@@ -133,7 +133,6 @@ namespace SyneRex.Tests
             frmELNEBEX._MC = mc;
             frmELNEBEX.doc_Destination = frmELNEBEX.pre_doc_Destination + mc;
             company.setupFolders();
-            BusinessLogic.validate.protectFiles.mcSave(mc);
             frmELNEBEX.c = new company();
             frmELNEBEX.f = new factoringCompany();
             foreach (var t in new[] { "Loads", "Load_Documents", "Factor", "Dispatchers", "Brokers", "Drivers", "Trucks", "Trailers", "Owners", "TruckMaintenance" })
