@@ -18,5 +18,11 @@ namespace SyneRex.Properties
         internal static Bitmap Bank_Account_Number => blank(300, 120);
         internal static Bitmap Bank_RTN_Number => blank(300, 120);
         internal static Bitmap Bank_Line_ID2 => blank(300, 120);
+
+        // The brace beside frmInvoices' edit instructions.
+        internal static Bitmap Left_Brace2 => blank(51, 133);
+
+        // The training window's "how to start" picture.
+        internal static Bitmap Training_Selection_2 => blank(600, 120);
     }
 }

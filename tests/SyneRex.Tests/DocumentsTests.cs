@@ -40,20 +40,6 @@ namespace SyneRex.Tests
                 return Enumerable.Range(1, r.NumberOfPages).Select(i => PdfTextExtractor.GetTextFromPage(r, i, new LocationTextExtractionStrategy()).Trim()).ToList();
         }
 
-        /// <summary>Types the word into the next typed-command dialog and presses OK.</summary>
-        static void Answer(string word)
-        {
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<frmInputCommands>().FirstOrDefault();
-                if (f == null || !f.Visible) return;
-                t.Stop();
-                Ui.Get<TextBox>(f, "txtInputCommand").Text = word;
-                Ui.Click(f, "btnInputOk");
-            };
-            t.Start();
-        }
 
         static void NewLoad(string load)
         {
@@ -81,7 +67,7 @@ namespace SyneRex.Tests
                     if (f == null || !f.Visible) return;
                     t.Stop();
                     Ui.Get<ComboBox>(f, "cmbDisplaySaveDocument").Text = "BOL";
-                    Answer("SAVE");
+                    Ui.Answer("SAVE");
                     Ui.Click(f, "btnDisplaySaveDocument");
                 };
                 t.Start();
@@ -147,7 +133,7 @@ namespace SyneRex.Tests
             {
                 ManageDocuments.docViewerMultiple(new List<Load_Data.Documents> { new Load_Data.Documents { Doc_Name = bol.Doc_Name, Doc_Dept = "1001", Doc_Title = "BOL", LoadNumber = "D400", Doc_Date = "2024-03-05" } });
                 var v = Application.OpenForms.OfType<viewDocs>().Last();
-                Answer("DELETE");
+                Ui.Answer("DELETE");
                 Ui.Call(v, "btnDeleteSelectedDocument_Click", v, EventArgs.Empty);
                 v.Close();
             });

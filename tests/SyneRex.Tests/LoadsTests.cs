@@ -144,20 +144,6 @@ namespace SyneRex.Tests
             });
         }
     
-        /// <summary>Types the word into the next typed-command dialog and presses OK.</summary>
-        static void Answer(string word)
-        {
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<frmInputCommands>().FirstOrDefault();
-                if (f == null || !f.Visible) return;
-                t.Stop();
-                Ui.Get<TextBox>(f, "txtInputCommand").Text = word;
-                Ui.Click(f, "btnInputOk");
-            };
-            t.Start();
-        }
 
         [Fact]
         public void Form2_saves_an_edited_load_with_the_detention_owed_to_the_driver()
@@ -170,7 +156,7 @@ namespace SyneRex.Tests
                 View(f, "E300");
                 Ui.Get<Control>(f, "materialLoadAmount").Text = "2000";
                 Ui.Get<Control>(f, "materialLoadDetention").Text = "100";
-                Answer("YES");
+                Ui.Answer("YES");
                 Ui.Call(f, "materialbtnSaveLoad_Click", f, EventArgs.Empty);
             });
             Assert.Equal(2000.0, Convert.ToDouble(Value("E300", "LoadAmount")));
@@ -308,7 +294,7 @@ namespace SyneRex.Tests
                 var d = Application.OpenForms.OfType<frmDuplicateLoad>().First();
                 var rows = (DataTable)Ui.Get<DataGridView>(d, "dataGridView1").DataSource;
                 rows.Select("LoadNumber = 'U111'")[0]["NotDuplicate"] = true;
-                Answer("DUPLICATE");
+                Ui.Answer("DUPLICATE");
                 Ui.Call(d, "btnDuplicateMarkSelectedAsNotDuplicate_Click", d, EventArgs.Empty);
             });
             Assert.NotEqual(DBNull.Value, Value("U111", "is_duplicate"));
@@ -444,7 +430,7 @@ namespace SyneRex.Tests
                 Ui.Get<ComboBox>(f, "cmbChangePercentageForID").Text = "Driver";
                 Ui.Get<TextBox>(f, "txtLoadInfoChangeCarrierPercentDriverNumber").Text = "D1";
                 Ui.Get<TextBox>(f, "txtLoadInfoChangeCarrierPercentTo").Text = "15%";
-                Answer("CHANGE");
+                Ui.Answer("CHANGE");
                 Ui.Call(f, "btnLoadInfoChangeCarrierPercent_Click", f, EventArgs.Empty);
                 f.Close();
             });

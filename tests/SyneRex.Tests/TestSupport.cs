@@ -100,6 +100,21 @@ namespace SyneRex.Tests
         public static object Call(object owner, string method, params object[] args) =>
             owner.GetType().GetMethod(method, all).Invoke(owner, args);
 
+        /// <summary>Types the word into the next typed-command dialog and presses OK.</summary>
+        public static void Answer(string word)
+        {
+            var t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<SyneRex.UI.frmInputCommands>().FirstOrDefault();
+                if (f == null || !f.Visible) return;
+                t.Stop();
+                Get<TextBox>(f, "txtInputCommand").Text = word;
+                Click(f, "btnInputOk");
+            };
+            t.Start();
+        }
+
         /// <summary>Raises a button's Click as a user's click does.</summary>
         public static void Click(object owner, string button) => Get<Button>(owner, button).PerformClick();
     }
