@@ -23,14 +23,15 @@ namespace SyneRex.DataAccess
         private static readonly ConcurrentDictionary<string, DataTable> tablesHeld = new ConcurrentDictionary<string, DataTable>();
 
         /// <summary>
-        /// Runs a query and returns its rows. A failed query comes back as an empty table and the
-        /// error is reported.
+        /// Runs a query with its parameters and returns its rows. A failed query comes back as an
+        /// empty table and the error is reported.
         /// </summary>
-        public static DataTable get_dt(string qry_)
+        public static DataTable get_dt(string qry_, params MySqlParameter[] parameters)
         {
             DataTable dt = new DataTable();
             using (MySqlDataAdapter adapt = new MySqlDataAdapter(qry_, Helper.ConnectionString))
             {
+                adapt.SelectCommand.Parameters.AddRange(parameters);
                 try
                 {
                     adapt.Fill(dt);
@@ -177,10 +178,9 @@ namespace SyneRex.DataAccess
         /// </summary>
         public static List<string> duplicatePossible()
         {
-            string mc = MySqlHelper.EscapeString(frmELNEBEX._MC ?? "");
             DataTable dt = get_dt("SELECT DISTINCT a.LoadNumber FROM tblLoads1 a INNER JOIN tblLoads1 b ON b.LoadThisCo = a.LoadThisCo" +
                 " AND b.LoadBroker = a.LoadBroker AND b.LoadDate = a.LoadDate AND b.LoadAmount = a.LoadAmount AND b.LoadNumber <> a.LoadNumber AND b.Cancelled IS NULL" +
-                " WHERE a.LoadThisCo = '" + mc + "' AND a.Cancelled IS NULL");
+                " WHERE a.LoadThisCo = @MC AND a.Cancelled IS NULL", new MySqlParameter("@MC", frmELNEBEX._MC ?? ""));
             return dt.AsEnumerable().Select(dr => dr["LoadNumber"].ToString()).ToList();
         }
 
