@@ -218,22 +218,8 @@ namespace SyneRex.DataAccess
         /// </summary>
         public static DataTable getDriverSettlementNotesToPrint(string driverNumber)
         {
-            DataTable dt = new DataTable();
-            string sql = "SELECT * FROM tblNotes WHERE MC_Number = @MC AND Other_ID = @Other_ID AND forPrint IS NOT NULL ORDER BY dateSubmitted DESC";
-            using (MySqlDataAdapter adapt = new MySqlDataAdapter(sql, Helper.ConnectionString))
-            {
-                adapt.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC ?? "");
-                adapt.SelectCommand.Parameters.AddWithValue("@Other_ID", driverNumber ?? "");
-                try
-                {
-                    adapt.Fill(dt);
-                }
-                catch (Exception e)
-                {
-                    reportError(sql, e.Message);
-                }
-            }
-            return dt;
+            return get_dt("SELECT * FROM tblNotes WHERE MC_Number = @MC AND Other_ID = @Other_ID AND forPrint IS NOT NULL ORDER BY dateSubmitted DESC",
+                new MySqlParameter("@MC", frmELNEBEX._MC ?? ""), new MySqlParameter("@Other_ID", driverNumber ?? ""));
         }
 
         #region load
@@ -410,23 +396,10 @@ namespace SyneRex.DataAccess
         /// </summary>
         public static DataTable getCarrierInfo()
         {
-            DataTable dt = new DataTable();
             string sql = "SELECT *, CoName AS CompanyName, CoAddress AS CompanyAddress, CoCity AS CompanyCity, CoState AS CompanyState, CoZip AS CompanyZip," +
                 " CoTelephone AS CompanyPhone, CoEmail AS CompanyEmail, CoContactName AS OfficerName, CoContactTitle AS OfficerTitle," +
                 " CoEIN AS CompanyEIN, CoDOT AS CompanyDOT FROM tblThisCo WHERE MC_Number = @MC LIMIT 1";
-            using (MySqlDataAdapter adapt = new MySqlDataAdapter(sql, Helper.ConnectionString))
-            {
-                adapt.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC ?? "");
-                try
-                {
-                    adapt.Fill(dt);
-                }
-                catch (Exception e)
-                {
-                    reportError(sql, e.Message);
-                }
-            }
-            return dt;
+            return get_dt(sql, new MySqlParameter("@MC", frmELNEBEX._MC ?? ""));
         }
 
         public static List<emailClass> companyEmailList()
@@ -471,19 +444,8 @@ namespace SyneRex.DataAccess
             };
             foreach (string[] t in tables)
             {
-                DataTable dt = new DataTable(t[0]);
-                using (MySqlDataAdapter adapt = new MySqlDataAdapter(t[1], Helper.ConnectionString))
-                {
-                    adapt.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC ?? "");
-                    try
-                    {
-                        adapt.Fill(dt);
-                    }
-                    catch (Exception e)
-                    {
-                        reportError(t[1], e.Message);
-                    }
-                }
+                DataTable dt = get_dt(t[1], new MySqlParameter("@MC", frmELNEBEX._MC ?? ""));
+                dt.TableName = t[0];
                 ds.Tables.Add(dt);
             }
             return ds;

@@ -86,18 +86,10 @@ namespace SyneRex.DataAccess
         /// </summary>
         public static DataTable get_loads_to_view_setup(List<string> loadNumbers)
         {
-            var dt = new DataTable();
-            if (loadNumbers == null || loadNumbers.Count == 0) { return dt; }
+            if (loadNumbers == null || loadNumbers.Count == 0) { return new DataTable(); }
             var names = loadNumbers.Select((n, i) => "@L" + i).ToList();
-            string sql = "SELECT * FROM tblLoads1 WHERE LoadThisCo = @MC AND LoadNumber IN(" + string.Join(",", names) + ")";
-            using (var adapt = new MySqlDataAdapter(sql, Helper.ConnectionString))
-            {
-                adapt.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC ?? "");
-                for (int i = 0; i < names.Count; i++) { adapt.SelectCommand.Parameters.AddWithValue(names[i], loadNumbers[i]); }
-                try { adapt.Fill(dt); }
-                catch (Exception e) { reportError(sql, e.Message); }
-            }
-            return dt;
+            return get_dt("SELECT * FROM tblLoads1 WHERE LoadThisCo = @MC AND LoadNumber IN(" + string.Join(",", names) + ")",
+                names.Select((n, i) => new MySqlParameter(n, loadNumbers[i])).Concat(new[] { new MySqlParameter("@MC", frmELNEBEX._MC ?? "") }).ToArray());
         }
     }
 }
