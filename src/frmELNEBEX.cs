@@ -189,17 +189,9 @@ namespace SyneRex
         /// </summary>
         private void changeCarrier()
         {
-            var carriers = new DataTable();
-            using (var adapt = new MySqlDataAdapter("SELECT CONCAT_WS(' - ',MC_Number,CoName) AS CoNameDisplay,MC_Number FROM tblThisCo WHERE MC_Number IN " +
+            frmLogin.availableMC_here = DataAccess.getData.get_dt("SELECT CONCAT_WS(' - ',MC_Number,CoName) AS CoNameDisplay,MC_Number FROM tblThisCo WHERE MC_Number IN " +
                 "(SELECT MC_Number FROM tblComputers WHERE ComputerName = @mn AND ComputerUserName = @u AND ComputerVersion = @v) ORDER BY CoName ASC",
-                ConfigurationManager.ConnectionStrings["cnAMZ"].ConnectionString))
-            {
-                adapt.SelectCommand.Parameters.AddWithValue("@mn", Environment.MachineName);
-                adapt.SelectCommand.Parameters.AddWithValue("@u", Environment.UserName);
-                adapt.SelectCommand.Parameters.AddWithValue("@v", Environment.Version.ToString());
-                try { adapt.Fill(carriers); } catch (MySqlException) { }
-            }
-            frmLogin.availableMC_here = carriers;
+                new MySqlParameter("@mn", Environment.MachineName), new MySqlParameter("@u", Environment.UserName), new MySqlParameter("@v", Environment.Version.ToString()));
             currentlyChangingCarrier = true;
             loginWindow.BringToFront();
         }
