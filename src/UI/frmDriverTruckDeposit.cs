@@ -116,7 +116,7 @@ namespace SyneRex.UI
             }
         }
 
-        private static DataTable getDataTableWithParameters(string sql, Dictionary<string, object> parameters)
+        internal static DataTable getDataTableWithParameters(string sql, Dictionary<string, object> parameters)
         {
             DataTable dt = new DataTable();
             using (MySqlConnection conn = new MySqlConnection(Helper.ConnectionString))

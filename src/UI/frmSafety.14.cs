@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using SyneRex.BusinessLogic.formats;
 using SyneRex.BusinessLogic.LogBooks;
 using SyneRex.BusinessLogic.LogBooks.KeepTruckin;
@@ -166,21 +165,6 @@ namespace SyneRex.UI
         #endregion
 
         #region DOT AUDIT DOCUMENTS
-        private static DataTable safetyQuery(string sql, Dictionary<string, object> values)
-        {
-            DataTable dt = new DataTable();
-            using (MySqlConnection conn = new MySqlConnection(DataAccess.Helper.ConnectionString))
-            using (MySqlDataAdapter da = new MySqlDataAdapter(sql, conn))
-            {
-                foreach (KeyValuePair<string, object> v in values)
-                {
-                    da.SelectCommand.Parameters.AddWithValue(v.Key, v.Value);
-                }
-                da.Fill(dt);
-            }
-            return dt;
-        }
-
         /// <summary>
         /// Builds one audit report: a cover listing the rows, followed by the documents of
         /// dtDocs, then opens it.
@@ -217,7 +201,7 @@ namespace SyneRex.UI
         {
             if (cmbLoadDocumentDriver.SelectedValue == null) { return; }
             // Loads without documents are listed too, so the report shows what is missing.
-            DataTable dt = safetyQuery("SELECT d.Doc_Name,d.Doc_Dept,l.LoadNumber,IFNULL(d.Doc_Title,'(no documents)') AS Doc_Title,d.Doc_Date,l.LoadDate FROM tblLoads1 l LEFT JOIN tblTestDocs d ON d.LoadNumber = l.LoadNumber AND d.Doc_Dept = '1001' AND d.Doc_MC = l.LoadThisCo "
+            DataTable dt = frmDriverTruckDeposit.getDataTableWithParameters("SELECT d.Doc_Name,d.Doc_Dept,l.LoadNumber,IFNULL(d.Doc_Title,'(no documents)') AS Doc_Title,d.Doc_Date,l.LoadDate FROM tblLoads1 l LEFT JOIN tblTestDocs d ON d.LoadNumber = l.LoadNumber AND d.Doc_Dept = '1001' AND d.Doc_MC = l.LoadThisCo "
                 + "WHERE l.LoadThisCo = @MC AND (l.LoadDriver1 = @ID OR l.LoadDriver2 = @ID) AND l.Cancelled IS NULL AND l.LoadDate BETWEEN @FROM AND @TO ORDER BY l.LoadDate, l.LoadNumber",
                 auditValues(cmbLoadDocumentDriver, dtpLoadDocumentFrom, dtpLoadDocumentTo));
             List<string> rows = dt.AsEnumerable().Select(r => DateTime.Parse(r["LoadDate"].ToString()).ToString("yyyy-MM-dd") + "|" + r["LoadNumber"] + "|" + r["Doc_Title"]).ToList();
@@ -230,7 +214,7 @@ namespace SyneRex.UI
         private void btnSettlementDocumentGet_Click(object sender, EventArgs e)
         {
             if (cmbSettlementDocumentDriver.SelectedValue == null) { return; }
-            DataTable dt = safetyQuery("SELECT Doc_Name,Doc_Dept,LoadNumber,Doc_Title,Doc_Date FROM tblTestDocs WHERE Doc_MC = @MC AND Doc_Dept = '1007' AND OtherIDNumber = @ID AND DATE(Doc_Date) BETWEEN @FROM AND @TO ORDER BY Doc_Date",
+            DataTable dt = frmDriverTruckDeposit.getDataTableWithParameters("SELECT Doc_Name,Doc_Dept,LoadNumber,Doc_Title,Doc_Date FROM tblTestDocs WHERE Doc_MC = @MC AND Doc_Dept = '1007' AND OtherIDNumber = @ID AND DATE(Doc_Date) BETWEEN @FROM AND @TO ORDER BY Doc_Date",
                 auditValues(cmbSettlementDocumentDriver, dtpSettlementDocumentFrom, dtpSettlementDocumentTo));
             List<string> rows = dt.AsEnumerable().Select(r => DateTime.Parse(r["Doc_Date"].ToString()).ToString("yyyy-MM-dd") + "|" + r["Doc_Title"]).ToList();
             auditReport("Driver Settlements Report", "Settlements", Convert.ToString(cmbSettlementDocumentDriver.SelectedValue), cmbSettlementDocumentDriver, dtpSettlementDocumentFrom, dtpSettlementDocumentTo,
@@ -240,7 +224,7 @@ namespace SyneRex.UI
         private void btnFuelDocumentGet_Click(object sender, EventArgs e)
         {
             if (cmbFuelDocumentDriver.SelectedValue == null) { return; }
-            DataTable dt = safetyQuery("SELECT Date,Time,Card_Number,Vendor_Name,Vendor_City,Vendor_State FROM tblExpensesMain WHERE MC_Number = @MC AND Driver_Number = @ID AND Date BETWEEN @FROM AND @TO ORDER BY Date, Time",
+            DataTable dt = frmDriverTruckDeposit.getDataTableWithParameters("SELECT Date,Time,Card_Number,Vendor_Name,Vendor_City,Vendor_State FROM tblExpensesMain WHERE MC_Number = @MC AND Driver_Number = @ID AND Date BETWEEN @FROM AND @TO ORDER BY Date, Time",
                 auditValues(cmbFuelDocumentDriver, dtpFuelDocumentFrom, dtpFuelDocumentTo));
             List<string> rows = dt.AsEnumerable().Select(r => DateTime.Parse(r["Date"].ToString()).ToString("yyyy-MM-dd") + " " + r["Time"] + "|" + r["Card_Number"] + "|" + r["Vendor_Name"] + "|" + r["Vendor_City"] + ", " + r["Vendor_State"]).ToList();
             DataTable noDocs = new DataTable();
@@ -300,7 +284,7 @@ namespace SyneRex.UI
             {
                 return;
             }
-            DataTable notes = safetyQuery("SELECT * FROM tblNotes WHERE MC_Number = @MC AND Dept = @DEPT AND Other_ID = @ID ORDER BY dateSubmitted DESC",
+            DataTable notes = frmDriverTruckDeposit.getDataTableWithParameters("SELECT * FROM tblNotes WHERE MC_Number = @MC AND Dept = @DEPT AND Other_ID = @ID ORDER BY dateSubmitted DESC",
                 new Dictionary<string, object>() { { "@MC", frmELNEBEX._MC }, { "@DEPT", dept }, { "@ID", idNumber } });
             enterNotes.displayNotesStatic(dept, idNumber, notes, "", "");
         }
