@@ -103,8 +103,8 @@ namespace SyneRex.UI
         {
             var choice = cmbBankAccount.SelectedItem as bankChoice;
             if (cmbPaymentMethod.Text != "Check" || choice == null) { return; }
-            DataTable dt = getData.get_dt("SELECT MAX(CAST(Check_Number AS UNSIGNED)) AS lastCheck FROM tblChecksWritten WHERE MC_Number = '"
-                + MySql.Data.MySqlClient.MySqlHelper.EscapeString(frmELNEBEX._MC ?? "") + "' AND BankAcc = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(choice.bank.BankAccountNumber ?? "") + "' AND PmtMethod = 'Check'");
+            DataTable dt = frmDriverTruckDeposit.getDataTableWithParameters("SELECT MAX(CAST(Check_Number AS UNSIGNED)) AS lastCheck FROM tblChecksWritten WHERE MC_Number = @MC AND BankAcc = @Bank AND PmtMethod = 'Check'",
+                new Dictionary<string, object> { { "@MC", frmELNEBEX._MC ?? "" }, { "@Bank", choice.bank.BankAccountNumber ?? "" } });
             long last = 1000;
             if (dt.Rows.Count > 0) { long.TryParse(dt.Rows[0]["lastCheck"].ToString(), out last); if (last == 0) { last = 1000; } }
             txtCheckNumber.Text = (last + 1).ToString();

@@ -284,7 +284,8 @@ namespace SyneRex.UI
         private void listViewDriverSettleExpenses_DoubleClick(object sender, EventArgs e)
         {
             if (listViewDriverSettleExpenses.SelectedItems.Count < 1) { return; }
-            DataTable dt = getData.get_dt("SELECT * FROM tblExpenseForm WHERE MC_Number = '" + escapeSqlValue(frmELNEBEX._MC) + "' AND EntryID = '" + escapeSqlValue(listViewDriverSettleExpenses.SelectedItems[0].SubItems[7].Text) + "'");
+            DataTable dt = frmDriverTruckDeposit.getDataTableWithParameters("SELECT * FROM tblExpenseForm WHERE MC_Number = @MC AND EntryID = @ID",
+                new Dictionary<string, object> { { "@MC", frmELNEBEX._MC }, { "@ID", listViewDriverSettleExpenses.SelectedItems[0].SubItems[7].Text } });
             if (dt.Rows.Count < 1) { return; }
             DataRow r = dt.Rows[0];
             DateTime d = DateTime.Parse(r["dExpenseDate"].ToString());
@@ -311,7 +312,8 @@ namespace SyneRex.UI
         private void openStaffExpense(ListView lv, string ownerDepartment, string dept)
         {
             if (lv.SelectedItems.Count < 1) { return; }
-            DataTable dt = getData.get_dt("SELECT * FROM tblDispatcherAndOwnerSettle WHERE MC_Number = '" + escapeSqlValue(frmELNEBEX._MC) + "' AND DispatcherAndOwnerSettleID = '" + escapeSqlValue(lv.SelectedItems[0].SubItems[4].Text) + "'");
+            DataTable dt = frmDriverTruckDeposit.getDataTableWithParameters("SELECT * FROM tblDispatcherAndOwnerSettle WHERE MC_Number = @MC AND DispatcherAndOwnerSettleID = @ID",
+                new Dictionary<string, object> { { "@MC", frmELNEBEX._MC }, { "@ID", lv.SelectedItems[0].SubItems[4].Text } });
             if (dt.Rows.Count < 1) { return; }
             DataRow r = dt.Rows[0];
             DateTime d = DateTime.Parse(r["Date"].ToString());
