@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using SyneRex.DataAccess;
 
 namespace SyneRex.UI
@@ -69,14 +68,8 @@ namespace SyneRex.UI
 
         private void loadRegister()
         {
-            DataTable dt = new DataTable();
-            using (MySqlConnection conn = new MySqlConnection(DataAccess.Helper.ConnectionString))
-            using (MySqlDataAdapter da = new MySqlDataAdapter("SELECT " + fields + " FROM tblAccidentRegister WHERE MC_Number = @MC ORDER BY Date DESC", conn))
-            {
-                da.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC);
-                da.Fill(dt);
-            }
-            dgvAccidents.DataSource = dt;
+            dgvAccidents.DataSource = frmDriverTruckDeposit.getDataTableWithParameters("SELECT " + fields + " FROM tblAccidentRegister WHERE MC_Number = @MC ORDER BY Date DESC",
+                new Dictionary<string, object> { { "@MC", frmELNEBEX._MC } });
         }
 
         private void clearInputs()

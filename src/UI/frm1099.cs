@@ -1,10 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
-using SyneRex.DataAccess;
 
 namespace SyneRex.UI
 {
@@ -33,16 +32,10 @@ namespace SyneRex.UI
 
         public static DataTable yearTotals(int year)
         {
-            var dt = new DataTable();
             string sql = "SELECT y.staffID AS ID_Number,(SELECT FullName FROM tblDrivers d WHERE d.MC_Number = y.MC_Number AND d.DriverNumber = y.staffID LIMIT 1) AS Name,"
                 + "y.Dept,COUNT(*) AS Statements,ROUND(SUM(y.YTDAmount),2) AS Gross,ROUND(SUM(y.YTDNetPayable),2) AS Net_Paid "
                 + "FROM tblYTD y WHERE y.MC_Number = @MC AND YEAR(y.dateAdjusted) = @Year GROUP BY y.staffID,y.Dept,y.MC_Number ORDER BY y.staffID";
-            using (var adapt = new MySqlDataAdapter(sql, Helper.ConnectionString))
-            {
-                adapt.SelectCommand.Parameters.AddWithValue("@MC", frmELNEBEX._MC ?? "");
-                adapt.SelectCommand.Parameters.AddWithValue("@Year", year);
-                adapt.Fill(dt);
-            }
+            DataTable dt = frmDriverTruckDeposit.getDataTableWithParameters(sql, new Dictionary<string, object> { { "@MC", frmELNEBEX._MC ?? "" }, { "@Year", year } });
             dt.Columns.Add("Needs_1099", typeof(bool));
             foreach (DataRow r in dt.Rows) { r["Needs_1099"] = Convert.ToDouble(r["Net_Paid"] == DBNull.Value ? 0 : r["Net_Paid"]) >= 600; }
             return dt;
