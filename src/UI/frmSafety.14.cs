@@ -311,18 +311,6 @@ namespace SyneRex.UI
         #endregion
 
         /// <summary>
-        /// Appends every page of reader to copy.
-        /// </summary>
-        private static void addPdfPages(iTextSharp.text.pdf.PdfCopy copy, iTextSharp.text.pdf.PdfReader reader)
-        {
-            for (int i = 1; i <= reader.NumberOfPages; i++)
-            {
-                copy.AddPage(copy.GetImportedPage(reader, i));
-            }
-            copy.FreeReader(reader);
-        }
-
-        /// <summary>
         /// Records the driver's Teletrack code, asked for with the current code shown.
         /// </summary>
         private void cellClick_Teletrack(string driverID, int rowIndex)

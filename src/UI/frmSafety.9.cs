@@ -494,7 +494,7 @@ namespace SyneRex.UI
                                 document.Open();
                                 // The cover sheet always goes first, followed by each record's
                                 // file in the order of the filtered rows.
-                                addPdfPages(pdfOutputFinal, new iTextSharp.text.pdf.PdfReader(coverSheet));
+                                pdfOutputFinal.AddDocument(new iTextSharp.text.pdf.PdfReader(coverSheet));
 
 
 
@@ -519,7 +519,7 @@ namespace SyneRex.UI
                                         
                                         try
                                         {
-                                            addPdfPages(pdfOutputFinal, new iTextSharp.text.pdf.PdfReader(pdfFile));
+                                            pdfOutputFinal.AddDocument(new iTextSharp.text.pdf.PdfReader(pdfFile));
                                         }
                                         catch { try { System.IO.File.Delete(pdfFile); } catch { }
 
@@ -531,7 +531,7 @@ namespace SyneRex.UI
 
                                             try
                                             {
-                                                addPdfPages(pdfOutputFinal, new iTextSharp.text.pdf.PdfReader(pdfFile));
+                                                pdfOutputFinal.AddDocument(new iTextSharp.text.pdf.PdfReader(pdfFile));
                                             }
                                             catch { }
                                         }
@@ -552,7 +552,7 @@ namespace SyneRex.UI
 
                                         try
                                         {
-                                            addPdfPages(pdfOutputFinal, new iTextSharp.text.pdf.PdfReader(pdfFile));
+                                            pdfOutputFinal.AddDocument(new iTextSharp.text.pdf.PdfReader(pdfFile));
                                         }
                                         catch { try { System.IO.File.Delete(pdfFile); } catch { }
 
@@ -564,7 +564,7 @@ namespace SyneRex.UI
 
                                             try
                                             {
-                                                addPdfPages(pdfOutputFinal, new iTextSharp.text.pdf.PdfReader(pdfFile));
+                                                pdfOutputFinal.AddDocument(new iTextSharp.text.pdf.PdfReader(pdfFile));
                                             }
                                             catch { }
                                         }

@@ -588,7 +588,7 @@ namespace SyneRex.BusinessLogic.invoices
 
                                             if (!string.IsNullOrWhiteSpace(invoiceFull))
                                             {
-                                                for (int pg = 1; pg <= reader1.NumberOfPages; pg++) pdf.AddPage(pdf.GetImportedPage(reader1, pg));
+                                                pdf.AddDocument(reader1);
                                                 i.invoiceFullPath_Final = invoiceFull;
 
                                                 if (File.Exists(noaLetter))
@@ -607,7 +607,7 @@ namespace SyneRex.BusinessLogic.invoices
                                                     {
                                                         iTextPdf.PdfReader reader2 = new iTextPdf.PdfReader(noaLetter);
                                                         iTextPdf.PdfReader.AllowOpenWithFullPermissions = true;
-                                                        for (int pg = 1; pg <= reader2.NumberOfPages; pg++) pdf.AddPage(pdf.GetImportedPage(reader2, pg));
+                                                        pdf.AddDocument(reader2);
                                                         ppgs = ppgs + reader2.NumberOfPages;
                                                     }
                                                 }
@@ -629,7 +629,7 @@ namespace SyneRex.BusinessLogic.invoices
                                                             i.invPODsFullPath.Add(s);
                                                             iTextPdf.PdfReader reader2 = new iTextPdf.PdfReader(s);
                                                             iTextPdf.PdfReader.AllowOpenWithFullPermissions = true;
-                                                            for (int pg = 1; pg <= reader2.NumberOfPages; pg++) pdf.AddPage(pdf.GetImportedPage(reader2, pg));
+                                                            pdf.AddDocument(reader2);
                                                             ppgs = ppgs + reader2.NumberOfPages;
                                                         }
                                                         catch (Exception)
@@ -738,7 +738,7 @@ namespace SyneRex.BusinessLogic.invoices
                                 i.invoiceFullPath_Final = invPDF;
                                 iTextPdf.PdfReader reader = new iTextPdf.PdfReader(invPDF);
                                 iTextPdf.PdfReader.AllowOpenWithFullPermissions = true;
-                                for (int pg = 1; pg <= reader.NumberOfPages; pg++) pdf.AddPage(pdf.GetImportedPage(reader, pg));
+                                pdf.AddDocument(reader);
                             }
                         }
                         if (document != null)

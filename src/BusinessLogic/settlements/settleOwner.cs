@@ -22,12 +22,6 @@ namespace SyneRex.BusinessLogic.settlements
     {
         private string _statementAddress;
         public string statementAddress { get { return _statementAddress; } }
-
-        // Appends every page of the reader to the copy (the served iTextSharp has no PdfCopy.AddDocument).
-        private static void addDocument(PdfCopy copy, PdfReader reader)
-        {
-            for (int p = 1; p <= reader.NumberOfPages; p++) copy.AddPage(copy.GetImportedPage(reader, p));
-        }
         private PdfPTable bottomCaption()
         {
             string caption1 = "Powered by TalneVik";
@@ -496,7 +490,7 @@ namespace SyneRex.BusinessLogic.settlements
                         // The owner statement is copied first, so it always leads the merged file.
                         if (File.Exists(tmpFile))
                         {
-                            addDocument(copy, new PdfReader(tmpFile));
+                            copy.AddDocument(new PdfReader(tmpFile));
                             keepPrintingPageCount += new PdfReader(tmpFile).NumberOfPages;
                         }
 
@@ -516,7 +510,7 @@ namespace SyneRex.BusinessLogic.settlements
                                     new ftp_Download_Doc(drivAddy, "1007");
 
                                 dfic = Path.ChangeExtension(pathAttach, ".pdf");
-                                addDocument(copy, new PdfReader(dfic));
+                                copy.AddDocument(new PdfReader(dfic));
                                 keepPrintingPageCount += new PdfReader(dfic).NumberOfPages;
                             }
                             catch (Exception da)
