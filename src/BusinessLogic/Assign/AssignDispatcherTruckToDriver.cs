@@ -54,7 +54,6 @@ namespace SyneRex.BusinessLogic.Assign
         {
             truckNo = (truckNo ?? "").Trim();
             dispatcherNo = (dispatcherNo ?? "").Trim();
-            string today = DateTime.Today.ToString("yyyy-MM-dd");
             DataTable driver = table("SELECT EndDate FROM tblDrivers WHERE MC_Number = @MC AND DriverNumber = @No", "@No", driverNo);
             if (driver.Rows.Count < 1)
                 return "Driver# " + driverNo + " was not found";
