@@ -71,7 +71,7 @@ namespace SyneRex.UI
             {
                 return "";
             }
-            string address = addressValidater.getFormattedAddress(zip);
+            string address = addressValidater.getFormattedAddress(found, zip);
             updateData.update_with_Parameters("INSERT INTO tblBrokerCodes (Code, BrokerName, City, State, Zip) VALUES (@Code, 'AMAZON', @City, @State, @Zip)",
                 new List<string> { "@Code", "@City", "@State", "@Zip" }, new List<object> { code, found.Address.City, found.Address.State, found.Address.Zip });
             for (int i = 1; i < 13; i++)

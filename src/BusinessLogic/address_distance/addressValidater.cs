@@ -98,7 +98,12 @@ namespace SyneRex.BusinessLogic.address_distance
 
         public static string getFormattedAddress(string address)
         {
-            ALK_Addr found = ALK_AddressFinder(address);
+            return getFormattedAddress(ALK_AddressFinder(address), address);
+        }
+
+        /// <summary>The four-part form of a look-up already made; the text as it was when none was found.</summary>
+        public static string getFormattedAddress(ALK_Addr found, string address)
+        {
             if (found.Address == null || string.IsNullOrWhiteSpace(found.Address.City))
             {
                 return address;
