@@ -47,10 +47,12 @@ namespace SyneRex.Tests
         [Fact]
         public void Login_with_an_empty_field_returns_before_any_check()
         {
-            Form2.showMainMenu = false;
-            frmLogin.isLoggedIn = false;
             Ui.Run(() =>
             {
+                // A load window left open by an earlier test sets showMainMenu from its timer.
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+                Form2.showMainMenu = false;
+                frmLogin.isLoggedIn = false;
                 var login = new frmLogin();
                 Ui.Get<TextBox>(login, "txtLoginMCNumber").Text = "700001";
                 Ui.Get<TextBox>(login, "txtLoginUserName").Text = "ann";

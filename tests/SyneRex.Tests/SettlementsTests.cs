@@ -46,7 +46,12 @@ namespace SyneRex.Tests
             frmELNEBEX.formWidth = 1600;
             frmELNEBEX.pmtData = null;
             Shown.Clear();
-            Ui.Run(() => answering?.Stop());
+            Ui.Run(() =>
+            {
+                answering?.Stop();
+                // Windows left open by earlier tests would react, from their timers, to this test's changes.
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+            });
         }
 
         static readonly List<string> Shown = new List<string>();
