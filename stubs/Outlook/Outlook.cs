@@ -184,7 +184,7 @@ namespace Microsoft.Office.Interop.Outlook
             foreach (var a in m.Attachments) Attachments.list.Add(new Attachment { part = a });
         }
 
-        MimeMessage ToMime(Account account)
+        MimeMessage ToMime(Account account, bool draft)
         {
             var m = new MimeMessage();
             m.From.Add(MailboxAddress.Parse(account.DisplayName.Contains("@") ? account.DisplayName : account.DisplayName + "@localhost"));
@@ -192,7 +192,12 @@ namespace Microsoft.Office.Interop.Outlook
             {
                 var list = r.Type == (int)OlMailRecipientType.olCC ? m.Cc : r.Type == (int)OlMailRecipientType.olBCC ? m.Bcc : m.To;
                 foreach (var a in r.Address.Split(',', ';').Where(a => !string.IsNullOrWhiteSpace(a)))
-                    list.Add(MailboxAddress.Parse(a.Trim()));
+                {
+                    // A draft keeps a recipient that is no address (e.g. "Enter a valid email address
+                    // here") for the user to correct, as Outlook does; sending refuses it.
+                    MailboxAddress box;
+                    list.Add(MailboxAddress.TryParse(a.Trim(), out box) || !draft ? MailboxAddress.Parse(a.Trim()) : new MailboxAddress(a.Trim(), ""));
+                }
             }
             m.Subject = Subject ?? "";
             m.Date = DateTimeOffset.Now;
@@ -211,7 +216,7 @@ namespace Microsoft.Office.Interop.Outlook
         string FileIn(string folder)
         {
             var account = GetAccount();
-            var m = ToMime(account);
+            var m = ToMime(account, folder == "Drafts");
             SenderEmailAddress = m.From.Mailboxes.First().Address;
             SentOn = m.Date.LocalDateTime;
             string path = Path.Combine(account.Folder(folder), DateTime.Now.ToString("yyyyMMddHHmmssfff") + "-" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".eml");
