@@ -1058,7 +1058,8 @@ namespace SyneRex.BusinessLogic.settlements
                 statementAddress = tempAddress;
                 if (!Directory.Exists(tempFolder)) { Directory.CreateDirectory(tempFolder); }
                 Document document = new Document(PageSize.Letter, 10f, 10f, 30f, 10f);
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(tempAddress, FileMode.Create));
+                FileStream statementStream = new FileStream(tempAddress, FileMode.Create);
+                PdfWriter writer = PdfWriter.GetInstance(document, statementStream);
                 BaseColor headingColor = new BaseColor(150, 150, 150);
                 document.Open();
 
@@ -1548,6 +1549,9 @@ namespace SyneRex.BusinessLogic.settlements
                 document.Add(ttable);
                 bottomCaption().WriteSelectedRows(0, -1, 15f, 15f, writer.DirectContent);
                 document.Close();
+                // The PDF library flushes the stream it is given but leaves it open; a preview and a
+                // statement made in the same second share this file name.
+                statementStream.Close();
 
                 if (statementState == "Finalized")
                 {
