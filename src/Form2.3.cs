@@ -108,6 +108,10 @@ namespace SyneRex
             // fields are filled.
             result.LoadDate = result.Stop1_Date;
             result.LoadTime = result.Stop1_Time;
+            // The last stop's date and time are taken from the last stop that has an address.
+            int lastStop = Enumerable.Range(1, 12).Where(n => !String.IsNullOrWhiteSpace((string)typeof(Load).GetProperty("Stop" + n).GetValue(result))).DefaultIfEmpty(1).Last();
+            result.LoadLastStopDate = (string)typeof(Load).GetProperty("Stop" + lastStop + "_Date").GetValue(result);
+            result.LoadLastStopTime = (string)typeof(Load).GetProperty("Stop" + lastStop + "_Time").GetValue(result);
             // Each paperwork flag is set when at least one document with that exact title is on
             // file; duplicates count the same as one.
             result.RateConfirmation = ConfirmationDocCount.Count > 0 ? "Confirmation" : null;

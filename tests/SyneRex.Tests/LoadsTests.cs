@@ -162,6 +162,8 @@ namespace SyneRex.Tests
             Assert.Equal(2000.0, Convert.ToDouble(Value("E300", "LoadAmount")));
             Assert.Equal(100.0, Convert.ToDouble(Value("E300", "LoadDetention")));
             Assert.Equal(100.0, Convert.ToDouble(TestDb.Scalar("SELECT Amount FROM tblIncomeAdjustments WHERE MC_Number = @mc AND LoadNumber = 'E300'", "@mc", MC)));
+            // The last stop's date and time are taken again from stop 2, not emptied.
+            Assert.Equal(Day(2) + " 14:00:00", Value("E300", "CONCAT_WS(' ', LoadLastStopDate, LoadLastStopTime)"));
         }
 
         [Fact]
