@@ -93,6 +93,21 @@ namespace SyneRex.Tests
 
         static string Scalar(string sql, string mc) => Convert.ToString(TestDb.Scalar(sql, "@mc", mc));
 
+        /// <summary>Gets driver D1 on the current tab and presses Finalize, paying by ACH.</summary>
+        static void FinalizeOnCurrentTab()
+        {
+            Ui.Run(() =>
+            {
+                var f = Open();
+                var answer = Answer("", "ACH", "");
+                Ui.Get<TextBox>(f, "txtSettleDriver2").Text = "D1 - Dan Road";
+                Ui.Call(f, "btnGetSettlement_Click", f, EventArgs.Empty);
+                Ui.Click(f, "btnDriverSettlementFinalize");
+                answer.Stop();
+                f.Close();
+            });
+        }
+
         [Fact]
         public void Driver_settlement_current_tab_previews_and_finalizes()
         {
@@ -123,6 +138,17 @@ namespace SyneRex.Tests
             Assert.Equal("1", Scalar("SELECT COUNT(*) FROM tblYTD WHERE MC_Number = @mc AND staffID = 'D1'", "760101"));
             // The owner of T1 gets 25 % of income over expenses: (1800 - 300) * 0.25.
             Assert.Equal(375, Convert.ToDouble(TestDb.Scalar("SELECT Payable FROM tblDispatcherAndOwnerSettle WHERE MC_Number = @mc AND IDNumber = 'O1'", "@mc", "760101")), 2);
+        }
+
+        [Fact]
+        public void A_finalized_statement_marks_the_drivers_income_adjustment_paid()
+        {
+            Seed("760112");
+            TestDb.Exec("INSERT INTO tblIncomeAdjustments (Date,StaffID,LedgerAcc,LoadNumber,Amount,AmountPaid,MC_Number,Staff_Dept) VALUES (CURDATE() - INTERVAL 2 DAY,'D1','Detention','L1',190,0,@mc,'1001')", "@mc", "760112");
+            FinalizeOnCurrentTab();
+            string doc = Scalar("SELECT LoadDriver1SettleAddress FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'L1'", "760112");
+            Assert.EndsWith("-D1-Settlement Statement.pdf", doc);
+            Assert.Equal("190|" + doc, Scalar("SELECT CONCAT_WS('|', ROUND(AmountPaid), SettleAddress) FROM tblIncomeAdjustments WHERE MC_Number = @mc", "760112"));
         }
 
         [Fact]
