@@ -58,7 +58,7 @@ namespace SyneRex.Tests
         static System.Windows.Forms.Timer answering;
 
         /// <summary>Answers, on the UI thread, the dialogs a job opens: the typed confirmation, the payment window, info boxes.</summary>
-        static System.Windows.Forms.Timer Answer(string keyword, string method = "ACH", string number = "")
+        static System.Windows.Forms.Timer Answer(string keyword, string method = "ACH", string number = "", string fee = "0.00")
         {
             answering?.Stop();
             var timer = answering = new System.Windows.Forms.Timer { Interval = 100 };
@@ -72,6 +72,7 @@ namespace SyneRex.Tests
                     {
                         Ui.Get<ComboBox>(f, "cmbPaymentMethod").SelectedItem = method;
                         Ui.Get<TextBox>(f, "txtCheckNumber").Text = number;
+                        Ui.Get<TextBox>(f, "txtFeeAmount").Text = fee;
                         Ui.Get<Button>(f, "btnRecordPayment").PerformClick();
                     }
                     else if (f is frmMyMessageBox || f.GetType().Name == "MessageBoxForm") { Shown.Add(f.GetType().Name); f.Close(); }
@@ -93,13 +94,22 @@ namespace SyneRex.Tests
 
         static string Scalar(string sql, string mc) => Convert.ToString(TestDb.Scalar(sql, "@mc", mc));
 
+        /// <summary>Blank MICR glyphs in the carrier's bank-logo folder, which a check or payment PDF is drawn with.</summary>
+        static void MicrArt()
+        {
+            string art = Path.Combine(frmELNEBEX.doc_Destination, "1024");
+            Directory.CreateDirectory(art);
+            foreach (var c in "0123456789UT")
+                using (var b = new Bitmap(10, 9)) b.Save(Path.Combine(art, "1-MICR " + c + "U1.jpg"), ImageFormat.Jpeg);
+        }
+
         /// <summary>Gets driver D1 on the current tab and presses Finalize, paying by ACH.</summary>
-        static void FinalizeOnCurrentTab()
+        static void FinalizeOnCurrentTab(string number = "", string fee = "0.00")
         {
             Ui.Run(() =>
             {
                 var f = Open();
-                var answer = Answer("", "ACH", "");
+                var answer = Answer("", "ACH", number, fee);
                 Ui.Get<TextBox>(f, "txtSettleDriver2").Text = "D1 - Dan Road";
                 Ui.Call(f, "btnGetSettlement_Click", f, EventArgs.Empty);
                 Ui.Click(f, "btnDriverSettlementFinalize");
@@ -149,6 +159,17 @@ namespace SyneRex.Tests
             string doc = Scalar("SELECT LoadDriver1SettleAddress FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'L1'", "760112");
             Assert.EndsWith("-D1-Settlement Statement.pdf", doc);
             Assert.Equal("190|" + doc, Scalar("SELECT CONCAT_WS('|', ROUND(AmountPaid), SettleAddress) FROM tblIncomeAdjustments WHERE MC_Number = @mc", "760112"));
+        }
+
+        [Fact]
+        public void A_payment_with_a_fee_records_the_statements_net()
+        {
+            Seed("760113");
+            MicrArt();
+            FinalizeOnCurrentTab("7001", "2.50");
+            // The driver's 1125.00 less the 2.50 fee, on the statement's year-to-date row and on the payment.
+            Assert.Equal(1122.5, Convert.ToDouble(TestDb.Scalar("SELECT YTDNetPayable FROM tblYTD WHERE MC_Number = @mc AND staffID = 'D1'", "@mc", "760113")), 2);
+            Assert.Equal(1122.5, Convert.ToDouble(TestDb.Scalar("SELECT CheckAmount FROM tblChecksWritten WHERE MC_Number = @mc AND Check_Number = '7001' AND PmtMethod = 'ACH'", "@mc", "760113")), 2);
         }
 
         [Fact]
@@ -257,10 +278,7 @@ namespace SyneRex.Tests
         public void Paying_by_check_writes_the_check_pdf_and_its_row()
         {
             Seed("760106");
-            string art = Path.Combine(frmELNEBEX.doc_Destination, "1024");
-            Directory.CreateDirectory(art);
-            foreach (var c in "0123456789UT")
-                using (var b = new Bitmap(10, 9)) b.Save(Path.Combine(art, "1-MICR " + c + "U1.jpg"), ImageFormat.Jpeg);
+            MicrArt();
             frmELNEBEX.b = new BusinessLogic.companyCarrier.bankDetails().BankDetailList;
             frmELNEBEX.pmtData = new payment_Input { payee = "Dan Road", payeeAddress = "1 Main St", payAmount = "1125", payLedger = "Settlement Statement", memo = "Ref", check_Date = DateTime.Now.ToString("MM/dd/yyyy"), driver_or_ID_number = "D1" };
             Ui.Run(() =>

@@ -1039,6 +1039,7 @@ namespace SyneRex.BusinessLogic.settlements
                             stubItem.itemValue = stubItem.itemValue - frmELNEBEX.pmtData.processingFeeAmount;
                         }
                     }
+                    frmELNEBEX.pmtData.payAmount = settle_PayStub.Where(a => a.itemTitle.ToUpper().Contains("NET SETTLEMENT")).Sum(a => a.itemValue).ToString();
                 }
             }
             netSettlement = settle_PayStub.Where(a => a.itemTitle.ToUpper().Contains("NET SETTLEMENT")).Sum(a => a.itemValue);
