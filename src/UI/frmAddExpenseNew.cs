@@ -209,8 +209,8 @@ namespace SyneRex.UI
                         txtExpExpenseRefundableAmount.Text = format.moneyFormat_to_display(incomingExpense.ExpRefundableAmount.ToString());
                         txtExpExpenseVendorName.Text = incomingExpense.ExpVendor;
                         txtExpExpenseVendorAddress.Text = incomingExpense.ExpVendorAddress;
-                        dtpExpExpenseDate.Text = incomingExpense.expStartDate_toDB;
-                        dtpExpExpenseRecurringUntilDate.Text = incomingExpense.expEndDate_toDB;
+                        dtpExpExpenseDate.Value = incomingExpense.expStartDate;
+                        dtpExpExpenseRecurringUntilDate.Value = incomingExpense.expEndDate;
                         lblExpenseKey.Text = incomingExpense.expKey;
                         lblDriverExpenseNewExpensePopUp.Text = "Existing Expense";
                     }

@@ -118,6 +118,8 @@ namespace SyneRex.Tests
             Assert.Equal(60.0, Convert.ToDouble(TestDb.Scalar("SELECT Deduction FROM tblDispatcherAndOwnerSettle WHERE MC_Number = @mc AND Department = '1015' AND IDNumber = 'S71'", "@mc", MC)));
 
             // Edit the driver expense as the settlements window hands it over, then delete it.
+            DateTime day = DateTime.Today.AddDays(-2);
+            TestDb.Exec("UPDATE tblExpenseForm SET dExpenseDate = @d WHERE MC_Number = @mc AND DriverID = 'D71'", "@d", day, "@mc", MC);
             var row = TestDb.Table("SELECT EntryID, expKey FROM tblExpenseForm WHERE MC_Number = @mc AND DriverID = 'D71'", "@mc", MC).Rows[0];
             TestDb.Exec("INSERT INTO tblExpensesMain (Card_Number, MC_Number, expKey, UniqueID) VALUES ('12345', @mc, CONCAT(@mc,'fk'), CONCAT(@mc,'fk'))", "@mc", MC);
             TestDb.Exec("INSERT INTO tblExpenseForm (DriverID, dExpenseDate, dSelectExpenseType, dExpenseAmount, MC_Number, expKey, dOther9) VALUES ('D71', CURDATE(), 'Fuel - Truck', 99, @mc, CONCAT(@mc,'fk'), CONCAT(@mc,'fk'))", "@mc", MC);
@@ -125,11 +127,12 @@ namespace SyneRex.Tests
             List<string> notices = null;
             Ui.Run(() =>
             {
-                frmAddExpenseNew.incomingExpense = new BusinessLogic.Expenses.expensesDriver { expID = Convert.ToInt64(row["EntryID"]), expKey = row["expKey"].ToString(), ExpTitle = "Escrow", ExpCode = "401", ExpAmount = 25, ExpVendor = "PILOT", ExpVendorAddress = "1 MAIN ST, DALLAS, TX 75201, USA", ExpOwner = "D71", ExpOwnerDepartment = "Driver Expense", expStartDate = DateTime.Today, expEndDate = DateTime.Today };
+                frmAddExpenseNew.incomingExpense = new BusinessLogic.Expenses.expensesDriver { expID = Convert.ToInt64(row["EntryID"]), expKey = row["expKey"].ToString(), ExpTitle = "Escrow", ExpCode = "401", ExpAmount = 25, ExpVendor = "PILOT", ExpVendorAddress = "1 MAIN ST, DALLAS, TX 75201, USA", ExpOwner = "D71", ExpOwnerDepartment = "Driver Expense", expStartDate = day, expEndDate = day };
                 var f = OpenExpense();
                 Ui.Get<TextBox>(f, "txtExpExpenseAmount").Text = "30";
                 Ui.Click(f, "btnExpExpenseSave");
-                Assert.Equal(30.0, Convert.ToDouble(TestDb.Scalar("SELECT dExpenseAmount FROM tblExpenseForm WHERE EntryID = @id", "@id", row["EntryID"])));
+                var edited = TestDb.Table("SELECT dExpenseAmount, dExpenseDate, expKey FROM tblExpenseForm WHERE EntryID = @id", "@id", row["EntryID"]).Rows[0];
+                Assert.Equal(new object[] { 30.0, day, row["expKey"] }, new object[] { Convert.ToDouble(edited[0]), edited[1], edited[2] });
                 Ui.Get<Label>(f, "lblExpenseID").Text = fuelRow.ToString();
                 Ui.Get<ComboBox>(f, "cmbExpenseDepartment").Text = "Driver Expense";
                 notices = Answering("", "", () => Ui.Click(f, "btnExpExpenseDelete"));
@@ -287,7 +290,7 @@ namespace SyneRex.Tests
             Directory.CreateDirectory(dir);
             string factoring = Path.Combine(dir, "factor.csv"), broker = Path.Combine(dir, "broker.csv");
             File.WriteAllLines(factoring, new[] { "Date,pmtRefNumber,LoadNumber,InvoiceNumber,BrokerName,FactoringCompanyName,FactoringRate,FactoringAmount,FactoringFeeAmount,ReserveRate,ReserveAmount,FactoringNetAmount",
-                "12/05/2026,ACH1,L75,7501,Acme Brokers,Apex Factor 71,0.03,2000,60,0,0,1940" });
+                "12/05/2026,HF-55012,L75,7501,Acme Brokers,Apex Factor 71,0.03,2000,60,0,0,1940" });
             File.WriteAllLines(broker, new[] { "Date,InvoiceDays,BrokerName,pmtRefNumber,pmtAmount,LoadNumber,InvoiceNumber", "12/06/2026,30,Best Brokers,CHK9,1000,L76,7601" });
             Ui.Run(() =>
             {
@@ -302,7 +305,7 @@ namespace SyneRex.Tests
             Assert.Equal(1940.0, Convert.ToDouble(loads.Rows[0]["LoadFactoredAmountReceipt"]));
             Assert.Equal(60.0, Convert.ToDouble(loads.Rows[0]["LoadFactoredAmountFee"]));
             Assert.Equal(1000.0, Convert.ToDouble(loads.Rows[1]["LoadBrokerAmountReceipt"]));
-            Assert.Equal(2L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc", "@mc", MC)));
+            Assert.Equal(new[] { "Broker CHK9", "Factor HF-55012" }, TestDb.Table("SELECT Payer, pmtRefNumber FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc ORDER BY Payer", "@mc", MC).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
         }
 
         [Fact]

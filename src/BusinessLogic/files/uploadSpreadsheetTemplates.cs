@@ -757,6 +757,7 @@ namespace SyneRex.BusinessLogic.files
                                 {
                                     loadNum = pmt.LoadNumber != null ? pmt.LoadNumber.ToUpper() : "",
                                     broker = pmt.BrokerName != null ? pmt.BrokerName : "",
+                                    checkOrReferenceNumber = pmt.pmtRefNumber != null ? pmt.pmtRefNumber : "",
                                     invoiceNum = !string.IsNullOrWhiteSpace(pmt.InvoiceNumber) ? System.Text.RegularExpressions.Regex.Match(pmt.InvoiceNumber, "[0-9]{4,}").Value.ToString() : pmt.InvoiceNumber,
                                     invoiceAmount = double.TryParse(pmt.FactoringAmount, out double pmtPmtAmount) ? pmtPmtAmount.ToString() : "0",
                                     FactoringAmount = double.TryParse(pmt.FactoringAmount, out double fsAmt) ? fsAmt.ToString() : "0",
