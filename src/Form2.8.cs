@@ -837,8 +837,10 @@ namespace SyneRex
     
         private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Updates are installed with the setup program; the menu tells which version runs.
-            showAlert.msg_Info("You are running version " + elnebex_update.version_new + ".\nNew versions are installed with the setup program.", "CHECK FOR UPDATES");
+            // Compares the running version with the newest ELNEBEX_New version listed now.
+            getData.getTablesFromDB("ListItems");
+            showAlert.msg_Info(time.is_software_update_available() ? "A newer version than " + elnebex_update.version_new + " is listed.\nNew versions are installed with the setup program."
+                : "You are running the newest version listed, " + elnebex_update.version_new + ".", "CHECK FOR UPDATES");
         }
 
         private void btnColumnOrder_Click(object sender, EventArgs e)

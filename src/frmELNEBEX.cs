@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -119,6 +120,7 @@ namespace SyneRex
         readonly Panel pnlStart = new Panel { Dock = DockStyle.Fill };
         readonly MenuStrip mainMenu = new MenuStrip { Visible = false };
         readonly System.Windows.Forms.Timer shellTimer = new System.Windows.Forms.Timer { Interval = 200 };
+        DateTime autoJobsRun = DateTime.MinValue;
 
         public frmELNEBEX()
         {
@@ -161,6 +163,18 @@ namespace SyneRex
             windows.DropDownItems.Add("Accounts", null, (s, e) => new frmAccounts().Show());
             windows.DropDownItems.Add("Text Messages", null, (s, e) => get_text_dialog());
             windows.DropDownItems.Add("Upload Fuel Card Transactions", null, (s, e) => { frmUploadSpreadsheet.department = "Fuel Transactions"; new frmUploadSpreadsheet().Show(); });
+            windows.DropDownItems.Add("Enter Load Documents", null, (s, e) => enterLoadDocuments());
+        }
+
+        /// <summary>
+        /// The PDFs the user chooses, each matched from its text to one of the carrier's loads and
+        /// given a title, are filed to that load as that title (Add New Document's path).
+        /// </summary>
+        private static void enterLoadDocuments()
+        {
+            DataTable loads = DataAccess.getData.getTableData("Loads");
+            foreach (var doc in BusinessLogic.read_documents.get_load_number_and_pod_title.get_load_files(loads.AsEnumerable().Select(r => r["LoadNumber"].ToString()).ToList(), loads).Where(d => d.okay_to_upload))
+                BusinessLogic.formats.ManageDocuments.getNewDocument(new BusinessLogic.formats.ManageDocuments.documentDisplaySetup { id_number = doc.load_Number, deptNumber = "1001", deptName = "Load", docTitle = doc.doc_Title, file_path = doc.doc_source_Path });
         }
 
         /// <summary>
@@ -217,6 +231,18 @@ namespace SyneRex
             {
                 form2 = new Form2();
                 form2.Show();
+            }
+            // Every refreshRate minutes once logged in (the time is set first, so a failing job is
+            // not retried on every tick): the ELD scan for speeding and hours running out when the
+            // carrier has an ELD key, the BOLs and lumpers mailed to the POD address filed to their
+            // loads, and the rate confirmations sent to drivers in the last three days collected.
+            if (DateTime.Now.Subtract(autoJobsRun).TotalMinutes > refreshRate)
+            {
+                autoJobsRun = DateTime.Now;
+                if (!string.IsNullOrWhiteSpace(API_Key))
+                    BusinessLogic.auto_communicate.speedAndTime.check_on_speeding_and_available_times();
+                BusinessLogic.emails.readEmailFromOutlook.updatePODs();
+                BusinessLogic.emails.readEmailFromOutlook.getEmailsSentToDriversWithPDF_RateCon(c.companyEmailList.Select(a => a.email.ToLower()).ToList(), DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd"));
             }
         }
     

@@ -1,13 +1,20 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using SyneRex.BusinessLogic.auto_communicate;
+using SyneRex.BusinessLogic.emails;
 using SyneRex.DataAccess;
 using SyneRex.UI;
 using Xunit;
 
 namespace SyneRex.Tests
 {
-    /// <summary>The start, the login behind its expiry check, and switching carrier.</summary>
+    /// <summary>
+    /// The start, the login behind its expiry check, switching carrier, and what the shell and
+    /// Form2 join: the automatic jobs, Enter Load Documents and Check For Updates.
+    /// </summary>
     public class FoundationTests
     {
         [Fact]
@@ -99,49 +106,174 @@ namespace SyneRex.Tests
             });
         }
 
-        [Fact]
-        public void After_the_login_the_shell_opens_Form2_with_the_carriers_loads_and_its_menu_opens_each_window()
+        /// <summary>
+        /// Opens the shell, sets what a finished login sets for the carrier and, once the shell's
+        /// timer has built Form2 (and started the automatic jobs), runs the job.
+        /// </summary>
+        static void InShell(string mc, Action<frmELNEBEX, Form2> job)
         {
-            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = '700021'");
-            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadDate) VALUES ('S-7','700021','700021S-7',CURDATE())");
             Ui.Run(() =>
             {
                 var shell = new frmELNEBEX();
                 shell.Show();
                 try
                 {
-                    // What the login sets when it succeeds.
-                    TestSession.LogIn("700021", "Shell Carrier");
-                    SyneRex.BusinessLogic.validate.protectFiles.mcSave("700021");
-                    Form2.logOutMC = "700021";
+                    TestSession.LogIn(mc, "Shell Carrier");
+                    SyneRex.BusinessLogic.validate.protectFiles.mcSave(mc);
+                    Form2.logOutMC = mc;
                     Form2.showMainMenu = true;
                     Assert.True(Ui.PumpUntil(() => Ui.Get<Form2>(shell, "form2") != null));
-                    var form2 = Ui.Get<Form2>(shell, "form2");
-                    var grid = Ui.Get<DataGridView>(form2, "dgvLoadSelector");
-                    Assert.True(Ui.PumpUntil(() => grid.Rows.Cast<DataGridViewRow>().Any(r => grid.Columns.Contains("LoadNumber") && r.Cells["LoadNumber"].Value?.ToString() == "S-7"), 10000),
-                        "rows: " + string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => grid.Columns.Contains("LoadNumber") ? r.Cells["LoadNumber"].Value : "?")) + " mLoads: " + frmLogin.mLoads?.Rows.Count);
-                    var menu = Ui.Get<MenuStrip>(shell, "mainMenu");
-                    Assert.True(menu.Visible);
-
-                    var windows = ((ToolStripMenuItem)menu.Items[0]).DropDownItems.Cast<ToolStripItem>().Skip(1).ToList();
-                    Assert.True(windows.Count >= 2);
-                    foreach (var item in windows)
-                    {
-                        var before = Application.OpenForms.Cast<Form>().ToList();
-                        item.PerformClick();
-                        Ui.Pump(200);
-                        var opened = Application.OpenForms.Cast<Form>().Except(before).ToList();
-                        Assert.True(opened.Count > 0, item.Text + " opened no window");
-                        opened.ForEach(f => f.Close());
-                    }
+                    job(shell, Ui.Get<Form2>(shell, "form2"));
                 }
                 finally
                 {
                     Form2.showMainMenu = false;
+                    Ui.Get<Timer>(shell, "shellTimer").Stop();
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f != shell).ToList()) f.Close();
                     shell.Close();
                 }
             });
+        }
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        /// <summary>Reads and closes the message boxes that open while the job runs.</summary>
+        static List<string> Messages(Action job)
+        {
+            var seen = new List<string>();
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) => Application.OpenForms.OfType<frmMyMessageBox>().ToList().ForEach(f => { seen.Add(Ui.Get<TextBox>(f, "txtMessage").Text); f.Close(); });
+            t.Start();
+            try { job(); } finally { t.Stop(); }
+            return seen;
+        }
+
+        [Fact]
+        public void After_the_login_the_shell_opens_Form2_with_the_carriers_loads_and_its_menu_opens_each_window()
+        {
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = '700021'");
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadDate) VALUES ('S-7','700021','700021S-7',CURDATE())");
+            InShell("700021", (shell, form2) =>
+            {
+                var grid = Ui.Get<DataGridView>(form2, "dgvLoadSelector");
+                Assert.True(Ui.PumpUntil(() => grid.Rows.Cast<DataGridViewRow>().Any(r => grid.Columns.Contains("LoadNumber") && r.Cells["LoadNumber"].Value?.ToString() == "S-7"), 10000),
+                    "rows: " + string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => grid.Columns.Contains("LoadNumber") ? r.Cells["LoadNumber"].Value : "?")) + " mLoads: " + frmLogin.mLoads?.Rows.Count);
+                var menu = Ui.Get<MenuStrip>(shell, "mainMenu");
+                Assert.True(menu.Visible);
+
+                // Enter Load Documents starts with a file dialog: its own test below.
+                var windows = ((ToolStripMenuItem)menu.Items[0]).DropDownItems.Cast<ToolStripItem>().Skip(1).Where(i => i.Text != "Enter Load Documents").ToList();
+                Assert.True(windows.Count >= 2);
+                foreach (var item in windows)
+                {
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    item.PerformClick();
+                    Ui.Pump(200);
+                    var opened = Application.OpenForms.Cast<Form>().Except(before).ToList();
+                    Assert.True(opened.Count > 0, item.Text + " opened no window");
+                    opened.ForEach(f => f.Close());
+                }
+            });
+        }
+
+        [Fact]
+        public void Form2_shows_the_amount_ready_to_invoice_in_dollars()
+        {
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = '918001'");
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadDate, LoadAmount, LoadInvoiceAmount, RateConfirmation, BOL, LoadDriver1, LoadDispatcher, LoadTruck) " +
+                "VALUES ('C-1','918001',CURDATE(),1234.5,0,'Confirmation','BOL','D1','S1','T1')");
+            InShell("918001", (shell, form2) =>
+            {
+                Ui.Click(form2, "materialbtnRefreshData");
+                Assert.Equal("Ready To Invoice \n$1,234.50 (1)", Ui.Get<Button>(form2, "materialButtonInvoices").Text);
+            });
+        }
+
+        [Fact]
+        public void The_shells_timer_runs_the_eld_scan_only_when_the_carrier_has_an_eld_key()
+        {
+            string key = frmELNEBEX.API_Key;
+            var before = speedAndTime.newEmailsTextsToSend = new List<sendTextMessage.sendTextMessageParameters>();
+            frmELNEBEX.previewTexts = true;
+            try
+            {
+                frmELNEBEX.API_Key = "";
+                InShell("918002", (shell, form2) => Ui.Pump(500));
+                Assert.Same(before, speedAndTime.newEmailsTextsToSend);
+                // The ELD service stand-in's key (stubs/KeepTruckin).
+                frmELNEBEX.API_Key = "kt-standin-key";
+                InShell("918002", (shell, form2) => Ui.Pump(500));
+                Assert.NotSame(before, speedAndTime.newEmailsTextsToSend);
+                Assert.Equal(speedAndTime.newEmailsTextsToSend.Count, frmELNEBEX.previewTextEmail.Rows.Count);
+            }
+            finally
+            {
+                frmELNEBEX.API_Key = key;
+                frmELNEBEX.previewTexts = false;
+            }
+        }
+
+        [Fact]
+        public void Enter_Load_Documents_files_a_bill_of_lading_to_the_load_its_zips_match()
+        {
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = '918003'; DELETE FROM tblTestDocs WHERE Doc_MC = '918003'");
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadDate, Stop1, Stop2) VALUES ('E-1','918003',CURDATE(),'*, DENVER, CO 80202, USA','*, PHOENIX, AZ 85004, USA')");
+            string pdf = Path.Combine(Path.GetTempPath(), "scan918003.pdf");
+            var doc = new iTextSharp.text.Document();
+            using (var fs = new FileStream(pdf, FileMode.Create))
+            {
+                iTextSharp.text.pdf.PdfWriter.GetInstance(doc, fs);
+                doc.Open();
+                doc.Add(new iTextSharp.text.Paragraph("BILL OF LADING SHIPPER 9 MILL ST, DENVER, CO 80202 CONSIGNEE 4 SUN AVE, PHOENIX, AZ 85004"));
+                doc.Close();
+            }
+            InShell("918003", (shell, form2) =>
+            {
+                var t = new Timer { Interval = 150 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.GetType().Name.Contains("FileDialog") || f.GetType().Name == "DialogForm")
+                        {
+                            All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = pdf;
+                            All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                        }
+                        else if (f is frmManageDocuments m && m.Visible)
+                        {
+                            t.Stop();
+                            Ui.Get<ComboBox>(m, "cmbDisplaySaveDocument").Text = Ui.Get<Label>(m, "lblDocumentTitle").Text;
+                            Ui.Answer("SAVE");
+                            Ui.Click(m, "btnDisplaySaveDocument");
+                        }
+                };
+                t.Start();
+                ((ToolStripMenuItem)Ui.Get<MenuStrip>(shell, "mainMenu").Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Enter Load Documents").PerformClick();
+                t.Stop();
+            });
+            Assert.Equal("BOL", TestDb.Scalar("SELECT Doc_Title FROM tblTestDocs WHERE Doc_MC = '918003' AND LoadNumber = 'E-1' AND Doc_Dept = '1001'"));
+            Assert.Equal("BOL", TestDb.Scalar("SELECT BOL FROM tblLoads1 WHERE LoadThisCo = '918003' AND LoadNumber = 'E-1'"));
+        }
+
+        [Fact]
+        public void Check_for_updates_tells_whether_a_newer_version_is_listed()
+        {
+            // Neither row is for the running version, so neither passes the login's expiry check.
+            TestDb.Exec("DELETE FROM tblListItems WHERE Category = 'ELNEBEX_New'");
+            TestDb.Exec("INSERT INTO tblListItems (Category, ListItem, Description) VALUES ('ELNEBEX_New', '2020-01-01', '0.9.0')");
+            try
+            {
+                InShell("918004", (shell, form2) =>
+                {
+                    var item = Ui.Get<ToolStripMenuItem>(form2, "checkForUpdatesToolStripMenuItem");
+                    Assert.Equal("You are running the newest version listed, 1.0.0.", Messages(item.PerformClick).Single());
+                    TestDb.Exec("INSERT INTO tblListItems (Category, ListItem, Description) VALUES ('ELNEBEX_New', '2020-01-01', '9.9.9')");
+                    Assert.StartsWith("A newer version than 1.0.0 is listed.", Messages(item.PerformClick).Single());
+                });
+            }
+            finally
+            {
+                TestDb.Exec("DELETE FROM tblListItems WHERE Category = 'ELNEBEX_New'");
+            }
         }
     }
 }
