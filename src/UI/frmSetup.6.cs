@@ -380,7 +380,7 @@ namespace SyneRex.UI
             bank.ID_DatabaseAssigned = from_DB_Or_GUI == null ? lblBankDB_ID.Text : from_DB_Or_GUI["BankSettingsID"].ToString();
             bank.CoName = from_DB_Or_GUI == null ? txtBankName.Text : from_DB_Or_GUI["BankName"].ToString();
             bank.BankLineID = from_DB_Or_GUI == null ? txtBankLineID.Text : from_DB_Or_GUI["BankLineID"].ToString();
-            bank.BankAccountNumber = from_DB_Or_GUI == null ? (cmbBankAccountNumber.SelectedValue != null ? cmbBankAccountNumber.SelectedValue.ToString() : cmbBankAccountNumber.Text) : from_DB_Or_GUI["BankAccountNumber"].ToString();
+            bank.BankAccountNumber = from_DB_Or_GUI == null ? (cmbBankAccountNumber.SelectedValue != null && !checkBoxNewAccount.Checked ? cmbBankAccountNumber.SelectedValue.ToString() : cmbBankAccountNumber.Text) : from_DB_Or_GUI["BankAccountNumber"].ToString();
             bank.BankRoutingNumber = from_DB_Or_GUI == null ? txtBankRoutingNumber.Text : from_DB_Or_GUI["BankRoutingNumber"].ToString();
             bank.BankAccountType = from_DB_Or_GUI == null ? cmbBankAccountType.Text : from_DB_Or_GUI["AccountType"].ToString();
 

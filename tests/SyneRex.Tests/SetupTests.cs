@@ -242,7 +242,7 @@ namespace SyneRex.Tests
         }
 
         [Fact]
-        public void Factoring_company_and_a_new_bank_account_are_saved()
+        public void Factoring_company_and_two_new_bank_accounts_are_saved()
         {
             Start();
             TestDb.Exec("DELETE FROM tblFactoringCompany WHERE MC = @mc; DELETE FROM tblBankSettings WHERE MC_Number = @mc", "@mc", MC);
@@ -256,9 +256,14 @@ namespace SyneRex.Tests
                 Ui.Get<CheckBox>(f, "checkBoxNewAccount").Checked = true;
                 Fill(f, "txtBankName", "FIRST BANK", "cmbBankAccountNumber", "000123456", "txtBankRoutingNumber", "111000222", "cmbBankAccountType", "Checking", "txtBankLineID", "32-10/1110");
                 Ui.Click(f, "btnBankSaveData");
+                // The panel has loaded the first account; a second is typed over it.
+                Ui.Get<CheckBox>(f, "checkBoxNewAccount").Checked = true;
+                Fill(f, "txtBankName", "SECOND BANK", "cmbBankAccountNumber", "000987654", "txtBankRoutingNumber", "111000333", "cmbBankAccountType", "Savings", "txtBankLineID", "32-10/1110");
+                Ui.Click(f, "btnBankSaveData");
             });
             Assert.Equal(0.03, Convert.ToDouble(Scalar("SELECT FactorRate FROM tblFactoringCompany WHERE MC = @mc AND FNumber = '1099'")), 3);
             Assert.Equal("111000222", Scalar("SELECT BankRoutingNumber FROM tblBankSettings WHERE MC_Number = @mc AND BankAccountNumber = '000123456'"));
+            Assert.Equal("111000333", Scalar("SELECT BankRoutingNumber FROM tblBankSettings WHERE MC_Number = @mc AND BankAccountNumber = '000987654'"));
         }
 
         [Fact]
