@@ -60,6 +60,7 @@ namespace SyneRex.UI
             dtLog_In = dt;
 
             dgvStaffUserNames.DataSource = dt;
+            cmbSelectUser_SelectedIndexChanged(cmbSelectUser, EventArgs.Empty);
             dgvStaffUserNames.Height = 250;
 
             foreach (DataGridViewColumn column in dgvStaffUserNames.Columns)

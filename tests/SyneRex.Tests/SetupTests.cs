@@ -296,6 +296,23 @@ namespace SyneRex.Tests
             Assert.Equal(DBNull.Value, Scalar("SELECT LoggedIn FROM tblPwaosrsd WHERE MC = @mc AND UserName = 'Admin'"));
         }
 
+        [Fact]
+        public void A_user_is_saved_for_the_staff_member_listed_first()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblPwaosrsd WHERE MC = @mc; DELETE FROM tblStaff WHERE MC_Number = @mc; INSERT INTO tblStaff (sStaffNumber, sFirstName, sLastName, MC_Number) VALUES ('S8', 'ANN', 'LEE', @mc);" +
+                "INSERT INTO tblListItems (Category, ListItem) SELECT 'UserLevels', 'Dispatch' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM tblListItems WHERE Category = 'UserLevels' AND ListItem = 'Dispatch')", "@mc", MC);
+            DataAccess.getData.getTablesFromDB("ListItems");
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnAppSettings");
+                Ui.Click(f, "btnUserGetData");
+                Fill(f, "txtUserName", "ann", "txtUserPassword", "pw8", "txtUserLevel", "Dispatch", "cmbUserActive", "No");
+                Ui.Click(f, "btnUserSaveData");
+            });
+            Assert.Equal("S8", Scalar("SELECT staffNum FROM tblPwaosrsd WHERE MC = @mc AND UserName = 'ann'"));
+        }
+
         static void SeedFleet()
         {
             TestDb.Exec("DELETE FROM tblDrivers WHERE MC_Number = @mc; DELETE FROM tblTrucks WHERE TrMC = @mc; DELETE FROM tblStaff WHERE MC_Number = @mc; DELETE FROM tblLoads1 WHERE LoadThisCo = @mc;" +
