@@ -370,12 +370,13 @@ namespace SyneRex.UI
             this.txtBrokerMC.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtBrokerMC.Enabled = false;
             this.txtBrokerMC.Font = new System.Drawing.Font("Segoe UI Black", 14F);
-            this.txtBrokerMC.Location = new System.Drawing.Point(325, 12);
+            this.txtBrokerMC.Location = new System.Drawing.Point(180, 397);
             this.txtBrokerMC.Name = "txtBrokerMC";
             this.txtBrokerMC.Size = new System.Drawing.Size(124, 33);
-            this.txtBrokerMC.TabIndex = 0;
+            this.txtBrokerMC.TabIndex = 499;
             this.txtBrokerMC.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtBrokerMC.Visible = false;
+            this.txtBrokerMC.Leave += new System.EventHandler(this.txtBrokerMC_Leave);
             // 
             // label228
             // 
@@ -384,11 +385,11 @@ namespace SyneRex.UI
             this.label228.BackColor = System.Drawing.Color.LightGray;
             this.label228.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.label228.Font = new System.Drawing.Font("Segoe UI Black", 14F);
-            this.label228.Location = new System.Drawing.Point(130, 13);
+            this.label228.Location = new System.Drawing.Point(33, 400);
             this.label228.Name = "label228";
             this.label228.Size = new System.Drawing.Size(119, 27);
             this.label228.TabIndex = 92;
-            this.label228.Text = "Broker MC:";
+            this.label228.Text = "MC / DOT:";
             this.label228.Visible = false;
             // 
             // txtBrokerEmail

@@ -309,6 +309,7 @@ namespace SyneRex.UI
                 broker.CoState2 = dataFromFMCSA.Mailing_Address_State;
                 broker.CoZip2 = dataFromFMCSA.Mailing_Address_Zip;
                 broker.CoPhone = dataFromFMCSA.Phone;
+                broker.CoPhone2 = "";
                 broker.MC_Number = dataFromFMCSA.MC_MX_FF_Numbers;
                 broker.CoDOTNumber = dataFromFMCSA.USDOT_Number;
             }
@@ -502,6 +503,27 @@ namespace SyneRex.UI
             }
 
             doBroker(dt.Rows[0]);
+        }
+
+        /// <summary>
+        /// For a new broker, reads the SAFER snapshot of the MC number typed (or, when no MC has
+        /// it, of that USDOT number) and fills the broker fields from it.
+        /// </summary>
+        private void txtBrokerMC_Leave(object sender, EventArgs e)
+        {
+            string number = System.Text.RegularExpressions.Regex.Replace(txtBrokerMC.Text, "[^0-9]", "");
+            if (!cbxBrokerNewBroker.Checked || number == "")
+                return;
+            string url = "https://safer.fmcsa.dot.gov/query.asp?searchtype=ANY&query_type=queryCarrierSnapshot&query_param={0}&query_string=" + number;
+            var fmcsa = new FMCSA_Carrier_Or_Broker_Data(SyneRex.Stubs.OutsidePages.Fetch(string.Format(url, "MC_MX")));
+            if (string.IsNullOrWhiteSpace(fmcsa.FMCSA_Data.Legal_Name))
+                fmcsa = new FMCSA_Carrier_Or_Broker_Data(SyneRex.Stubs.OutsidePages.Fetch(string.Format(url, "USDOT")));
+            if (string.IsNullOrWhiteSpace(fmcsa.FMCSA_Data.Legal_Name))
+            {
+                MessageBox.Show("Broker MC/DOT " + txtBrokerMC.Text + " was not found.", "BROKER NOT FOUND");
+                return;
+            }
+            doBroker(null, null, fmcsa.FMCSA_Data);
         }
 
         /// <summary>

@@ -94,6 +94,7 @@ namespace SyneRex.UI
         private void cbxBrokerNewBroker_CheckedChanged(object sender, EventArgs e)
         {
             Broker_Cancel();
+            txtBrokerMC.Visible = txtBrokerMC.Enabled = label228.Visible = cbxBrokerNewBroker.Checked;
 
             if (cbxBrokerNewBroker.Checked)
             {

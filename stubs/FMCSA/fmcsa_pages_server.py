@@ -1,9 +1,11 @@
 #!/usr/bin/env python3
-"""Stand-in for the outside FMCSA, eCFR and SAFER web pages the safety window loads. A request
-for http://127.0.0.1:PORT/<host>/<path>?<query> answers what https://<host>/<path>?<query> is
-asked for, built from pages/data.json: regulation sections and their guidance, the eCFR part
-page, the SAFER carrier search and snapshot, and the SMS BASIC inspection reports. Any other
-page is served from pages/<host>/<path>.html when present. Start:
+"""Stand-in for the outside FMCSA, eCFR and SAFER web pages the safety window and the setup
+window's broker panel load. A request for http://127.0.0.1:PORT/<host>/<path>?<query> answers
+what https://<host>/<path>?<query> is asked for, built from pages/data.json: regulation sections
+and their guidance, the eCFR part page, the SAFER carrier search and snapshot (by USDOT number,
+or by MC number with query_param=MC_MX; in the "<!-- BEGIN: ... -->" sections that
+FMCSA_Carrier_Or_Broker_Data reads), and the SMS BASIC inspection reports. Any other page is
+served from pages/<host>/<path>.html when present. Start:
 python3 stubs/FMCSA/fmcsa_pages_server.py [--port 8092], with the OutsidePagesBaseUrl setting
 at http://127.0.0.1:8092."""
 import argparse, html, json, os
@@ -54,17 +56,34 @@ def carrier_search(name):
     return page("SAFER Search Results", "<table>%s</table><p>%d record(s) found</p>" % (rows, len(found)))
 
 
-def carrier_snapshot(dot):
-    c = next((c for c in data()["carriers"] if c["dot"] == dot), None)
+def carrier_snapshot(number, param="USDOT"):
+    # query_param MC_MX looks the carrier up by its MC number, any other by its USDOT number.
+    c = next((c for c in data()["carriers"] if c["mc" if param == "MC_MX" else "dot"] == number), None)
     if not c:
         return page("SAFER Company Snapshot", "<p>Record Not Found</p>")
-    fields = [("Entity_Type", "Entity Type:", "CARRIER"), ("Operating_Status", "Operating Status:", c["status"]), ("Legal_Name", "Legal Name:", c["name"]),
-              ("Physical_Address", "Physical Address:", "%s<br>%s, %s" % (c["street"], c["city"], c["state"])), ("Phone", "Phone:", c["phone"]),
+    # An address is "street<br>" and a line break before "city, ST zip", as SAFER shows it.
+    address = lambda street, z: "%s<br>\r\n%s, %s %s" % (street, c["city"], c["state"], z)
+    fields = [("Entity_Type", "Entity Type:", c.get("entity", "CARRIER")), ("Operating_Status", "Operating Status:", c["status"]), ("Legal_Name", "Legal Name:", c["name"]),
+              ("DBA_Name", "DBA Name:", c.get("dba", "&nbsp;")), ("Physical_Address", "Physical Address:", address(c["street"], c["zip"])), ("Phone", "Phone:", c["phone"]),
+              ("Mailing_Address", "Mailing Address:", address(c.get("mail_street", c["street"]), c.get("mail_zip", c["zip"]))),
               ("USDOTNumber", "USDOT Number:", c["dot"]), ("MC_MX_FF_Number", "MC/MX/FF Number(s):", '<a href="x">MC-%s</a>' % c["mc"]),
               ("Power_Units", "Power Units:", c["power_units"]), ("Drivers", "Drivers:", c["drivers"]),
               ("MCS-150_Mileage", "MCS-150 Mileage (Year):", c["mileage"]), ("Out_of_Service", "Out of Service Date:", "None")]
     rows = "".join('<TR><TH SCOPE="ROW" class="querylabelbkg"><A class="querylabel" href="saferhelp.aspx#%s">%s</A></TH><TD class="queryfield" valign="top">%s</TD></TR>' % f for f in fields)
-    return page("SAFER Company Snapshot", '<TABLE border="1" bordercolor="silver" width=70%% cellpadding=3 cellspacing=0 summary="Review Information">%s</TABLE>' % rows)
+    # The page is in "<!-- BEGIN: ... -->" marked sections; the fifth holds the US inspection
+    # summary, one "\r\n " before each cell text (Type, Inspections, Out of Service, OOS %, Nat'l %).
+    ins = [i for i in data()["inspections"] if i["dot"] == c["dot"]]
+    vehicle = len([i for i in ins if i["basic"] == "VehicleMaint"])
+    cells = lambda *v: "<TR>%s</TR>" % "".join("<TD>\r\n %s</TD>" % x for x in v)
+    inspections = '<TABLE summary="Inspections">%s%s%s</TABLE>' % (cells("Type", "Inspections", "Out of Service", "Out of Service %", "Nat'l Average %"),
+                                                                    cells("Vehicle", vehicle, 0, "0%", "22.26%"), cells("Driver", len(ins) - vehicle, 0, "0%", "6.67%"))
+    sections = [("Company Information", '<TABLE border="1" bordercolor="silver" width=70%% cellpadding=3 cellspacing=0 summary="Review Information">%s</TABLE>' % rows),
+                ("Operation Classification", '<TABLE summary="Operation Classification"><TR><TD>X Auth. For Hire</TD></TR></TABLE>'),
+                ("Carrier Operation", '<TABLE summary="Carrier Operation"><TR><TD>X Interstate</TD></TR></TABLE>'),
+                ("Cargo Carried", '<TABLE summary="Cargo Carried"><TR><TD>X General Freight</TD></TR></TABLE>'),
+                ("US Inspection results", inspections),
+                ("Carrier Safety Rating", '<TABLE summary="Rating"><TR><TD>None</TD></TR></TABLE>')]
+    return page("SAFER Company Snapshot", "".join("<!-- BEGIN: %s -->%s<!-- END: %s -->" % (n, t, n) for n, t in sections))
 
 
 def sms_basic(dot, basic):
@@ -84,7 +103,7 @@ def answer(host, path, q):
     if host == "safer.fmcsa.dot.gov" and path == "/keywordx.asp":
         return carrier_search(first("searchstring"))
     if host == "safer.fmcsa.dot.gov" and path == "/query.asp":
-        return carrier_snapshot(first("query_string"))
+        return carrier_snapshot(first("query_string"), first("query_param"))
     parts = path.strip("/").split("/")
     if host == "ai.fmcsa.dot.gov" and len(parts) == 5 and parts[:2] == ["SMS", "Carrier"] and parts[3] == "BASIC":
         return sms_basic(parts[2], parts[4].replace(".aspx", ""))

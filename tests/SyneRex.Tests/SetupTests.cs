@@ -313,6 +313,25 @@ namespace SyneRex.Tests
             Assert.Equal("S8", Scalar("SELECT staffNum FROM tblPwaosrsd WHERE MC = @mc AND UserName = 'ann'"));
         }
 
+        [Fact]
+        public void A_new_broker_is_filled_from_its_FMCSA_snapshot()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblBrokers WHERE BrName = 'GULF COAST BROKERAGE INC'");
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnBrokerSetup");
+                Ui.Get<CheckBox>(f, "cbxBrokerNewBroker").Checked = true;
+                Leave(f, "txtBrokerMC", "4567890", "txtBrokerMC_Leave"); // a USDOT number
+                Assert.Equal("HOUSTON", Ui.Get<TextBox>(f, "txtBrokerCity").Text);
+                Leave(f, "txtBrokerMC", "MC-445566", "txtBrokerMC_Leave");
+                Type(f, "txtBrokerInvoiceEmail", "ap@gulfcoast.test");
+                Ui.Click(f, "btnBrokerSaveData");
+            });
+            var b = TestDb.Table("SELECT * FROM tblBrokers WHERE BrName = 'GULF COAST BROKERAGE INC'").Rows[0];
+            Assert.Equal("200 BAY ST|HOUSTON|TX|77002|PO BOX 500|77001|713-555-0100", string.Join("|", new[] { "BrAddress", "BrCity", "BrState", "BrZip", "BrInvoiceAddress", "BrInvoiceZip", "BrTelephone" }.Select(c => b[c])));
+        }
+
         static void SeedFleet()
         {
             TestDb.Exec("DELETE FROM tblDrivers WHERE MC_Number = @mc; DELETE FROM tblTrucks WHERE TrMC = @mc; DELETE FROM tblStaff WHERE MC_Number = @mc; DELETE FROM tblLoads1 WHERE LoadThisCo = @mc;" +
