@@ -242,7 +242,7 @@ namespace SyneRex.Tests
         }
 
         [Fact]
-        public void Factoring_company_and_a_new_bank_account_are_saved()
+        public void Factoring_company_and_two_new_bank_accounts_are_saved()
         {
             Start();
             TestDb.Exec("DELETE FROM tblFactoringCompany WHERE MC = @mc; DELETE FROM tblBankSettings WHERE MC_Number = @mc", "@mc", MC);
@@ -256,9 +256,14 @@ namespace SyneRex.Tests
                 Ui.Get<CheckBox>(f, "checkBoxNewAccount").Checked = true;
                 Fill(f, "txtBankName", "FIRST BANK", "cmbBankAccountNumber", "000123456", "txtBankRoutingNumber", "111000222", "cmbBankAccountType", "Checking", "txtBankLineID", "32-10/1110");
                 Ui.Click(f, "btnBankSaveData");
+                // The panel has loaded the first account; a second is typed over it.
+                Ui.Get<CheckBox>(f, "checkBoxNewAccount").Checked = true;
+                Fill(f, "txtBankName", "SECOND BANK", "cmbBankAccountNumber", "000987654", "txtBankRoutingNumber", "111000333", "cmbBankAccountType", "Savings", "txtBankLineID", "32-10/1110");
+                Ui.Click(f, "btnBankSaveData");
             });
             Assert.Equal(0.03, Convert.ToDouble(Scalar("SELECT FactorRate FROM tblFactoringCompany WHERE MC = @mc AND FNumber = '1099'")), 3);
             Assert.Equal("111000222", Scalar("SELECT BankRoutingNumber FROM tblBankSettings WHERE MC_Number = @mc AND BankAccountNumber = '000123456'"));
+            Assert.Equal("111000333", Scalar("SELECT BankRoutingNumber FROM tblBankSettings WHERE MC_Number = @mc AND BankAccountNumber = '000987654'"));
         }
 
         [Fact]
@@ -289,6 +294,42 @@ namespace SyneRex.Tests
             Assert.Equal("pw9", Scalar("SELECT Password FROM tblPwaosrsd WHERE MC = @mc AND UserName = 'sam' AND staffNum = 'S9'"));
             Assert.Equal("new", Scalar("SELECT Password FROM tblPwaosrsd WHERE MC = @mc AND UserName = 'Admin'"));
             Assert.Equal(DBNull.Value, Scalar("SELECT LoggedIn FROM tblPwaosrsd WHERE MC = @mc AND UserName = 'Admin'"));
+        }
+
+        [Fact]
+        public void A_user_is_saved_for_the_staff_member_listed_first()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblPwaosrsd WHERE MC = @mc; DELETE FROM tblStaff WHERE MC_Number = @mc; INSERT INTO tblStaff (sStaffNumber, sFirstName, sLastName, MC_Number) VALUES ('S8', 'ANN', 'LEE', @mc);" +
+                "INSERT INTO tblListItems (Category, ListItem) SELECT 'UserLevels', 'Dispatch' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM tblListItems WHERE Category = 'UserLevels' AND ListItem = 'Dispatch')", "@mc", MC);
+            DataAccess.getData.getTablesFromDB("ListItems");
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnAppSettings");
+                Ui.Click(f, "btnUserGetData");
+                Fill(f, "txtUserName", "ann", "txtUserPassword", "pw8", "txtUserLevel", "Dispatch", "cmbUserActive", "No");
+                Ui.Click(f, "btnUserSaveData");
+            });
+            Assert.Equal("S8", Scalar("SELECT staffNum FROM tblPwaosrsd WHERE MC = @mc AND UserName = 'ann'"));
+        }
+
+        [Fact]
+        public void A_new_broker_is_filled_from_its_FMCSA_snapshot()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblBrokers WHERE BrName = 'GULF COAST BROKERAGE INC'");
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnBrokerSetup");
+                Ui.Get<CheckBox>(f, "cbxBrokerNewBroker").Checked = true;
+                Leave(f, "txtBrokerMC", "4567890", "txtBrokerMC_Leave"); // a USDOT number
+                Assert.Equal("HOUSTON", Ui.Get<TextBox>(f, "txtBrokerCity").Text);
+                Leave(f, "txtBrokerMC", "MC-445566", "txtBrokerMC_Leave");
+                Type(f, "txtBrokerInvoiceEmail", "ap@gulfcoast.test");
+                Ui.Click(f, "btnBrokerSaveData");
+            });
+            var b = TestDb.Table("SELECT * FROM tblBrokers WHERE BrName = 'GULF COAST BROKERAGE INC'").Rows[0];
+            Assert.Equal("200 BAY ST|HOUSTON|TX|77002|PO BOX 500|77001|713-555-0100", string.Join("|", new[] { "BrAddress", "BrCity", "BrState", "BrZip", "BrInvoiceAddress", "BrInvoiceZip", "BrTelephone" }.Select(c => b[c])));
         }
 
         static void SeedFleet()
