@@ -73,15 +73,6 @@ namespace SyneRex.Tests
             m.WriteTo(Path.Combine(outlook, account, folder, DateTime.Now.Ticks + ".eml"));
         }
 
-        /// <summary>Answers the next confirmation box Yes, as the user would.</summary>
-        static void AnswerYes()
-        {
-            var yes = new Timer { Interval = 100 };
-            yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>())
-                .Where(b => b.Text.Replace("&", "") == "Yes").ToList().ForEach(b => { yes.Stop(); b.PerformClick(); });
-            yes.Start();
-        }
-
         static object Call(string type, string method, params object[] args) =>
             typeof(frmEmail).Assembly.GetType("SyneRex.BusinessLogic.emails." + type).GetMethod(method).Invoke(null, args);
 
@@ -250,15 +241,16 @@ namespace SyneRex.Tests
         [Fact]
         public void Factoring_package_is_split_into_emails_under_ten_megabytes()
         {
-            var files = new List<string> { Attachment("fp-1.pdf", 4 << 20), Attachment("fp-2.pdf", 4 << 20), Attachment("fp-3.pdf", 4 << 20) };
+            // 3 + 4 + 2 MB fit one email; 5 MB more would pass 10 MB. Three files of 6 MB take one email each.
+            var files = new List<string> { Attachment("fp-1.pdf", 3 << 20), Attachment("fp-2.pdf", 4 << 20), Attachment("fp-3.pdf", 2 << 20), Attachment("fp-4.pdf", 5 << 20),
+                Attachment("fp-5.pdf", 6 << 20), Attachment("fp-6.pdf", 6 << 20), Attachment("fp-7.pdf", 6 << 20) };
             string body = "Schedule " + DateTime.Now.Ticks;
             Ui.Run(() => Call("emailDataFunction", "sendEmailsWithDocumentSizeConsideration", files, Office, "factor@790009.test", body));
             var mails = Outlook(Office, "Drafts", DateTime.Today).Where(m => m.Contains(body)).ToList();
-            Assert.Equal(2, mails.Count);
-            Assert.Contains("Factoring Statement - Email 1 of 2", mails[0]);
-            Assert.EndsWith("fp-1.pdf,fp-2.pdf", mails[0]);
-            Assert.Contains("Factoring Statement - Email 2 of 2", mails[1]);
-            Assert.EndsWith("fp-3.pdf", mails[1]);
+            Assert.Equal(5, mails.Count);
+            Assert.Contains("Factoring Statement - Email 1 of 5", mails[0]);
+            Assert.EndsWith("fp-1.pdf,fp-2.pdf,fp-3.pdf", mails[0]);
+            Assert.Equal(new[] { "fp-4.pdf", "fp-5.pdf", "fp-6.pdf", "fp-7.pdf" }, mails.Skip(1).Select(m => m.Substring(m.Length - 8)).ToArray());
         }
 
         [Fact]
@@ -285,7 +277,7 @@ namespace SyneRex.Tests
             var since = DateTime.Now.AddSeconds(-1);
             Ui.Run(() =>
             {
-                AnswerYes();
+                Ui.AnswerYes();
                 BusinessLogic.signatures.docuSign.sendDocuSignComms(new List<string> { "D790" }, new List<string>(), new List<string>(), "", "", "Sam Safety", Office,
                     "Defensive Driving Quiz", "", "", new BusinessLogic.signatures.docuSign.driverAddresses(), "", "");
             });
@@ -338,7 +330,7 @@ namespace SyneRex.Tests
             File.Delete(log);
             Ui.Run(() =>
             {
-                AnswerYes();
+                Ui.AnswerYes();
                 BusinessLogic.signatures.docuSign.sendDocuSignComms(new List<string> { "D790" }, new List<string>(), new List<string>(), "", "", "Sam Safety", Office,
                     "Driver Lease Contract", "T790", "", new BusinessLogic.signatures.docuSign.driverAddresses(), "", "");
             });

@@ -115,6 +115,15 @@ namespace SyneRex.Tests
             t.Start();
         }
 
+        /// <summary>Answers the next confirmation box Yes, as the user would.</summary>
+        public static void AnswerYes()
+        {
+            var yes = new System.Windows.Forms.Timer { Interval = 100 };
+            yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>())
+                .Where(b => b.Text.Replace("&", "") == "Yes").ToList().ForEach(b => { yes.Stop(); b.PerformClick(); });
+            yes.Start();
+        }
+
         /// <summary>Raises a button's Click as a user's click does.</summary>
         public static void Click(object owner, string button) => Get<Button>(owner, button).PerformClick();
     }

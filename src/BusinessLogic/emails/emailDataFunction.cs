@@ -223,13 +223,6 @@ namespace SyneRex.BusinessLogic.emails
 
             foreach (string documentPath in emailPackageFinal)
             {
-                // The running total resets only after it has already passed the limit, not when a
-                // new batch starts.
-                if (currentTotal > maxAttachmentSize)
-                {
-                    currentTotal = 0;
-                }
-
                 sheetCount++;
 
                 long bytesSize = new System.IO.FileInfo(documentPath).Length;
@@ -271,7 +264,7 @@ namespace SyneRex.BusinessLogic.emails
                     emailDataFunction eD = new emailDataFunction() { email_FromAcc = emailFrom, email_To = email_To, email_CC = "", email_Subject = "Factoring Statement", email_BodyText = email_Body + "\n\nThank you\n" + compName, email_docsToAttach = willBeAttached.ToArray() };
                     thisEmail_List.Add(eD);
 
-                    currentTotal += bytesSize;
+                    currentTotal = bytesSize;
 
                     // The file that did not fit starts the next batch.
                     willBeAttached = new List<string>() { documentPath };
