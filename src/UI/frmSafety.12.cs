@@ -860,7 +860,7 @@ namespace SyneRex.UI
             btnSafetyViolationWarning.TabIndex = 412;
             btnSafetyViolationWarning.Text = "Send Documents / Violation Warning";
             btnSafetyViolationWarning.UseVisualStyleBackColor = false;
-            btnSafetyViolationWarning.Visible = false;
+            btnSafetyViolationWarning.Click += new EventHandler(btnSafetySendDocumentsDocuSign_Click);
             // 
             // btnSafetyAccidentCrashRecords
             // 

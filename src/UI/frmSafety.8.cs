@@ -247,6 +247,8 @@ namespace SyneRex.UI
 
         private void btnSafetySendDocumentsDocuSign_Click(object sender, EventArgs e)
         {
+            // The panel sits on the regulation tab; the documents tab's button opens it there.
+            tabControlSafetyManagement.SelectedTab = tpgSafetyRegulations;
             lblSafetyViolationWarningStatusUpdate.Text = "";
 
             DataTable _dtt = getData.getTableData("ListItems");
@@ -357,9 +359,9 @@ namespace SyneRex.UI
             string groupMessage = "";
             if (cbxSafetyViolationWarningEmailAllDrivers.Checked)
             {
-                // "All drivers" means every row in master_Drivers with a blank EndDate, which the
-                // code treats as active.
-                sentToDrivers = master_Drivers.AsEnumerable().Where(drdr => String.IsNullOrWhiteSpace(drdr["EndDate"].ToString())).Select(drdr => drdr["DriverNumber"].ToString()).ToList();
+                // "All drivers" means every row of the carrier's drivers with a blank EndDate,
+                // which the code treats as active.
+                sentToDrivers = getData.getTableData("Drivers").AsEnumerable().Where(drdr => String.IsNullOrWhiteSpace(drdr["EndDate"].ToString())).Select(drdr => drdr["DriverNumber"].ToString()).ToList();
             }
             string strSafetyPerson = cmbSafetyViolationWarningSafetyDeptPerson.Text.ToUpper();
             string strSafetyEMAIL = cmbSafetyViolationWarningSafetyDeptEmail.Text;
@@ -388,6 +390,16 @@ namespace SyneRex.UI
                 return;
             }
 
+            // The chosen driver's address (tblDrivers) goes into the documents.
+            DataRow[] drivAddr = getData.getTableData("Drivers").Select("DriverNumber = '" + cmbSafetyViolationWarningDriverNumber.Text.Replace("'", "''") + "'");
+            thisDrivAddr = drivAddr.Length == 0 ? new docuSign.driverAddresses() : new docuSign.driverAddresses()
+            {
+                addressOnly = drivAddr[0]["Address"].ToString(),
+                addressFull = drivAddr[0]["Address"] + ", " + drivAddr[0]["City"] + ", " + drivAddr[0]["State"] + " " + drivAddr[0]["Zip"],
+                addressCityStateZip = drivAddr[0]["City"] + ", " + drivAddr[0]["State"] + " " + drivAddr[0]["Zip"],
+                Name = drivAddr[0]["FullName"].ToString(),
+                Email = drivAddr[0]["EmailAddress"].ToString()
+            };
             docuSign.sendDocuSignComms(sentToDrivers, _CC, _BCC, _strOwnerFinal, groupMessage, strSafetyPerson, strSafetyEMAIL, strJustClickButtonsDoc, "","", thisDrivAddr, rtxtSafetyViolationWarningViolationInfo.Text, rtxtSafetyViolationWarningActionInfo.Text);
 
         }

@@ -60,7 +60,7 @@ namespace SyneRex.UI
 
                 // DateTime.Now.Ticks makes the cover file name unique per call, so repeated runs
                 // do not collide in the shared folder.
-                string coverSheet = "C:\\ManageTrucksRight\\1" + DateTime.Now.Ticks.ToString() + "Maintain CoverPg.pdf";
+                string coverSheet = System.IO.Path.Combine(frmELNEBEX.docsRoot, "1" + DateTime.Now.Ticks.ToString() + "Maintain CoverPg.pdf");
 
                 string categoryIDNum = "";
 
@@ -484,7 +484,7 @@ namespace SyneRex.UI
                     }
                     //To include document and edit existing document
 
-                    safetyOnlyPDF = "C:\\ManageTrucksRight\\1" + DateTime.Now.Ticks.ToString() + " " + ((isMaintenance == "Yes") ? "Maintenance " : "") + categoryIDNum + " " + ID__Num + ".pdf";
+                    safetyOnlyPDF = System.IO.Path.Combine(frmELNEBEX.docsRoot, "1" + DateTime.Now.Ticks.ToString() + " " + ((isMaintenance == "Yes") ? "Maintenance " : "") + categoryIDNum + " " + ID__Num + ".pdf");
                     using (System.IO.FileStream destinationFS = new System.IO.FileStream(safetyOnlyPDF, System.IO.FileMode.Create))
                     {
                         using (iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4))

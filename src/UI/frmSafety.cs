@@ -251,6 +251,10 @@ namespace SyneRex.UI
                 {
                     dtTrucks.Columns.Add("ELD_ID", typeof(string));
                 }
+                if (!dtTrucks.Columns.Contains("Driver_ELD_ID"))
+                {
+                    dtTrucks.Columns.Add("Driver_ELD_ID", typeof(string));
+                }
                 if (!dtDrivers.Columns.Contains("Driver_ELD_ID"))
                 {
                     dtDrivers.Columns.Add("Driver_ELD_ID", typeof(string));
@@ -264,6 +268,11 @@ namespace SyneRex.UI
                     if (v.eld_device!=null && v.eld_device.identifier != null)
                     {
                         dRw["ELD_ID"] = v.eld_device.identifier;
+                    }
+                    // The vehicle's current driver, as the ELD service gives it.
+                    if (v.current_driver != null)
+                    {
+                        dRw["Driver_ELD_ID"] = v.current_driver.id.ToString();
                     }
                 }
                 foreach (DataRow drv in dtDrivers.AsEnumerable())

@@ -269,6 +269,104 @@ namespace SyneRex.Tests
             });
         }
 
+        /// <summary>The documents panel filled as the user fills it, sent with every box answered Yes; returns the send log.</summary>
+        static string sendDocuments(frmSafety f, string template, bool allDrivers)
+        {
+            string log = System.IO.Path.Combine(frmELNEBEX.doc_Destination, "1030", "safetyEmails.txt");
+            System.IO.File.Delete(log);
+            call(f, "btnSafetySendDocumentsDocuSign_Click", null, EventArgs.Empty);
+            field<ComboBox>(f, "cmbSafetyViolationWarningDriverNumber").Text = "D101";
+            field<ComboBox>(f, "cmbSafetyViolationWarningDocumentTemplate").Text = template;
+            field<ComboBox>(f, "cmbSafetyViolationWarningSafetyDeptPerson").Text = "Sam Safety";
+            field<RichTextBox>(f, "rtxtSafetyViolationWarningViolationInfo").Text = "Speeding 15 over";
+            field<RichTextBox>(f, "rtxtSafetyViolationWarningActionInfo").Text = "Written warning";
+            field<CheckBox>(f, "cbxSafetyViolationWarningEmailAllDrivers").Checked = allDrivers;
+            Ui.AnswerYes();
+            call(f, "btnSafetyViolationWarningSendLetter_Click", null, EventArgs.Empty);
+            return System.IO.File.ReadAllText(log);
+        }
+
+        [Fact]
+        public void Warning_letter_is_sent_to_the_chosen_driver_with_his_address()
+        {
+            Ui.Run(() =>
+            {
+                carrier();
+                sql("UPDATE tblDrivers SET Address = '12 Elm St', City = 'Tulsa', State = 'OK', Zip = '74103' WHERE MC_Number = @p0 AND DriverNumber = 'D101'", MC);
+                getData.getTablesFromDB("Drivers");
+                frmSafety f = safetyWindow();
+                Assert.Contains("1 of 1 emails sent", sendDocuments(f, "Violation Warning Letter", false));
+                Assert.Equal("12 Elm St, Tulsa, OK 74103", field<BusinessLogic.signatures.docuSign.driverAddresses>(f, "thisDrivAddr").addressFull);
+            });
+        }
+
+        [Fact]
+        public void Quiz_for_all_drivers_goes_to_each_active_driver()
+        {
+            Ui.Run(() =>
+            {
+                carrier();
+                System.IO.File.WriteAllText(System.IO.Path.Combine(frmELNEBEX.doc_Destination, "1029", "Accident Procedure Training1.pdf"), "%PDF-1.4");
+                Assert.Contains("2 of 2 emails sent", sendDocuments(safetyWindow(), "Accident Procedure Quiz", true));
+            });
+        }
+
+        /// <summary>The window as the shell opens it (its Load reads the ELD service), on the given tab.</summary>
+        static frmSafety shownSafetyWindow(string tab)
+        {
+            frmSafety f = safetyWindow();
+            f.Show();
+            field<TabControl>(f, "tabControlSafetyManagement").SelectedTab = field<TabPage>(f, tab);
+            pumpUntil(() => field<DataGridView>(f, "dgvSafetyLogsAllDrivers").DataSource != null);
+            return f;
+        }
+
+        [Fact]
+        public void Documents_tab_button_shows_the_send_documents_panel()
+        {
+            Ui.Run(() =>
+            {
+                carrier();
+                frmSafety f = shownSafetyWindow("tpgSafetyDocumentsMain");
+                Ui.Click(f, "btnSafetyViolationWarning");
+                Assert.True(field<Panel>(f, "panelSafetyViolationWarning").Visible);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void Trucks_are_updated_from_the_eld_vehicles()
+        {
+            Ui.Run(() =>
+            {
+                carrier();
+                frmSafety f = shownSafetyWindow("tabPageDriverLogs");
+                Ui.Click(f, "btnUpdateELNEBEX_ELD_Trucks");
+                Assert.Equal("KT-3001 KeepTruckin", scalar("SELECT CONCAT_WS(' ', ELD_ID, ELD_Provider) FROM tblTrucks WHERE TrMC = @p0 AND TrNumber = 'T201'", MC));
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void Truck_maintenance_report_is_written()
+        {
+            Ui.Run(() =>
+            {
+                carrier();
+                sql("INSERT INTO tblTruckMaintenance (Date, MC_Number, Truck_Number, Dept, Document, Type_of_Service, Amount_Paid) VALUES ('2026-03-02', @p0, 'T201', '1003', 'oil.pdf', 'OIL CHANGE', 250)", MC);
+                getData.getTablesFromDB("TruckMaintenance");
+                frmSafety f = safetyWindow();
+                call(f, "getDataForCMB");
+                field<ComboBox>(f, "cmbTruckDocumentTruck").SelectedValue = "T201";
+                field<DateTimePicker>(f, "dtpTruckDocumentFrom").Value = new DateTime(2026, 1, 1);
+                field<DateTimePicker>(f, "dtpTruckDocumentTo").Value = new DateTime(2026, 12, 31);
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                call(f, "btnTruckDocumentGet_Click", null, EventArgs.Empty);
+                Assert.Contains(System.IO.Directory.GetFiles(frmELNEBEX.docsRoot, "* Maintenance Truck T201.pdf"), x => System.IO.File.GetLastWriteTime(x) >= before);
+                Application.OpenForms.OfType<viewDocs>().ToList().ForEach(w => w.Close());
+            });
+        }
+
         [Fact]
         public void Log_book_window_shows_the_logs_and_training_plays_the_video()
         {
