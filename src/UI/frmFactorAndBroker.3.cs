@@ -581,16 +581,15 @@ namespace SyneRex.UI
                     displayRow = displayDataLoad[0];
 
                     // Stops 1 to 12 are checked, and only stops with a non-blank address are
-                    // listed. A set stop with a blank or unparsable date or time makes
-                    // DateTime.Parse throw.
+                    // listed. A stop with no date or time shows it blank.
                     for (int x1 = 1; x1 < 13; x1++)
                     {
                         if (!string.IsNullOrWhiteSpace(displayRow[string.Format("Stop{0}", x1)].ToString()))
                         {
                             dt_Stops.Rows.Add(x1,
                                               displayRow[string.Format("Stop{0}", x1)].ToString(),
-                                              DateTime.Parse(displayRow[string.Format("Stop{0}_Date", x1)].ToString()).ToString("MM/dd/yyyy"),
-                                              DateTime.Parse(displayRow[string.Format("Stop{0}_Time", x1)].ToString()).ToString("hh:mm tt"));
+                                              displayRow.IsNull(string.Format("Stop{0}_Date", x1)) ? "" : DateTime.Parse(displayRow[string.Format("Stop{0}_Date", x1)].ToString()).ToString("MM/dd/yyyy"),
+                                              displayRow.IsNull(string.Format("Stop{0}_Time", x1)) ? "" : DateTime.Parse(displayRow[string.Format("Stop{0}_Time", x1)].ToString()).ToString("hh:mm tt"));
                         }
                     }
 

@@ -319,6 +319,34 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void The_broker_outstanding_filter_lists_the_unpaid_load_with_its_details_and_the_export_holds_it()
+        {
+            Start();
+            ReadyLoad("OUT-1", 1500);
+            ReadyLoad("OUT-2", 2750);
+            CreateInvoices(new List<string> { "OUT-1", "OUT-2" });
+            TestDb.Exec("UPDATE tblLoads1 SET LoadBrokerAmountReceipt = 1500, LoadBrokerAmountReceiptDate = @d WHERE LoadThisCo = @mc AND LoadNumber = 'OUT-1'", "@d", today, "@mc", MC);
+            string csv = Path.Combine(Path.GetTempPath(), "invoices-outstanding.csv");
+            File.Delete(csv);
+            Answering("", () =>
+            {
+                var form = new frmFactorAndBroker();
+                form.Show();
+                Ui.Get<TabControl>(form, "tabControl3").SelectedTab = Ui.Get<TabPage>(form, "tabPage14");
+                Ui.Get<ComboBox>(form, "comboBox1").SelectedItem = "Broker - Outstanding";
+                Ui.Get<DateTimePicker>(form, "dateTimePicker1").Value = DateTime.Today.AddDays(-1);
+                Ui.Get<DateTimePicker>(form, "dateTimePicker2").Value = DateTime.Today.AddDays(1);
+                Ui.Click(form, "btnFactoringAndBrokerViewFilteredLoads");
+                var grid = Ui.Get<DataGridView>(form, "dgvFactorAndBrokerPmtsFactoredInvoices");
+                Assert.Equal(new[] { "OUT-2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["LoadNumber"].Value.ToString()));
+                Assert.Equal("ACME BROKERS", Ui.Get<Label>(form, "lblFactorSelectedBrokerName").Text); // its Load Details
+                Ui.Click(form, "btnFactorSaveAsExcel");
+                form.Close();
+            }, csv);
+            Assert.Contains("OUT-2", File.ReadAllText(csv));
+        }
+
+        [Fact]
         public void A_Triumph_funding_spreadsheet_records_the_factor_payment_on_its_load()
         {
             Start("1002", "", "TRIUMPH BUSINESS CAPITAL LLC");

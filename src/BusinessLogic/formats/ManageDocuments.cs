@@ -330,7 +330,7 @@ namespace SyneRex.BusinessLogic.formats
         {
             DataTable dt = new DataTable(name);
             List<DataGridViewColumn> columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
-            foreach (DataGridViewColumn c in columns) { dt.Columns.Add(c.HeaderText); }
+            foreach (DataGridViewColumn c in columns) { dt.Columns.Add(c.Name).Caption = c.HeaderText; }
             foreach (DataGridViewRow r in grid.Rows)
             {
                 if (r.IsNewRow) { continue; }
@@ -357,7 +357,7 @@ namespace SyneRex.BusinessLogic.formats
         {
             StringBuilder sb = new StringBuilder();
             Func<string, string> q = s => "\"" + (s ?? "").Replace("\"", "\"\"") + "\"";
-            sb.AppendLine(string.Join(",", dt.Columns.Cast<DataColumn>().Select(c => q(c.ColumnName))));
+            sb.AppendLine(string.Join(",", dt.Columns.Cast<DataColumn>().Select(c => q(c.Caption))));
             foreach (DataRow r in dt.Rows)
             {
                 sb.AppendLine(string.Join(",", dt.Columns.Cast<DataColumn>().Select(c =>
