@@ -374,8 +374,8 @@ namespace SyneRex.UI
             DataTable thisDT = DataAccess.getData.get_dt("SELECT * " +
                 "FROM (SELECT ListItem AS Display_Item, TRIM(SUBSTR(ListItem, LOCATE('-', ListItem) + 1)) AS Chart_Title, " +
                 "TRIM(SUBSTR(ListItem, 1, LOCATE('-', ListItem) - 1)) AS Chart_Code, Description AS Class FROM tblListItems " +
-                "WHERE LOCATE('-', ListItem) > 0 AND Category = 'ChartOfAccounts' AND MC_Number IS NULL) AS tbl " +
-                "WHERE Chart_Code IN (SELECT ChartOfAccNumber FROM tblExpenseForm WHERE MC_Number = '" + frmELNEBEX._MC + "' AND NOT(ChartOfAccNumber) IS NULL) ORDER BY Chart_Title ASC");
+                "WHERE LOCATE('-', ListItem) > 0 AND Category = 'ChartOfAccounts' AND (MC_Number IS NULL OR MC_Number = @mc)) AS tbl " +
+                "WHERE Chart_Code IN (SELECT ChartOfAccNumber FROM tblExpenseForm WHERE MC_Number = '" + frmELNEBEX._MC + "' AND NOT(ChartOfAccNumber) IS NULL) ORDER BY Chart_Title ASC", new MySql.Data.MySqlClient.MySqlParameter("@mc", frmELNEBEX._MC));
 
             foreach (DataRow r in thisDT.AsEnumerable())
             {

@@ -425,6 +425,29 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void The_driver_report_has_a_column_for_each_of_the_carriers_own_chart_codes()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblListItems WHERE Category = 'ChartOfAccounts' AND MC_Number = @mc", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblListItems (Category, ListItem, Description, MC_Number) VALUES ('ChartOfAccounts', '6917 - Truck Wash', 'Expense', @mc), ('ChartOfAccounts', '6918 - Scales', 'Expense', @mc)", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblExpenseForm (DriverID, dExpenseDate, dExpenseAmount, ChartOfAccNumber, SettleDate, SettleDocNameString, MC_Number) VALUES ('D1', @d, 40, '6917', @d, 'st', @mc), ('D1', @d, 12, '6918', @d, 'st', @mc)", "@d", today, "@mc", MC);
+            Ui.Run(() =>
+            {
+                var form = new frmAccounts();
+                form.Show();
+                Ui.Get<DateTimePicker>(form, "dtpChartStart").Value = DateTime.Today.AddDays(-1);
+                Ui.Get<DateTimePicker>(form, "dtpChartEnd").Value = DateTime.Today.AddDays(1);
+                Ui.Click(form, "btnGetDriverSettledChartOfAccountsFormatted");
+                var grid = Ui.Get<DataGridView>(form, "dataGridView5");
+                DataRow row = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal(40.0, Convert.ToDouble(row["6917"]));
+                Assert.Equal(12.0, Convert.ToDouble(row["6918"]));
+                Assert.Equal("Truck Wash", grid.Columns["6917"].HeaderText);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void The_carrier_snapshot_page_is_parsed_into_the_company_data()
         {
             Func<string, string, string> label = (t, v) => $"<TR><TH><A class=\"querylabel\" href=\"saferhelp.aspx#x\">{t}</A></TH><TD class=\"queryfield\">{v}</TD></TR>";
