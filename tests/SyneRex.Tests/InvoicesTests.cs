@@ -376,6 +376,36 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void An_Amazon_payments_sheet_records_the_broker_receipt_on_its_load()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblRateConData WHERE LoadMC = @mc", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadAmount, LoadDate, LoadInvoiceNumber, LoadInvoiceDate, LoadInvoiceAmount) VALUES ('T-112ABCDEF', @mc, 'AMAZON LOGISTICS', 780, @d, '6001', @d, 780)", "@mc", MC, "@d", today);
+            TestDb.Exec("INSERT INTO tblRateConData (LoadNumber, LoadMC, RawData, LoadBroker) VALUES ('T-112ABCDEF', @mc, 'T-112ABCDEF|112ABCDEF', 'AMAZON LOGISTICS')", "@mc", MC);
+            string sheet = Path.Combine(Path.GetTempPath(), "amazon-payments.xlsx");
+            File.Delete(sheet);
+            using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(sheet)))
+            {
+                var ws = package.Workbook.Worksheets.Add("Payment Details");
+                object[][] rows = { new object[] { "Invoice", "Block ID", "Trip ID", "Load ID", "Gross Pay", "Status" },
+                    new object[] { "AZ-1", "", "T-112ABCDEF", "112ABCDEF", "$780.00", "Paid " + DateTime.Today.ToString("MM/dd/yyyy") } };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++) ws.Cells[r + 1, c + 1].Value = rows[r][c];
+                package.Save();
+            }
+            Answering("", () =>
+            {
+                var form = new frmFactorAndBroker();
+                form.Show();
+                Ui.Get<TabControl>(form, "tabControl3").SelectedTab = Ui.Get<TabPage>(form, "tabPage12");
+                Ui.Click(form, "btnFactoringAndBrokerPmtsAmazonPmts");
+                form.Close();
+            }, sheet);
+            Assert.Equal(780.0, Convert.ToDouble(Load("T-112ABCDEF")["LoadBrokerAmountReceipt"]));
+            Assert.Equal(780.0, Convert.ToDouble(TestDb.Scalar("SELECT pmtAmount FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc AND LoadNumber = 'T-112ABCDEF' AND Payer = 'Broker'", "@mc", MC)));
+        }
+
+        [Fact]
         public void Collections_drafts_an_inquiry_for_each_unpaid_invoice_in_the_window_and_notices_count_ready_loads()
         {
             Start();
