@@ -319,6 +319,34 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void The_broker_outstanding_filter_lists_the_unpaid_load_with_its_details_and_the_export_holds_it()
+        {
+            Start();
+            ReadyLoad("OUT-1", 1500);
+            ReadyLoad("OUT-2", 2750);
+            CreateInvoices(new List<string> { "OUT-1", "OUT-2" });
+            TestDb.Exec("UPDATE tblLoads1 SET LoadBrokerAmountReceipt = 1500, LoadBrokerAmountReceiptDate = @d WHERE LoadThisCo = @mc AND LoadNumber = 'OUT-1'", "@d", today, "@mc", MC);
+            string csv = Path.Combine(Path.GetTempPath(), "invoices-outstanding.csv");
+            File.Delete(csv);
+            Answering("", () =>
+            {
+                var form = new frmFactorAndBroker();
+                form.Show();
+                Ui.Get<TabControl>(form, "tabControl3").SelectedTab = Ui.Get<TabPage>(form, "tabPage14");
+                Ui.Get<ComboBox>(form, "comboBox1").SelectedItem = "Broker - Outstanding";
+                Ui.Get<DateTimePicker>(form, "dateTimePicker1").Value = DateTime.Today.AddDays(-1);
+                Ui.Get<DateTimePicker>(form, "dateTimePicker2").Value = DateTime.Today.AddDays(1);
+                Ui.Click(form, "btnFactoringAndBrokerViewFilteredLoads");
+                var grid = Ui.Get<DataGridView>(form, "dgvFactorAndBrokerPmtsFactoredInvoices");
+                Assert.Equal(new[] { "OUT-2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["LoadNumber"].Value.ToString()));
+                Assert.Equal("ACME BROKERS", Ui.Get<Label>(form, "lblFactorSelectedBrokerName").Text); // its Load Details
+                Ui.Click(form, "btnFactorSaveAsExcel");
+                form.Close();
+            }, csv);
+            Assert.Contains("OUT-2", File.ReadAllText(csv));
+        }
+
+        [Fact]
         public void A_Triumph_funding_spreadsheet_records_the_factor_payment_on_its_load()
         {
             Start("1002", "", "TRIUMPH BUSINESS CAPITAL LLC");
@@ -345,6 +373,36 @@ namespace SyneRex.Tests
             Assert.Equal(1067.0, Convert.ToDouble(Load("PAY-2")["LoadFactoredAmountReceipt"]));
             Assert.Equal(33.0, Convert.ToDouble(Load("PAY-2")["LoadFactoredAmountFee"]));
             Assert.Equal("T-77", TestDb.Scalar("SELECT InvoiceNumberFactoringCo FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc AND LoadNumber = 'PAY-2' AND Payer = 'Factor'", "@mc", MC));
+        }
+
+        [Fact]
+        public void An_Amazon_payments_sheet_records_the_broker_receipt_on_its_load()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblRateConData WHERE LoadMC = @mc", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadAmount, LoadDate, LoadInvoiceNumber, LoadInvoiceDate, LoadInvoiceAmount) VALUES ('T-112ABCDEF', @mc, 'AMAZON LOGISTICS', 780, @d, '6001', @d, 780)", "@mc", MC, "@d", today);
+            TestDb.Exec("INSERT INTO tblRateConData (LoadNumber, LoadMC, RawData, LoadBroker) VALUES ('T-112ABCDEF', @mc, 'T-112ABCDEF|112ABCDEF', 'AMAZON LOGISTICS')", "@mc", MC);
+            string sheet = Path.Combine(Path.GetTempPath(), "amazon-payments.xlsx");
+            File.Delete(sheet);
+            using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(sheet)))
+            {
+                var ws = package.Workbook.Worksheets.Add("Payment Details");
+                object[][] rows = { new object[] { "Invoice", "Block ID", "Trip ID", "Load ID", "Gross Pay", "Status" },
+                    new object[] { "AZ-1", "", "T-112ABCDEF", "112ABCDEF", "$780.00", "Paid " + DateTime.Today.ToString("MM/dd/yyyy") } };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++) ws.Cells[r + 1, c + 1].Value = rows[r][c];
+                package.Save();
+            }
+            Answering("", () =>
+            {
+                var form = new frmFactorAndBroker();
+                form.Show();
+                Ui.Get<TabControl>(form, "tabControl3").SelectedTab = Ui.Get<TabPage>(form, "tabPage12");
+                Ui.Click(form, "btnFactoringAndBrokerPmtsAmazonPmts");
+                form.Close();
+            }, sheet);
+            Assert.Equal(780.0, Convert.ToDouble(Load("T-112ABCDEF")["LoadBrokerAmountReceipt"]));
+            Assert.Equal(780.0, Convert.ToDouble(TestDb.Scalar("SELECT pmtAmount FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc AND LoadNumber = 'T-112ABCDEF' AND Payer = 'Broker'", "@mc", MC)));
         }
 
         [Fact]
@@ -394,6 +452,29 @@ namespace SyneRex.Tests
             });
             Assert.Equal("6100", TestDb.Scalar("SELECT ChartOfAccNumber FROM tblExpenseForm WHERE MC_Number = @mc AND dSelectExpenseType = 'Fuel'", "@mc", MC));
             Assert.Equal(DBNull.Value, TestDb.Scalar("SELECT ChartOfAccNumber FROM tblExpenseForm WHERE MC_Number = @mc AND dSelectExpenseType = 'Tolls'", "@mc", MC));
+        }
+
+        [Fact]
+        public void The_driver_report_has_a_column_for_each_of_the_carriers_own_chart_codes()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblListItems WHERE Category = 'ChartOfAccounts' AND MC_Number = @mc", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblListItems (Category, ListItem, Description, MC_Number) VALUES ('ChartOfAccounts', '6917 - Truck Wash', 'Expense', @mc), ('ChartOfAccounts', '6918 - Scales', 'Expense', @mc)", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblExpenseForm (DriverID, dExpenseDate, dExpenseAmount, ChartOfAccNumber, SettleDate, SettleDocNameString, MC_Number) VALUES ('D1', @d, 40, '6917', @d, 'st', @mc), ('D1', @d, 12, '6918', @d, 'st', @mc)", "@d", today, "@mc", MC);
+            Ui.Run(() =>
+            {
+                var form = new frmAccounts();
+                form.Show();
+                Ui.Get<DateTimePicker>(form, "dtpChartStart").Value = DateTime.Today.AddDays(-1);
+                Ui.Get<DateTimePicker>(form, "dtpChartEnd").Value = DateTime.Today.AddDays(1);
+                Ui.Click(form, "btnGetDriverSettledChartOfAccountsFormatted");
+                var grid = Ui.Get<DataGridView>(form, "dataGridView5");
+                DataRow row = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal(40.0, Convert.ToDouble(row["6917"]));
+                Assert.Equal(12.0, Convert.ToDouble(row["6918"]));
+                Assert.Equal("Truck Wash", grid.Columns["6917"].HeaderText);
+                form.Close();
+            });
         }
 
         [Fact]
