@@ -569,6 +569,12 @@ namespace SyneRex.DataAccess
         #endregion
 
         #region other
+        /// <summary>Opens a file, folder or web address as the shell does; Mono's shell-execute finds xdg-open but never starts it, so on Unix the path is handed to xdg-open.</summary>
+        public static Process openWithShell(string path)
+        {
+            return Environment.OSVersion.Platform == PlatformID.Unix ? Process.Start("xdg-open", "\"" + path + "\"") : Process.Start(path);
+        }
+
         /// <summary>
         /// This overload replaces the file's content. Write errors are ignored, and the file opens
         /// only if it exists afterwards.
@@ -589,7 +595,7 @@ namespace SyneRex.DataAccess
             }
             if (displayFile && File.Exists(txtFile))
             {
-                System.Diagnostics.Process.Start(txtFile);
+                openWithShell(txtFile);
             }
         }
 
@@ -619,7 +625,7 @@ namespace SyneRex.DataAccess
             }
             if (displayFile && File.Exists(txtFile))
             {
-                System.Diagnostics.Process.Start(txtFile);
+                openWithShell(txtFile);
             }
         }
 

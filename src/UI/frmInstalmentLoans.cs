@@ -364,7 +364,7 @@ namespace SyneRex.UI
                         // been saved.
                         try
                         {
-                            Process.Start(text11);
+                            Helper.openWithShell(text11);
                         }
                         catch
                         {

@@ -305,7 +305,7 @@ namespace SyneRex.UI
             if (!File.Exists(uninstallDoc))
                 new ftp_Download_Doc("Uninstalling ELNEBEX.pdf", "1029", frmELNEBEX._MC, @"C:\TalneVik\Carriers\Carriers", "No", uninstallDoc);
             if (File.Exists(uninstallDoc))
-                System.Diagnostics.Process.Start(uninstallDoc);
+                Helper.openWithShell(uninstallDoc);
             frmELNEBEX.frmClose = true;
         }
 

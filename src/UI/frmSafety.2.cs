@@ -414,7 +414,7 @@ namespace SyneRex.UI
         {
             if (File.Exists(missingDocumentList))
             {
-                System.Diagnostics.Process.Start(missingDocumentList);
+                Helper.openWithShell(missingDocumentList);
             }
         }
         #endregion

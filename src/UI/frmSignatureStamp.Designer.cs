@@ -245,7 +245,7 @@ namespace SyneRex.UI
             }
 
             // Shows the folder in the desktop's file manager where there is one.
-            try { System.Diagnostics.Process.Start(resultsFolderSig); } catch (System.ComponentModel.Win32Exception) { }
+            try { SyneRex.DataAccess.Helper.openWithShell(resultsFolderSig); } catch (System.ComponentModel.Win32Exception) { }
             Thread.Sleep(500);
 
             BusinessLogic.formats.ManageDocuments.getNewDocumentRateCon(frmELNEBEX.theRateCon);

@@ -1446,7 +1446,7 @@ namespace SyneRex.UI
                             {
                                 if (System.IO.File.Exists(justProcessedReport))
                                 {
-                                    System.Diagnostics.Process.Start(justProcessedReport);
+                                    Helper.openWithShell(justProcessedReport);
                                 }
                             }
                             catch
@@ -1476,7 +1476,7 @@ namespace SyneRex.UI
                             {
                                 if (System.IO.File.Exists(previouslyProcessed))
                                 {
-                                    System.Diagnostics.Process.Start(previouslyProcessed);
+                                    Helper.openWithShell(previouslyProcessed);
                                 }
                             }
                             catch
@@ -1505,7 +1505,7 @@ namespace SyneRex.UI
                             {
                                 if (System.IO.File.Exists(errorReport))
                                 {
-                                    System.Diagnostics.Process.Start(errorReport);
+                                    Helper.openWithShell(errorReport);
                                 }
                             }
                             catch
@@ -1570,7 +1570,7 @@ namespace SyneRex.UI
                     {
                         if (System.IO.File.Exists(populatePath))
                         {
-                            System.Diagnostics.Process.Start(populatePath);
+                            Helper.openWithShell(populatePath);
                         }
                     }
                     catch

@@ -723,10 +723,10 @@ namespace SyneRex.UI
                     File.WriteAllText(fileNotSetupPdriverPhone, "PHONE PROVIDER NOT SETUP\n\n" + string.Join("\n", missingDrivers.ToArray()));
                     if (File.Exists(fileNotSetupPdriverPhone))
                     {
-                        Process.Start(fileNotSetupPdriverPhone);
+                        Helper.openWithShell(fileNotSetupPdriverPhone);
                     }
                 }
-                Process.Start(sendTextMessage.textMessageSentFile);
+                Helper.openWithShell(sendTextMessage.textMessageSentFile);
             };
             bgw.RunWorkerAsync();
             // Pumps messages until the worker and its completion handler are done, so the click

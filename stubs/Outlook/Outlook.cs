@@ -232,7 +232,7 @@ namespace Microsoft.Office.Interop.Outlook
         public void Display(object modal = null)
         {
             string path = FileIn("Drafts");
-            try { System.Diagnostics.Process.Start(path); } catch { }
+            try { SyneRex.DataAccess.Helper.openWithShell(path); } catch { }
         }
     }
 }

@@ -130,12 +130,12 @@ namespace SyneRex.BusinessLogic.auto_communicate
 
                     if (File.Exists(textSetupTextFile))
                     {
-                        Process.Start(textSetupTextFile);
+                        Helper.openWithShell(textSetupTextFile);
                     }
                 }
                 // Opened every run and not checked for existence; a run that sent nothing may
                 // leave no file to open.
-                Process.Start(textMessageSentFile);
+                Helper.openWithShell(textMessageSentFile);
             };
             worker.RunWorkerCompleted += delegate (object s, RunWorkerCompletedEventArgs ee)
             {

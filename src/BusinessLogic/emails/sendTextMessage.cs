@@ -284,7 +284,7 @@ namespace SyneRex.BusinessLogic.emails
                             }
                             if (!textParameters.bulkSendingInProgress)
                             {
-                                Process.Start(textMessageSentFile);
+                                Helper.openWithShell(textMessageSentFile);
                             }
                         }
                         catch { }

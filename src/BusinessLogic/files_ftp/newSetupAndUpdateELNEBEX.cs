@@ -103,7 +103,7 @@ namespace SyneRex.BusinessLogic.files_ftp
                     {
                         // Opens the URL in the default browser; the file is found only by polling
                         // for it locally.
-                        System.Diagnostics.Process.Start(updateDemoFile_Server);
+                        Helper.openWithShell(updateDemoFile_Server);
                         // Polls once a second for up to 30000 ms (30 tries) before giving up.
                         int attempts = 30000;
                         int sleeptime = 0;
@@ -116,7 +116,7 @@ namespace SyneRex.BusinessLogic.files_ftp
                     };
                     bw.RunWorkerCompleted += delegate
                     {
-                        if (File.Exists(updateDemoFile_Local)) { System.Diagnostics.Process.Start(updateDemoFile_Local); }
+                        if (File.Exists(updateDemoFile_Local)) { Helper.openWithShell(updateDemoFile_Local); }
                     };
                     bw.RunWorkerAsync();
                     // Pumps messages until the worker finishes, so the call blocks but the UI
@@ -149,7 +149,7 @@ namespace SyneRex.BusinessLogic.files_ftp
                 BackgroundWorker bw = new BackgroundWorker();
                 bw.DoWork += delegate
                 {
-                    System.Diagnostics.Process.Start(updateDemoFile_Server);
+                    Helper.openWithShell(updateDemoFile_Server);
                     int attempts = 30000;
                     int sleeptime = 0;
                     while (!File.Exists(updateDemoFile_Local) && sleeptime < attempts)
@@ -161,7 +161,7 @@ namespace SyneRex.BusinessLogic.files_ftp
                 };
                 bw.RunWorkerCompleted += delegate
                 {
-                    if (File.Exists(updateDemoFile_Local)) { System.Diagnostics.Process.Start(updateDemoFile_Local); }
+                    if (File.Exists(updateDemoFile_Local)) { Helper.openWithShell(updateDemoFile_Local); }
                 };
                 bw.RunWorkerAsync();
                 while (bw.IsBusy)

@@ -702,7 +702,7 @@ namespace SyneRex.BusinessLogic.invoices
                 return;
             }
             
-            try { Process.Start(factorCo.factorPackageFolder); } catch { } // no shell to show the folder on every host
+            try { Helper.openWithShell(factorCo.factorPackageFolder); } catch { }
 
             // save the new package
             string combinedDocPath1 = factoringPackFolder + "\\InvoicesOnly.pdf"; //InvoicesOnly
@@ -1580,7 +1580,7 @@ namespace SyneRex.BusinessLogic.invoices
                                                 outputFile_d.WriteLine(ii);
                                             }
                                         }
-                                        Process.Start(flHist5);
+                                        Helper.openWithShell(flHist5);
                                     }
 
                                     filesSent = SendFileToServer.master_SFTP_Files;
@@ -1929,7 +1929,7 @@ namespace SyneRex.BusinessLogic.invoices
                             // Opens the upload log with its default handler. The log holds one
                             // line per upload attempt, then a separator and the count of files
                             // that were queued.
-                            try { Process.Start(uploadRecorder); } catch { }
+                            try { Helper.openWithShell(uploadRecorder); } catch { }
                             // The total is computed but not shown. The dialog lists only files
                             // that failed after the retry.
                             double sumTotal = this.factorCo.invoiceItems.Select(dd => Convert.ToDouble(dd.invAmount.Replace("$", "").Trim())).ToList().Sum();

@@ -285,7 +285,7 @@ namespace SyneRex.BusinessLogic.invoices
 				File.WriteAllText(text8, contents);
 				if (File.Exists(text8))
 				{
-					try { Process.Start(text8); } catch { }
+					try { SyneRex.DataAccess.Helper.openWithShell(text8); } catch { }
 				}
 			}
 			return list;

@@ -475,7 +475,7 @@ namespace SyneRex.BusinessLogic.read_documents
                     }
                 }
                 dtAmazonCodesToUpdate = dtAmazonCodesToInput;
-                Process.Start(summLoadFile);
+                Helper.openWithShell(summLoadFile);
                 noLoadsOrPaymentsToProcess = "Loads processed";
             }
             catch
@@ -1245,7 +1245,7 @@ namespace SyneRex.BusinessLogic.read_documents
             {
                 try
                 {
-                    Process.Start(pmtsSummary);
+                    Helper.openWithShell(pmtsSummary);
                 }
                 catch
                 {

@@ -220,7 +220,7 @@ namespace SyneRex.BusinessLogic.signatures
                             {
                                 try
                                 {
-                                    Process.Start(driver_violation.Replace(" ", "%20"));
+                                    SyneRex.DataAccess.Helper.openWithShell(driver_violation.Replace(" ", "%20"));
                                 }
                                 catch { }
                             }
@@ -559,7 +559,7 @@ namespace SyneRex.BusinessLogic.signatures
                         {
                             try
                             {
-                                Process.Start(driverLeaForm.Replace(" ", "%20"));
+                                SyneRex.DataAccess.Helper.openWithShell(driverLeaForm.Replace(" ", "%20"));
                             }
                             catch { }
                         }
@@ -596,7 +596,7 @@ namespace SyneRex.BusinessLogic.signatures
             {
                 // Opens the log in the default viewer. A failure here is ignored because sending
                 // is already finished.
-                Process.Start(path);
+                SyneRex.DataAccess.Helper.openWithShell(path);
             }
             catch { }
 
@@ -661,7 +661,7 @@ namespace SyneRex.BusinessLogic.signatures
                 {
                     try
                     {
-                        Process.Start(docWebForm.Replace(" ", "%20"));
+                        SyneRex.DataAccess.Helper.openWithShell(docWebForm.Replace(" ", "%20"));
                     }
                     catch { }
                 }

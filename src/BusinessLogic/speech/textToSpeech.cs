@@ -154,7 +154,7 @@ namespace SyneRex.BusinessLogic.speech
 
                 File.WriteAllText(reportText, reported + "\n\n" + repor);
 
-                Process.Start(reportText);
+                Helper.openWithShell(reportText);
 
 
             };

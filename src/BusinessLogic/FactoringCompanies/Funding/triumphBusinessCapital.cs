@@ -408,13 +408,13 @@ namespace SyneRex.BusinessLogic.FactoringCompanies.Funding
                 // The report holds the accumulated text of inserted rows, or the latest
                 // "previously processed" message.
                 File.WriteAllText(fileResult, updatePmtsSrc);
-                try { Process.Start(fileResult); } catch { }
+                try { SyneRex.DataAccess.Helper.openWithShell(fileResult); } catch { }
                 // Lists every recorded payment for this carrier whose load number is not in the
                 // loads table. This covers all past imports, not just this file. Broker names are
                 // cut to 38 characters so the columns line up.
                 List<string> notFoundLoads = get_dt($"SELECT Date AS Date_Paid,brokerName AS Broker,LoadNumber,InvoiceNumber AS ELNEBEX_Invoice_Number,InvoiceNumberFactoringCo AS FactorCo_Invoice_Number,CASE WHEN Payer = 'Broker' THEN pmtAmount ELSE FactoringNetAmount END AS Paid_Amount,Payer FROM tblBrokerFactoringPmtsMain WHERE MC_Number = '{_MC}' AND NOT LoadNumber IN(SELECT LoadNumber FROM tblLoads1 WHERE LoadThisCo = '{_MC}')").AsEnumerable().Select((dr) => { return "LOAD NOT FOUND:  Date Paid: " + dr[0].ToString().dateFormat_to_display() + "  Broker: " + new formats.spaceFormat((dr[1].ToString().Length > 38) ? dr[1].ToString().Substring(0, 38) : dr[1].ToString(), 40).RetStringWithSpaces_PostStr + "   Load Number: " + new formats.spaceFormat(dr[2].ToString(), 20).RetStringWithSpaces_PostStr + "   Invoice Number: " + new formats.spaceFormat(dr[3].ToString(), 8).RetStringWithSpaces_PostStr + "   Invoice Number2: " + new formats.spaceFormat(dr[4].ToString(), 15).RetStringWithSpaces_PostStr + "   Paid Amount: " + new formats.spaceFormat(dr[5].ToString().moneyFormat_to_display(), 12).RetStringWithSpaces + "   Payer: " + dr[6].ToString(); }).ToList();
                 File.WriteAllLines(@"C:\TalneVik\Carriers\NotFoundLoads.txt", notFoundLoads);
-                try { Process.Start(@"C:\TalneVik\Carriers\NotFoundLoads.txt"); } catch { }
+                try { SyneRex.DataAccess.Helper.openWithShell(@"C:\TalneVik\Carriers\NotFoundLoads.txt"); } catch { }
             }
         }
     }

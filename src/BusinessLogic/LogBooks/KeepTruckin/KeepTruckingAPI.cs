@@ -374,7 +374,7 @@ namespace SyneRex.BusinessLogic.LogBooks.KeepTruckin
 
                     try
                     {
-                        System.Diagnostics.Process.Start(nfdoc);
+                        Helper.openWithShell(nfdoc);
                     }
                     catch
                     {
