@@ -249,6 +249,32 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Missing_document_list_opens_in_the_desktop_viewer()
+        {
+            // A stand-in xdg-open first on PATH notes what it was asked to open.
+            string bin = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xdg-" + Guid.NewGuid().ToString("N")), opened = System.IO.Path.Combine(bin, "opened"), path = Environment.GetEnvironmentVariable("PATH");
+            System.IO.Directory.CreateDirectory(bin);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + System.IO.Path.Combine(bin, "xdg-open")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    carrier();
+                    frmSafety f = safetyWindow();
+                    f.Show();
+                    call(f, "btnViewMissingDocumentList_Click", null, EventArgs.Empty);
+                    pumpUntil(() => System.IO.File.Exists(opened));
+                    f.Close();
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            Assert.Equal(frmELNEBEX.missingDocumentList, System.IO.File.ReadAllText(opened).Trim());
+            Assert.Contains("MARY JONES", System.IO.File.ReadAllText(frmELNEBEX.missingDocumentList));
+        }
+
+        [Fact]
         public void Miles_and_revenue_for_the_period()
         {
             Ui.Run(() =>
