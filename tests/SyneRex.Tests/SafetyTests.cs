@@ -270,7 +270,9 @@ namespace SyneRex.Tests
                 });
             }
             finally { Environment.SetEnvironmentVariable("PATH", path); }
-            Assert.Equal(frmELNEBEX.missingDocumentList, System.IO.File.ReadAllText(opened).Trim());
+            string openedPath = System.IO.File.ReadAllText(opened).Trim();
+            System.IO.Directory.Delete(bin, true);
+            Assert.Equal(frmELNEBEX.missingDocumentList, openedPath);
             Assert.Contains("MARY JONES", System.IO.File.ReadAllText(frmELNEBEX.missingDocumentList));
         }
 
