@@ -313,6 +313,8 @@ namespace SyneRex.UI
 
                                     cmd.ExecuteNonQuery();
                                     lastSavedDocument_ID = cmd.LastInsertedId;
+                                    // getNewDocument's caller reads the stored document's name here.
+                                    ManageDocuments.document_display_setup.file_path = newDocName;
                                 }
                             }
                             //now if the file is a confirmation or bol, update the tblloads to reflect ready to invoice
@@ -387,6 +389,28 @@ namespace SyneRex.UI
                 }
 
             }
+        }
+        /// <summary>
+        /// The Sign Rate Con button is shown while the document being added to a load is titled
+        /// Confirmation.
+        /// </summary>
+        private void cmbDisplaySaveDocument_TextChanged(object sender, EventArgs e)
+        {
+            btnSignRateCon.Visible = lblDisplayDoc_Dept.Text == "1001" && cmbDisplaySaveDocument.Text == "Confirmation";
+        }
+        /// <summary>
+        /// Opens the acceptance stamp on the previewed document for this load, with the driver's
+        /// first name and cell phone read from tblDrivers for frmRateConReadMessage.driverNum.
+        /// </summary>
+        private void btnSignRateCon_Click(object sender, EventArgs e)
+        {
+            frmELNEBEX.theRateCon = lblDisplayDoc_Path.Text;
+            frmSignatureStamp.loadNumberForSignature = lblDisplaySaveDocumentLoadNumber.Text;
+            DataTable dtDriver = getData.get_dt("SELECT FirstName, CellPhone FROM tblDrivers WHERE DriverNumber = @DriverNumber AND MC_Number = @MC_Number",
+                new MySqlParameter("@DriverNumber", frmRateConReadMessage.driverNum), new MySqlParameter("@MC_Number", frmELNEBEX._MC));
+            frmRateConReadMessage.driverFirstName = dtDriver.Rows.Count > 0 ? dtDriver.Rows[0]["FirstName"].ToString() : "";
+            frmRateConReadMessage.driverNumCellPhone = dtDriver.Rows.Count > 0 ? dtDriver.Rows[0]["CellPhone"].ToString() : "";
+            new frmSignatureStamp().ShowDialog();
         }
         private void btnManageDocumentsExit_Click(object sender, EventArgs e)
         {
@@ -583,6 +607,7 @@ namespace SyneRex.UI
             this.btnSignRateCon.Text = "Sign Rate Con";
             this.btnSignRateCon.UseVisualStyleBackColor = true;
             this.btnSignRateCon.Visible = false;
+            this.btnSignRateCon.Click += new System.EventHandler(this.btnSignRateCon_Click);
             // 
             // btnDisplayGetNewDocument
             // 
@@ -622,6 +647,7 @@ namespace SyneRex.UI
             this.cmbDisplaySaveDocument.Name = "cmbDisplaySaveDocument";
             this.cmbDisplaySaveDocument.Size = new System.Drawing.Size(314, 25);
             this.cmbDisplaySaveDocument.TabIndex = 4;
+            this.cmbDisplaySaveDocument.TextChanged += new System.EventHandler(this.cmbDisplaySaveDocument_TextChanged);
             // 
             // label1
             // 

@@ -554,8 +554,8 @@ namespace SyneRex.UI
             mds.id_number = id_number;
             mds.docTitle = "Maintenance Document";
             ManageDocuments.getNewDocument(mds);
-            // Reads the path that getNewDocument left in the shared static setup. This must happen
-            // after that call returns.
+            // Reads the stored document's name that getNewDocument left in the shared static setup.
+            // This must happen after that call returns.
             frmMaintenanceInput.newVehicleMaintenanceDocument = ManageDocuments.document_display_setup.file_path;
             frmMaintenanceInput.newVehicleMaintenanceNumber = id_number;
             frmMaintenanceInput.newVehicleMaintenanceIsTruckOrTrailer = thisValue;

@@ -187,7 +187,7 @@ namespace SyneRex.UI
             string fileToDelete = cmbDocSelector.SelectedValue.ToString();
             string docDept = "1001";
             string docFilename = new FileInfo(fileToDelete).Name;
-            string docType = Regex.Match(cmbDocSelector.Text, "(Invoice|Confirmation|BOL|Lumper|TONU)+").Value;
+            string docType = Regex.Match(cmbDocSelector.Text, "(Invoice|Confirmation|BOL|Lumper|TONU|Other)+").Value;
             string loadDocID = "";
             // The load number is found by stripping "- <type>" and a leading date from the display
             // text, then taking the last word left, e.g. "1/5/2021 4512 - BOL" gives "4512".

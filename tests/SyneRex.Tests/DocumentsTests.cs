@@ -145,6 +145,126 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void DeleteOtherDocument_RemovesItsRow()
+        {
+            NewLoad("DX-73");
+            var other = new uploadFiles(Pdf("other paper"), "DX-73", "", "2024-03-05", "", "Other", "1001");
+            Ui.Run(() =>
+            {
+                ManageDocuments.docViewerMultiple(new List<Load_Data.Documents> { new Load_Data.Documents { Doc_Name = other.Doc_Name, Doc_Dept = "1001", Doc_Title = "Other", LoadNumber = "DX-73", Doc_Date = "2024-03-05" } });
+                var v = Application.OpenForms.OfType<viewDocs>().Last();
+                Ui.Answer("DELETE");
+                Ui.Call(v, "btnDeleteSelectedDocument_Click", v, EventArgs.Empty);
+                v.Close();
+            });
+            Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'DX-73'", "@mc", MC)));
+        }
+
+        [Fact]
+        public void SignRateCon_StampsTheConfirmationWithTheDriversNameAndCell_AndFilesTheSignedCopy()
+        {
+            NewLoad("D700");
+            TestDb.Exec("DELETE FROM tblDrivers WHERE MC_Number = @mc; INSERT INTO tblDrivers (DriverNumber, FirstName, CellPhone, MC_Number) VALUES ('DR7', 'PAT', '555-300-0007', @mc)", "@mc", MC);
+            // Form2 and frmEditLoad hand the load's driver on before they open the document window.
+            frmRateConReadMessage.driverNum = "DR7";
+            string stamp = "", filed = "";
+            Ui.Run(() =>
+            {
+                var timers = new[]
+                {
+                    When<frmManageDocuments>(f =>
+                    {
+                        Ui.Get<ComboBox>(f, "cmbDisplaySaveDocument").Text = "Confirmation";
+                        Ui.Click(f, "btnSignRateCon");
+                        f.Close();
+                    }),
+                    When<frmSignatureStamp>(f => { stamp = Ui.Get<Label>(f, "lblStampDriver").Text; f.Close(); }),
+                    // The signed copy is handed to the rate confirmation reader.
+                    When<frmRateConReadMessage>(f => { filed = frmELNEBEX.theRateCon; f.Close(); })
+                };
+                ManageDocuments.getNewDocument(new ManageDocuments.documentDisplaySetup { id_number = "D700", file_path = Pdf("rate confirmation", "page two") });
+                foreach (var t in timers) t.Stop();
+            });
+            Assert.Contains("PAT", stamp);
+            Assert.Contains("CELL: 555-300-0007", stamp);
+            Assert.EndsWith("MC_" + MC + "_Load_D700_Accepted_RateCon.pdf", filed);
+            using (var r = new PdfReader(filed))
+                Assert.All(Enumerable.Range(1, r.NumberOfPages), i => Assert.NotNull(r.GetPageN(i).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Xobject)));
+        }
+
+        [Fact]
+        public void AddMaintenance_RecordsTheStoredDocumentsName()
+        {
+            // The safety window reads the carrier number a finished login saves, which must be digits.
+            const string mc = "913013";
+            TestSession.LogIn(mc);
+            BusinessLogic.validate.protectFiles.mcSave(mc);
+            TestDb.Exec("DELETE FROM tblTrucks WHERE TrMC = @mc; DELETE FROM tblTruckMaintenance WHERE MC_Number = @mc; DELETE FROM tblTestDocs WHERE Doc_MC = @mc AND Doc_Dept = '1003';" +
+                "INSERT INTO tblTrucks (TrNumber, TrMC, TrStartDate) VALUES ('K72', @mc, '2025-01-01')", "@mc", mc);
+            string src = Path.Combine(Path.GetTempPath(), "k72-brakes.pdf");
+            File.Copy(Pdf("brake job"), src, true);
+            Ui.Run(() =>
+            {
+                var f = new frmSafety();
+                frmSafety.safetyIsStartingUp = false;
+                Ui.Get<ComboBox>(f, "cmbSafetyExpirationDates").Text = "Trucks";
+                Ui.Call(f, "getStatsAndInfo", "Trucks");
+                var grid = Ui.Get<DataGridView>(f, "dgvSafetyExpirationDates");
+                grid.CurrentCell = grid["TrNumber", 0];
+                bool saving = false;
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form w in Application.OpenForms.Cast<Form>().Where(x => x.Visible).ToList())
+                    {
+                        if (w.GetType().Name.Contains("FileDialog") || w.GetType().Name == "DialogForm")
+                        {
+                            All(w).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = src;
+                            All(w).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                        }
+                        else if (w is frmManageDocuments && !saving)
+                        {
+                            saving = true;
+                            Ui.Get<ComboBox>(w, "cmbDisplaySaveDocument").Text = "Maintenance Document";
+                            Ui.Answer("SAVE");
+                            Ui.Click(w, "btnDisplaySaveDocument");
+                        }
+                        else if (w is frmMaintenanceInput)
+                        {
+                            t.Stop();
+                            Ui.Get<TextBox>(w, "txtTypeOfService").Text = "brakes";
+                            Ui.Click(w, "btnSave");
+                        }
+                    }
+                };
+                t.Start();
+                Ui.Call(f, "btnSafetyAddNewMaintenance_Click", f, EventArgs.Empty);
+                Ui.PumpUntil(() => !t.Enabled && Application.OpenForms.OfType<frmMaintenanceInput>().Count() == 0);
+                f.Close();
+            });
+            string stored = TestDb.Scalar("SELECT Doc_Name FROM tblTestDocs WHERE Doc_MC = @mc AND Doc_Dept = '1003' AND OtherIDNumber = 'K72'", "@mc", mc).ToString();
+            Assert.EndsWith("-K72-Maintenance Document.pdf", stored);
+            Assert.Equal(stored, TestDb.Scalar("SELECT Document FROM tblTruckMaintenance WHERE MC_Number = @mc AND Truck_Number = 'K72'", "@mc", mc));
+        }
+
+        /// <summary>Once a window of this kind is shown, acts on it (each dialog level needs its own timer).</summary>
+        static Timer When<T>(Action<T> act) where T : Form
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Stop();
+                act(f);
+            };
+            t.Start();
+            return t;
+        }
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        [Fact]
         public void EmailDocuments_HandsTheFilesAndOneCombinedPdfToTheEmailWindow()
         {
             NewLoad("D500");

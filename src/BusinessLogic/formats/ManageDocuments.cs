@@ -53,7 +53,7 @@ namespace SyneRex.BusinessLogic.formats
             public string dept { get; set; } = "";
         }
 
-        /// <summary>The last setup given to getNewDocument, with file_path set to the chosen file.</summary>
+        /// <summary>The last setup given to getNewDocument, with file_path set to the chosen file, and after a save to the stored document's name.</summary>
         public static documentDisplaySetup document_display_setup = new documentDisplaySetup();
         public static splitSetup documentSplit = new splitSetup();
 
