@@ -569,10 +569,10 @@ namespace SyneRex.DataAccess
         #endregion
 
         #region other
-        /// <summary>Opens a file, folder or web address as the shell does; Mono's shell-execute finds xdg-open but never starts it, so on Unix the path is handed to xdg-open.</summary>
+        /// <summary>Opens a file, folder or web address as the shell does; Mono's shell-execute finds xdg-open but never starts it, so on Unix the path is handed to xdg-open, with its '\' joins as '/' (as MONO_IOMAP maps them for the program's own file access).</summary>
         public static Process openWithShell(string path)
         {
-            return Environment.OSVersion.Platform == PlatformID.Unix ? Process.Start("xdg-open", "\"" + path + "\"") : Process.Start(path);
+            return Environment.OSVersion.Platform == PlatformID.Unix ? Process.Start("xdg-open", "\"" + path.Replace('\\', '/') + "\"") : Process.Start(path);
         }
 
         /// <summary>
