@@ -128,36 +128,22 @@ namespace SyneRex.Tests
             NewLoad("D400");
             new uploadFiles(Pdf("rate confirmation"), "D400", "", "2024-03-05", "", "Confirmation", "1001");
             var bol = new uploadFiles(Pdf("bill of lading"), "D400", "", "2024-03-05", "", "BOL", "1001");
+            var other = new uploadFiles(Pdf("other paper"), "D400", "", "2024-03-05", "", "Other", "1001");
             Assert.Equal("Yes", LoadValue("D400", "ReadyToInvoice"));
-            Ui.Run(() =>
-            {
-                ManageDocuments.docViewerMultiple(new List<Load_Data.Documents> { new Load_Data.Documents { Doc_Name = bol.Doc_Name, Doc_Dept = "1001", Doc_Title = "BOL", LoadNumber = "D400", Doc_Date = "2024-03-05" } });
-                var v = Application.OpenForms.OfType<viewDocs>().Last();
-                Ui.Answer("DELETE");
-                Ui.Call(v, "btnDeleteSelectedDocument_Click", v, EventArgs.Empty);
-                v.Close();
-            });
+            foreach (var doc in new[] { bol, other })
+                Ui.Run(() =>
+                {
+                    ManageDocuments.docViewerMultiple(new List<Load_Data.Documents> { new Load_Data.Documents { Doc_Name = doc.Doc_Name, Doc_Dept = "1001", Doc_Title = doc == bol ? "BOL" : "Other", LoadNumber = "D400", Doc_Date = "2024-03-05" } });
+                    var v = Application.OpenForms.OfType<viewDocs>().Last();
+                    Ui.Answer("DELETE");
+                    Ui.Call(v, "btnDeleteSelectedDocument_Click", v, EventArgs.Empty);
+                    v.Close();
+                });
             Assert.False(File.Exists(Path.Combine(FtpFolder, MC + "-1001-" + bol.Doc_Name)));
-            Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'D400' AND Doc_Title = 'BOL'", "@mc", MC)));
+            Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'D400' AND Doc_Title IN ('BOL', 'Other')", "@mc", MC)));
             Assert.Equal(DBNull.Value, LoadValue("D400", "BOL"));
             Assert.Equal(DBNull.Value, LoadValue("D400", "ReadyToInvoice"));
             Assert.Equal("Confirmation", LoadValue("D400", "RateConfirmation"));
-        }
-
-        [Fact]
-        public void DeleteOtherDocument_RemovesItsRow()
-        {
-            NewLoad("DX-73");
-            var other = new uploadFiles(Pdf("other paper"), "DX-73", "", "2024-03-05", "", "Other", "1001");
-            Ui.Run(() =>
-            {
-                ManageDocuments.docViewerMultiple(new List<Load_Data.Documents> { new Load_Data.Documents { Doc_Name = other.Doc_Name, Doc_Dept = "1001", Doc_Title = "Other", LoadNumber = "DX-73", Doc_Date = "2024-03-05" } });
-                var v = Application.OpenForms.OfType<viewDocs>().Last();
-                Ui.Answer("DELETE");
-                Ui.Call(v, "btnDeleteSelectedDocument_Click", v, EventArgs.Empty);
-                v.Close();
-            });
-            Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'DX-73'", "@mc", MC)));
         }
 
         [Fact]

@@ -352,17 +352,9 @@ namespace SyneRex.Tests
             Start("1002", "", "TRIUMPH BUSINESS CAPITAL LLC");
             ReadyLoad("PAY-2", 1100);
             CreateInvoices(new List<string> { "PAY-2" });
-            string sheet = Path.Combine(Path.GetTempPath(), "triumph-funding.xlsx");
-            File.Delete(sheet);
-            using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(sheet)))
-            {
-                var ws = package.Workbook.Worksheets.Add("Funding");
-                object[][] rows = { new object[] { "Invoice", "PO #", "Invoice Date", "Customer", "Invoice Amount", "Status", "Advance Amount", "Fee", "Funded Amount" },
-                    new object[] { "T-77", "PAY-2", DateTime.Today.ToString("MM/dd/yyyy"), "ACME BROKERS", 1100, "Funded", 1100, 33, 1067 } };
-                for (int r = 0; r < rows.Length; r++)
-                    for (int c = 0; c < rows[r].Length; c++) ws.Cells[r + 1, c + 1].Value = rows[r][c];
-                package.Save();
-            }
+            string sheet = Sheet("triumph-funding.xlsx", "Funding",
+                new object[] { "Invoice", "PO #", "Invoice Date", "Customer", "Invoice Amount", "Status", "Advance Amount", "Fee", "Funded Amount" },
+                new object[] { "T-77", "PAY-2", DateTime.Today.ToString("MM/dd/yyyy"), "ACME BROKERS", 1100, "Funded", 1100, 33, 1067 });
             Answering("", () =>
             {
                 var form = new frmFactorAndBroker();
@@ -382,17 +374,9 @@ namespace SyneRex.Tests
             TestDb.Exec("DELETE FROM tblRateConData WHERE LoadMC = @mc", "@mc", MC);
             TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadAmount, LoadDate, LoadInvoiceNumber, LoadInvoiceDate, LoadInvoiceAmount) VALUES ('T-112ABCDEF', @mc, 'AMAZON LOGISTICS', 780, @d, '6001', @d, 780)", "@mc", MC, "@d", today);
             TestDb.Exec("INSERT INTO tblRateConData (LoadNumber, LoadMC, RawData, LoadBroker) VALUES ('T-112ABCDEF', @mc, 'T-112ABCDEF|112ABCDEF', 'AMAZON LOGISTICS')", "@mc", MC);
-            string sheet = Path.Combine(Path.GetTempPath(), "amazon-payments.xlsx");
-            File.Delete(sheet);
-            using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(sheet)))
-            {
-                var ws = package.Workbook.Worksheets.Add("Payment Details");
-                object[][] rows = { new object[] { "Invoice", "Block ID", "Trip ID", "Load ID", "Gross Pay", "Status" },
-                    new object[] { "AZ-1", "", "T-112ABCDEF", "112ABCDEF", "$780.00", "Paid " + DateTime.Today.ToString("MM/dd/yyyy") } };
-                for (int r = 0; r < rows.Length; r++)
-                    for (int c = 0; c < rows[r].Length; c++) ws.Cells[r + 1, c + 1].Value = rows[r][c];
-                package.Save();
-            }
+            string sheet = Sheet("amazon-payments.xlsx", "Payment Details",
+                new object[] { "Invoice", "Block ID", "Trip ID", "Load ID", "Gross Pay", "Status" },
+                new object[] { "AZ-1", "", "T-112ABCDEF", "112ABCDEF", "$780.00", "Paid " + DateTime.Today.ToString("MM/dd/yyyy") });
             Answering("", () =>
             {
                 var form = new frmFactorAndBroker();
@@ -403,6 +387,21 @@ namespace SyneRex.Tests
             }, sheet);
             Assert.Equal(780.0, Convert.ToDouble(Load("T-112ABCDEF")["LoadBrokerAmountReceipt"]));
             Assert.Equal(780.0, Convert.ToDouble(TestDb.Scalar("SELECT pmtAmount FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc AND LoadNumber = 'T-112ABCDEF' AND Payer = 'Broker'", "@mc", MC)));
+        }
+
+        /// <summary>A one-sheet spreadsheet in the temp folder with these rows.</summary>
+        static string Sheet(string name, string sheetName, params object[][] rows)
+        {
+            string sheet = Path.Combine(Path.GetTempPath(), name);
+            File.Delete(sheet);
+            using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(sheet)))
+            {
+                var ws = package.Workbook.Worksheets.Add(sheetName);
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++) ws.Cells[r + 1, c + 1].Value = rows[r][c];
+                package.Save();
+            }
+            return sheet;
         }
 
         [Fact]
