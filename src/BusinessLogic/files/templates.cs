@@ -47,7 +47,7 @@ namespace SyneRex.BusinessLogic.files
                 }
             }
             string path = ManageDocuments.saveAsExcel(dt, name, Path.Combine(ManageDocuments.localPath(frmELNEBEX.doc_Destination), "Templates"));
-            try { System.Diagnostics.Process.Start(path); } catch { }
+            try { DataAccess.Helper.openWithShell(path); } catch { }
             return path;
         }
     }
