@@ -175,7 +175,7 @@ public partial class frmSetup : System.Windows.Forms.Form
             this.dgvStaffUserNames.TabIndex = 406;
             this.dgvStaffUserNames.Visible = false;
             this.dgvStaffUserNames.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStaffUserNames_CellContentClick);
-            this.dgvStaffUserNames.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStaffUserNames_CellContentDoubleClick);
+            this.dgvStaffUserNames.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvStaffUserNames_CellContentDoubleClick);
             // 
             // txtUserLevel
             // 

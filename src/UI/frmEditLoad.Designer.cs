@@ -1305,7 +1305,7 @@ namespace SyneRex.UI
             this.dgvFactorStops.Name = "dgvFactorStops";
             this.dgvFactorStops.Size = new System.Drawing.Size(445, 261);
             this.dgvFactorStops.TabIndex = 0;
-            this.dgvFactorStops.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvFactorStops_CellContentDoubleClick);
+            this.dgvFactorStops.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvFactorStops_CellContentDoubleClick);
             this.dgvFactorStops.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvFactorStops_CellEndEdit);
             // 
             // tabPage16

@@ -103,7 +103,7 @@ namespace SyneRex.UI
             dgvFactorAmounts = grid(tabPage15, 3, 24, 336, 64);
             dgvFactorStops = grid(tabPage15, 3, 92, 336, 80);
             dgvFactorStops.ReadOnly = false;
-            dgvFactorStops.CellContentDoubleClick += dgvFactorStops_CellContentDoubleClick;
+            dgvFactorStops.CellDoubleClick += dgvFactorStops_CellContentDoubleClick;
             dgvFactorStops.CellEndEdit += dgvFactorStops_CellEndEdit;
             dgvFactorDocuments = grid(tabPage15, 3, 176, 336, 60);
             dgvFactorDocuments.CellContentClick += dgvFactorDocuments_CellContentClick;

@@ -295,7 +295,8 @@ namespace SyneRex.UI
             label497.Visible = true;
             label498.Font = label499.Font = label500.Font = new Font("Segoe UI", 10, FontStyle.Bold);
             label501.Font = label502.Font = new Font("Segoe UI", 10, FontStyle.Italic);
-            panelSafetyViolationWarning.Size = new Size(527, 469);
+            // The panel's size as the form's font scaling left it (527x469 at 6x13), noted at its first opening.
+            panelSafetyViolationWarning.Size = (Size)(panelSafetyViolationWarning.Tag ?? (panelSafetyViolationWarning.Tag = panelSafetyViolationWarning.Size));
             label501.Font = label502.Font = new Font("Segoe UI", 10, FontStyle.Bold | FontStyle.Italic);
             label503.Font = label504.Font = label507.Font = new Font("Segoe UI", 10, FontStyle.Bold);
             label498.ForeColor = label499.ForeColor = label500.ForeColor = label501.ForeColor = label502.ForeColor = label503.ForeColor = label504.ForeColor = label507.ForeColor = Color.FromName("Black");

@@ -193,7 +193,7 @@ namespace SyneRex.UI
             this.dgvDriverExpenses.TabIndex = 15;
             this.toolTipSettlements.SetToolTip(this.dgvDriverExpenses, "Double Click the expense, to edit or delete it.");
             this.dgvDriverExpenses.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDriverExpenses_CellClick);
-            this.dgvDriverExpenses.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDriverExpenses_CellContentDoubleClick);
+            this.dgvDriverExpenses.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDriverExpenses_CellContentDoubleClick);
             // 
             // dgvDriverLoads2
             // 

@@ -340,6 +340,10 @@ namespace SyneRex.Tests
                 var grid = Ui.Get<DataGridView>(form, "dgvFactorAndBrokerPmtsFactoredInvoices");
                 Assert.Equal(new[] { "OUT-2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["LoadNumber"].Value.ToString()));
                 Assert.Equal("ACME BROKERS", Ui.Get<Label>(form, "lblFactorSelectedBrokerName").Text); // its Load Details
+                // Double-clicking stop 1 deletes it; Dallas becomes stop 1.
+                var stops = Ui.Get<DataGridView>(form, "dgvFactorStops");
+                Ui.Call(stops, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal("1|Dallas, TX", string.Join("|", ((DataTable)stops.DataSource).Rows.Cast<DataRow>().Single().ItemArray.Take(2)));
                 Ui.Click(form, "btnFactorSaveAsExcel");
                 form.Close();
             }, csv);

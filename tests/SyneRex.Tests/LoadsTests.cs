@@ -186,7 +186,7 @@ namespace SyneRex.Tests
                 table.Rows[2]["Stop_Date"] = Day(3, "MM/dd/yyyy");
                 table.Rows[2]["Stop_Time"] = "09:00";
                 // Double-clicking stop 2 deletes it; the rest are renumbered.
-                new SyneRex.BusinessLogic.delete.loadStopsDelete(1, 1, stops, "Stop_Address", "Stop");
+                Ui.Call(stops, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 1));
                 Assert.Equal(2, ((DataTable)stops.DataSource).Rows.Count);
                 Ui.Call(f, "btnEditSaveLoadChanges_Click", f, EventArgs.Empty);
                 f.Close();

@@ -357,7 +357,10 @@ namespace SyneRex.Tests
                 carrier();
                 frmSafety f = shownSafetyWindow("tpgSafetyDocumentsMain");
                 Ui.Click(f, "btnSafetyViolationWarning");
-                Assert.True(field<Panel>(f, "panelSafetyViolationWarning").Visible);
+                var panel = field<Panel>(f, "panelSafetyViolationWarning");
+                Assert.True(panel.Visible);
+                // Its Send button lies inside the panel as the form's font scaling laid them out.
+                Assert.True(panel.ClientRectangle.Contains(field<Button>(f, "btnSafetyViolationWarningSendLetter").Bounds));
                 f.Close();
             });
         }

@@ -130,7 +130,13 @@ namespace SyneRex.Tests
                 Ui.Call(f, "btnGetSettlement_Click", f, EventArgs.Empty);
                 var loads = (DataTable)Ui.Get<DataGridView>(f, "dgvDriverLoads2").DataSource;
                 Assert.Equal("L1", loads.Rows[0]["LoadNumber"]);
-                Assert.Single(((DataTable)Ui.Get<DataGridView>(f, "dgvDriverExpenses").DataSource).Rows);
+                var expenses = Ui.Get<DataGridView>(f, "dgvDriverExpenses");
+                Assert.Single(((DataTable)expenses.DataSource).Rows);
+                // A double-click on the expense row opens the editor on that expense.
+                Ui.Call(expenses, "OnCellDoubleClick", new DataGridViewCellEventArgs(expenses.Columns["dExpenseAmount"].Index, 0));
+                var editor = Application.OpenForms.OfType<frmAddExpenseNew>().Single();
+                Assert.Equal("760101E1", Ui.Get<Label>(editor, "lblExpenseKey").Text);
+                editor.Close();
                 var preview = (DataTable)Ui.Get<DataGridView>(f, "dgvDriverPreview").DataSource;
                 Assert.Equal(1800, (double)preview.Select("Headers = 'GROSS PAYABLE: '")[0]["ValuesSelected"], 2);
                 Ui.Call(f, "btnDriverSettlementView_Click", f, EventArgs.Empty);

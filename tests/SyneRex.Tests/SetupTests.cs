@@ -288,7 +288,7 @@ namespace SyneRex.Tests
                 Ui.Click(f, "btnUserAdminReset");
                 var grid = Ui.Get<DataGridView>(f, "dgvStaffUserNames");
                 int admin = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["UserName"].Value.ToString() == "Admin").Index;
-                Ui.Call(f, "dgvStaffUserNames_CellContentDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["UserName"].Index, admin));
+                Ui.Call(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["UserName"].Index, admin));
             });
             frmLogin.user_Name = "tester";
             Assert.Equal("pw9", Scalar("SELECT Password FROM tblPwaosrsd WHERE MC = @mc AND UserName = 'sam' AND staffNum = 'S9'"));
