@@ -24,7 +24,8 @@ namespace SyneRex.Tests
 
         /// <summary>
         /// Runs the job on the UI thread with frmSetup open, typing the asked word into each typed
-        /// confirmation and answering Yes to each other modal window.
+        /// confirmation and answering Yes to each other modal window; each must have been made on
+        /// this thread.
         /// </summary>
         static void WithSetup(Action<frmSetup> job)
         {
@@ -37,8 +38,12 @@ namespace SyneRex.Tests
                     {
                         if (f is frmInputCommands input && input.Visible)
                         {
+                            // A dialog made on a save's worker races this thread's loop under Mono:
+                            // it is answered all the same, so no worker is left waiting, then refused.
+                            bool onWindowThread = !input.InvokeRequired;
                             Ui.Get<TextBox>(input, "txtInputCommand").Text = Regex.Match(frmELNEBEX.msgPlaceHolder ?? "", "'([^']*)'").Groups[1].Value;
                             Ui.Click(input, "btnInputOk");
+                            Assert.True(onWindowThread, "the typed confirmation opened off the window's thread");
                         }
                         else if (f.Modal && f.GetType().Name == "DialogForm")
                         {
@@ -46,7 +51,12 @@ namespace SyneRex.Tests
                             All(f).OfType<ComboBox>().OrderBy(c => c.Top).ElementAt(1).Text = upload;
                             All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
                         }
-                        else if (f.Modal && !(f is frmInputCommands)) { f.DialogResult = DialogResult.Yes; f.Close(); }
+                        else if (f.Modal && !(f is frmInputCommands))
+                        {
+                            bool onWindowThread = !f.InvokeRequired;
+                            f.DialogResult = DialogResult.Yes; f.Close();
+                            Assert.True(onWindowThread, f.Text + " opened off the window's thread");
+                        }
                     }
                 };
                 var setup = new frmSetup();
@@ -207,6 +217,7 @@ namespace SyneRex.Tests
             Assert.Equal(0.07, Convert.ToDouble(Scalar("SELECT sStaffPayPercent FROM tblStaff WHERE MC_Number = @mc AND sStaffNumber = 'S1'")), 3);
             Assert.Equal("T1", Scalar("SELECT GROUP_CONCAT(TrNumber) FROM tblTrucks WHERE TrMC = @mc"));
             Assert.Equal("2022", Scalar("SELECT TrYear FROM tblTrucks WHERE TrMC = @mc"));
+            Assert.Equal("O1", Scalar("SELECT OwnerID2 FROM tblTrucks WHERE TrMC = @mc")); // the owner prompt's answer reached the save
             Assert.Equal("NEWPLATE", Scalar("SELECT GROUP_CONCAT(TrailRegNumber) FROM tblTrailers WHERE TrailMC = @mc"));
         }
 

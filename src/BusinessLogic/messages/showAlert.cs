@@ -2,6 +2,7 @@ using SyneRex.UI;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SyneRex.BusinessLogic.messages
@@ -60,8 +61,24 @@ namespace SyneRex.BusinessLogic.messages
             return userResponse;
         }
 
+        /// <summary>
+        /// An open form made on another thread than the caller's, or null on the main window's
+        /// thread. Under Mono two threads' message loops race X11's caret and hover timers, so a
+        /// worker's dialog is opened on that form's thread; Invoke makes the worker wait for it.
+        /// </summary>
+        static Form otherThreadsForm()
+        {
+            return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.InvokeRequired);
+        }
+
         public static void msg_Info(string information, string title)
         {
+            Form main = otherThreadsForm();
+            if (main != null)
+            {
+                main.Invoke(new Action(() => msg_Info(information, title)));
+                return;
+            }
             // The message form reads these static fields, so they are set before it opens.
             _info = information; _title = title;
             UI.frmMyMessageBox showMessage = new UI.frmMyMessageBox();
@@ -153,6 +170,11 @@ namespace SyneRex.BusinessLogic.messages
         public static confirmActionResponse confirmActionWithResponseData(string ok_keyword, string msgTitleSrc, string msgInstructionSrc, string msgPlaceHolderSrc,
         string msgPlaceHolderNewTitleSrc = "", string msgPlaceHolderNewValueSrc = "")
         {
+            Form main = otherThreadsForm();
+            if (main != null)
+            {
+                return (confirmActionResponse)main.Invoke(new Func<confirmActionResponse>(() => confirmActionWithResponseData(ok_keyword, msgTitleSrc, msgInstructionSrc, msgPlaceHolderSrc, msgPlaceHolderNewTitleSrc, msgPlaceHolderNewValueSrc)));
+            }
             confirmActionResponse confAct = new confirmActionResponse();
 
             // The answer stays "No" unless one of the entries exactly matches ok_keyword,
