@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace SyneRex.BusinessLogic.Expenses
@@ -101,9 +102,14 @@ namespace SyneRex.BusinessLogic.Expenses
 
         public expensesDriver(int dueDate_, string cycleFrequency, string postToAll, string _startDate, string _endDate)
         {
-            // Only the private field is set here. The public expDueDate keeps its default of 1,
-            // and the other arguments are not stored.
+            // The due day, frequency, posting choice ("Yes" posts to every driver) and the dates
+            // that parse are stored here.
             _expDueDate = dueDate_;
+            expDueDate = dueDate_;
+            expFrequency = cycleFrequency;
+            isExpenseForAllDrivers = (postToAll ?? "").ToLower() == "yes";
+            if (DateTime.TryParse(_startDate, out DateTime startDate)) { expStartDate = startDate; }
+            if (DateTime.TryParse(_endDate, out DateTime endDate)) { expEndDate = endDate; }
         }
     }
 }
