@@ -199,9 +199,8 @@ namespace SyneRex.BusinessLogic.FactoringCompanies.Funding
                 }
                 else if (double.Parse(facAmt) > 0.00 && double.Parse(facRate) != 0.00)
                 {
-                    // FactoringAmount_forDB can call FactoringNetAmount_forDB, which in turn reads
-                    // fee_forDB. That chain is only reached when FactoringAmount is blank, but
-                    // this branch requires facAmt > 0, so the chain does not repeat.
+                    // FactoringAmount_forDB reads only the raw FactoringNetAmount, so it does not
+                    // call back into fee_forDB.
                     if (double.Parse(facRate) >= 1.00)
                     {
                         Fee = facRate;
@@ -291,7 +290,7 @@ namespace SyneRex.BusinessLogic.FactoringCompanies.Funding
                 {
                     prevAmount = this.FactoringAmount;
                 }
-                else if (string.IsNullOrWhiteSpace(FactoringAmount) && double.Parse(FactoringNetAmount_forDB) > 0.00)
+                else if (string.IsNullOrWhiteSpace(FactoringAmount) && double.Parse(fundingFromFactorCo.convertFromStrToDouble(this.FactoringNetAmount)) > 0.00)
                 {
                     prevAmount = invoiceAmount_forDB;
                 }
