@@ -86,13 +86,13 @@ namespace SyneRex.BusinessLogic.FactoringCompanies
                 else if (Doc_Name.Contains("-Invoice.pdf"))
                 {
                     invoice.isInvoice = "Invoice";
-                    // With a name like "prefix-INV123-Invoice.pdf", the split gives three parts
-                    // and dname[1] is "INV123". A name with fewer than three parts leaves
-                    // InvoiceNumber unset.
+                    // The invoice number is the part before "Invoice.pdf", so "ticks-1234-Invoice.pdf"
+                    // and "MC-1001-ticks-1234-Invoice.pdf" both give "1234". A name with fewer
+                    // than three parts leaves InvoiceNumber unset.
                     string[] dname = Doc_Name.Split('-');
                     if(dname.Length > 2)
                     {
-                        invoice.InvoiceNumber = dname[1];
+                        invoice.InvoiceNumber = dname[dname.Length - 2];
                     }
                 }
                 // The file is fetched only when it is not already in the local 1001 folder. The
