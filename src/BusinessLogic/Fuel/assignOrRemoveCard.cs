@@ -72,15 +72,15 @@ namespace SyneRex.BusinessLogic.Fuel
                 }
                 else
                 {
-                    // For removal, the first slot is cleared when either number contains the
-                    // other, which allows for padded or truncated card numbers. Otherwise the
-                    // second slot is cleared.
-                    if ((fuelCard1.Contains(cardNum) || cardNum.Contains(fuelCard1)) && adding.ToLower() == "remove")
+                    // For removal or transfer, the first slot is cleared when it holds a card and either
+                    // number contains the other, which allows for padded or truncated card numbers.
+                    // Otherwise the second slot is cleared.
+                    if (!string.IsNullOrWhiteSpace(fuelCard1) && (fuelCard1.Contains(cardNum) || cardNum.Contains(fuelCard1)) && (adding.ToLower() == "remove" || adding.ToLower() == "transfer"))
                     {
                         fuelCardColumnName = "FuelCard";
                         fuelCardByColumnName = "FuelCard_By";
                     }
-                    else if (adding.ToLower() == "remove")
+                    else if (adding.ToLower() == "remove" || adding.ToLower() == "transfer")
                     {
                         fuelCardColumnName = "FuelCard_2";
                         fuelCardByColumnName = "FuelCard_2_By";
@@ -190,6 +190,16 @@ namespace SyneRex.BusinessLogic.Fuel
 
                     string parameters = "@Card_Number,@Card_By,@DriverNumber,@MC_Number,@DateAdded,@DateRemoved,@Assigned_By,@submittedDateTime,@Card_Key,@removedDateTime,@Removed_By";
                     List<Object> parameterValues = new List<Object>() { cardNum, cardBy, driverNumToReceiveCardTransfer, frmELNEBEX._MC, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), null, time.getUserName(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), card_Key, null, null };
+
+                    //pick the receiving driver's slot: second slot if the first already holds a card
+                    DataTable dtReceiver = getData.get_dt("SELECT FuelCard FROM tblDrivers WHERE MC_Number = @MC_Number AND DriverNumber = @DriverNumber", new MySqlParameter("@MC_Number", frmELNEBEX._MC), new MySqlParameter("@DriverNumber", driverNumToReceiveCardTransfer));
+                    fuelCardColumnName = "FuelCard";
+                    fuelCardByColumnName = "FuelCard_By";
+                    if (dtReceiver.Rows.Count > 0 && !string.IsNullOrWhiteSpace(dtReceiver.Rows[0]["FuelCard"].ToString()))
+                    {
+                        fuelCardColumnName = "FuelCard_2";
+                        fuelCardByColumnName = "FuelCard_2_By";
+                    }
 
                     //add card number to Drivers tbl as well
                     remove_card_from_driver_tbl_QRY = "UPDATE tblDrivers SET " + fuelCardColumnName + " = '" + cardNumSql + "'," + fuelCardByColumnName + " = '" + sqlEscape(cardBy.ToUpper()) + "' WHERE MC_Number = '" + mc + "' AND DriverNumber = '" + receivingDriverSql + "'";
