@@ -110,11 +110,11 @@ namespace SyneRex.BusinessLogic.Fuel
                     // and 0930 (parsed as 930) -> "09:30".
                     fullTimeStr = string.Format("{0:0#:#0}", double.Parse(t_Time));
                 }
-                else if (t_Time.Contains(morningEvening[0]) || t_Time.Contains(morningEvening[1]) || t_Time.Contains(morningEvening[2]))
+                else if (t_Time.Contains(morningEvening[0]) || t_Time.ToLower().Contains(morningEvening[1]) || t_Time.ToLower().Contains(morningEvening[2]))
                 {   // it has a morning or evening marker =>  11.56a
                     // Turns the short marker form into something the parser reads, e.g. "11.56a"
-                    // -> "11:56am".
-                    fullTimeStr = t_Time.Replace(".", ":").Replace("a", "am").Replace("p", "pm");
+                    // -> "11:56AM".
+                    fullTimeStr = Regex.Replace(t_Time.Replace(".", ":"), @"([aApP])[mM]?\s*$", m => m.Groups[1].Value.ToUpper() + "M");
                 }
                 else if (t_Time.Split(':').Length == 2)
                 {   // it is hours and minutes =>  23:56
@@ -624,12 +624,12 @@ namespace SyneRex.BusinessLogic.Fuel
                 // number, it is used directly.
                 if (!double.TryParse(d_TruckDieselGalonsColumn, out gallons))
                 {
-                    gallons = Convert.ToDouble(fuelData_DataTable_Row[d_TruckDieselGalonsColumn].ToString());
+                    double.TryParse(fuelData_DataTable_Row[d_TruckDieselGalonsColumn].ToString(), out gallons);
                 }
 
                 if (!double.TryParse(d_TruckDieselDollarsColumn, out dollars))
                 {
-                    dollars = Convert.ToDouble(fuelData_DataTable_Row[d_TruckDieselDollarsColumn].ToString());
+                    double.TryParse(fuelData_DataTable_Row[d_TruckDieselDollarsColumn].ToString(), out dollars);
                 }
 
                 dTruck_Diesel_Galons = gallons;
@@ -729,7 +729,7 @@ namespace SyneRex.BusinessLogic.Fuel
                         }
                     }
                     // -- END exceptions row search
-                    dLedgerAcc = fuelData_DataTable_Row[cardKeywordStr].ToString();
+                    dLedgerAcc = dtlocal.Columns.Contains(cardKeywordStr) ? fuelData_DataTable_Row[cardKeywordStr].ToString() : "";
                 }
             }
             catch
@@ -740,7 +740,7 @@ namespace SyneRex.BusinessLogic.Fuel
                                                               +
                                                               $"{fuelData_DataTable_Row[d_CardNumberColumn].ToString()}|{fuelData_DataTable_Row[d_VendorNameColumn].ToString()}|{fuelData_DataTable_Row[d_VendorCityColumn].ToString()}|" 
                                                               +
-                                                              $"{fuelData_DataTable_Row[d_VendorStateColumn].ToString()}|{fuelData_DataTable_Row[d_TruckDieselGalonsColumn].ToString()}|{fuelData_DataTable_Row[d_TruckDieselDollarsColumn].ToString()}|Last Pocessed Row - Error Row";
+                                                              $"{fuelData_DataTable_Row[d_VendorStateColumn].ToString()}|{(fuelData_DataTable_Row.Table.Columns.Contains(d_TruckDieselGalonsColumn) ? fuelData_DataTable_Row[d_TruckDieselGalonsColumn].ToString() : d_TruckDieselGalonsColumn)}|{(fuelData_DataTable_Row.Table.Columns.Contains(d_TruckDieselDollarsColumn) ? fuelData_DataTable_Row[d_TruckDieselDollarsColumn].ToString() : d_TruckDieselDollarsColumn)}|Last Pocessed Row - Error Row";
             }
             finally
             {
@@ -830,8 +830,8 @@ namespace SyneRex.BusinessLogic.Fuel
             frmFuelUploads.fuelTransactionsTable = dt_fuel;
 
             // Quoted header list used in the IN(...) filters below. An apostrophe in a header
-            // breaks those filter expressions.
-            string fuelTransactionHeaderArr = string.Join(",", dt_fuel.Columns.Cast<DataColumn>().Select(dcc => "'" + dcc.ColumnName + "'").ToArray());
+            // is doubled, as those filter expressions need.
+            string fuelTransactionHeaderArr = string.Join(",", dt_fuel.Columns.Cast<DataColumn>().Select(dcc => "'" + dcc.ColumnName.Replace("'", "''") + "'").ToArray());
 
             // create a dictionary of the card headers and their values in the first row
             Dictionary<string, string> listOfFuelCardHeaders = dt_fuel.Columns.Cast<DataColumn>().Select(dcc => new { dictKey = dcc.ColumnName, dictValue = dt_fuel.Rows[0][dcc.ColumnName].ToString() }).
@@ -896,8 +896,8 @@ namespace SyneRex.BusinessLogic.Fuel
                 if (fuelTransactionHeaderArr.ToLower().Contains("time"))
                 {
                     // When the headers mention time, setups whose key contains "time" are
-                    // preferred. Select(...)[0] throws if there are none.
-                    selectedHeader = selectedHeaders.Select("settings_Key LIKE '%time%'")[0];
+                    // preferred. Otherwise the first matched setup is kept.
+                    selectedHeader = selectedHeaders.Select("settings_Key LIKE '%time%'").FirstOrDefault() ?? selectedHeader;
                 }
 
                 // exception columns include
@@ -1095,7 +1095,7 @@ namespace SyneRex.BusinessLogic.Fuel
                             // mapping, which this object does not have.
                             var ant = new fuelDataSingleTransaction() {
                                 Card_By = fda.Card_By,
-                                Card_Number = fda.Card_Number,
+                                dCard_Number = fda.Card_Number,
                                 dollarAmount = fda.dollarAmount,
                                 Total = fda.Transaction_Fee,
                                 LedgerAccInput = "Transaction Fee",
