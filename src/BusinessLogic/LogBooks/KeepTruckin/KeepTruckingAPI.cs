@@ -58,13 +58,18 @@ namespace SyneRex.BusinessLogic.LogBooks.KeepTruckin
             return (value ?? "").Replace("\\", "\\\\").Replace("'", "''");
         }
 
+        private static string filterEscape(string value)
+        {
+            return (value ?? "").Replace("'", "''");
+        }
+
         public static string getAPI_KT()
         {
           
             string APIKey = "api";
             if (
                 frmELNEBEX.API_Key_MC.Length < 5 
-                || !frmELNEBEX.API_Key_MC.Contains("|" + frmELNEBEX._MC)
+                || !frmELNEBEX.API_Key_MC.EndsWith("|" + frmELNEBEX._MC)
                 ) {//GET API KEY FROM DATABASE
 
                 DataTable dt_API = getData.get_dt("SELECT API FROM tblAPI WHERE MC_Number = '" + sqlEscape(frmELNEBEX._MC) + "' AND Provider = 'KT' LIMIT 1");
@@ -262,7 +267,7 @@ namespace SyneRex.BusinessLogic.LogBooks.KeepTruckin
 
                                 if (string.IsNullOrWhiteSpace(t_Reg) || string.IsNullOrWhiteSpace(t_State))
                                 {
-                                    dt_T_add = "UPDATE tblTrucks SET ELD_TruckID_Number = '" + sqlEscape(vehicle_id) + "', TrRegistration = IF(LENGTH('" + sqlEscape(plateNum) + "') > 1, '" + sqlEscape(plateNum) + "', NULL), TrStateReg = IF(LENGTH('" + sqlEscape(plateState) + "') > 1, '" + sqlEscape(plateState) + "', NULL) WHERE UPPER(TrVIN) LIKE '%" + sqlEscape(vin) + "%' AND TrVIN IS NOT NULL AND TrMC = '" + sqlEscape(_MC) + "'";
+                                    dt_T_add = "UPDATE tblTrucks SET ELD_TruckID_Number = '" + sqlEscape(vehicle_id) + "', TrRegistration = IF(LENGTH('" + sqlEscape(plateNum) + "') > 1, '" + sqlEscape(plateNum) + "', NULL), TrStateReg = IF(LENGTH('" + sqlEscape(plateState) + "') > 1, '" + sqlEscape(plateState) + "', NULL) WHERE " + (string.IsNullOrWhiteSpace(vin) ? "TruckID = '" + sqlEscape(drSelected_T[0]["TruckID"].ToString()) + "'" : "UPPER(TrVIN) LIKE '%" + sqlEscape(vin) + "%' AND TrVIN IS NOT NULL") + " AND TrMC = '" + sqlEscape(_MC) + "'";
                                     if (!string.IsNullOrWhiteSpace(dt_T_add)) { dt_T_List.Add(dt_T_add); }
                                 }
 
@@ -309,17 +314,17 @@ namespace SyneRex.BusinessLogic.LogBooks.KeepTruckin
 
 
 
-                            if (dt_D.Select("ELD_UserName = '" + username + "' AND ELD_DriverID_Number = '" + userId + "'").Count() <= 0 || string.IsNullOrWhiteSpace(username))
+                            if (dt_D.Select("ELD_UserName = '" + filterEscape(username) + "' AND ELD_DriverID_Number = '" + filterEscape(userId) + "'").Count() <= 0 || string.IsNullOrWhiteSpace(username))
                             {
-                                DataRow[] drSelected_driver = dt_D.Select("ELD_UserName = '" + username + "'");
+                                DataRow[] drSelected_driver = dt_D.Select("ELD_UserName = '" + filterEscape(username) + "'");
                                 if (drSelected_driver.Count() < 1)
                                 {
-                                    drSelected_driver = dt_D.Select("ELD_UserName = '" + email + "'");
+                                    drSelected_driver = dt_D.Select("ELD_UserName = '" + filterEscape(email) + "'");
                                 }
 
                                 if (drSelected_driver.Count() < 1)
                                 {
-                                    drSelected_driver = dt_D.Select("CellPhone = '" + phone + "'");
+                                    drSelected_driver = dt_D.Select("CellPhone = '" + filterEscape(phone) + "'");
                                 }
 
 
@@ -1043,14 +1048,14 @@ namespace SyneRex.BusinessLogic.LogBooks.KeepTruckin
                                                          let endTimeCalculated = string.IsNullOrWhiteSpace(lg["_end_time_CST"].ToString()) ? DateTime.Now : DateTime.Parse(lg["_end_time_CST"].ToString())
                                                          let logAddress = lg["destination"].ToString().ToUpper()
                                                          where (logAddress.Trim().Contains(fuelAddress) || fuelAddress.Contains(logAddress.Trim()))
-                                                            && (endTimeCalculated > fuelDate.AddMinutes(100) || endTimeCalculated > fuelDate.AddMinutes(-160))
+                                                            && (endTimeCalculated < fuelDateTime.AddMinutes(100) && endTimeCalculated > fuelDateTime.AddMinutes(-160))
                                                          select endTimeCalculated.ToString()).ToList();
 
                             List<string> fuelDepartures = (from DataRow lg in dt_driving_periods.AsEnumerable()
                                                            let startTimeCalculated = string.IsNullOrWhiteSpace(lg["_start_time_CST"].ToString()) ? DateTime.Now : DateTime.Parse(lg["_start_time_CST"].ToString())
                                                            let logAddress = lg["origin"].ToString().ToUpper()
                                                            where (logAddress.Trim().Contains(fuelAddress) || fuelAddress.Contains(logAddress.Trim()))
-                                                              && (startTimeCalculated > fuelDate.AddMinutes(100) || startTimeCalculated > fuelDate.AddMinutes(-160))
+                                                              && (startTimeCalculated < fuelDateTime.AddMinutes(100) && startTimeCalculated > fuelDateTime.AddMinutes(-160))
                                                            select startTimeCalculated.ToString()).ToList();
 
                             arrivalDepartureTimes fuelStop = new arrivalDepartureTimes()
@@ -1058,8 +1063,8 @@ namespace SyneRex.BusinessLogic.LogBooks.KeepTruckin
                                 stopNumber = "Fuel Stop",
                                 stopAddress = fuelAddress,
                                 stopDateTimeScheduled = fuelDateTime.ToString(),
-                                stopDateTimeArrivalELD = fuelArrivals.Count > 0 ? fuelArrivals.Max() : "",
-                                stopDateTimeDepartELD = fuelDepartures.Count > 0 ? fuelDepartures.Max() : ""
+                                stopDateTimeArrivalELD = fuelArrivals.Count > 0 ? fuelArrivals.OrderBy(a => DateTime.Parse(a)).Last() : "",
+                                stopDateTimeDepartELD = fuelDepartures.Count > 0 ? fuelDepartures.OrderBy(d => DateTime.Parse(d)).Last() : ""
                             };
                             fuelList.Add(fuelStop);
                         }
@@ -1104,7 +1109,7 @@ namespace SyneRex.BusinessLogic.LogBooks.KeepTruckin
 
                                 if (firstArrivals.Count > 0)
                                 {
-                                    lastStopDepartureTime = DateTime.Parse(firstArrivals.Min()).AddMinutes(-60);
+                                    lastStopDepartureTime = firstArrivals.Min(a => DateTime.Parse(a)).AddMinutes(-60);
                                 }
                             }
 
@@ -1128,7 +1133,7 @@ namespace SyneRex.BusinessLogic.LogBooks.KeepTruckin
 
                             if (arrivals.Count > 0)
                             {
-                                thisStopArrivalTime = DateTime.Parse(arrivals.Max());
+                                thisStopArrivalTime = DateTime.Parse(arrivals.OrderBy(a => DateTime.Parse(a)).Last());
                             }
 
                             //DEPARTURE BY ZIP CODE, OR BY CITY
@@ -1157,8 +1162,8 @@ namespace SyneRex.BusinessLogic.LogBooks.KeepTruckin
                                 stopNumber = string.Format("Stop {0}", i),
                                 stopAddress = stopAdrr,
                                 stopDateTimeScheduled = stopDate + " " + stopTime,
-                                stopDateTimeArrivalELD = arrivals.Max(),
-                                stopDateTimeDepartELD = departures.Max()
+                                stopDateTimeArrivalELD = arrivals.OrderBy(a => DateTime.Parse(a)).LastOrDefault(),
+                                stopDateTimeDepartELD = departures.OrderBy(d => DateTime.Parse(d)).LastOrDefault()
                             };
                             stopsList.Add(stop);
 
