@@ -195,13 +195,15 @@ namespace SyneRex.BusinessLogic.Reports {
 
         /// <summary>
         /// Returns the text after the first occurrence of firstWord up to the next secondWord found
-        /// after it. If secondWord is absent, the result runs to one character before the end of
-        /// str. Any exception, such as a null argument or an out-of-range substring, gives "".
+        /// after it, or "" when firstWord is absent. If secondWord is absent, the result runs to one
+        /// character before the end of str. Any exception, such as a null argument or an
+        /// out-of-range substring, gives "".
         /// </summary>
         public static string GetBetweenTwoWords(string firstWord, string secondWord, string str) {
             try {
-                var start = str.IndexOf(firstWord) + firstWord.Length;
-                if (start < 0) { start = 0; }
+                var start = str.IndexOf(firstWord);
+                if (start < 0) { return ""; }
+                start += firstWord.Length;
                 var end = str.IndexOf(secondWord, start);
                 if (end < start) { end = str.Length - 1; }
                 return str.Substring(start, end - start);
@@ -386,9 +388,9 @@ namespace SyneRex.BusinessLogic.Reports {
                 fmcsa_Data.Rating_Date = ((dr = dt.Select("Title LIKE '%Rating Date:%'")).Count() > 0) ? dt.Select("Title LIKE '%Rating Date:%'")[0][col].ToString() : "";
                 fmcsa_Data.Review_Date = ((dr = dt.Select("Title LIKE '%Review Date:%'")).Count() > 0) ? dt.Select("Title LIKE '%Review Date:%'")[0][col].ToString() : "";
                 fmcsa_Data.Rating = ((dr = dt.Select("Title LIKE '%Rating:%'")).Count() > 0) ? dt.Select("Title LIKE '%Rating:%'")[0][col].ToString() : "";
-                // "Type:" also matches titles such as "Entity Type:", so the first such row added
-                // is the one used.
-                fmcsa_Data.Type_Rating = ((dr = dt.Select("Title LIKE '%Type:%'")).Count() > 0) ? dt.Select("Title LIKE '%Type:%'")[0][col].ToString() : "";
+                // "Type:" also matches titles such as "Entity Type:", so that title is excluded and
+                // the first other such row added is the one used.
+                fmcsa_Data.Type_Rating = ((dr = dt.Select("Title LIKE '%Type:%' AND Title NOT LIKE '%Entity Type:%'")).Count() > 0) ? dt.Select("Title LIKE '%Type:%' AND Title NOT LIKE '%Entity Type:%'")[0][col].ToString() : "";
 
             }
 
@@ -587,7 +589,7 @@ namespace SyneRex.BusinessLogic.Reports {
                 fmcsa_Data.Rating_Date = ((dr = dt.Select("Title LIKE '%Rating Date:%'")).Count() > 0) ? dt.Select("Title LIKE '%Rating Date:%'")[0][col].ToString() : "";
                 fmcsa_Data.Review_Date = ((dr = dt.Select("Title LIKE '%Review Date:%'")).Count() > 0) ? dt.Select("Title LIKE '%Review Date:%'")[0][col].ToString() : "";
                 fmcsa_Data.Rating = ((dr = dt.Select("Title LIKE '%Rating:%'")).Count() > 0) ? dt.Select("Title LIKE '%Rating:%'")[0][col].ToString() : "";
-                fmcsa_Data.Type_Rating = ((dr = dt.Select("Title LIKE '%Type:%'")).Count() > 0) ? dt.Select("Title LIKE '%Type:%'")[0][col].ToString() : "";
+                fmcsa_Data.Type_Rating = ((dr = dt.Select("Title LIKE '%Type:%' AND Title NOT LIKE '%Entity Type:%'")).Count() > 0) ? dt.Select("Title LIKE '%Type:%' AND Title NOT LIKE '%Entity Type:%'")[0][col].ToString() : "";
 
             }
 
