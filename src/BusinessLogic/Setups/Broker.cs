@@ -53,7 +53,7 @@ namespace SyneRex.BusinessLogic.Setups
                 if (string.IsNullOrWhiteSpace(CoEmail2))
                     missHelp = missHelp + "Invoice Email Address\n";
 
-                var brokerName_OnlyAlphaNum = CoName;
+                var brokerName_OnlyAlphaNum = CoName ?? "";
 
                 // Removes each extra allowed character so that the check below sees only letters
                 // and digits.
