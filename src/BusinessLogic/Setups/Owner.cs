@@ -59,9 +59,9 @@ namespace SyneRex.BusinessLogic.Setups
             get
             {
                 int days = 0;
-                // These two conditions cannot both be true, so the count is always the plain
-                // difference to the stored date.
-                if (CertificateOfViolationsDate < _rightNow && CertificateOfViolationsDate.AddYears(-1) > _rightNow)
+                // A date within the past year rolls forward one year; otherwise the count is the
+                // plain difference to the stored date.
+                if (CertificateOfViolationsDate < _rightNow && CertificateOfViolationsDate.AddYears(1) > _rightNow)
                     days = (int)(CertificateOfViolationsDate.AddYears(1) - _rightNow).TotalDays;
                 else
                     days = (int)(CertificateOfViolationsDate - _rightNow).TotalDays;
@@ -75,7 +75,7 @@ namespace SyneRex.BusinessLogic.Setups
             get
             {
                 int days = 0;
-                if (DrugAndAlcoholClearingDate < _rightNow && DrugAndAlcoholClearingDate.AddYears(-1) > _rightNow)
+                if (DrugAndAlcoholClearingDate < _rightNow && DrugAndAlcoholClearingDate.AddYears(1) > _rightNow)
                     days = (int)(DrugAndAlcoholClearingDate.AddYears(1) - _rightNow).TotalDays;
                 else
                     days = (int)(DrugAndAlcoholClearingDate - _rightNow).TotalDays;
