@@ -23,7 +23,7 @@ namespace SyneRex.BusinessLogic.Setups
             {
                 string returnMe = pass_word;
 
-                if (returnMe == "" && htmlResult != "")
+                if (returnMe == "" && !string.IsNullOrEmpty(htmlResult))
                     if (htmlResult.Contains("@"))
                     { }
 
