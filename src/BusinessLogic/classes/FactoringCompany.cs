@@ -60,9 +60,8 @@ namespace SyneRex.BusinessLogic.classes
             get
             {
                 bool success = true;
-                // A null useIntergrationToSubmit throws a NullReferenceException here, because
-                // ToLower is called on it with no null check.
-                if (this.useIntergrationToSubmit.ToLower() == "no" || this.useIntergrationToSubmit.ToLower() == "false")
+                // A null useIntergrationToSubmit is treated like an empty string and gives true.
+                if (this.useIntergrationToSubmit != null && (this.useIntergrationToSubmit.ToLower() == "no" || this.useIntergrationToSubmit.ToLower() == "false"))
                 {
                     success = false;
                 }
