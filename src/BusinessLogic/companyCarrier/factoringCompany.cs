@@ -136,7 +136,7 @@ namespace SyneRex.BusinessLogic.companyCarrier
                     fordst.Add(new FactoringStatementDocuments()
                     {
                         sourceStatementFullPath = statement,
-                        doc_name_for_DB = string.Format("{0}-Factoring Statement.pdf", DateTime.Now.Ticks)
+                        doc_name_for_DB = string.Format("{0}-Factoring Statement.pdf", DateTime.Now.Ticks + fordst.Count)
                     });
                 }
                 return fordst;
