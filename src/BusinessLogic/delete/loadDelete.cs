@@ -33,12 +33,14 @@ namespace SyneRex.BusinessLogic.delete
                 updateStatus = "No Loads selected for deletion";
                 return updateStatus;
             }
-            // If loadNumbers is null but invoiceNumber is given, the IN list stays empty and
-            // matches only blank load numbers. invoiceNumber itself is not used.
-            if (loadNumbers != null && loadNumbers.Count > 0)
+            // If loadNumbers is null or empty, nothing is deleted. invoiceNumber itself is not used.
+            if (loadNumbers == null || loadNumbers.Count == 0)
             {
-                _loadNumbers = makeEdits.sqlList(loadNumbers);
+                _filesToDelete = filesToDelete;
+                updateStatus = "No Loads selected for deletion";
+                return updateStatus;
             }
+            _loadNumbers = makeEdits.sqlList(loadNumbers);
 
             // The document names are read before the rows are deleted, because after that the
             // paths could no longer be built.
