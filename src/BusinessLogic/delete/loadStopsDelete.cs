@@ -24,9 +24,9 @@ namespace SyneRex.BusinessLogic.delete
             //delete whole address, if the stopNumberToDelete is blank
             if (string.IsNullOrWhiteSpace(stopNumberToDelete))
             {
-                // With no stop number, every row with a blank address is dropped instead, and the
+                // With no stop number, every row with the given address is dropped instead, and the
                 // rows that remain are sorted by stop number.
-                returnDataTable = new DataView(currentDataSource, "NOT " + stopAddressColumnName + " IS NULL", stopNumberColumnName + " ASC", DataViewRowState.CurrentRows).ToTable();
+                returnDataTable = new DataView(currentDataSource, "NOT " + stopAddressColumnName + " = '" + (stopAddressToDelete ?? string.Empty).Replace("'", "''") + "'", stopNumberColumnName + " ASC", DataViewRowState.CurrentRows).ToTable();
             }
             else
             {
