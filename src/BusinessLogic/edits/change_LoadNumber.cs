@@ -96,7 +96,12 @@ namespace SyneRex.BusinessLogic.edits
                      str17 + ";" +
                      str18 + ";";
 
-                updateData.updateQRY(fnlStr);
+                // A failed batch is reported below, and no file is renamed.
+                var result = updateData.updateQRY(fnlStr);
+                if (result.StartsWith("Error"))
+                {
+                    throw new Exception(result);
+                }
 
 
                 // The files are renamed after the database update, using the same "-number-"
@@ -106,14 +111,18 @@ namespace SyneRex.BusinessLogic.edits
                 {
                     var fileName = f_Row["Doc_Name"].ToString();
                     var newFileName = fileName.Replace("-" + loadNumberFROM + "-", "-" + loadNumberTO + "-");
-                    new ftp_MoveRename_Doc(fileName, newFileName, "1001", MC);
+                    if (new ftp_MoveRename_Doc(fileName, newFileName, "1001", MC)._Status != "Success")
+                    {
+                        showAlert.msg_Info(fileName + " was not renamed.", "Error");
+                    }
                 }
 
             }
             catch (Exception ex)
             {
-                // Failures are swallowed, and the message built here is not used.
+                // Failures are reported to the user with the message built here.
                 var str = ex.Message + " changeLoadNumber(";
+                showAlert.msg_Info(str, "Error");
             }
 
 

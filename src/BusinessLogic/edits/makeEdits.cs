@@ -397,9 +397,12 @@ namespace SyneRex.BusinessLogic.edits
                 string _loadstops_query = "UPDATE tblStops SET Load_Number = '" + _new + "' WHERE Load_Number = '" + _cur + "' AND MC_Number = '" + frmELNEBEX._MC + "'";
 
                 // All linked tables are renamed in one batch before any file is moved. If the
-                // batch throws, no file is renamed and the error status is returned.
-                updateData.updateQRY(load_query + ";" + doc_query + ";" + exp_query + ";" + note_query + ";" + dispatcher_query + ";" + _ifta_query + ";" + _rateConData_query + ";" + _loadAdjustments_query + ";" + _recurring_query + ";" +
-                    _acceptPmt_query + ";" + _autoEmailKeys_query + ";" + _brokerPmts_query + ";" + _dataApp_query + ";" + _appDataLink_query + ";" + _loadstops_query + ";");
+                // batch fails, no file is renamed and the error status is returned.
+                if (updateData.updateQRY(load_query + ";" + doc_query + ";" + exp_query + ";" + note_query + ";" + dispatcher_query + ";" + _ifta_query + ";" + _rateConData_query + ";" + _loadAdjustments_query + ";" + _recurring_query + ";" +
+                    _acceptPmt_query + ";" + _autoEmailKeys_query + ";" + _brokerPmts_query + ";" + _dataApp_query + ";" + _appDataLink_query + ";" + _loadstops_query + ";").StartsWith("Error"))
+                {
+                    return "Error changing Load Number";
+                }
 
                 foreach (System.Data.DataRow r in _docs.AsEnumerable())
                 {
