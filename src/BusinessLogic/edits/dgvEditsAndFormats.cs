@@ -47,9 +47,9 @@ namespace SyneRex.BusinessLogic.edits
                             {
                                 if (!row.IsNewRow)
                                 {
-                                    thisCode = row.Cells[stopAddressColumnName].Value.ToString();
+                                    thisCode = row.Cells[stopAddressColumnName].Value?.ToString() ?? "";
 
-                                    var brokerCodes = brkrCodes.Select("Code = '" + thisCode + "'");
+                                    var brokerCodes = brkrCodes.Select("Code = '" + thisCode.Replace("'", "''") + "'");
 
                                     // An address with exactly four comma-separated parts is
                                     // treated as already validated, like "*, CITY, ST ZIP, USA",
