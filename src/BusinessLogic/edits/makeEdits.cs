@@ -40,6 +40,43 @@ namespace SyneRex.BusinessLogic.edits
         }
 
         /// <summary>
+        /// Splits a batch on ';' that are outside quoted SQL string literals
+        /// </summary>
+        private static List<string> splitSql(string batch)
+        {
+            List<string> parts = new List<string>();
+            System.Text.StringBuilder cur = new System.Text.StringBuilder();
+            bool inQuote = false;
+            for (int i = 0; i < batch.Length; i++)
+            {
+                char c = batch[i];
+                if (inQuote && c == '\\' && i + 1 < batch.Length)
+                {
+                    cur.Append(c).Append(batch[++i]);
+                    continue;
+                }
+                if (c == '\'')
+                {
+                    if (inQuote && i + 1 < batch.Length && batch[i + 1] == '\'')
+                    {
+                        cur.Append(c).Append(batch[++i]);
+                        continue;
+                    }
+                    inQuote = !inQuote;
+                }
+                if (c == ';' && !inQuote)
+                {
+                    parts.Add(cur.ToString());
+                    cur.Clear();
+                    continue;
+                }
+                cur.Append(c);
+            }
+            parts.Add(cur.ToString());
+            return parts;
+        }
+
+        /// <summary>
         /// FUNCTION: Delete a single file in the local private network destination folder
         /// <para>Adds incomplete last deletes to delete_docs.xml</para>
         /// </summary>
@@ -485,9 +522,8 @@ namespace SyneRex.BusinessLogic.edits
                 deleteDocuments(statementName, _driver_ftp_path);
 
                 // The batch is split on ';' and each statement runs separately, so one failure
-                // does not stop the rest. A ';' inside a statement name would split that statement
-                // apart.
-                foreach (string _q in (sendQuery + ";" + _isDeletedTrue_Query + ";" + _sendQuery).Split(';').ToList())
+                // does not stop the rest. A ';' inside a quoted value does not split the statement.
+                foreach (string _q in splitSql(sendQuery + ";" + _isDeletedTrue_Query + ";" + _sendQuery))
                 {
                     try
                     {
@@ -533,7 +569,7 @@ namespace SyneRex.BusinessLogic.edits
                     new ftp_Delete_Doc(statementName, _driver_network_path);
                     deleteDocuments(statementName, _driver_network_path);
 
-                    foreach (string _q in (sendQuery + ";" + _sendQuery).Split(';').ToList())
+                    foreach (string _q in splitSql(sendQuery + ";" + _sendQuery))
                     {
                         try
                         {
@@ -579,9 +615,9 @@ namespace SyneRex.BusinessLogic.edits
                     new ftp_Delete_Doc(statementName, _driver_network_path);
                     deleteDocuments(statementName, _driver_network_path);
 
-                    // The query ends in ';', and joining adds another. The double semicolon is
-                    // collapsed, and any blank pieces are skipped below.
-                    foreach (string _q in (sendQuery + ";" + _sendQuery).Replace(";;", ";").Split(';').ToList())
+                    // The query ends in ';', and joining adds another. The blank piece between
+                    // them is skipped below.
+                    foreach (string _q in splitSql(sendQuery + ";" + _sendQuery))
                     {
                         try
                         {
