@@ -110,10 +110,11 @@ namespace Microsoft.Office.Interop.Outlook
         public bool Resolve() { return Address.Split(',', ';').All(a => string.IsNullOrWhiteSpace(a) || MailboxAddress.TryParse(a.Trim(), out _)); }
     }
 
-    public class Recipients
+    public class Recipients : IEnumerable
     {
         internal readonly List<Recipient> list = new List<Recipient>();
         public Recipient Add(string name) { var r = new Recipient { Address = name ?? "" }; list.Add(r); return r; }
+        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
     public class Attachment

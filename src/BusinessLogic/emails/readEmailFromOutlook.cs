@@ -276,7 +276,7 @@ namespace SyneRex.BusinessLogic.emails
                                                                 Directory.CreateDirectory(downloadedAttachment_Path);
                                                             }
                                                             string attachmentFileName = Path.GetFileName(oMsg.Attachments[j].FileName);
-                                                            string downloadFullPath = downloadedAttachment_Path + attachmentFileName;
+                                                            string downloadFullPath = downloadedAttachment_Path + Path.GetFileNameWithoutExtension(attachmentFileName) + "_" + oMsg.ReceivedTime.ToString("yyyyMMddHHmmss") + "_" + j + Path.GetExtension(attachmentFileName);
                                                             if (File.Exists(downloadFullPath))
                                                             {
                                                                 try
@@ -613,8 +613,7 @@ namespace SyneRex.BusinessLogic.emails
                                 }
                                 foreach (var emailSent in mailItemsToGet)
                                 {
-                                    string driverEmailSentTo = emailSent.To;
-                                    if (driverEmails.Contains(driverEmailSentTo.ToLower()))
+                                    if (emailSent.Recipients.Cast<Microsoft.Office.Interop.Outlook.Recipient>().Any(r => r.Address != null && driverEmails.Contains(r.Address.ToLower())))
                                     {
                                         if (emailSent.Attachments.Count > 0)
                                         {
