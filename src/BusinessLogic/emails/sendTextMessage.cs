@@ -40,7 +40,8 @@ namespace SyneRex.BusinessLogic.emails
         }
         /// <summary>
         /// Sends a text through the carrier's email gateway, or sends an email, to a driver,
-        /// dispatcher or owner. Every failure is swallowed, so the caller gets no error back.
+        /// dispatcher or owner. Every failure is swallowed, so the caller gets no error back; a
+        /// failed send leaves thisEmailText.sentTo blank.
         /// </summary>
         public sendTextMessage(sendTextMessageParameters textParameters)
         {
@@ -256,12 +257,16 @@ namespace SyneRex.BusinessLogic.emails
                         // still happen.
                         if (selectedReciepients.Count > 0 && textParameters.sendingIsApproved && !string.IsNullOrWhiteSpace(emailMessage))
                         {
-                            try
+                            emailDataFunction nvr = new emailDataFunction(emailSendFrom, selectedReciepients, emailCC, emailBCC, emailSubject, emailMessage, true, new List<string> { }, displayOrSend, sendVia, emailPassword);
+                            // A failed send is reported in email_Not_Sent. A blank sentTo tells the
+                            // callers that nothing went out, so they write no log row.
+                            if (!string.IsNullOrEmpty(nvr.email_Not_Sent))
                             {
-                                emailDataFunction nvr = new emailDataFunction(emailSendFrom, selectedReciepients, emailCC, emailBCC, emailSubject, emailMessage, true, new List<string> { }, displayOrSend, sendVia, emailPassword);
-                            }
-                            catch
-                            {
+                                if (textParameters.thisEmailText != null)
+                                {
+                                    textParameters.thisEmailText.sentTo = "";
+                                }
+                                throw new Exception(nvr.email_Not_Sent);
                             }
                         }
                     }
@@ -269,6 +274,14 @@ namespace SyneRex.BusinessLogic.emails
                 bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(
                     delegate (object o, RunWorkerCompletedEventArgs a)
                     {
+                        if (a.Error != null)
+                        {
+                            if (textParameters.showMessageSentNotice)
+                            {
+                                showAlert.msg_Warning("Message was not sent: " + a.Error.Message, "MESSAGE STATUS");
+                            }
+                            return;
+                        }
                         if (textParameters.showMessageSentNotice)
                         {
                             showAlert.msg_Warning("Message sent!!", "MESSAGE STATUS");
@@ -278,8 +291,8 @@ namespace SyneRex.BusinessLogic.emails
                         {
                             using (StreamWriter sw = File.AppendText(textMessageSentFile))
                             {
-                                // Every attempt is appended to textMessages.txt in the company
-                                // folder. The file is opened for viewing only outside bulk sends.
+                                // Every attempt but a failed send is appended to textMessages.txt in the
+                                // company folder. The file is opened for viewing only outside bulk sends.
                                 sw.WriteLine(DateTime.Now.ToString("MM/dd/yyyy hh:mm tt") + " " + thisPhonecpNames + " Msg:  " + emailSubject + "  " + emailMessage.Replace("<b>", "").Replace("</b>", "").Replace("<br>", "\n"));
                             }
                             if (!textParameters.bulkSendingInProgress)
