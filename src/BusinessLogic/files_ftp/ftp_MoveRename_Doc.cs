@@ -30,13 +30,12 @@ namespace SyneRex.BusinessLogic.files_ftp
                 // Overwrites the placeholder above straight away.
                 newDocName_WithTicket = newDocName;
 
-                // Substring(0, 14) throws for names shorter than 14 characters, which ends in the
-                // catch as "Failed".
-                if (!currentDocName.Substring(0, 14).Contains(preDocName))
+                // Only the first 14 characters are checked, or the whole name when it is shorter.
+                if (!currentDocName.Substring(0, Math.Min(14, currentDocName.Length)).Contains(preDocName))
                 {
                     currentDocName_WithTicket = preDocName + currentDocName;
                 }
-                if (!newDocName_WithTicket.Substring(0, 14).Contains(preDocName))
+                if (!newDocName_WithTicket.Substring(0, Math.Min(14, newDocName_WithTicket.Length)).Contains(preDocName))
                 {
                     newDocName_WithTicket = preDocName + newDocName_WithTicket;
                 }
@@ -46,8 +45,9 @@ namespace SyneRex.BusinessLogic.files_ftp
                 ftpWebRequest.RenameTo = newDocName_WithTicket;
                 ftpWebRequest.UseBinary = false;
                 ftpWebRequest.UsePassive = true;
-                // The response is never closed or disposed.
+                // The response is closed once it has been received.
                 FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+                ftpWebResponse.Close();
                 _status = "Success";
             }
             catch
@@ -73,6 +73,7 @@ namespace SyneRex.BusinessLogic.files_ftp
                 ftpWebRequest.UseBinary = false;
                 ftpWebRequest.UsePassive = true;
                 FtpWebResponse ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+                ftpWebResponse.Close();
                 _status = "Success";
             }
             catch
