@@ -259,9 +259,8 @@ namespace SyneRex.BusinessLogic.files_ftp
                     catch (Exception ex)
                     {
                         string strM = ex.Message;
-                        // Every upload error, not only an existing file, is reported as "File
-                        // Exists".
-                        saveStatus = "File Exists";
+                        // Every upload error is reported as "Failed".
+                        saveStatus = "Failed";
                     }
                 }
 
@@ -390,7 +389,7 @@ namespace SyneRex.BusinessLogic.files_ftp
                     catch (Exception ex)
                     {
                         string strM = ex.Message;
-                        saveStatus = "File Exists";
+                        saveStatus = "Failed";
                     }
                 }
             }
