@@ -147,7 +147,8 @@ namespace SyneRex.BusinessLogic.formats
                     {
                         // The number part is removed so that only the name letters are tested
                         // against BrNameAlphaNumeric.
-                        BrkrNameTrailer = " OR BrNameAlphaNumeric LIKE '%" + broker_Name_AlphaNumeric.ToUpper().Replace(searchNumOnly, "") + "%'";
+                        string brokerNamePart = broker_Name_AlphaNumeric.ToUpper().Replace(searchNumOnly, "");
+                        if (!string.IsNullOrEmpty(brokerNamePart)) { BrkrNameTrailer = " OR BrNameAlphaNumeric LIKE '%" + brokerNamePart + "%'"; }
                     }
                     else
                     {
