@@ -215,6 +215,11 @@ namespace SyneRex.BusinessLogic.invoices
             // constructor out of later runs.
             DataTable loads = getData.get_dt($"SELECT LoadInvoiceDate,LoadNumber,LoadInvoiceNumber,LoadInvoiceAmount,LoadBroker AS Broker,(SELECT BrokerLineAddressInvoice FROM tblBrokers WHERE BrName = LoadBroker LIMIT 1) AS BrokerAddress FROM tblLoads1 WHERE LoadThisCo = '{ frmELNEBEX._MC }' AND (doNotFactor IS NULL OR LENGTH(doNotFactor) < 2) AND RateConfirmation = 'Confirmation' AND BOL = 'BOL' AND LoadInvoiceAmount > 0 AND LoadFactoredAmount = 0 AND LoadDate > '2020-01-01' AND LoadTruck IS NOT NULL AND LoadTrailer IS NOT NULL AND LoadDriver1 IS NOT NULL AND (Cancelled IS NULL OR LENGTH(Cancelled) < 2)");
 
+            if (loads.Rows.Count < 1)
+            {
+                return "No loads were selected";
+            }
+
             List<invoice> iii = new List<invoice>();
             foreach (System.Data.DataRow d in loads.AsEnumerable())
             {
@@ -342,6 +347,11 @@ namespace SyneRex.BusinessLogic.invoices
             }
 
             DataTable loads1 = getData.get_dt(qry);
+
+            if (loads1.Rows.Count < 1)
+            {
+                return "No loads were selected";
+            }
 
             List<invoice> iii = new List<invoice>();
             foreach (System.Data.DataRow d in loads1.AsEnumerable())
@@ -942,7 +952,7 @@ namespace SyneRex.BusinessLogic.invoices
                 // Header --- Header --- Header
 
                 // Try on Invoices until one remains --- Try on Invoices until one remains
-                for (int k = 1; k <= 30; k++)
+                for (int k = 1; k <= Math.Max(30, numberOfInvoices); k++)
                 {
                     if (k <= numberOfInvoices)
                     {
@@ -1234,7 +1244,7 @@ namespace SyneRex.BusinessLogic.invoices
                 // Header --- Header --- Header
 
                 // Try on Invoices until one remains --- Try on Invoices until one remains
-                for (int k = 1; k <= 30; k++)
+                for (int k = 1; k <= Math.Max(30, numberOfInvoices); k++)
                 {
                     if (k <= numberOfInvoices)
                     {
@@ -1631,13 +1641,13 @@ namespace SyneRex.BusinessLogic.invoices
                                                 ftp_Files.Add(cff2[0]);
                                             }
 
-                                            locationExcel = cff2[0];
+                                            locationExcel = cff2.Length > 0 ? cff2[0] : "";
                                         }
                                     }
 
                                     // Rebuilds the upload order with the spreadsheet first, then
                                     // every non-spreadsheet file.
-                                    List<string> files = new List<string> { locationExcel };
+                                    List<string> files = string.IsNullOrEmpty(locationExcel) ? new List<string>() : new List<string> { locationExcel };
                                     foreach (string ii in ftp_Files)
                                     {
                                         if (!ii.Contains(".xls"))
