@@ -845,8 +845,8 @@ namespace SyneRex.UI
                                 {
                                     // Each invoice is rebuilt on its own. A failure skips that
                                     // invoice and does not stop the rest.
-                                    SyneRex.BusinessLogic.invoices.createInvoices.createInvoicesNew(null, new List<string>() { inv }, "");
-                                    InvCount++;
+                                    if (!SyneRex.BusinessLogic.invoices.createInvoices.createInvoicesNew(null, new List<string>() { inv }, "").StartsWith("Invoicing failed"))
+                                        InvCount++;
                                 }
                                 catch { }
                             }
@@ -958,8 +958,8 @@ namespace SyneRex.UI
                 bgwLoadData_forCreateInvoices.DoWork += new DoWorkEventHandler((s, ee) =>
                 {
                     // The worker's result string doubles as a status message. Text that contains
-                    // "no qualifying" or "missing" is treated as a failure below and in the
-                    // finally block.
+                    // "no qualifying", "missing" or "failed" is treated as a failure below and in
+                    // the finally block.
                     getInvoiceNumberFromCreateInvoices = SyneRex.BusinessLogic.invoices.createInvoices.createInvoicesNew(loadNumbersForInvoices, null, "");
                     invoice_message = getInvoiceNumberFromCreateInvoices;
 
@@ -971,7 +971,7 @@ namespace SyneRex.UI
                     getDataDirect2();
 
                     // show processing alert
-                    if (getInvoiceNumberFromCreateInvoices.ToLower().Contains("no qualifying") || getInvoiceNumberFromCreateInvoices.ToLower().Contains("missing"))
+                    if (getInvoiceNumberFromCreateInvoices.ToLower().Contains("no qualifying") || getInvoiceNumberFromCreateInvoices.ToLower().Contains("missing") || getInvoiceNumberFromCreateInvoices.ToLower().Contains("failed"))
                     {
                         SyneRex.BusinessLogic.messages.showAlert.getProcessingCounter("CREATING INVOICES", getInvoiceNumberFromCreateInvoices, 4000);
                         SyneRex.BusinessLogic.messages.showAlert.getProcessingCounter("", "");
@@ -1023,7 +1023,7 @@ namespace SyneRex.UI
             finally
             {
                 // to avoid reseting, when there's an issue
-                if (!getInvoiceNumberFromCreateInvoices.ToLower().Contains("no qualifying") && !getInvoiceNumberFromCreateInvoices.ToLower().Contains("missing"))
+                if (!getInvoiceNumberFromCreateInvoices.ToLower().Contains("no qualifying") && !getInvoiceNumberFromCreateInvoices.ToLower().Contains("missing") && !getInvoiceNumberFromCreateInvoices.ToLower().Contains("failed"))
                 {
                     frmELNEBEX.updateLoadsNow = "Yes";
                     txtInvoicesNextInvoice.Text = nextInvoiceNumber;

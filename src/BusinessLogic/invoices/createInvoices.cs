@@ -195,14 +195,16 @@ namespace SyneRex.BusinessLogic.invoices
 				// for the whole list.
 				DataAccess.updateData.upLoadInvoices(list, factoringCompany);
 			}
-			catch
+			catch (Exception ex)
 			{
+				result = "Invoicing failed: " + ex.Message;
 			}
 			finally
 			{
 				// The status text is cleared on every exit path, including the early returns
 				// inside the try block.
 				SyneRex.UI.frmProcessCounter.processingStatement = "";
+				invoiceToReCreate = null;
 			}
 			SyneRex.UI.frmProcessCounter.processingStatement = "";
 			return result;
