@@ -40,8 +40,8 @@ namespace SyneRex.BusinessLogic.invoices
 			get
 			{
 				string text = "";
-				// A null address passes this check, and the Split call then throws.
-				if (invBrokerAddr != "")
+				// A null or empty address leaves the street empty.
+				if (!string.IsNullOrEmpty(invBrokerAddr))
 				{
 					// Everything before the first comma is taken as the street.
 					text = invBrokerAddr.Split(',')[0].Trim();
