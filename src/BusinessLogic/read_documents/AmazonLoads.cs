@@ -737,7 +737,7 @@ namespace SyneRex.BusinessLogic.read_documents
                             }
                         }
 
-                        if (loadPayment == null)
+                        if (loadPayment == null || loadPayment.Length == 0)
                         {
                             try
                             {
@@ -750,7 +750,7 @@ namespace SyneRex.BusinessLogic.read_documents
                             {
                             }
                         }
-                        if (loadPayment == null)
+                        if (loadPayment == null || loadPayment.Length == 0)
                         {
                             try
                             {
@@ -1039,7 +1039,7 @@ namespace SyneRex.BusinessLogic.read_documents
             {
                 srpm.WriteLine("Date:  " + DateTime.Now.ToString("MM/dd/yyyy"));
                 srpm.WriteLine("Data Read: Success");
-                srpm.WriteLine("Payment Date: " + DateTime.Parse(this._AmzPmtDate).ToString("MM/dd/yyyy"));
+                srpm.WriteLine("Payment Date: " + (string.IsNullOrWhiteSpace(this._AmzPmtDate) ? "" : DateTime.Parse(this._AmzPmtDate).ToString("MM/dd/yyyy")));
                 srpm.WriteLine(" ");
                 foreach (amazonLoadNumberPayment load in sdf)
                 {
@@ -1104,7 +1104,8 @@ namespace SyneRex.BusinessLogic.read_documents
             var pmts_sql = new List<string>();
             List<string> load_num_paid = new List<string>();
             string invoiceNum = "";
-            string pmtDate = this._AmzPmtDate;
+            // A schedule that shows no paid or pending date is taken as paid on the day it is read.
+            string pmtDate = DateTime.Now.ToString("yyyy-MM-dd");
 
             _AmzPmtUpload_LocalTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             DataTable dt_amzLoads = SyneRex.DataAccess.getData.get_dt("SELECT * FROM tblRateConData WHERE LoadMC = '" + SyneRex.frmELNEBEX._MC + "' AND LoadBroker LIKE 'AMAZON%' AND (RawData LIKE '%|%' OR LENGTH(RawData) > 4)");
@@ -1144,6 +1145,10 @@ namespace SyneRex.BusinessLogic.read_documents
                         Amount_ = 0;
                         double recAmt = amzPmt.paymentIn;
                         DataRow[] drLd_Loads = dt_pmtStatus.Select("LoadNumber = '" + Data + "'");
+                        if (drLd_Loads.Count() < 1 && amzPmt.notFound == "")
+                        {
+                            drLd_Loads = SyneRex.DataAccess.getData.get_dt("SELECT LoadNumber,LoadAmount,LoadInvoiceAmount,LoadInvoiceDate,LoadBrokerAmountReceipt,LoadBrokerAmountReceiptDate FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = @load", new MySqlParameter("@mc", SyneRex.frmELNEBEX._MC), new MySqlParameter("@load", Data)).Select();
+                        }
                         if ((drLd_Loads.Count() > 0) && amzPmt.notFound == "")
                         {
                             Amount = drLd_Loads[0]["LoadAmount"].ToString();
