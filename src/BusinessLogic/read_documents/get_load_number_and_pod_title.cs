@@ -273,6 +273,7 @@ namespace SyneRex.BusinessLogic.read_documents
                 if (doc_title != "Invoice")
                 {
                     (string, bool, List<OCR_Load_Number_Finder>, string) ocr_load_numbers = get_POD_load_number_OCR("", file_path);
+                    doc_title_file_name = "";
                     // A single address match is taken as it is. With several, the first load that
                     // has no BOL yet is chosen, since newer loads come first.
                     if (ocr_load_numbers.Item3.Count == 1)
@@ -291,7 +292,7 @@ namespace SyneRex.BusinessLogic.read_documents
                         }
                     }
                     // This fallback fires only when the chosen number is blank. If no candidate
-                    // qualifies, doc_title_file_name keeps the uppercased full file name.
+                    // qualifies, doc_title_file_name stays blank and the cleaned file name is used.
                     if (string.IsNullOrWhiteSpace(doc_title_file_name) == true)
                     {
                         // Only the first space-separated token is used, e.g. "12345 COPY" gives
@@ -527,9 +528,9 @@ namespace SyneRex.BusinessLogic.read_documents
             // become two.
             data_text = data_text.Replace("\n", " ").Replace("  ", " ");
             stop_address_date_time find_stops = new stop_address_date_time(data_text.ToUpper(), true);
-            // Only full addresses containing letters are kept. stop_zip is "" when an address has
-            // no five-digit run, and "" then matches every stop.
-            var stops_found = find_stops.info_found_new.Where(ddd => ddd._group == "By_Full_Address").Where(ddd => Regex.IsMatch(ddd._value, "[A-Z]{1,}") == true).Select(ddd => new { ddd, pv_address = ddd._value, stop_zip = Regex.Match(ddd._value, "[0-9]{5,}").Value.ToString() }).ToList();
+            // Only full addresses containing letters and a five-digit run are kept, so an empty
+            // stop_zip is never used as a pattern.
+            var stops_found = find_stops.info_found_new.Where(ddd => ddd._group == "By_Full_Address").Where(ddd => Regex.IsMatch(ddd._value, "[A-Z]{1,}") == true).Select(ddd => new { ddd, pv_address = ddd._value, stop_zip = Regex.Match(ddd._value, "[0-9]{5,}").Value.ToString() }).Where(s => s.stop_zip != "").ToList();
             find_stops.info_found_new.Where(ddd => ddd._group == "Dates").Select(ddd => new { ddd, date_text = ddd._value, stop_date = ((DateTime.TryParse(ddd._value, out var pdate) == true) ? pdate : new DateTime()).ToString("yyyy-MM-dd") }).ToList();
             List<string> where = new List<string>();
             List<string> zips_list = new List<string>();
