@@ -401,8 +401,8 @@ namespace SyneRex.BusinessLogic.read_documents
 
                 // The string comparison LoadDateTime < 'yyyy-MM-dd HH:mm:ss' orders by time only
                 // if the stored values use that same format. Results are sorted by LoadDate,
-                // newest first.
-                foreach (DataRow row in loads_.Select("LoadDriver1 = '" + driver_number?.Replace("'", "''") + "' AND LoadTruck = '" + truck_number?.Replace("'", "''") + "' AND LoadDateTime < '" + stops[0].DateTime.ToString("yyyy-MM-dd HH:mm:ss") + "' AND Cancelled IS NULL AND NOT(LoadDriver1) IN('UNASSIGNED',NULL)", "LoadDate DESC"))
+                // then LoadDateTime, newest first.
+                foreach (DataRow row in loads_.Select("LoadDriver1 = '" + driver_number?.Replace("'", "''") + "' AND LoadTruck = '" + truck_number?.Replace("'", "''") + "' AND LoadDateTime < '" + stops[0].DateTime.ToString("yyyy-MM-dd HH:mm:ss") + "' AND Cancelled IS NULL AND NOT(LoadDriver1) IN('UNASSIGNED',NULL)", "LoadDate DESC, LoadDateTime DESC"))
                 {
                     if (!DateTime.TryParse(row["LoadDateTime"].ToString(), out DateTime this_load_date))
                     {
