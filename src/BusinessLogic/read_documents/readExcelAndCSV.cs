@@ -41,9 +41,9 @@ namespace SyneRex.BusinessLogic.read_documents
 
             resultt = "Success 1";
 
-            var ext = Path.GetExtension(xlsxFile);
-            // Contains matches both ".xls" and ".xlsx". The extension is compared
-            // case-sensitively, so ".XLSX" skips the Excel reader and falls back to ODBC.
+            var ext = Path.GetExtension(xlsxFile).ToLower();
+            // Contains matches both ".xls" and ".xlsx". The extension is lower-cased first,
+            // so ".XLSX" is read the same way as ".xlsx".
             if (ext.Contains(".xls"))
             {
                 try
@@ -163,11 +163,11 @@ namespace SyneRex.BusinessLogic.read_documents
                             rows = nextLine.Split(sepString, StringSplitOptions.None);
                         }
                         // A row with too many fields is dropped. The line read next also gets its
-                        // quotes removed, and a null line at end of file throws into the outer
-                        // catch.
+                        // quotes removed, and a null line at end of file ends the
+                        // loop.
                         if (rowCount > rowSize)
                         {
-                            nextLine = sr.ReadLine().Replace("\"", "");
+                            nextLine = sr.ReadLine()?.Replace("\"", "");
                         }
                         else {
                             dt.Rows.Add(rows);
@@ -279,9 +279,9 @@ namespace SyneRex.BusinessLogic.read_documents
                                 file_contents = file_contents.Replace(old_prev_year, new_prev_year);
 
                                 // Written beside the original, e.g. "fuel.csv" becomes
-                                // "fuelFrm.csv", overwriting any existing file of that name. Every
-                                // ".csv" in the path is replaced.
-                                var newFile = fileToRead.Replace(".csv", "Frm.csv");
+                                // "fuelFrm.csv", overwriting any existing file of that name. Only
+                                // the file name is changed, whatever the case of the extension.
+                                var newFile = Path.ChangeExtension(fileToRead, null) + "Frm" + Path.GetExtension(fileToRead);
 
                                 // Write it out!
                                 File.WriteAllText(newFile, file_contents);
