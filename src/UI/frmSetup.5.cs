@@ -546,8 +546,9 @@ namespace SyneRex.UI
             //CLEAN THE BROKER SEARCH INPUT
             string brokerName2 = brokerName.Replace(",", "").Replace("-", "").Replace(".", "");
             // Commas, dashes, dots and spaces are removed so the input lines up with the
-            // alphanumeric name column; quotes are doubled to keep the filter string valid.
-            brokerName2 = brokerName2.Replace(" ", "").Replace("'", "''").ToUpper();
+            // alphanumeric name column; "*" and "%", which a LIKE pattern refuses inside the
+            // text, are removed too; quotes are doubled to keep the filter string valid.
+            brokerName2 = brokerName2.Replace(" ", "").Replace("*", "").Replace("%", "").Replace("'", "''").ToUpper();
             string expression = "";
 
             // "[" splits the input into several terms that must all match. Example: "ABC[OHIO"

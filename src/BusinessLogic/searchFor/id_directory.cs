@@ -155,10 +155,10 @@ namespace SyneRex.BusinessLogic.searchFor
             Point dgvLocation                   = id.dgvLocation;
 
             /*short circuit for items that will cause errors*/
-            if (fieldValueSought.Contains("[") || fieldValueSought.Contains("]")) { return; }
+            if (fieldValueSought.Contains("[") || fieldValueSought.Contains("]") || fieldValueSought.Contains("*") || fieldValueSought.Contains("%")) { return; }
 
-            // Brackets are already excluded above. DataView treats them specially inside LIKE
-            // patterns and raises errors.
+            // Brackets, "*" and "%" are already excluded above. DataView treats them specially
+            // inside LIKE patterns and raises errors.
             string rStr = id.rowFilterString;
             DataTable dtResults = new DataView(dtSource, rStr, "", DataViewRowState.CurrentRows).ToTable();
 
