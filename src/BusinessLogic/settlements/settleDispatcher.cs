@@ -102,8 +102,8 @@ namespace SyneRex.BusinessLogic.settlements
             string check_Number = disp.checkOrPmtNumber;
             string paymentMethod = disp.paymentMethod;
 
-            // Any mode containing "finalize" in any casing records the payment here, before the
-            // PDF is built. A later failure in building the document does not undo it.
+            // Any mode containing "finalize" in any casing prepares the payment here. It is
+            // recorded only after the PDF has been built.
             if (thisCo.statePreviewOrEmailOrFinalize.ToLower().Contains("finalize"))
             {
                 var paymentInput = new writeChecks.payment_Input()
@@ -126,8 +126,6 @@ namespace SyneRex.BusinessLogic.settlements
                 // The payment is kept on shared form state so that check printing after the upload
                 // can read the same payee, amount and memo.
                 frmELNEBEX.pmtData = paymentInput;
-
-                writeChecks.CheckWriter.recordPaymentOtherThanCheck(frmELNEBEX.pmtData);
             }
 
             var department = "1015";  
@@ -465,6 +463,11 @@ namespace SyneRex.BusinessLogic.settlements
 
                 document.Close();
 
+                if (thisCo.statePreviewOrEmailOrFinalize.ToLower().Contains("finalize"))
+                {
+                    writeChecks.CheckWriter.recordPaymentOtherThanCheck(frmELNEBEX.pmtData);
+                }
+
                 string[] filAttach = { statementDocument };
 
                 // The comparison is exact. Only "Email" or "Finalized" send mail. "Finalized" also
@@ -529,24 +532,19 @@ namespace SyneRex.BusinessLogic.settlements
                                                         "LoadDispatcherSettleAddress = '" + sqlSafe(newName) + "'  " +
                                                         ",LoadDispatcherSettleAmounts = CONCAT_WS('|',LoadDispatcherSettleAmounts," + _safeStampAmt + ") " +
                                                         "WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadID IN('" + string.Join("','", abl.ToArray()) + "')";
-                        // Each update runs in its own try. A failure in one is swallowed silently
-                        // and does not stop the others or the email.
-                        try
+                        // updateQRY returns its error as text. A failure in either update is
+                        // passed on to the alert below and stops the email.
+                        string updated = updateData.updateQRY(updateQuery);
+                        // Every INSERT already ends with ';'. Joining with ';' can produce
+                        // ";;", which is collapsed here. With no inserts, the leading ';' is
+                        // trimmed.
+                        if (!updated.StartsWith("Error") && ins + updt != "")
                         {
-                            updateData.updateQRY(updateQuery);
+                            updated = updateData.updateQRY((ins + ";" + updt).Replace(";;", ";").TrimStart(';'));
                         }
-                        catch
+                        if (updated.StartsWith("Error"))
                         {
-                        }
-                        try
-                        {
-                            // Every INSERT already ends with ';'. Joining with ';' can produce
-                            // ";;", which is collapsed here. With no inserts, the text begins with
-                            // a single ';'.
-                            updateData.updateQRY((ins + ";" + updt).Replace(";;", ";"));
-                        }
-                        catch
-                        {
+                            throw new Exception(updated);
                         }
                         // A check is printed only when the payment recorded earlier carries a
                         // check number. Other payment methods skip printing.

@@ -601,8 +601,13 @@ namespace SyneRex.BusinessLogic.settlements
                             "DatePaid = '" + sqlSafe(toDate) + "', SettleStatementAddress = '" + sqlSafe(docName) +
                             "' WHERE DispatcherAndOwnerSettleID IN('" + string.Join("','", expenseIDs.Select(sqlSafe).ToArray()) + "') AND MC_Number = '" + sqlSafe(frmELNEBEX._MC) + "'";
 
-                        // Both updates go in one call, separated by a semicolon.
-                        updateData.updateQRY((sqlRec1 + ";" + sqlRec2).Replace(";;", ";"));
+                        // Both updates go in one call, separated by a semicolon. A failure is
+                        // passed on to the alert below and stops the email.
+                        string updated = updateData.updateQRY((sqlRec1 + ";" + sqlRec2).Replace(";;", ";"));
+                        if (updated.StartsWith("Error"))
+                        {
+                            throw new Exception(updated);
+                        }
 
                         //write a check
                         if (frmELNEBEX.pmtData != null)
