@@ -237,8 +237,8 @@ namespace SyneRex.BusinessLogic.settlements
             //get recuring epsanses from DB
             string dataSource = "SELECT * FROM tblRecurringExpenses WHERE MC_Number = '"+frmELNEBEX._MC+"'  AND DriverID = '"+driverNum+"'  AND StartDate <= CURDATE() AND EndDate >= CURDATE()";
             string expenseAlreadyTaken = "SELECT *, CURDATE() AS this_day FROM tblExpenseForm WHERE MC_Number = '" + frmELNEBEX._MC + "' AND DriverID = '" + driverNum + "' AND dExpenseDate >= '" + lastSettlementDate+"'";
-            DataTable expensesSourse = SyneRex.DataAccess.getData.get_dt("SELECT * FROM tblRecurringExpenses WHERE MC_Number = '" + frmELNEBEX._MC + "'  AND DriverID = '" + driverNum + "' ORDER BY dSelectExpenseType ASC");
             updateData.updateQRY(updateThatEndSoonerThatExpEndDate);
+            DataTable expensesSourse = SyneRex.DataAccess.getData.get_dt("SELECT * FROM tblRecurringExpenses WHERE MC_Number = '" + frmELNEBEX._MC + "'  AND DriverID = '" + driverNum + "' ORDER BY dSelectExpenseType ASC");
             DataTable expenseAlreadyTakenSourse = SyneRex.DataAccess.getData.get_dt(expenseAlreadyTaken);
             if (string.IsNullOrWhiteSpace(nowTime))
             {
@@ -283,13 +283,13 @@ namespace SyneRex.BusinessLogic.settlements
                     ExpOwner = driverNum,
                     ExpOwnerDepartment = "Driver Expense",
                     expFrequency = expFrequency,
-                    expDueDate = int.Parse(expDueDate),
+                    expDueDate = int.Parse(string.IsNullOrWhiteSpace(expDueDate) ? "0" : expDueDate),
                     expWeeklyExpenseDay = expWeeklyExpenseDay
                 };
                 List<string> dateListtToPost = new List<string>();
                 DateTime today = DateTime.Parse(nowTime);
                 DateTime lastPostedDate = DateTime.Parse(exp["LastPostingUpdate"].ToString());
-                int todayDue = int.Parse(expDueDate);
+                int todayDue = int.Parse(string.IsNullOrWhiteSpace(expDueDate) ? "0" : expDueDate);
                 //if todays date is equal or greater than the last posting date
                 if (today >= lastPostedDate)
                 {
@@ -1651,7 +1651,7 @@ namespace SyneRex.BusinessLogic.settlements
                         List<string> ownerParameterNames = "@Date,@Earned,@Payable,@SettleStatementAddress,@MC_Number,@LedgerAcc,@IDNumber,@Department,@_Key,@submissionTime,@ChartOfAccNumber".Split(',').ToList();
                         List<object> firstOwnerValues = new List<object>() { ownerSettleDate, (ownerGrossShare * firstOwnerPortion).ToString(), firstOwnerPayable, ownerSettleDoc, frmELNEBEX._MC, ownerLedger, ownerID, ownerDept, firstOwnerKey, submissionTime, DataAccess.Helper.getChartOfAccountNumber("", "", "305") };
                         updateData.update_with_Parameters(insertOwnerShare, ownerParameterNames, firstOwnerValues, null, null);
-                        if (!string.IsNullOrWhiteSpace(secondOwnerID))
+                        if (!string.IsNullOrWhiteSpace(secondOwnerID) && secondOwnerID != firstOwnerID)
                         {
                             double secondOwnerPayable = Math.Round(ownerIncomeShare * secondOwnerPortion, 2);
                             string secondOwner = secondOwnerID;
