@@ -124,9 +124,10 @@ namespace SyneRex.BusinessLogic.settlements
             }
             //-----------------------------------------------
             var doctype = "1009";
-            // The year-to-date figure must parse once normalized. A blank or non-numeric value
-            // throws outside the try block, so the whole statement is skipped.
-            double intYTD = double.Parse(format.moneyFormat_to_db(disp.ownCurrentYTD).Trim());
+            // The year-to-date figure is parsed once normalized. A blank or non-numeric value
+            // counts as zero, so the statement is still produced.
+            double intYTD;
+            double.TryParse(format.moneyFormat_to_db(disp.ownCurrentYTD).Trim(), out intYTD);
             try
             {
                 if (!Directory.Exists(frmELNEBEX.doc_Destination + "\\" + doctype + "\\"))
