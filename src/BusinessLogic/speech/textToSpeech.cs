@@ -143,13 +143,17 @@ namespace SyneRex.BusinessLogic.speech
                 }
 
 
-                var rnnd = new Random();
-                var index = rnnd.Next(0, dtFMCSA.Rows.Count);
-                var row = dtFMCSA.Rows[index];
-                var reg = row["Regulation"].ToString();
-                var question = Regex.Replace(row["Question"].ToString(), @"(Question)+\s[0-9]{1,}\s?\:", "Question:");
-                var answer = row["Guidance"].ToString();
-                var reported = "Today's tip from Regulation " + reg + ".\n\n " + question + "\n " + answer;
+                var reported = "";
+                if (dtFMCSA.Rows.Count > 0)
+                {
+                    var rnnd = new Random();
+                    var index = rnnd.Next(0, dtFMCSA.Rows.Count);
+                    var row = dtFMCSA.Rows[index];
+                    var reg = row["Regulation"].ToString();
+                    var question = Regex.Replace(row["Question"].ToString(), @"(Question)+\s[0-9]{1,}\s?\:", "Question:");
+                    var answer = row["Guidance"].ToString();
+                    reported = "Today's tip from Regulation " + reg + ".\n\n " + question + "\n " + answer;
+                }
                 new textToSpeech("Good " + ((DateTime.Now.Hour < 12) ? "Morning" : ((DateTime.Now.Hour < 18) ? "Afternoon" : "Evening")) + ".: " + voice + ".\n\n" + reported);
 
                 File.WriteAllText(reportText, reported + "\n\n" + repor);
