@@ -569,7 +569,7 @@ namespace SyneRex.BusinessLogic.time_settings
         {
             timeZoneTimeAdjusted output = new timeZoneTimeAdjusted();
             DateTime baseTime = new DateTime(1, 1, 1);
-            DateTime.TryParse(destinationTimeStringOrDate.ToString(), out baseTime);
+            bool parsed = DateTime.TryParse(destinationTimeStringOrDate.ToString(), out baseTime);
             int timeZoneDiff = 0;
             if(string.IsNullOrWhiteSpace(time_zone))
             {
@@ -592,7 +592,7 @@ namespace SyneRex.BusinessLogic.time_settings
                 timeZoneDiff = -2;
             }
 
-            output.time_in = baseTime.AddHours(timeZoneDiff).ToString();
+            output.time_in = (parsed ? baseTime.AddHours(timeZoneDiff) : baseTime).ToString();
             output.time_zone_in = time_zone;
 
             return output;
