@@ -263,7 +263,7 @@ public class LoadAudit
           
            try
            {
-               settled.loadOther = Convert.ToDouble( parts.Where(a => !Regex.Match(a,excludeFieldsFor_OtherTitle_Finder).Success ).Select(a => Regex.Match(a, "[0-9]{1,}").Value.ToString()).Last().Trim());
+               settled.loadOther = Convert.ToDouble( parts.Where(a => !Regex.Match(a,excludeFieldsFor_OtherTitle_Finder).Success ).Select(a => Regex.Match(a, "[0-9]{1,}(\\.[0-9]{1,})?").Value.ToString()).Last().Trim());
            }
            catch {
                settled.loadOther = 0;    
@@ -571,7 +571,9 @@ public class LoadAudit
                     }
                     catch { }
                     //In LoadNumber noting we will let it be followed by '_LoadNumber' in case someone orders load with similar load number patter.
-                    string loadNumber = (frmELNEBEX._MC + "_1007_" + DateTime.Parse(lustStopCityDate.Replace("'","")).Ticks.ToString() + "_" + lastStopAmtPaid + "_" + adjusted.LoadDriver1 + "_Lumper").Replace("#","").Replace("'","");
+                    DateTime lastStopParsed;
+                    DateTime.TryParse(lustStopCityDate.Replace("'",""), out lastStopParsed);
+                    string loadNumber = (frmELNEBEX._MC + "_1007_" + lastStopParsed.Ticks.ToString() + "_" + lastStopAmtPaid + "_" + adjusted.LoadDriver1 + "_Lumper").Replace("#","").Replace("'","");
                     string loadNoteQuery = "INSERT IGNORE INTO tblNotes (NoteID,NoteText,LoadNumber,MC_Number,dateSubmitted,Other_ID,Dept,submittedBy) " +
                                              "VALUES(NULL,@NoteText,@LoadNumber,'" + frmELNEBEX._MC + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',@Other_ID,@Dept,@submittedBy)";
                 }
