@@ -12,7 +12,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
         /// <summary>
         /// Holds the full path of the PDF written by the constructor; it stays null when writing
-        /// failed, because the exception is swallowed before the assignment.
+        /// failed, because the exception is thrown before the assignment.
         /// </summary>
         public string PrintedCheck
         {
@@ -106,7 +106,7 @@ namespace SyneRex.BusinessLogic.writeChecks
         /// <summary>
         /// Writes the check as a Letter-size PDF into checkDocument_FolderPath. The MICR character
         /// images and the default signature are looked for in the folder that holds the bank logo.
-        /// Any failure is swallowed, and PrintedCheck is then left unset.
+        /// Any failure is passed on to the caller, and PrintedCheck is then left unset.
         /// </summary>
         public CheckWriter(checkToWrite chk)
         {
@@ -835,6 +835,8 @@ namespace SyneRex.BusinessLogic.writeChecks
                             catch { }
                             #endregion
 
+                            document.Close();
+
                             // Set last, so PrintedCheck only names a file whose drawing got this
                             // far.
                             printedCheck = fileName;
@@ -845,8 +847,9 @@ namespace SyneRex.BusinessLogic.writeChecks
             }
             catch (Exception ex)
             {
-                // The message is captured but never used; any error ends the write silently.
+                // The message is captured but never used; the error is passed on to the caller.
                 string mess = ex.Message;
+                throw;
             }
 
         }
@@ -1527,6 +1530,8 @@ namespace SyneRex.BusinessLogic.writeChecks
                             catch { }
                             #endregion
 
+                            document.Close();
+
                             printedCheck = fileName;
 
                         }
@@ -1538,6 +1543,7 @@ namespace SyneRex.BusinessLogic.writeChecks
 
 
                 string mess = ex.Message;
+                throw;
             }
         }
 
@@ -1639,9 +1645,8 @@ namespace SyneRex.BusinessLogic.writeChecks
                 //Check picture Creation
                 CheckWriter printThisOne = new CheckWriter(checkData);
 
-                // Runs even when the PDF failed, in which case checkDocument_FullPath is null and
-                // the save below throws on FileInfo(null); that error is swallowed by the outer
-                // catch.
+                // Runs only after the PDF was written; a failed write throws out of the
+                // constructor and is swallowed by the outer catch.
                 selectedCheck = checkData;
                 printedCheck = printThisOne.PrintedCheck;
                 selectedCheck.checkDocument_FullPath = printedCheck;
