@@ -145,7 +145,7 @@ namespace SyneRex.DataAccess
         
         public static string bolPendingWhereStr                 { get { return " WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND Cancelled IS NULL" +
                                                                             " AND (NOT(BOL) = 'BOL' OR BOL IS NULL)" +
-                                                                            " AND LoadLastStopDate <= '" + DateTime.Now.ToString("yyyy-MM-dd") + "' AND LoadLastStopTime < '" + DateTime.Now.ToString("HH:mm:ss") + "'" +
+                                                                            " AND (DATE(LoadLastStopDate) < '" + DateTime.Now.ToString("yyyy-MM-dd") + "' OR (DATE(LoadLastStopDate) = '" + DateTime.Now.ToString("yyyy-MM-dd") + "' AND LoadLastStopTime < '" + DateTime.Now.ToString("HH:mm:ss") + "'))" +
                                                                             " AND LoadDate > '2020-01-01'"; } }
 
         public static string confirmationPendingWhereStr        { get { return " WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND Cancelled IS NULL" +
