@@ -537,8 +537,8 @@ namespace SyneRex
                             bolValue = "BOL";
                         }
                         // Lumper paperwork counts only when the lumper amount is non-zero.
-                        // double.Parse throws on a blank or non-numeric amount.
-                        if (!((row.Cells["LumperDoc"].Value == null || row.Cells["LumperDoc"].Value.ToString() == "Lumper") || (row.Cells["LoadLumper"].Value == null || (double.Parse(row.Cells["LoadLumper"].Value.ToString()) == 0))))
+                        // A blank amount counts as zero. double.Parse throws on a non-numeric amount.
+                        if (!((row.Cells["LumperDoc"].Value == null || row.Cells["LumperDoc"].Value.ToString() == "Lumper") || (row.Cells["LoadLumper"].Value == null || string.IsNullOrWhiteSpace(row.Cells["LoadLumper"].Value.ToString()) || (double.Parse(row.Cells["LoadLumper"].Value.ToString()) == 0))))
                         {
                             lumperValue = "Lumper";
                         }
