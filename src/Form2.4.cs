@@ -153,9 +153,8 @@ namespace SyneRex
 
 							if (c.Name.Contains("CarrierPercent"))
 							{
-								// LoadDispatchPercent is only checked through ToString, so a null
-								// value throws here rather than showing "0.00%".
-								if (string.IsNullOrWhiteSpace(load.LoadNumber) || string.IsNullOrWhiteSpace(load.LoadDispatchPercent.ToString()))
+								// A null or blank LoadDispatchPercent shows "0.00%".
+								if (string.IsNullOrWhiteSpace(load.LoadNumber) || load.LoadDispatchPercent == null || string.IsNullOrWhiteSpace(load.LoadDispatchPercent.ToString()))
 									c.Text = "0.00%";
 								else
 									c.Text = new formatMy(load.LoadDispatchPercent.ToString(), 2, 3).PercentToDisplay_1;
@@ -361,10 +360,10 @@ namespace SyneRex
 					materialbtnDispatcherSettled.Text = "Dispatcher Settled: " + settledDateDispatcher;
 					materialbtnDriver2Settled.Text = "Driver2 Settled:  " + settledDateDriver2;
 					materialbtnOwnerSettled.Text = "Owner Settled: " + settledDateBroker;
-					materialLabel38.Text = string.Format("Notes: {0}", load_Wrapper.Notes_All != null ? load_Wrapper.Notes_All.Count : 0);
-					materialLabel37.Text = string.Format("Adjustments: {0}", load_Wrapper.Adjustments_All != null ? load_Wrapper.Adjustments_All.Count : 0);
-					materialbtnViewNotes.Text = string.Format("Notes: {0}", load_Wrapper.Notes_All != null ? load_Wrapper.Notes_All.Count : 0);
-					materialbtnViewAdjustments.Text = string.Format("Adjustments: {0}", load_Wrapper.Adjustments_All != null ? load_Wrapper.Adjustments_All.Count : 0);
+					materialLabel38.Text = string.Format("Notes: {0}", load_Wrapper != null && load_Wrapper.Notes_All != null ? load_Wrapper.Notes_All.Count : 0);
+					materialLabel37.Text = string.Format("Adjustments: {0}", load_Wrapper != null && load_Wrapper.Adjustments_All != null ? load_Wrapper.Adjustments_All.Count : 0);
+					materialbtnViewNotes.Text = string.Format("Notes: {0}", load_Wrapper != null && load_Wrapper.Notes_All != null ? load_Wrapper.Notes_All.Count : 0);
+					materialbtnViewAdjustments.Text = string.Format("Adjustments: {0}", load_Wrapper != null && load_Wrapper.Adjustments_All != null ? load_Wrapper.Adjustments_All.Count : 0);
 
 					materialbtnViewNotes.Width = materialbtnNewDocument.Width;
 					materialbtnViewAdjustments.Width = materialbtnViewLoadDocuments.Width;
@@ -373,7 +372,7 @@ namespace SyneRex
 
 					// The submitter of the oldest document by dateSubmitted is shown, or blank
 					// when there are no documents.
-					List<string> mm2 = load_Wrapper.Documents_All.OrderBy(dr => dr.dateSubmitted).Select(dr => dr.submittedBy).ToList();
+					List<string> mm2 = load_Wrapper == null ? new List<string>() : load_Wrapper.Documents_All.OrderBy(dr => dr.dateSubmitted).Select(dr => dr.submittedBy).ToList();
 					string subBy = mm2.Count > 0 ? mm2[0] : "";
 					materialLabel39.Text = subBy;
 					materialLabel39.Font = new Font("Segoe UI", 8, FontStyle.Regular);
@@ -398,7 +397,7 @@ namespace SyneRex
 						lblCancelOrRestore.Text = "Restore Load";
 						lblCancelOrRestore.BackColor = Color.LightGreen;
 					}
-					else if (double.Parse(deadMilsMapped) > frmELNEBEX.emptyMilesWarningThreshhold)
+					else if (double.TryParse(deadMilsMapped, out double deadMiles) && deadMiles > frmELNEBEX.emptyMilesWarningThreshhold)
 					{
 						materiallblEmptyMiles.BackColor = Color.DarkRed;
 						materiallblEmptyMiles.ForeColor = Color.Yellow;
@@ -425,7 +424,7 @@ namespace SyneRex
 					// first two stops, amount and Driver1, and ignores rows that are cancelled or
 					// already marked duplicate. The current load itself matches, so a count above
 					// 1 means at least one other load matches.
-					DataTable dt = getData.get_dt("SELECT * FROM tblLoads1 WHERE LoadThisCo = '" + sqlValue(frmELNEBEX._MC) + "' AND LoadDate = '" + DateTime.Parse(load.LoadDate).ToString("yyyy-MM-dd") + "' AND Stop1 = '" + sqlValue(load.Stop1) + "' AND Stop2 = '" + sqlValue(load.Stop2) + "' AND LoadAmount = '" + sqlValue(load.LoadAmount) + "' AND LoadDriver1 = '" + sqlValue(load.LoadDriver1) + "' AND Cancelled IS NULL AND is_duplicate IS NULL");
+					DataTable dt = string.IsNullOrWhiteSpace(load.LoadDate) ? new DataTable() : getData.get_dt("SELECT * FROM tblLoads1 WHERE LoadThisCo = '" + sqlValue(frmELNEBEX._MC) + "' AND LoadDate = '" + DateTime.Parse(load.LoadDate).ToString("yyyy-MM-dd") + "' AND Stop1 = '" + sqlValue(load.Stop1) + "' AND Stop2 = '" + sqlValue(load.Stop2) + "' AND LoadAmount = '" + sqlValue(load.LoadAmount) + "' AND LoadDriver1 = '" + sqlValue(load.LoadDriver1) + "' AND Cancelled IS NULL AND is_duplicate IS NULL");
 					if (dt.Rows.Count > 1)
 					{
 						frmDuplicateLoad.duplicateLoads = dt;
@@ -441,9 +440,9 @@ namespace SyneRex
 						duplicateLoads.Show();
 					}
 					// For loads from AMAZON brokers, a stop address with no comma is treated as a
-					// bare code rather than a full address and is listed for entry. LoadBroker
-					// being null throws here.
-					if (load.LoadBroker.Contains("AMAZON"))
+					// bare code rather than a full address and is listed for entry. A null
+					// LoadBroker skips this.
+					if (load.LoadBroker != null && load.LoadBroker.Contains("AMAZON"))
 					{
 						List<string> amazonStops = new List<string>();
 						foreach (Load_Data.Stop stop in stops)
@@ -512,7 +511,7 @@ namespace SyneRex
 						catch { }
 
 						// Only the first user in the response is read.
-						if (driverLoc != null && driverLoc.users != null && driverLoc.users[0].user != null && driverLoc.users[0].user.current_location != null)
+						if (driverLoc != null && driverLoc.users != null && driverLoc.users.Any() && driverLoc.users[0].user != null && driverLoc.users[0].user.current_location != null)
 						{
 							string locatedAt = driverLoc.users[0].user.current_location.description;
 							string c_mapQuest = driverLoc.users[0].user.current_location.lon + "," + driverLoc.users[0].user.current_location.lat;
@@ -620,12 +619,12 @@ namespace SyneRex
 						string truck_locatedAt_str = "";
 						// The location is used only when the API reports exactly one matching
 						// driver. The same rule applies to the truck below.
-						if (driverLoc != null && driverLoc.users != null && driverLoc.users[0].user != null && driverLoc.users[0].user.current_location != null && driverLoc.pagination.total == 1)
+						if (driverLoc != null && driverLoc.users != null && driverLoc.users.Any() && driverLoc.users[0].user != null && driverLoc.users[0].user.current_location != null && driverLoc.pagination.total == 1)
 						{
 							driver_locatedAt = driverLoc.users[0].user.current_location.description == null ? "" : driverLoc.users[0].user.current_location.description;
 							string chk = driverLoc.users[0].user.current_location.located_at;
 						}
-						if (truckLoc != null && truckLoc.vehicles != null && truckLoc.vehicles[0].vehicle != null && truckLoc.vehicles[0].vehicle.current_location != null && truckLoc.pagination.total == 1)
+						if (truckLoc != null && truckLoc.vehicles != null && truckLoc.vehicles.Any() && truckLoc.vehicles[0].vehicle != null && truckLoc.vehicles[0].vehicle.current_location != null && truckLoc.pagination.total == 1)
 						{
 							truck_locatedAt = truckLoc.vehicles[0].vehicle.current_location.description == null ? "" : truckLoc.vehicles[0].vehicle.current_location.description;
 							truck_locatedAt_str = truckLoc.vehicles[0].vehicle.current_location.located_at == null ? "" : truckLoc.vehicles[0].vehicle.current_location.located_at;
