@@ -244,6 +244,11 @@ namespace SyneRex
             string mccNumber = frmELNEBEX._MC;
             string loadNumber = "";
             string invoiceNumber = materialtxtInvoiceNumber.Text;
+            // Tabbing through an empty invoice box keeps the load on screen.
+            if (string.IsNullOrWhiteSpace(invoiceNumber))
+            {
+                return;
+            }
 
             // Looks up the load that carries this invoice number under the current carrier
             // (frmELNEBEX._MC). Both values are escaped with MySqlHelper.EscapeString because they are
