@@ -73,6 +73,7 @@ namespace SyneRex
             // finally block, so it is stopped even if package creation throws.
             timerInvoiceAndFactor.Start();
             protectFiles.mcGet("");
+            bool factorFailed = false;
 
             try
             {
@@ -111,8 +112,8 @@ namespace SyneRex
                 };
                 backgroundWorker.RunWorkerCompleted += (s, ee) =>
                 {
-                    if (creatFact == "Missing Documents")
-                    { }
+                    if (ee.Error != null || creatFact == "Missing Documents")
+                    { factorFailed = true; }
                 };
                 backgroundWorker.RunWorkerAsync();
                 // The loop keeps the UI thread pumping messages until the worker finishes, so this
@@ -121,13 +122,13 @@ namespace SyneRex
                 while (backgroundWorker.IsBusy)
                     Application.DoEvents();
             }
-            catch { }
+            catch { factorFailed = true; }
             finally
             {
                 // These steps run whether factoring succeeded, failed, or threw. The button always
-                // ends enabled and reads "Factoring Complete".
+                // ends enabled, and its text shows whether factoring completed.
                 materialButtonFactor.Enabled = true;
-                materialButtonFactor.Text = "Factoring Complete";
+                materialButtonFactor.Text = factorFailed ? "Factoring Failed" : "Factoring Complete";
                 materialButtonFactor.ForeColor = Color.White;
                 timerInvoiceAndFactor.Stop();
                 frmProcessCounter.processingStatement = "";
