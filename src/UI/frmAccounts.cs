@@ -114,9 +114,9 @@ namespace SyneRex.UI
                                     "GROUP BY " + expCodes.ledgerField + " ORDER BY " + expCodes.ledgerField + " ASC";
 
             this.dgvChartOfAccAssign.DataSource = DataAccess.getData.get_dt(qryExpenses);
-            // A copy of the full result is kept in the hidden grid. The expense search filters
-            // from this snapshot and restores it when the search box is cleared.
-            this.dgvChartExpenseHolderr.DataSource = ((DataTable)this.dgvChartOfAccAssign.DataSource).Copy();
+            // The full result is also held by the hidden grid. The expense search filters this
+            // table's view and clears the filter when the search box is cleared.
+            this.dgvChartExpenseHolderr.DataSource = this.dgvChartOfAccAssign.DataSource;
 
             // Update column headers
             this.dgvChartOfAccAssign.Columns[expCodes.ledgerField].HeaderText = "Expense Title";
@@ -172,8 +172,8 @@ namespace SyneRex.UI
                 {
                     // The update covers every record with that description in the same carrier and
                     // date range. A grid row stands for all records summed into it.
-                    string qry = "UPDATE " + expCodes.tbl + " SET " + expCodes.chartAccField + " = '" + thisNewCode.Replace("'", "''") + "' WHERE " + expCodes.mc_numberField +
-                                    " = '" + MC + "' AND " + expCodes.ledgerField + " = '" + thisExpenseName.Replace("'", "''") + "' AND " +
+                    string qry = "UPDATE " + expCodes.tbl + " SET " + expCodes.chartAccField + " = '" + thisNewCode.Replace("\\", "\\\\").Replace("'", "''") + "' WHERE " + expCodes.mc_numberField +
+                                    " = '" + MC + "' AND " + expCodes.ledgerField + " = '" + thisExpenseName.Replace("\\", "\\\\").Replace("'", "''") + "' AND " +
                                     expCodes.dateField + " BETWEEN '" + startDate + "' AND '" + endDate + "'";
 
                     numOfUpdates.Add(qry);
@@ -306,7 +306,7 @@ namespace SyneRex.UI
 
             string searchTxt = this.txtExpenseSearch.Text;
 
-            // Before expenses are fetched there is no snapshot, so typing does nothing.
+            // Before expenses are fetched there is no table, so typing does nothing.
             DataTable thisSource = (DataTable)this.dgvChartExpenseHolderr.DataSource;
 
             if (thisSource != null)
@@ -325,17 +325,16 @@ namespace SyneRex.UI
                                     " AND " + "(" + expCodes.ledgerField + " LIKE '%" + searchTxtWords[0].Replace("'", "''") + "%' OR " +
                                     "Existing_Chart LIKE '%" + searchTxtWords[0].Replace("'", "''") + "%')"; //More narrow search by first word
 
-                DataTable thisDT = new DataView(thisSource, filterStatement, "", DataViewRowState.CurrentRows).ToTable();
-
-                // A blank box binds the full snapshot rather than a filtered copy.
+                // A blank box clears the filter so every row shows.
                 if (!string.IsNullOrWhiteSpace(searchTxt))
                 {
-                    this.dgvChartOfAccAssign.DataSource = thisDT;
+                    thisSource.DefaultView.RowFilter = filterStatement;
                 } else
                 {
-                    this.dgvChartOfAccAssign.DataSource = thisSource;
+                    thisSource.DefaultView.RowFilter = "";
 
                 }
+                this.dgvChartOfAccAssign.DataSource = thisSource;
             }
         }
 
@@ -468,9 +467,12 @@ namespace SyneRex.UI
                     }
                     else
                     {
-                        // The value is assigned, not added, so a second result row with the same
-                        // driver, settle date and account overwrites the first.
-                        settledRow[0][chartAcc] = (amount == 0 && refunds > 0) ? refunds : amount;
+                        if (!newDT.Columns.Contains(chartAcc)) { newDT.Columns.Add(chartAcc, typeof(Double)); }
+
+                        // The value is added, so result rows with the same driver, settle date
+                        // and account are summed.
+                        object prior = settledRow[0][chartAcc];
+                        settledRow[0][chartAcc] = (prior == DBNull.Value ? 0 : (double)prior) + ((amount == 0 && refunds > 0) ? refunds : amount);
                     }
                 }
             }
@@ -658,29 +660,29 @@ namespace SyneRex.UI
             string qry = "SELECT 'Haulage Fees' AS Title, '' AS Expense, ROUND(SUM(LoadAmount), 2) AS Income " +
                 "FROM tblLoads1 WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadDate BETWEEN '" + dStart + "' AND '" + dEnd + "' " +
                 
-                "UNION SELECT 'Detention Fees' AS Title, '' AS Expense, ROUND(SUM(LoadDetention), 2) AS Income " +
+                "UNION ALL SELECT 'Detention Fees' AS Title, '' AS Expense, ROUND(SUM(LoadDetention), 2) AS Income " +
                 "FROM tblLoads1 WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadDate BETWEEN '" + dStart + "' AND '" + dEnd + "' " +
                 
-                "UNION SELECT 'TONU Fees' AS Title, '' AS Expense, ROUND(SUM(LoadTONU), 2) AS Income " +
+                "UNION ALL SELECT 'TONU Fees' AS Title, '' AS Expense, ROUND(SUM(LoadTONU), 2) AS Income " +
                 "FROM tblLoads1 WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadDate BETWEEN '" + dStart + "' AND '" + dEnd + "' " +
                 
-                "UNION SELECT 'Other Fees' AS Title, '' AS Expense, ROUND(SUM(LoadOther1), 2) AS Income " +
+                "UNION ALL SELECT 'Other Fees' AS Title, '' AS Expense, ROUND(SUM(LoadOther1), 2) AS Income " +
                 "FROM tblLoads1 WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadDate BETWEEN '" + dStart + "' AND '" + dEnd + "' " +
 
-                "UNION SELECT LedgerAcc, '' AS Expense, ROUND(SUM(Amount), 2) AS Income " +
+                "UNION ALL SELECT LedgerAcc, '' AS Expense, ROUND(SUM(Amount), 2) AS Income " +
                 "FROM tblIncomeAdjustments WHERE MC_Number = '" + frmELNEBEX._MC + "' AND Date BETWEEN '" + dStart + "' AND '" + dEnd + "' " +
                 "AND NOT(LedgerAcc) IN('Detention','TONU') GROUP BY LedgerAcc " +
 
-                "UNION SELECT CONCAT('    ', (SELECT ListItem FROM tblListItems WHERE Category = 'ChartOfAccounts' AND ListItem LIKE CONCAT(ChartOfAccNumber,'%') LIMIT 1))," +
+                "UNION ALL SELECT CONCAT('    ', (SELECT ListItem FROM tblListItems WHERE Category = 'ChartOfAccounts' AND ListItem LIKE CONCAT(ChartOfAccNumber,'%') LIMIT 1))," +
                 "ROUND(SUM(dExpenseAmount), 2), NULL FROM tblExpenseForm WHERE MC_Number = '" + frmELNEBEX._MC + "' AND dExpenseDate BETWEEN '" + dStart + "' AND '" + dEnd + "' AND NOT(ChartOfAccNumber) IS NULL GROUP BY ChartOfAccNumber " +
 
-                "UNION SELECT CONCAT('    ','Not Coded - ',dSelectExpenseType),ROUND(SUM(dExpenseAmount), 2), NULL FROM tblExpenseForm WHERE MC_Number = '" + frmELNEBEX._MC + "' " +
+                "UNION ALL SELECT CONCAT('    ','Not Coded - ',dSelectExpenseType),ROUND(SUM(dExpenseAmount), 2), NULL FROM tblExpenseForm WHERE MC_Number = '" + frmELNEBEX._MC + "' " +
                 "AND dExpenseDate BETWEEN '" + dStart + "' AND '" + dEnd + "' AND ChartOfAccNumber IS NULL GROUP BY dSelectExpenseType " +
 
-                "UNION SELECT CONCAT('    ', (SELECT ListItem FROM tblListItems WHERE Category = 'ChartOfAccounts' AND ListItem LIKE CONCAT(ChartOfAccNumber,'%') LIMIT 1))," +
+                "UNION ALL SELECT CONCAT('    ', (SELECT ListItem FROM tblListItems WHERE Category = 'ChartOfAccounts' AND ListItem LIKE CONCAT(ChartOfAccNumber,'%') LIMIT 1))," +
                 "ROUND(SUM(Amount), 2), NULL FROM tblOfficeExpenses WHERE MC_Number = '" + frmELNEBEX._MC + "' AND Date BETWEEN '" + dStart + "' AND '" + dEnd + "' AND NOT(ChartOfAccNumber) IS NULL GROUP BY ChartOfAccNumber " +
 
-                "UNION SELECT CONCAT('    ','Not Coded - ',Description),ROUND(SUM(Amount), 2), NULL FROM tblOfficeExpenses WHERE MC_Number = '" + frmELNEBEX._MC + "' " +
+                "UNION ALL SELECT CONCAT('    ','Not Coded - ',Description),ROUND(SUM(Amount), 2), NULL FROM tblOfficeExpenses WHERE MC_Number = '" + frmELNEBEX._MC + "' " +
                 "AND Date BETWEEN '" + dStart + "' AND '" + dEnd + "' AND ChartOfAccNumber IS NULL GROUP BY Description ";
 
             // The titles must match qry character for character, including the four-space indent
@@ -688,29 +690,29 @@ namespace SyneRex.UI
             string qryAlt = "SELECT 'Haulage Fees' AS Title, '' AS Expense, ROUND(LoadAmount, 2) AS Income " +
                 "FROM tblLoads1 WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadDate BETWEEN '" + dStart + "' AND '" + dEnd + "' " +
 
-                "UNION SELECT 'Detention Fees' AS Title, '' AS Expense, ROUND(LoadDetention, 2) AS Income " +
+                "UNION ALL SELECT 'Detention Fees' AS Title, '' AS Expense, ROUND(LoadDetention, 2) AS Income " +
                 "FROM tblLoads1 WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadDate BETWEEN '" + dStart + "' AND '" + dEnd + "' " +
 
-                "UNION SELECT 'TONU Fees' AS Title, '' AS Expense, ROUND(LoadTONU, 2) AS Income " +
+                "UNION ALL SELECT 'TONU Fees' AS Title, '' AS Expense, ROUND(LoadTONU, 2) AS Income " +
                 "FROM tblLoads1 WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadDate BETWEEN '" + dStart + "' AND '" + dEnd + "' " +
 
-                "UNION SELECT 'Other Fees' AS Title, '' AS Expense, ROUND(LoadOther1, 2) AS Income " +
+                "UNION ALL SELECT 'Other Fees' AS Title, '' AS Expense, ROUND(LoadOther1, 2) AS Income " +
                 "FROM tblLoads1 WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadDate BETWEEN '" + dStart + "' AND '" + dEnd + "' " +
 
-                "UNION SELECT LedgerAcc, '' AS Expense, ROUND(Amount, 2) AS Income " +
+                "UNION ALL SELECT LedgerAcc, '' AS Expense, ROUND(Amount, 2) AS Income " +
                 "FROM tblIncomeAdjustments WHERE MC_Number = '" + frmELNEBEX._MC + "' AND Date BETWEEN '" + dStart + "' AND '" + dEnd + "' " +
                 "AND NOT(LedgerAcc) IN('Detention','TONU') " +
 
-                "UNION SELECT CONCAT('    ', (SELECT ListItem FROM tblListItems WHERE Category = 'ChartOfAccounts' AND ListItem LIKE CONCAT(ChartOfAccNumber,'%') LIMIT 1))," +
+                "UNION ALL SELECT CONCAT('    ', (SELECT ListItem FROM tblListItems WHERE Category = 'ChartOfAccounts' AND ListItem LIKE CONCAT(ChartOfAccNumber,'%') LIMIT 1))," +
                 "ROUND(dExpenseAmount, 2), NULL FROM tblExpenseForm WHERE MC_Number = '" + frmELNEBEX._MC + "' AND dExpenseDate BETWEEN '" + dStart + "' AND '" + dEnd + "' AND NOT(ChartOfAccNumber) IS NULL " +
 
-                "UNION SELECT CONCAT('    ','Not Coded - ',dSelectExpenseType),ROUND(dExpenseAmount, 2), NULL FROM tblExpenseForm WHERE MC_Number = '" + frmELNEBEX._MC + "' " +
+                "UNION ALL SELECT CONCAT('    ','Not Coded - ',dSelectExpenseType),ROUND(dExpenseAmount, 2), NULL FROM tblExpenseForm WHERE MC_Number = '" + frmELNEBEX._MC + "' " +
                 "AND dExpenseDate BETWEEN '" + dStart + "' AND '" + dEnd + "' AND ChartOfAccNumber IS NULL " +
 
-                "UNION SELECT CONCAT('    ', (SELECT ListItem FROM tblListItems WHERE Category = 'ChartOfAccounts' AND ListItem LIKE CONCAT(ChartOfAccNumber,'%') LIMIT 1))," +
+                "UNION ALL SELECT CONCAT('    ', (SELECT ListItem FROM tblListItems WHERE Category = 'ChartOfAccounts' AND ListItem LIKE CONCAT(ChartOfAccNumber,'%') LIMIT 1))," +
                 "ROUND(Amount, 2), NULL FROM tblOfficeExpenses WHERE MC_Number = '" + frmELNEBEX._MC + "' AND Date BETWEEN '" + dStart + "' AND '" + dEnd + "' AND NOT(ChartOfAccNumber) IS NULL " +
 
-                "UNION SELECT CONCAT('    ','Not Coded - ',Description),ROUND(Amount, 2), NULL " +
+                "UNION ALL SELECT CONCAT('    ','Not Coded - ',Description),ROUND(Amount, 2), NULL " +
                 "FROM tblOfficeExpenses WHERE MC_Number = '" + frmELNEBEX._MC + "' AND Date BETWEEN '" + dStart + "' AND '" + dEnd + "' AND ChartOfAccNumber IS NULL ";
 
             // qryAlt returns the same titles as qry but one row per source record instead of
