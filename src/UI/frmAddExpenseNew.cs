@@ -199,9 +199,12 @@ namespace SyneRex.UI
                             acc = result[0]["Choice"].ToString();
                         }
                         lblExpenseID.Text = incomingExpense.expID.ToString();
-                        // Runs after the fallback above, so an empty department on the incoming
-                        // expense replaces the "Driver Expense" set just before.
-                        cmbExpenseDepartment.Text = incomingExpense.ExpOwnerDepartment;
+                        // Runs after the fallback above. An empty department on the incoming
+                        // expense keeps the "Driver Expense" set just before.
+                        if (!string.IsNullOrWhiteSpace(incomingExpense.ExpOwnerDepartment))
+                        {
+                            cmbExpenseDepartment.Text = incomingExpense.ExpOwnerDepartment;
+                        }
                         txtExpExpenseAccountingCode.Text = acc;
                         cmbExpenseIDNumber.SelectedValue = incomingExpense.ExpOwner;
                         txtExpExpenseDescription.Text = incomingExpense.ExpTitle;
@@ -565,6 +568,10 @@ namespace SyneRex.UI
                         // instead of failing the batch.
                         if (expenseCheck.isExpenseForAllDrivers && arr.Count > 0) //update for all Drivers
                         {
+                            if (arr_results.Count == 0)
+                            {
+                                arr_results.Add(expenseCheck.expStartDate.ToString("yyyy-MM-dd"));
+                            }
                             foreach (string arrResult in arr_results)
                             {
                                 expenseCheck.expStartDate = DateTime.Parse(arrResult);
@@ -627,8 +634,8 @@ namespace SyneRex.UI
                             {
                                 // Single driver with no past occurrence (a future or one-off date
                                 // that misses the due day): one row is written with the values as
-                                // entered. The all-drivers branch above has no such fallback and
-                                // writes nothing when arr_results is empty.
+                                // entered. The all-drivers branch above writes the same for each
+                                // driver when arr_results is empty.
                                 results = updateData.update_with_Parameters(idNumErrorCode, idNumErrorCode_names, idNumErrorCode_arr);
                                 allResults.Add(results);
                             }
@@ -854,7 +861,14 @@ namespace SyneRex.UI
                     });
                     bgWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler((s, ee) =>
                     {
+                        bool[] settlementFlags = { frmSettlements.refreshDriverSettlement, frmSettlements.isDriverSettlement, frmSettlements.refreshDispatcherSettlement, frmSettlements.isDispatcherSettlement, frmSettlements.refreshOwnerSettlement, frmSettlements.isOwnerSettlement };
                         ClearExpenseData();
+                        frmSettlements.refreshDriverSettlement = settlementFlags[0];
+                        frmSettlements.isDriverSettlement = settlementFlags[1];
+                        frmSettlements.refreshDispatcherSettlement = settlementFlags[2];
+                        frmSettlements.isDispatcherSettlement = settlementFlags[3];
+                        frmSettlements.refreshOwnerSettlement = settlementFlags[4];
+                        frmSettlements.isOwnerSettlement = settlementFlags[5];
                         txtExpExpenseDueDate.Enabled = cmbExpExpensePaymentFrequency.Enabled = false;
                         return;
                     });
