@@ -423,8 +423,15 @@ namespace SyneRex.UI
             if (txtAdjustmentsAmount.Text != "")
             {
                 // Normalises typed text like "1250.5" to "$ 1,250.50". Text that is not a number
-                // throws here, because double.Parse has no guard.
-                txtAdjustmentsAmount.Text = double.Parse(txtAdjustmentsAmount.Text.Replace("$", "").Replace(" ", "")).ToString("$ #,##0.00");
+                // is cleared.
+                if (double.TryParse(txtAdjustmentsAmount.Text.Replace("$", "").Replace(" ", ""), out double typedAmount))
+                {
+                    txtAdjustmentsAmount.Text = typedAmount.ToString("$ #,##0.00");
+                }
+                else
+                {
+                    txtAdjustmentsAmount.Text = "";
+                }
             }
         }
 
@@ -446,8 +453,8 @@ namespace SyneRex.UI
         private void cmbAdjustmentsLedgerAcc_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The ledger text is copied into the read-only "to"/"from" account boxes.
-            // SelectedValue is null when nothing is selected, and then this throws.
-            cmbAdjustmentsFromDriverTo.Text = cmbAdjustmentsToDriverFrom.Text = cmbAdjustmentsLedgerAcc.SelectedValue.ToString();
+            // SelectedValue is null when nothing is selected, and then the boxes are blanked.
+            cmbAdjustmentsFromDriverTo.Text = cmbAdjustmentsToDriverFrom.Text = cmbAdjustmentsLedgerAcc.SelectedValue?.ToString() ?? "";
             cmbAdjustmentsFromDriverTo.Enabled = cmbAdjustmentsToDriverFrom.Enabled = false;
         }
 
@@ -482,9 +489,11 @@ namespace SyneRex.UI
         /// </summary>
         private void txtAdjustmentsLoads_TextChanged(object sender, EventArgs e)
         {
-            if (txtAdjustmentsLoads.Text != "")
+            if (txtAdjustmentsLoads.Text != "" && txtAdjustmentsLoads.Text != txtAdjustmentsLoads.Text.ToUpper())
             {
+                int caret = txtAdjustmentsLoads.SelectionStart;
                 txtAdjustmentsLoads.Text = txtAdjustmentsLoads.Text.ToUpper();
+                txtAdjustmentsLoads.SelectionStart = caret;
             }
 
             if (!cbxAdjustmentsNewAdjustment.Checked)
@@ -675,7 +684,7 @@ namespace SyneRex.UI
             {
                 //Execute if not empty
                 string Driver2ID = selectedDriverText.Split(' ')[0].Trim();
-                if (((System.Data.DataTable)cmbAdjustmentsFromDriverToDriverTo.DataSource).Select("DriverNumber = '" + Driver2ID + "'").Count() > 0)
+                if (((System.Data.DataTable)cmbAdjustmentsFromDriverToDriverTo.DataSource).Select("DriverNumber = '" + Driver2ID.Replace("'", "''") + "'").Count() > 0)
                 {
                     cmbAdjustmentsFromDriverToDriverTo.SelectedValue = Driver2ID;
                     // Moving money from a driver to the same driver is refused, which keeps saving
