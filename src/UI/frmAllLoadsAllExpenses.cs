@@ -449,11 +449,11 @@ namespace SyneRex.UI
                                                      $" AND LoadDriver1 = '{escapeSql(driverNum)}'";
                                 try
                                 {
-                                    // A database failure is swallowed, and the form still closes
-                                    // afterwards.
-                                    updateData.updateQRY(updateQuery);
+                                    // A database failure is reported, and the form stays open.
+                                    string result = updateData.updateQRY(updateQuery);
+                                    if (result.StartsWith("Error")) { throw new Exception(result); }
                                 }
-                                catch { }
+                                catch (Exception ex) { BusinessLogic.messages.showAlert.msg_Info($"The loads were not settled: {ex.Message}", "SETTLEMENT FAILED"); return; }
                                 // UPDATE driver settlement screening (below)
                                 if (frmSettlements.isDriverSettlement)
                                 {
@@ -493,9 +493,10 @@ namespace SyneRex.UI
                                                      $" AND DriverID = '{escapeSql(driverNum)}'";
                                 try
                                 {
-                                    updateData.updateQRY(updateQuery);
+                                    string result = updateData.updateQRY(updateQuery);
+                                    if (result.StartsWith("Error")) { throw new Exception(result); }
                                 }
-                                catch { }
+                                catch (Exception ex) { BusinessLogic.messages.showAlert.msg_Info($"The expenses were not settled: {ex.Message}", "SETTLEMENT FAILED"); return; }
                                 // UPDATE driver settlement screening (below)
                                 if (frmSettlements.isDriverSettlement)
                                 {
@@ -553,9 +554,10 @@ namespace SyneRex.UI
                                                      $" AND LoadDriver1 = '{escapeSql(driverNum)}'";
                                 try
                                 {
-                                    updateData.updateQRY(updateQuery);
+                                    string result = updateData.updateQRY(updateQuery);
+                                    if (result.StartsWith("Error")) { throw new Exception(result); }
                                 }
-                                catch { }
+                                catch (Exception ex) { BusinessLogic.messages.showAlert.msg_Info($"The loads were not reversed: {ex.Message}", "REVERSAL FAILED"); return; }
                                 // UPDATE driver settlement screening (below)
                                 if (frmSettlements.isDriverSettlement)
                                 {
@@ -591,9 +593,10 @@ namespace SyneRex.UI
                                                      $" AND DriverID = '{escapeSql(driverNum)}'";
                                 try
                                 {
-                                    updateData.updateQRY(updateQuery);
+                                    string result = updateData.updateQRY(updateQuery);
+                                    if (result.StartsWith("Error")) { throw new Exception(result); }
                                 }
-                                catch { }
+                                catch (Exception ex) { BusinessLogic.messages.showAlert.msg_Info($"The expenses were not reversed: {ex.Message}", "REVERSAL FAILED"); return; }
                                 // UPDATE driver settlement screening (below)
                                 if (frmSettlements.isDriverSettlement)
                                 {
