@@ -126,7 +126,7 @@ namespace SyneRex.UI
             // Within each card and provider, rows come newest first by Date and Time. The
             // de-duplication below keeps the first row it meets, so the driver number it keeps
             // comes from the newest expense row.
-            DataTable cardInfo = getData.get_dt("SELECT DISTINCT TRIM(Card_Number) AS Card_Number,TRIM(Card_By) AS Card_By,TRIM(Driver_Number) AS Driver_Number FROM tblExpensesMain WHERE MC_Number = '" + sqlText(frmELNEBEX._MC) + "' ORDER BY CONVERT(Card_Number, UNSIGNED) ASC, Card_By ASC,Date DESC,Time DESC");
+            DataTable cardInfo = getData.get_dt("SELECT TRIM(Card_Number) AS Card_Number,TRIM(Card_By) AS Card_By,TRIM(Driver_Number) AS Driver_Number FROM tblExpensesMain WHERE MC_Number = '" + sqlText(frmELNEBEX._MC) + "' ORDER BY CONVERT(Card_Number, UNSIGNED) ASC, Card_By ASC,Date DESC,Time DESC");
             // A row counts as a current assignment only while Removed_By is null or shorter than 2
             // characters.
             DataTable cardAssigned = getData.get_dt("SELECT Card_By,DriverNumber,Card_Number FROM tblFuelCardsAssigned WHERE MC_Number = '" + sqlText(frmELNEBEX._MC) + "' AND (Removed_By IS NULL OR LENGTH(Removed_By) < 2) ORDER BY CONVERT(Card_Number, UNSIGNED) ASC, Card_By ASC");
@@ -569,9 +569,10 @@ namespace SyneRex.UI
 
             }
 
-            // assignOrRemoveCard performs each change as it is constructed. A failure is swallowed
+            // assignOrRemoveCard performs each change as it is constructed. A failure is counted
             // and the loop moves on to the next change, so a partial save is possible. The reload
             // that follows shows what was actually stored.
+            int failedCount = 0;
             foreach (cardAssignments ca in cardAssignmentsList)
             {
                 try
@@ -587,12 +588,17 @@ namespace SyneRex.UI
                 }
                 catch
                 {
-
+                    failedCount++;
                 }
             }
 
             getCardInfo();
             lblotherCardInfo.Text = "";
+
+            if (failedCount > 0)
+            {
+                MessageBox.Show(failedCount + " card change(s) could not be saved.", "SAVE INCOMPLETE");
+            }
         }
 
 
