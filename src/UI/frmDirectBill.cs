@@ -115,24 +115,26 @@ namespace SyneRex.UI
                         // or non-numeric amount throws here, inside the timer.
                         summarySelectionText = string.Format("{0} selected ({1})", dataRowsToRead.Count(), (dataRowsToRead.Sum(a => Convert.ToDouble(a["LoadInvoiceAmount"].ToString()))).ToString().moneyFormat_to_display());
                     }
-                    else if (selectedBrokerMaster.Count == 1)
+                    else if (selectedBrokerMaster.Count == 1 && dataRowsToRead.All(a => a["LoadBroker"].ToString() == selectedBrokerMaster[0].broker))
                     {
                         summarySelectionText = string.Format("{0} selected ({1})", dataRowsToRead.Count(), (dataRowsToRead.Sum(a => Convert.ToDouble(a["LoadInvoiceAmount"].ToString()))).ToString().moneyFormat_to_display());
                     }
-                    else if(selectedBrokerMaster.Count > 1)
+                    else
                     {
-                        // Tracking is rebuilt from the ticked rows. Because every entry is keyed
-                        // on broker_name, the combo text, at most one entry survives the loop, so
-                        // the count test after it is reached only if that rule changes.
-                        selectedBrokerMaster = new List<selectedBrokerMasterData> { };
+                        summarySelectionText = string.Format("{0} selected ({1})", dataRowsToRead.Count(), (dataRowsToRead.Sum(a => Convert.ToDouble(a["LoadInvoiceAmount"].ToString()))).ToString().moneyFormat_to_display());
+                        // Tracking keeps the brokers still ticked and adds one entry per other
+                        // broker of the ticked rows, so more than one entry means more than one
+                        // broker is ticked.
+                        selectedBrokerMaster = selectedBrokerMaster.Where(a => dataRowsToRead.Any(r => r["LoadBroker"].ToString() == a.broker)).ToList();
 
                         for (int i = 0; i < dataRowsToRead.Count(); i++)
                         {
-                            if (selectedBrokerMaster.Where(a => a.broker == broker_name).Count() == 0)
+                            string rowBroker = dataRowsToRead[i]["LoadBroker"].ToString();
+                            if (selectedBrokerMaster.Where(a => a.broker == rowBroker).Count() == 0)
                             {
                                 selectedBrokerMaster.Add(new selectedBrokerMasterData
                                 {
-                                    broker = broker_name,
+                                    broker = rowBroker,
                                     timeSelected = DateTime.Now.Ticks,
                                     load_id = Int64.Parse(dataRowsToRead[i]["LoadID"].ToString())
                                 });
