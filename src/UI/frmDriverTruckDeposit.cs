@@ -369,7 +369,7 @@ namespace SyneRex.UI
 
 
             string sql = String.Empty;
-            sql = "INSERT IGNORE INTO tblExpenseForm (EntryID, DriverID,dExpenseDate,dSelectExpenseType,dExpenseAmount,dExpenseAmountRefundable,dExpenseFor,dExpenseLocation,MC_Number,expKey,SettleDocNameString,dOther1) VALUES(@EntryID, @DriverID,@dExpenseDate,@dSelectExpenseType,@dExpenseAmount,@dExpenseAmountRefundable,@dExpenseFor,@dExpenseLocation,@MC_Number,@expKey,@SettleDocNameString,@dOther1)";
+            sql = "INSERT INTO tblExpenseForm (EntryID, DriverID,dExpenseDate,dSelectExpenseType,dExpenseAmount,dExpenseAmountRefundable,dExpenseFor,dExpenseLocation,MC_Number,expKey,SettleDocNameString,dOther1) VALUES(@EntryID, @DriverID,@dExpenseDate,@dSelectExpenseType,@dExpenseAmount,@dExpenseAmountRefundable,@dExpenseFor,@dExpenseLocation,@MC_Number,@expKey,@SettleDocNameString,@dOther1)";
             if (!string.IsNullOrWhiteSpace(dExpenseID))
                 sql = "UPDATE tblExpenseForm SET dExpenseDate = @dExpenseDate,dSelectExpenseType= @dSelectExpenseType,dExpenseAmount = @dExpenseAmount,dExpenseAmountRefundable = @dExpenseAmountRefundable,dExpenseFor = @dExpenseFor,dExpenseLocation = @dExpenseLocation,expKey = @expKey,dOther1 = @dOther1 WHERE EntryID = @EntryID";
 
@@ -446,8 +446,9 @@ namespace SyneRex.UI
                     cbx.Checked = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                showAlert.msg_Info("The deposit could not be saved.\n\n" + ex.Message, "SAVE FAILED");
             }
         }
 
