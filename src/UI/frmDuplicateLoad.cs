@@ -231,15 +231,22 @@ namespace SyneRex.UI
                         loadNum = selRowData[0]["LoadNumber"].ToString();
                         // Cancelled is set to "yyyy-MM-dd  HH:mm:ss user", matched by company and
                         // load number. Every load row with that number in this company is updated.
-                        updateData.updateQRY("UPDATE tblLoads1 SET Cancelled = CONCAT('" + DateTime.Now.ToString("yyyy-MM-dd  HH:mm:ss") + " ','" +
+                        string result = updateData.updateQRY("UPDATE tblLoads1 SET Cancelled = CONCAT('" + DateTime.Now.ToString("yyyy-MM-dd  HH:mm:ss") + " ','" +
                             MySqlHelper.EscapeString(BusinessLogic.time_settings.time.getUserName() ?? "") + "') WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadNumber = '" + MySqlHelper.EscapeString(loadNum) + "'");
+                        if (result.StartsWith("Error"))
+                        {
+                            throw new Exception(result);
+                        }
                         // Signals the main form to reload its load list.
                         frmELNEBEX.updateLoadsNow = "Yes";
                     }
 
 
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(this, "The load could not be cancelled: " + ex.Message, "Cancel Duplicate Load", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 finally
                 {
                     showAlert.getProcessingCounter("", "");
@@ -266,14 +273,21 @@ namespace SyneRex.UI
                         loadNum = selRowData[0]["LoadNumber"].ToString();
                         // is_duplicate holds the same timestamp-and-user stamp used for
                         // cancellation.
-                        updateData.updateQRY("UPDATE tblLoads1 SET is_duplicate = CONCAT('" + DateTime.Now.ToString("yyyy-MM-dd  HH:mm:ss") + " ','" +
+                        string result = updateData.updateQRY("UPDATE tblLoads1 SET is_duplicate = CONCAT('" + DateTime.Now.ToString("yyyy-MM-dd  HH:mm:ss") + " ','" +
                             MySqlHelper.EscapeString(BusinessLogic.time_settings.time.getUserName() ?? "") + "') WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadNumber = '" + MySqlHelper.EscapeString(loadNum) + "'");
+                        if (result.StartsWith("Error"))
+                        {
+                            throw new Exception(result);
+                        }
                         frmELNEBEX.updateLoadsNow = "Yes";
                     }
 
 
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(this, "The load could not be marked as not duplicate: " + ex.Message, "Marking Load As Not Duplicate", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 finally
                 {
                     frmProcessCounter.processingStatement = "";
