@@ -149,9 +149,10 @@ namespace SyneRex.UI
                         {
                             if (!string.IsNullOrWhiteSpace(webLoad["Stop" + y].ToString()))
                             {
-                                // A stop with text but a date or time that cannot be parsed throws
-                                // here. That ends the whole fill, and the outer catch swallows it.
-                                dt_stops.Rows.Add(y, webLoad["Stop" + y].ToString(), DateTime.Parse(webLoad["Stop" + y + "_Date"].ToString()).ToString("MM/dd/yyyy"), DateTime.Parse(webLoad["Stop" + y + "_Time"].ToString()).ToString("hh:mm tt"));
+                                // A date or time that cannot be parsed is shown as its stored text.
+                                DateTime stopDate, stopTime;
+                                string stopDateText = webLoad["Stop" + y + "_Date"].ToString(), stopTimeText = webLoad["Stop" + y + "_Time"].ToString();
+                                dt_stops.Rows.Add(y, webLoad["Stop" + y].ToString(), DateTime.TryParse(stopDateText, out stopDate) ? stopDate.ToString("MM/dd/yyyy") : stopDateText, DateTime.TryParse(stopTimeText, out stopTime) ? stopTime.ToString("hh:mm tt") : stopTimeText);
                             }
                         }
 
@@ -555,8 +556,7 @@ namespace SyneRex.UI
 
 
 
-                    // This must be visible before the loop below, because the column is left out
-                    // of the headers2 whitelist and gets hidden there.
+                    // This is made visible here, and the headers2 whitelist below keeps it shown.
                     dgvLoadAdjustments.Columns["OtherNumber"].Visible = true;
                     dgvLoadAdjustments.Columns["submittedTime"].Visible = false;
                     dgvLoadAdjustments.Columns["IncomeAdjustmentsID"].Visible = false;
@@ -600,7 +600,7 @@ namespace SyneRex.UI
                     // columns that the data layer adds later.
                     List<string> headers = "StopNumber,Activity,ActivityDateTime".Split(',').ToList();
 
-                    List<string> headers2 = "Date,LedgerAcc,Amount,DatePaid,AmountPaid,submittedBy,submittedTime".Split(',').ToList();
+                    List<string> headers2 = "Date,LedgerAcc,OtherNumber,Amount,DatePaid,AmountPaid,submittedBy,submittedTime".Split(',').ToList();
 
 
                     List<string> headers3 = "State,Miles_Total".Split(',').ToList();
