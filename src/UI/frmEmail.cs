@@ -270,6 +270,12 @@ namespace SyneRex.UI
             {
                 // The message and the signature are joined with a blank line between them.
                 emailDataFunction a = new emailDataFunction(emailSendFrom, emailTo, emailCC, emailBCC, emailSubject, string.Join("\n\n", emailMessage, emailSignature), true, atachs, displayOrSend ?? "", sendVia ?? "", emailPassword ?? "");
+                // A failed send is reported in email_Not_Sent, not thrown; it is thrown here so the
+                // completed handler sees it.
+                if (!string.IsNullOrEmpty(a.email_Not_Sent))
+                {
+                    throw new Exception(a.email_Not_Sent);
+                }
             };
             aa.RunWorkerCompleted += (s, ee) =>
             {
@@ -278,6 +284,11 @@ namespace SyneRex.UI
                 if (sendVia == "Outlook")
                 {
                     message = "Message sent to Outlook.\nPlease make sure that the process is complete on Outlook";
+                }
+
+                if (ee.Error != null)
+                {
+                    message = "Message was not sent.\n" + ee.Error.Message;
                 }
 
                 lblSentViaOutlook.Text = message;
@@ -706,6 +717,11 @@ namespace SyneRex.UI
 
                 string LoadNumber_for_Data = cmbSendTextLoadNumber.Text;
 
+                if (LoadNumber_for_Data == "Current")
+                {
+                    LoadNumber_for_Data = emailLoadNumber;
+                }
+
                 if (cmbSendTextSelectMessage.Text.ToUpper().Contains("LOAD"))
                 {
                     // Reads fresh tables rather than the cached master tables.
@@ -1074,6 +1090,10 @@ namespace SyneRex.UI
                 aa.DoWork += (s, ee) =>
                 {
                     emailDataFunction a = new emailDataFunction(emailSendFrom, sendTo.Split(',').ToList(), emailCC, emailBCC, emailSubject, emailMessage, true, new List<string>(), displayOrSend ?? "", sendVia ?? "", emailPassword ?? "");
+                    if (!string.IsNullOrEmpty(a.email_Not_Sent))
+                    {
+                        throw new Exception(a.email_Not_Sent);
+                    }
                 };
                 aa.RunWorkerCompleted += (s, ee) =>
                 {
@@ -1082,6 +1102,11 @@ namespace SyneRex.UI
                     if (sendVia == "Outlook")
                     {
                         message = "Message sent to Outlook.\nPlease make sure that the process is complete on Outlook";
+                    }
+
+                    if (ee.Error != null)
+                    {
+                        message = "Message was not sent.\n" + ee.Error.Message;
                     }
 
                     this.lblSentViaOutlookText.Text = message;
