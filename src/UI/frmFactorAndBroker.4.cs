@@ -324,10 +324,21 @@ namespace SyneRex.UI
                 }
                 uploaded = uploaded.Trim(new char[] { ',' });;
 
-                string q1 = "DELETE FROM tblBrokerFactoringPmtsMain WHERE MC_Number = '"+frmELNEBEX._MC+"' AND Date IN(" + dates + ") AND submittedLocalTime IN(" + uploaded + ")";
-                string q2 = "UPDATE tblLoads1 SET LoadAmount = (SELECT SUM(pmtAmount) FROM tblBrokerFactoringPmtsMain WHERE MC_Number = LoadThisCo AND tblBrokerFactoringPmtsMain.LoadNumber = tblLoads1.LoadNumber AND Date IN(" + dates + ")), LoadBrokerAmountReceipt = LoadAmount, LoadBrokerAmountReceiptDate = (SELECT Date FROM tblBrokerFactoringPmtsMain WHERE MC_Number = LoadThisCo AND tblBrokerFactoringPmtsMain.LoadNumber = tblLoads1.LoadNumber AND Date IN(" + dates + ") ORDER BY Date DESC LIMIT 1) WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadNumber IN (select LoadNumber from tblBrokerFactoringPmtsMain WHERE MC_Number = '"+frmELNEBEX._MC+"' AND Date IN(" + dates + "))";
+                string pairs = "", pairsP = "";
+                var ps = new List<MySql.Data.MySqlClient.MySqlParameter> { new MySql.Data.MySqlClient.MySqlParameter("@MC", frmELNEBEX._MC) };
+                for (int i = 0; i < datesAffected.Count; i++)
+                {
+                    pairs = pairs + (i > 0 ? " OR " : "") + "(Date = '" + DateTime.Parse(datesAffected[i]).ToString("yyyy-MM-dd") + "' AND submittedLocalTime = '" + DateTime.Parse(datesAffected_for_uploadTimes[i]).ToString("yyyy-MM-dd HH:mm:ss") + "')";
+                    pairsP = pairsP + (i > 0 ? " OR " : "") + "(Date = @d" + i + " AND submittedLocalTime = @t" + i + ")";
+                    ps.Add(new MySql.Data.MySqlClient.MySqlParameter("@d" + i, DateTime.Parse(datesAffected[i]).ToString("yyyy-MM-dd")));
+                    ps.Add(new MySql.Data.MySqlClient.MySqlParameter("@t" + i, DateTime.Parse(datesAffected_for_uploadTimes[i]).ToString("yyyy-MM-dd HH:mm:ss")));
+                }
+                string loads = string.Join(",", getData.get_dt("SELECT DISTINCT LoadNumber FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @MC AND (" + pairsP + ")", ps.ToArray()).AsEnumerable().Select(r => "'" + r["LoadNumber"].ToString().Replace("'", "''") + "'"));
 
-                updateData.updateQRY(q1 + ";" + q2);
+                string q1 = "DELETE FROM tblBrokerFactoringPmtsMain WHERE MC_Number = '"+frmELNEBEX._MC+"' AND (" + pairs + ")";
+                string q2 = "UPDATE tblLoads1 SET LoadAmount = (SELECT COALESCE(SUM(pmtAmount),0) FROM tblBrokerFactoringPmtsMain WHERE MC_Number = LoadThisCo AND tblBrokerFactoringPmtsMain.LoadNumber = tblLoads1.LoadNumber AND Date IN(" + dates + ")), LoadBrokerAmountReceipt = LoadAmount, LoadBrokerAmountReceiptDate = (SELECT Date FROM tblBrokerFactoringPmtsMain WHERE MC_Number = LoadThisCo AND tblBrokerFactoringPmtsMain.LoadNumber = tblLoads1.LoadNumber AND Date IN(" + dates + ") ORDER BY Date DESC LIMIT 1) WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadNumber IN (" + loads + ")";
+
+                updateData.updateQRY(loads == "" ? q1 : q1 + ";" + q2);
             }
 
             dgvAmazonPriorUploads.DataSource = getData.get_dt("SELECT Date AS Pmt_Date,SUM(pmtAmount) AS Total_Pmt, submittedLocalTime AS Uploaded_Time FROM tblBrokerFactoringPmtsMain WHERE MC_Number = '"+frmELNEBEX._MC+"' GROUP BY submittedLocalTime ORDER BY submittedLocalTime DESC");
