@@ -174,6 +174,10 @@ namespace SyneRex.UI
                         // The PDF reads whatever table is bound to the grid, so Calculate must
                         // have run first for the columns and rows to exist.
                         DataTable dataTable = (DataTable)dgvLoanCalcView.DataSource;
+                        if (dataTable == null)
+                        {
+                            return;
+                        }
                         PdfPTable pdfPTable = new PdfPTable(1);
                         pdfPTable.TotalWidth = 540f;
                         PdfPCell cell = new PdfPCell(new Phrase("Schedule 1 for " + text4 + " in the amount of " + text6, new PdfFont(PdfFont.HELVETICA, 12f, 1, BaseColor.Black)));
@@ -483,7 +487,7 @@ namespace SyneRex.UI
                 }
                 if (Regex.IsMatch(txtLoanCalcInterest.Text, "\\b[0-9\\.]{1,}\\b"))
                 {
-                    txtLoanCalcInterest.Text = $"{double.Parse(txtLoanCalcInterest.Text) / 100.0:P2}";
+                    txtLoanCalcInterest.Text = $"{double.Parse(txtLoanCalcInterest.Text.Replace("%", "").Trim()) / 100.0:P2}";
                 }
                 else
                 {
