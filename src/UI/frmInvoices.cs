@@ -184,10 +184,9 @@ namespace SyneRex.UI
                 double thisTotal = 0;
                 foreach (var itemAmount in "LoadAmount,LoadLumper,LoadDetention,LoadTONU,LoadOther1".Split(',').ToList())
                 {
-                    // Each of the five amount columns must hold a value that double.Parse accepts.
-                    // A database null becomes an empty string here and throws, which ends the
-                    // whole load of the grid.
-                    thisTotal = thisTotal + double.Parse(dr[itemAmount].ToString());
+                    // Each of the five amount columns must be empty or hold a value that
+                    // double.Parse accepts. A database null becomes an empty string and counts as 0.
+                    thisTotal = thisTotal + double.Parse(string.IsNullOrWhiteSpace(dr[itemAmount].ToString()) ? "0" : dr[itemAmount].ToString());
                 }
 
                 // The invoice amount is recomputed in memory as the sum of the five charges and is
