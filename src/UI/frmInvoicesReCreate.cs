@@ -67,10 +67,10 @@ namespace SyneRex.UI
                 // The original date is shown only when the load already has an invoice number.
                 invDate = (!string.IsNullOrWhiteSpace(loadD2[0]["LoadInvoiceNumber"].ToString())) ? DateTime.Parse(loadD2[0]["LoadInvoiceDate"].ToString()).ToString("MM/dd/yyyy") : "";
 
-                this.textBoxInvoiceNumber.Text = ldInv;
-
                 if (!string.IsNullOrWhiteSpace(ldInv))
                 {
+                    this.textBoxInvoiceNumber.Text = ldInv;
+
                     // An existing invoice number is locked so the same number is reused.
                     this.textBoxInvoiceNumber.Enabled = false;
                 }
@@ -97,9 +97,9 @@ namespace SyneRex.UI
                 }
             }
 
-            // Formatting and re-parsing drops the time part, so the comparison below uses whole
+            // Taking the date part drops the time, so the comparison below uses whole
             // days.
-            DateTime invoiceDate = DateTime.Parse(this.dateTimePickerInvoiceDate.Value.ToString("MM/dd/yyyy"));
+            DateTime invoiceDate = this.dateTimePickerInvoiceDate.Value.Date;
 
             if (loadD1 != null && loadD1.Count() > 0)
             {

@@ -154,7 +154,7 @@ namespace SyneRex.BusinessLogic.invoices
 					if (invoiceToReCreate != null)
 					{
 						invoice2.reInvoice = true;
-						invoice2.reInvoiceDate = DateTime.Parse(invoiceToReCreate.InvoiceDate);
+						invoice2.reInvoiceDate = DateTime.ParseExact(invoiceToReCreate.InvoiceDate, "MM/dd/yyyy", null);
 						// Clearing this on the first row makes the re-create request apply once,
 						// so a later call is not taken for a re-creation.
 						invoiceToReCreate = null;
