@@ -253,6 +253,7 @@ namespace SyneRex.UI
             }
             catch
             {
+                isLoggedIn = successs = false;
                 return;
             }
             finally
