@@ -188,8 +188,9 @@ namespace SyneRex.UI
                     bw.RunWorkerAsync();
 
                     // Events, including the timer and clicks, are pumped inside this handler
-                    // during the wait. A second click on Save can re-enter before the first call
-                    // returns.
+                    // during the wait. Save is disabled first so a second click cannot re-enter
+                    // before the first call returns.
+                    btnSaveLumper.Enabled = false;
                     while (bw.IsBusy)
                     {
                         Application.DoEvents();
