@@ -186,6 +186,11 @@ namespace SyneRex.UI
             var _url = lblDisplayDoc_Path.Text;
             var url_name = new FileInfo(lblDisplayDoc_Path.Text).Name;
             var dept_ = lblDisplayDoc_Dept.Text;
+            if (!File.Exists(_url))
+            {
+                showAlert.msg_Info("Please build the document from the page range before saving.", "NO DOCUMENT TO SAVE");
+                return;
+            }
             // Bytes are converted to MB. For example, 5,242,880 bytes gives 5.0, which is then
             // compared with frmELNEBEX.maxFileSize.
             double _size = new FileInfo(_url).Length / 1024.0 / 1024.0;
@@ -352,15 +357,19 @@ namespace SyneRex.UI
 
                             Close();
                         }
-                        catch 
+                        catch (Exception ex)
                         {
+                            frmProcessCounter.processingStatement = "";
+                            showAlert.msg_Info("The following file could not be saved to the database:\n" + load1 + "\n\n" + ex.Message, "DOCUMENT NOT SAVED");
                             return;
                         }
 
                     }
                 }
-                catch 
+                catch (Exception ex)
                 {
+                    frmProcessCounter.processingStatement = "";
+                    showAlert.msg_Info("The following file could not be saved:\n" + load1 + "\n\n" + ex.Message, "DOCUMENT NOT SAVED");
                     return;
                 }
                 finally//reload the tblLoadsDocuments or tblSafety
