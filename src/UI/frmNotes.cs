@@ -220,7 +220,7 @@ namespace SyneRex.UI
 
                 // View-all drops the Dept condition, so every note on the load shows, whichever
                 // screen it was made from.
-                if(viewAllNotes == "Yes")
+                if(viewAllNotes == "Yes" && !string.IsNullOrWhiteSpace(load_number))
                 {
                     //   this.master_Notes refers to "SyneRex.frmELNEBEX.dt_Notes_Notes", the master list of notes for the
                     //   specific screen (owner, driver, truck/trailer), but as this one is specific to the load and mc number, 
@@ -446,12 +446,20 @@ namespace SyneRex.UI
                 if ((other_idNote == "") || (this.richTextNotesNew.Text == ""))
                     return;
             }
+            else
+            {
+                other_idNote = id_number_for_note;
+                dept = dept_for_note;
+
+                if ((other_idNote == "") || (dept == "") || (this.richTextNotesNew.Text == ""))
+                    return;
+            }
 
             try
             {
                 // Empty values are sent as null so that unused columns are stored as null rather
                 // than as empty strings.
-                new enterNotes(_MC,
+                enterNotes saved = new enterNotes(_MC,
                     ((loadNote == "") ?
                     null :
                     loadNote),
@@ -461,10 +469,16 @@ namespace SyneRex.UI
                      ((dept == "") ? null : dept),
                      this.richTextNotesNew.Text, time.getUserName(),
                     ((print_Note == "") ? null : print_Note));
+                // A failed insert is reported in status_, not thrown.
+                if (saved.status_.StartsWith("Error"))
+                {
+                    throw new Exception(saved.status_);
+                }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(this, "The note could not be saved: " + ex.Message);
+                return;
             }
 
             this.richTextNotesNew.Text = "";

@@ -10,6 +10,9 @@ namespace SyneRex.BusinessLogic.Notes
 {
     public class enterNotes
     {
+        /// <summary>The insert's status: "Inserted", "Updated/Ignored" or "Error: " and the message.</summary>
+        public string status_ { get; private set; }
+
         public enterNotes(string _MC, string loadNumber, string otherID, string dept, string noteItself, string submittedBy, string printToDocument = "")
         {
             // The submission time is taken from the local clock of this machine, not the database
@@ -38,7 +41,7 @@ namespace SyneRex.BusinessLogic.Notes
                 _MC
             };
 
-            DataAccess.updateData.update_with_Parameters(sqlCode, paraName, paraValue, null, null);
+            status_ = DataAccess.updateData.update_with_Parameters(sqlCode, paraName, paraValue, null, null).status_;
         }
 
 
