@@ -24,17 +24,19 @@ namespace SyneRex.UI
             OrderResults.Columns.Add("DOT_Number", typeof(string));
             for (int m = 0; m < MatchCarrierResults.Count; m++)
             {
-                // The DOT number is the first run of six or more digits in the matched link.
-                string MatchDOT = Regex.Match(MatchCarrierResults[m].Value.ToString(), "[0-9]{6,}").Value.ToString();
+                // The DOT number is the run of digits that follows "&query_string=" in the matched link.
+                string MatchDOT = Regex.Match(MatchCarrierResults[m].Value.ToString(), "(?<=&query_string=)[0-9]{5,7}").Value.ToString();
                 // The name is the text between "original_query_string=" and the closing quote and
                 // bracket, so a name needs at least five characters from the allowed set.
                 string MatchName = Regex.Match(MatchCarrierResults[m].Value.ToString(), "(original_query_string=)+[A-Z0-9\\&\\s\\-\\.]{5,}(\">)+").Value.ToString()
                     .Replace("original_query_string=", "").Replace("\">", "");
                 //get city and state
-                MatchCollection MatchCityState = Regex.Matches(gets, "(align=\"center\"><b>)+[A-Z\\,\\s]{5,}(</b></td>)+");
-                // The m-th carrier link is paired with the m-th centred bold cell, so both lists
-                // are read in the same page order.
-                string[] CityState = MatchCityState[m].Value.ToString().Replace("align=\"center\"><b>", "")
+                int segStart = MatchCarrierResults[m].Index;
+                int segEnd = m + 1 < MatchCarrierResults.Count ? MatchCarrierResults[m + 1].Index : gets.Length;
+                MatchCollection MatchCityState = Regex.Matches(gets.Substring(segStart, segEnd - segStart), "(align=\"center\"><b>)+[A-Z\\,\\s]{5,}(</b></td>)+");
+                // Each carrier link is paired with the first centred bold cell between it and the
+                // next carrier link, if there is one.
+                string[] CityState = (MatchCityState.Count > 0 ? MatchCityState[0].Value.ToString() : "").Replace("align=\"center\"><b>", "")
                     .Replace("</b></td>", "").Split(',');
                 string city = "", state = "";
                 // Only text in the form "CITY, ST" fills both fields. Otherwise city and state
