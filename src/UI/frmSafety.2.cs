@@ -304,7 +304,7 @@ namespace SyneRex.UI
             string qry_get_existingDocs = "SELECT OtherIDNumber,Doc_Title,Doc_Dept FROM tblTestDocs WHERE Doc_MC = '" + mc_filter_docs + "' AND Doc_Dept IN('1002','1003') AND NOT(Doc_Title) IN('Truck Maintenance','Trailer Maintenance','Other','Drug Test - Random','Drug Test') ORDER BY Doc_Dept ASC";
             // This reassignment is the query actually used. It keeps 'Other' and the drug-test
             // titles in the existing-docs set.
-            qry_get_existingDocs = "SELECT OtherIDNumber,Doc_Title,Doc_Dept FROM tblTestDocs WHERE Doc_MC = '" + mc_filter_docs + "' AND Doc_Dept IN('1002','1003') AND NOT(Doc_Title) IN('Truck Maintenance','Trailer Maintenance') ORDER BY Doc_Dept ASC";
+            qry_get_existingDocs = "SELECT OtherIDNumber,Doc_Title,Doc_Dept FROM tblTestDocs WHERE Doc_MC = '" + mc_filter_docs + "' AND Doc_Dept IN('1002','1003','1004') AND NOT(Doc_Title) IN('Truck Maintenance','Trailer Maintenance') ORDER BY Doc_Dept ASC";
 
             // "Active" here means EndDate is null or shorter than 2 characters. This is a
             // different rule from the grid's Status, so the report and the grid can disagree on
@@ -575,9 +575,9 @@ namespace SyneRex.UI
             // changes.
             SafetyExpirationDates_update_qry_qry = new List<string>();
 
-            // Requires the grid to already have rows. This means the first load must come from
+            // Requires the grid to already have columns. This means the first load must come from
             // elsewhere, for example at startup.
-            if (!string.IsNullOrWhiteSpace(cmbSafetyExpirationDates.Text) && dgvSafetyExpirationDates.Rows.Count > 0)
+            if (!string.IsNullOrWhiteSpace(cmbSafetyExpirationDates.Text) && dgvSafetyExpirationDates.Columns.Count > 0)
             {
                 if (!safetyIsStartingUp)
                 {
