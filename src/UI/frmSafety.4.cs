@@ -364,8 +364,9 @@ namespace SyneRex.UI {
 
             dgvSafetyLoadDetail.DefaultCellStyle.BackColor = System.Drawing.Color.WhiteSmoke;
 
-            var start_time_field = "_end_time_CST";
-            var end_time_field = "_start_time_CST";
+            var start_time_field = "_start_time_CST";
+            var end_time_field = "_end_time_CST";
+            if (dt.Rows.Count == 0) { return; }
             // The window runs from 23:55 on the day before the first stop to 23:55 on the day
             // after the last stop. A first stop on 03/10/2021 gives "2021-03-09 23:55:00".
             string dateForFirstStop = DateTime.Parse(dt.Rows[0]["StopTime"].ToString()).AddDays(-1).ToString("yyyy-MM-dd 23:55:00");
