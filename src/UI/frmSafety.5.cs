@@ -209,7 +209,7 @@ namespace SyneRex.UI
                 string idu = vehicleRow["id"].ToString().ToUpper();
                 string statusu = vehicleRow["status"].ToString().ToLower().Trim();
                 string driver_idu = vehicleRow["Driver_ELD_ID"].ToString().ToLower().Trim();
-                var newtblTrcu = new DataView(dtTrucks, "ELD_TruckID_Number LIKE '" + escapeQuotesSafety(idu) + "%'", "", DataViewRowState.CurrentRows).ToTable();
+                var newtblTrcu = new DataView(dtTrucks, "ELD_TruckID_Number = '" + escapeQuotesSafety(idu) + "'", "", DataViewRowState.CurrentRows).ToTable();
                 DataRow row_newtbltrc = null;
                 if (newtblTrcu.Rows.Count > 1)
                 {
@@ -222,7 +222,7 @@ namespace SyneRex.UI
                 else
                 {
                     newtblTrcu = new DataView(dtTrucks, "TrVIN LIKE '" + escapeQuotesSafety(vinu) + "%'", "", DataViewRowState.CurrentRows).ToTable();
-                    if (newtblTrcu.Rows.Count > 0)
+                    if (newtblTrcu.Rows.Count > 0 && !string.IsNullOrWhiteSpace(vinu))
                     {
                         var newtbltrcs = newtblTrcu.AsEnumerable().Select(dro => new
                         {
