@@ -149,14 +149,14 @@ namespace SyneRex.UI
                             List<string> arrivalFuelStops = ((from lg in dtx.AsEnumerable()
                                                               select new { lg = lg, endTimeCalculated = String.IsNullOrWhiteSpace(lg["_end_time_CST"].ToString()) ? DateTime.Now : DateTime.Parse(lg["_end_time_CST"].ToString()) })
                                                            .Select(a => new { a, logAddress = a.lg["destination"].ToString().ToUpper() })
-                             .Where(a => (a.logAddress.Trim().Contains(fuelAddress) || fuelAddress.Contains(a.logAddress.Trim())) && (a.a.endTimeCalculated > fuelDate.AddMinutes(100) || a.a.endTimeCalculated > fuelDate.AddMinutes(-160)))
+                             .Where(a => (a.logAddress.Trim().Contains(fuelAddress) || fuelAddress.Contains(a.logAddress.Trim())) && (a.a.endTimeCalculated < fuelDate2.AddMinutes(100) && a.a.endTimeCalculated > fuelDate2.AddMinutes(-160)))
                     .Select(a => a.a.endTimeCalculated.ToString()).ToList());
 
                             // Departures
                             List<string> departureFuelStops = (from a in (from lg in dtx.AsEnumerable()
                                                                            select new { lg = lg, startTimeCalculated = String.IsNullOrWhiteSpace(lg["_start_time_CST"].ToString()) ? DateTime.Now : DateTime.Parse(lg["_start_time_CST"].ToString()) })
                                                          .Select(a => new { a, logAddress = a.lg["origin"].ToString().ToUpper() })
-                             .Where(a => (a.logAddress.Trim().Contains(fuelAddress) || fuelAddress.Contains(a.logAddress.Trim())) && (a.a.startTimeCalculated > fuelDate.AddMinutes(100) || a.a.startTimeCalculated > fuelDate.AddMinutes(-160)))
+                             .Where(a => (a.logAddress.Trim().Contains(fuelAddress) || fuelAddress.Contains(a.logAddress.Trim())) && (a.a.startTimeCalculated < fuelDate2.AddMinutes(100) && a.a.startTimeCalculated > fuelDate2.AddMinutes(-160)))
                                                                select a.a.startTimeCalculated.ToString()).ToList();
 
                             // The arrival comes from the end time of a driving period whose
@@ -168,8 +168,8 @@ namespace SyneRex.UI
                                 stopNumber = "Fuel Stop",
                                 stopAddress = fuelAddress,
                                 stopDateTimeScheduled = fuelDate2.ToString(),
-                                stopDateTimeArrivalELD = arrivalFuelStops.Count() > 0 ? arrivalFuelStops.Max() : "",
-                                stopDateTimeDepartELD = departureFuelStops.Count() > 0 ? departureFuelStops.Max() : "",
+                                stopDateTimeArrivalELD = arrivalFuelStops.Count() > 0 ? arrivalFuelStops.OrderBy(d => DateTime.Parse(d)).Last() : "",
+                                stopDateTimeDepartELD = departureFuelStops.Count() > 0 ? departureFuelStops.OrderBy(d => DateTime.Parse(d)).Last() : "",
                             };
                             arrivalDepartureTimesFuelStops.Add(a1);
                         }
@@ -228,7 +228,7 @@ namespace SyneRex.UI
 
                                 if (departureTimeOrigin.Count() > 0)
                                 {
-                                    lastStopDepartureTime = DateTime.Parse(departureTimeOrigin.Min()).AddMinutes(-60);
+                                    lastStopDepartureTime = departureTimeOrigin.Min(d => DateTime.Parse(d)).AddMinutes(-60);
                                 }
                             }
                             // The first attempt matches on the first 5-digit group in the
@@ -263,7 +263,7 @@ namespace SyneRex.UI
                             // arrival and still bounds the departure search.
                             if (arrivalDestination.Count() > 0)
                             {
-                                thisStopArrivalTime = DateTime.Parse(arrivalDestination.Max());
+                                thisStopArrivalTime = arrivalDestination.Max(d => DateTime.Parse(d));
                             }
 
                             // A departure must start after both the last departure and this stop's
@@ -287,16 +287,16 @@ namespace SyneRex.UI
                                select a.lg["_start_time_CST"].ToString()).ToList();
                             }
 
-                            // Max over an empty list of strings returns null, so a stop with no
-                            // match has null ELD times rather than empty ones.
+                            // The latest of an empty list is null (LastOrDefault), so a stop with
+                            // no match has null ELD times rather than empty ones.
                             var arrivalDepartureTimesLoadStops = new KeepTruckingAPI.arrivalDepartureTimes()
                             {
                                 loadNumber = l.LoadNumber,
                                 stopNumber = string.Format("Stop {0}", s),
                                 stopAddress = stopAddress,
                                 stopDateTimeScheduled = (stopDate + " " + stopTime),
-                                stopDateTimeArrivalELD = arrivalDestination.Max(),
-                                stopDateTimeDepartELD = departureOrigin.Max(),
+                                stopDateTimeArrivalELD = arrivalDestination.OrderBy(d => DateTime.Parse(d)).LastOrDefault(),
+                                stopDateTimeDepartELD = departureOrigin.OrderBy(d => DateTime.Parse(d)).LastOrDefault(),
                             };
                             arrivalDepartureTimes.Add(arrivalDepartureTimesLoadStops);
                             // The next stop's lower bound moves to this stop's departure, or else
