@@ -517,7 +517,10 @@ namespace SyneRex.UI
 
                             }
 
-                            document.Add(table);
+                            if (a > 0)
+                            {
+                                document.Add(table);
+                            }
 
                             // This must produce exactly the same text as the third header in
                             // thecolHeaders, counts included, or the shipping-document reminder
