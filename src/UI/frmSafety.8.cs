@@ -331,22 +331,22 @@ namespace SyneRex.UI
 
         private void cmbSafetyViolationWarningViolation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            rtxtSafetyViolationWarningViolationInfo.Text = cmbSafetyViolationWarningViolation.SelectedValue.ToString();
+            rtxtSafetyViolationWarningViolationInfo.Text = cmbSafetyViolationWarningViolation.SelectedValue?.ToString() ?? "";
         }
 
         private void cmbSafetyViolationWarningViolation_Leave(object sender, EventArgs e)
         {
-            rtxtSafetyViolationWarningViolationInfo.Text = cmbSafetyViolationWarningViolation.SelectedValue.ToString();
+            rtxtSafetyViolationWarningViolationInfo.Text = cmbSafetyViolationWarningViolation.SelectedValue?.ToString() ?? "";
         }
 
         private void cmbSafetyViolationWarningAction_SelectedIndexChanged(object sender, EventArgs e)
         {
-            rtxtSafetyViolationWarningActionInfo.Text = cmbSafetyViolationWarningAction.SelectedValue.ToString();
+            rtxtSafetyViolationWarningActionInfo.Text = cmbSafetyViolationWarningAction.SelectedValue?.ToString() ?? "";
         }
 
         private void cmbSafetyViolationWarningAction_Leave(object sender, EventArgs e)
         {
-            rtxtSafetyViolationWarningActionInfo.Text = cmbSafetyViolationWarningAction.SelectedValue.ToString();
+            rtxtSafetyViolationWarningActionInfo.Text = cmbSafetyViolationWarningAction.SelectedValue?.ToString() ?? "";
         }
 
         private void btnSafetyViolationWarningSendLetter_Click(object sender, EventArgs e)
