@@ -27,7 +27,7 @@ namespace SyneRex.UI
                 coName = master_Company.Rows[0]["CoName"].ToString() + "\nMC# " + master_Company.Rows[0]["MC_Number"].ToString();
             }
             //Get list of dates to get earlier date and later date even if user mixes it during entry
-            List<DateTime> dateList = new List<DateTime>() { DateTime.Parse(startDate), DateTime.Parse(endDate) };
+            List<DateTime> dateList = new List<DateTime>();
 
             List<string> maintenanceFieldToInclude = new List<string>() { "Date", "Odometer", "Type_of_Service", "Maintenance_Description", "Service_Center", "City_State", "Next_Service_Date", "Amount_Paid" };
 
@@ -164,6 +164,13 @@ namespace SyneRex.UI
                 {
                     startDate = "1900-01-01";
                     endDate = "1900-01-01";
+                }
+                dateList = new List<DateTime>() { DateTime.Parse(startDate), DateTime.Parse(endDate) };
+                if (dateList[0] > dateList[1])
+                {
+                    string laterDate = startDate;
+                    startDate = endDate;
+                    endDate = laterDate;
                 }
                 DataRow[] maintenanceTble = master_Maintenance.Select("Truck_Number = '" + ID__Num + "'");
                 DataRow[] docsTble = master_SafetyDocuments.Select("OtherIDNumber = '" + ID__Num + "'");
