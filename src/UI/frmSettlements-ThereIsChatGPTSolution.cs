@@ -72,9 +72,10 @@ namespace SyneRex.UI
 
                             loadCount++;
 
-                            // Throws on text that is not a number after the "$" and spaces are
-                            // removed. The outer empty catch then stops the whole update silently.
-                            double dbl_loadAmt = double.Parse(loadAmt.Replace("$", "").Replace(" ", "").Trim());
+                            // Text that is not a number after the "$" and spaces are removed
+                            // counts as zero.
+                            double dbl_loadAmt;
+                            double.TryParse(loadAmt.Replace("$", "").Replace(" ", "").Trim(), out dbl_loadAmt);
 
                             // Any status other than the exact text "Delivered" is counted as an
                             // income adjustment. The amount still goes into the gross below.
@@ -87,7 +88,9 @@ namespace SyneRex.UI
                             grossAmt += dbl_loadAmt;
                             // Column 8 feeds the Gross Payable row, and gross minus this sum
                             // becomes the Dispatch Fee.
-                            hostingAmt += double.Parse(loadRevAmt.Replace("$", "").Replace(" ", "").Trim());
+                            double dbl_revAmt;
+                            double.TryParse(loadRevAmt.Replace("$", "").Replace(" ", "").Trim(), out dbl_revAmt);
+                            hostingAmt += dbl_revAmt;
 
                         }
                     }
@@ -131,8 +134,10 @@ namespace SyneRex.UI
                                 isCashAdvanceBool = true;
                             }
 
-                            double dbl_expAmt = double.Parse(BusinessLogic.formats.format.moneyFormat_to_db(lvi.SubItems[5].Text));
-                            double dbl_refAmt = double.Parse(BusinessLogic.formats.format.moneyFormat_to_db(lvi.SubItems[6].Text));
+                            double dbl_expAmt;
+                            double.TryParse(BusinessLogic.formats.format.moneyFormat_to_db(lvi.SubItems[5].Text), out dbl_expAmt);
+                            double dbl_refAmt;
+                            double.TryParse(BusinessLogic.formats.format.moneyFormat_to_db(lvi.SubItems[6].Text), out dbl_refAmt);
 
 
                             // Every checked expense adds to this total, advances included. That is
@@ -671,13 +676,14 @@ namespace SyneRex.UI
 
 
                     SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.KT_ID ktID = SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.getELD_ID(driver2, searchTruck);
-                    // With no logbook driver ID, no analysis data is set, but the completed
-                    // handler below still opens the analysis form.
+                    // With no logbook driver ID, no analysis data is set, and the completed
+                    // handler below does not open the analysis form.
                     if (string.IsNullOrWhiteSpace(ktID.driver_id))
                     {
                         return;
                     }
 
+                    ev.Result = true;
                     global::SyneRex.UI.frmLogBook_Analysis.eld_driverID = ktID.driver_id;
                     global::SyneRex.UI.frmLogBook_Analysis.eld_truckID = ktID.truck_id;
 
@@ -711,6 +717,10 @@ namespace SyneRex.UI
 
                     // The form's data is handed over through static fields, so these must be set
                     // before the form is created.
+                    if (ev.Error != null || ev.Result == null)
+                    {
+                        return;
+                    }
                     global::SyneRex.UI.frmLogBook_Analysis.driver_driver = driver_driver;
 
                     SyneRex.UI.frmLogBook_Analysis z = new global::SyneRex.UI.frmLogBook_Analysis();
