@@ -160,7 +160,7 @@ namespace SyneRex.UI
 
                 //-----------Disco-----------
 
-                if (row.Index + 1 <= dgvSafetyDrivingPeriodsSelected.Rows.Count - 1)
+                if (row.Index + 1 <= dgvSafetyDrivingPeriodsSelected.Rows.Count - 1 && !dgvSafetyDrivingPeriodsSelected.Rows[row.Index + 1].IsNewRow)
                 {
                     string stKm0 = "0";
                     string enKm2 = "0";
@@ -665,7 +665,11 @@ namespace SyneRex.UI
 
         private void btnSettleNotes_Click(object sender, EventArgs e)
         {
-            // This throws when no driver is selected, since SelectedValue is then null.
+            // When no driver is selected, SelectedValue is null and no notes are opened.
+            if (cmbSettleDriver.SelectedValue == null)
+            {
+                return;
+            }
             string driverNum = cmbSettleDriver.SelectedValue.ToString();
             pullUpNotes(driverNum, "1007", dgvDriverNotes);
         }

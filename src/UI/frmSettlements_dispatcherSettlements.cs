@@ -551,6 +551,10 @@ namespace SyneRex.UI
 
         private void btnSettleNotesDispatcher_Click(object sender, EventArgs e)
         {
+            if (cmbSettleDispatcher.SelectedValue == null)
+            {
+                return;
+            }
             string cmbDSVal = cmbSettleDispatcher.SelectedValue.ToString();
             pullUpNotes(cmbDSVal, "1015", dgvDispatcherNotes);
         }
