@@ -454,6 +454,14 @@ namespace SyneRex.UI
             };
             aWorker.RunWorkerCompleted += (s, ee) =>
             {
+                if (ee.Error != null)
+                {
+                    btnDispatcherSaveData.BackColor = bkColor;
+                    btnDispatcherSaveData.Enabled = true;
+                    btnDispatcherSaveData.Text = btnText;
+                    showAlert.msg_Info("Dispatcher data was not saved.\n\n" + ee.Error.Message, "SAVE FAILED");
+                    return;
+                }
                 updateDispatcherData();
                 txtDispatcherNumber.Text = "";
                 txtDispatcherNumber_Leave(txtDispatcherNumber, null);
