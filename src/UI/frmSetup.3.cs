@@ -280,13 +280,14 @@ namespace SyneRex.UI
             saveData.DoWork += (s, ee) =>
             {
                 Owner own = ownerPerson;
-                // The column names and the values below are matched by position: there are 18 of
+                // The column names and the values below are matched by position: there are 20 of
                 // each, in the same order. Adding, removing or reordering one list without the
                 // other writes values into the wrong columns.
-                string cols = "OwnerID,sFirstName,sLastName,sAddress,sCity,sState,sZip,sPhone,sStaffNumber,sEmailAddress,sStartDate,unik_Field_Added,DateOfBirth,SSN,EIN,MC_Number,sAddressSingleLine,sStaffWorkEmail";
+                string cols = "OwnerID,sFirstName,sLastName,sAddress,sCity,sState,sZip,sPhone,sStaffNumber,sEmailAddress,sStartDate,unik_Field_Added,DateOfBirth,SSN,EIN,MC_Number,sAddressSingleLine,sStaffWorkEmail,sEndDate,sPhone2";
 
-                // Dates are sent as yyyy-MM-dd text. The phone is sent already formatted, and
-                // sAddressSingleLine receives FullAddress.
+                // Dates are sent as yyyy-MM-dd text, an unset end date as null. The phones are sent
+                // already formatted (a second phone that is not valid as null), and sAddressSingleLine
+                // receives FullAddress.
                 var vals = new List<object> {
                 own.ID_DatabaseAssigned,
                 own.FirstName,
@@ -305,7 +306,9 @@ namespace SyneRex.UI
                 own.EIN_Number,
                   own.MC_Number,
                   own.FullAddress,
-                own.Email2
+                own.Email2,
+                own.EndDate > new DateTime(1900, 1, 1) ? own.EndDate.ToString("yyyy-MM-dd") : null,
+                own.CellPhone2Formatted.ToLower().Contains("valid") ? null : own.CellPhone2Formatted
                 };
 
                 // The row is written to tblOwners with OwnerID as the key column.
@@ -315,6 +318,14 @@ namespace SyneRex.UI
             // so it can touch controls directly.
             saveData.RunWorkerCompleted += (s, ee) =>
             {
+                if (ee.Error != null)
+                {
+                    MessageBox.Show(ee.Error.Message, "SAVE FAILED");
+                    btnOwnerSaveData.BackColor = bk;
+                    btnOwnerSaveData.Enabled = true;
+                    btnOwnerSaveData.Text = btnText;
+                    return;
+                }
                 // Reloads the owner list, then blanks the number and runs the Leave handler, which
                 // clears the form because the number is empty.
                 updateOwnerData();
