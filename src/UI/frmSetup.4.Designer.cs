@@ -42,7 +42,7 @@ namespace SyneRex.UI
                 updateQries.Add("UPDATE tblBrokersOptions SET Option1 = NULL,Option3 = 'Reversed - " + user_info.Replace("'", "''") + "' WHERE CarrierMC = '" + mc_number.Replace("'", "''") + "' AND BrokerName = '" + broker_name.Replace("'", "''") + "' AND Option1 = 'Do Not Factor'");
             }
 
-            if (is_Blocked)
+            if (is_Blocked && Blocked_row_existing.Count() < 1)
             {
                 var option1 = "Blocked";
                 var option2 = "";
