@@ -470,10 +470,9 @@ namespace SyneRex.UI
 
                 if (!isDuplicateVIN)
                 { 
-                    // The order must match fieldsCommaSeparated, 22 entries. Unlike trucks, the
-                    // end date is written as it stands, so an unset end date is saved as
-                    // 0001-01-01.
-                    List<object> vals = new List<object> { v.ID_DatabaseAssigned, v.VIN, v.Make, v.Model, v.Trailer_Type, v.Plate_Number, v.Plate_State.ToUpper(), v.Plate_Expiration_Date.ToString("yyyy-MM-dd"), v.Year, v.TrailerNumber, v.OwnerNumber, v.Cargo_Insured_Thru_Date.ToString("yyyy-MM-dd"), v.MC_Number, v.TrailerKey, v.StartDate.ToString("yyyy-MM-dd"), v.EndDate.ToString("yyyy-MM-dd"), v.Federal_Inspection_Date.ToString("yyyy-MM-dd"), v.State_Inspection_Date.ToString("yyyy-MM-dd"), v.Tire_Size, v.Tire_Count, v.Service_Interval, v.Liability_Insured_Thru_Date.ToString("yyyy-MM-dd") };
+                    // The order must match fieldsCommaSeparated, 22 entries. As with trucks, an
+                    // unset end date is saved as null.
+                    List<object> vals = new List<object> { v.ID_DatabaseAssigned, v.VIN, v.Make, v.Model, v.Trailer_Type, v.Plate_Number, v.Plate_State.ToUpper(), v.Plate_Expiration_Date.ToString("yyyy-MM-dd"), v.Year, v.TrailerNumber, v.OwnerNumber, v.Cargo_Insured_Thru_Date.ToString("yyyy-MM-dd"), v.MC_Number, v.TrailerKey, v.StartDate.ToString("yyyy-MM-dd"), (v.EndDate > new DateTime(1900, 1, 1)) ? v.EndDate.ToString("yyyy-MM-dd") : null, v.Federal_Inspection_Date.ToString("yyyy-MM-dd"), v.State_Inspection_Date.ToString("yyyy-MM-dd"), v.Tire_Size, v.Tire_Count, v.Service_Interval, v.Liability_Insured_Thru_Date.ToString("yyyy-MM-dd") };
                     data.value_list = vals; long id = data.last_id_entered;
                 }
                
