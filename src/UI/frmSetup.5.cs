@@ -265,6 +265,12 @@ namespace SyneRex.UI
                 btnCompanySaveData.Enabled = true;
                 btnCompanySaveData.Text = btnText;
 
+                if (ee.Error != null)
+                {
+                    MessageBox.Show(ee.Error.Message, "COMPANY NOT SAVED");
+                    return;
+                }
+
                 // Reloads the company tab after saving so the fields show what was stored.
                 btnCompanySetup_Click(btnCompanySetup, null);
                 return;
