@@ -78,6 +78,7 @@ namespace SyneRex.UI
                 btnBrokerSaveData.BackColor = bkColor;
                 btnBrokerSaveData.Enabled = true;
                 btnBrokerSaveData.Text = btnText;
+                if (ee.Error != null) { showAlert.msg_Warning(ee.Error.Message, "BROKER NOT SAVED"); return; }
                 cbxBrokerNewBroker.Checked = false;
 
                 btnBrokerSetup_Click(btnBrokerSetup, null);
@@ -275,6 +276,7 @@ namespace SyneRex.UI
 
                 bw.RunWorkerCompleted += (s, ee) =>
                 {
+                    if (ee.Error != null) { showAlert.msg_Warning(ee.Error.Message, "FACTORING COMPANY NOT SAVED"); return; }
                     if (!isDuplicateVIN) { FactoringCompany_Cancel(); }
                     frmELNEBEX.f = new BusinessLogic.companyCarrier.factoringCompany();
                 };
@@ -461,10 +463,11 @@ namespace SyneRex.UI
 
             bw.RunWorkerCompleted += (s, ee) =>
             {
-                if (!isDuplicateVIN) { Bank_Cancel(); }
                 btnBankSaveData.BackColor = bkColor;
                 btnBankSaveData.Enabled = true;
                 btnBankSaveData.Text = btnText;
+                if (ee.Error != null) { showAlert.msg_Warning(ee.Error.Message, "BANK SETUP NOT SAVED"); return; }
+                if (!isDuplicateVIN) { Bank_Cancel(); }
                 checkBoxNewAccount.Checked = false;
                 
                 btnBankSetup_Click(btnBankSetup, null);
