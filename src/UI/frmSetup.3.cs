@@ -216,7 +216,7 @@ namespace SyneRex.UI
 
             // The search runs against the table already bound to dgvOwnersHolder, not the
             // database, so it only finds owners loaded by the last refresh.
-            DataTable dt = new DataView((DataTable)dgvOwnersHolder.DataSource, "sStaffNumber = '" + ownerNumber + "'", "", DataViewRowState.CurrentRows).ToTable();
+            DataTable dt = new DataView((DataTable)dgvOwnersHolder.DataSource, "sStaffNumber = '" + filterText(ownerNumber) + "'", "", DataViewRowState.CurrentRows).ToTable();
             if (dt.Rows.Count < 1)
             {
                 // In new-owner mode a missing number is expected. The entry stays open and the
@@ -664,7 +664,7 @@ namespace SyneRex.UI
             string truckNumber = txtTruckNumber.Text;
             string MC_Number = txtMC.Text;
 
-            DataTable dt = new DataView((DataTable)dgvTrucksHolder.DataSource, "TrNumber = '" + truckNumber + "'", "", DataViewRowState.CurrentRows).ToTable();
+            DataTable dt = new DataView((DataTable)dgvTrucksHolder.DataSource, "TrNumber = '" + filterText(truckNumber) + "'", "", DataViewRowState.CurrentRows).ToTable();
             if (dt.Rows.Count < 1)
             {
 

@@ -666,7 +666,7 @@ namespace SyneRex.UI
 
                 // An exact DriverNumber match is left as typed. Only partial or other text is
                 // resolved, using the dictionary built during searching.
-                if (dtIDsForSearch != null && dtIDsForSearch.Select("DriverNumber = '" + IDKeyed + "'").Count() < 1)
+                if (dtIDsForSearch != null && dtIDsForSearch.Select("DriverNumber = '" + IDKeyed.Replace("'", "''") + "'").Count() < 1)
                 {
                     BusinessLogic.searchFor.search_for IDsearch = new BusinessLogic.searchFor.search_for(IDKeyed, dtIDsForSearch, driverSearch);
                     txtDriverNumber.Text = IDsearch.ID_Number;
