@@ -58,7 +58,7 @@ namespace SyneRex.UI
 
             string pdfTemplate = rateCon_Path;
             string newFile = System.IO.Path.Combine(frmELNEBEX.docsRoot, "AcceptanceStamp0010015215.jpg");
-            string outPutFile = pdfTemplate.Replace(".pdf", "-Signed.pdf");
+            string outPutFile = Path.ChangeExtension(pdfTemplate, null) + "-Signed.pdf";
             string stampPos = "6";
 
             try
