@@ -209,6 +209,11 @@ namespace SyneRex.UI
                 SyneRex.BusinessLogic.emails.emailDataFunction.emailerFunction();
             };
             file.RunWorkerCompleted += (s, ee) => {
+                if (ee.Error != null)
+                {
+                    lblUpdatingNotice.Text = "Email sending failed: " + ee.Error.Message;
+                    return;
+                }
                 string compYes = @"Email" + (emlCounter == 1 ? "" : "s") + " Processed: " + DateTime.Now.ToString("M/d/yyyy h:mm tt");
                 lblUpdatingNotice.Text = compYes;
             };
@@ -265,7 +270,12 @@ namespace SyneRex.UI
                 {
                     // All updates go to the database as one ';'-joined batch. Nothing runs when no
                     // reply matched anyone.
-                    updateData.updateQRY(String.Join(";", cmpRw.ToArray()));
+                    string updated = updateData.updateQRY(String.Join(";", cmpRw.ToArray()));
+                    // A failed update is reported in the returned text, not thrown.
+                    if (updated.StartsWith("Error"))
+                    {
+                        throw new Exception(updated);
+                    }
                     // The cached tables are reloaded here, on the worker, so that getStartUpInfo
                     // in RunWorkerCompleted rebuilds the list from fresh data.
                     getData.getTablesFromDB("Drivers"); getData.getTablesFromDB("Owners"); getData.getTablesFromDB("Dispatchers");
@@ -273,7 +283,7 @@ namespace SyneRex.UI
 
             };
             file.RunWorkerCompleted += (s, ee) => {
-                string compare = "Updated " + DateTime.Now.ToString("M/d/yyyy h:mm tt");
+                string compare = ee.Error != null ? "Update failed: " + ee.Error.Message : "Updated " + DateTime.Now.ToString("M/d/yyyy h:mm tt");
                 lblUpdatingNotice.Text = compare;
                 getStartUpInfo();
             };
@@ -326,8 +336,9 @@ namespace SyneRex.UI
 
                 #endregion
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, "The carrier could not be saved: " + ex.Message);
             }
             finally
             {
