@@ -777,8 +777,8 @@ namespace SyneRex.UI
         private void isUploadReady(bool isStartupMessage = false)
         {
             string missingInfoVerbiage = "";
-            List<string> factorNeededStr = "LoadNumber|InvoiceNumber|Date|BrokerName|FactoringAmount|ReserveAmount|FactoringFeeAmount|FactoringNetAmount".Split(',').ToList();
-            List<string> brokerNeededStr = "Date|BrokerName|pmtRefNumber|pmtAmount|LoadNumber|InvoiceNumber".Split(',').ToList();
+            List<string> factorNeededStr = "LoadNumber|InvoiceNumber|Date|BrokerName|FactoringAmount|ReserveAmount|FactoringFeeAmount|FactoringNetAmount".Split('|').ToList();
+            List<string> brokerNeededStr = "Date|BrokerName|pmtRefNumber|pmtAmount|LoadNumber|InvoiceNumber".Split('|').ToList();
             // Fuel uploads need these database columns matched before the save button appears.
             List<string> fuelNeededStr = "Date,Time,Card_Number,Vendor_Name,Vendor_City,Vendor_State,Truck_Diesel_Galons,Truck_Diesel_Dollars".Split(',').ToList();
             List<string> needed = new List<string>();
@@ -1080,10 +1080,11 @@ namespace SyneRex.UI
                         }
                         catch
                         {
+                            vals.Add(DBNull.Value);
                         }
                     }
                     // A spreadsheet row with no usable values is not added.
-                    if (vals.Count > 0)
+                    if (vals.Any(v => !(v is DBNull)))
                     {
                         transposeDt.Rows.Add(vals.ToArray());
                     }
