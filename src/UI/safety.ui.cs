@@ -253,10 +253,9 @@ namespace SyneRex.UI
                         try
                         {
                             dgvSafetyMemberDocumentsMaintenance.DataSource = null;
-                            // The ID cell name comes from the combo text with its surrounding 's'
-                            // trimmed: "Trucks" gives "TruckNumber" and "Trailers" gives
-                            // "TrailerNumber".
-                            getClickInfoDisplay(s_, dgvSafetyExpirationDates.Columns[e.ColumnIndex].Name == "Description" || dgvSafetyExpirationDates.Columns[e.ColumnIndex].Name == "Truck_Number" || dgvSafetyExpirationDates.Columns[e.ColumnIndex].Name == "Truck_Number" ? "View_Maintenance_" : "", selRow.Cells[s_.Trim(new char[] { 's' }) + "Number"].Value.ToString());
+                            // The ID cell name follows the combo text: "Trucks" gives "TrNumber"
+                            // and "Trailers" gives "TrailNumber".
+                            getClickInfoDisplay(s_, dgvSafetyExpirationDates.Columns[e.ColumnIndex].Name == "Description" || dgvSafetyExpirationDates.Columns[e.ColumnIndex].Name == "Truck_Number" || dgvSafetyExpirationDates.Columns[e.ColumnIndex].Name == "Truck_Number" ? "View_Maintenance_" : "", selRow.Cells[s_ == "Trucks" ? "TrNumber" : "TrailNumber"].Value.ToString());
                         }
                         catch
                         {
