@@ -220,10 +220,9 @@ namespace SyneRex.UI
             // All four flag updates are sent as one semicolon-joined batch.
             updateData.updateQRY(String.Join(";", queryEdits.ToArray()));
             if (docType.ToLower() == "invoice") { makeEdits.invoice_delete_one(loadDocID, docFilename, ""); }
-            // The list is rebuilt from viewDocsStr without the deleted path; viewDocsStr itself is
-            // not changed, so reopening the window can list it again.
-            List<docsToView> aa = frmELNEBEX.viewDocsStr.Where(str => str.Key.ToString() != fileToDelete)
-                .Select(str => new docsToView { doc_full_path = str.Key.ToString(), doc_display = str.Value.ToString() }).ToList();
+            // The list is rebuilt from the selector's own list without the deleted path;
+            // viewDocsStr itself is not changed, so reopening the window can list it again.
+            List<docsToView> aa = ((List<docsToView>)cmbDocSelector.DataSource).Where(d => d.doc_full_path != fileToDelete).ToList();
             cmbDocSelector.DataSource = aa;
             cmbDocSelector.DisplayMember = "doc_display";
             cmbDocSelector.ValueMember = "doc_full_path";
@@ -232,7 +231,7 @@ namespace SyneRex.UI
 
         private void btnEmailDocuments_Click(object sender, EventArgs e)
         {
-            List<string> tFilesToEmail = (from dr in ((from str in frmELNEBEX.viewDocsStr select new docsToView { doc_full_path = str.Key.ToString(), doc_display = str.Value.ToString() }).ToList()).Cast<docsToView>() select dr.doc_full_path).ToList();
+            List<string> tFilesToEmail = (from dr in ((List<docsToView>)cmbDocSelector.DataSource).Cast<docsToView>() select dr.doc_full_path).ToList();
             List<string> temp1001 = new List<string>();
             string msg1001s = "1001|1002|1003|1004|1005|1006|1007|1008|1009|1010|1011|1012|1013|1014|1015|1016|1017|1018|1019|1020|1021|1022|1023|1024|1025|1026|1027|1028|1029|1030|1031";
             // Prefixed names are stripped of "_MC-<code>-" to find unprefixed copies; if any
