@@ -355,11 +355,16 @@ namespace SyneRex.Tests
             pick("66666", "D72", "");
             Assert.Equal("D71", TestDb.Scalar("SELECT Driver_Number FROM tblExpensesMain WHERE MC_Number = @mc AND Card_Number = '55555'", "@mc", MC));
             pick("55555", "D72", "TRANSFER");
+            // The receiver keeps the card it held in its first slot; the transferred card takes the second.
+            Assert.Equal("66666 55555", TestDb.Scalar("SELECT CONCAT_WS(' ', FuelCard, FuelCard_2) FROM tblDrivers WHERE MC_Number = @mc AND DriverNumber = 'D72'", "@mc", MC));
             pick("66666", "Click Here", "REMOVE");
             var cards = TestDb.Table("SELECT Card_Number, DriverNumber, Removed_By FROM tblFuelCardsAssigned WHERE MC_Number = @mc ORDER BY FuelCardsAssignedID", "@mc", MC);
             Assert.Equal(new[] { "55555 D71 removed", "66666 D72 removed", "55555 D72 " }, cards.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + (r[2] == DBNull.Value ? "" : "removed")));
             Assert.Equal("D72", TestDb.Scalar("SELECT DriverID FROM tblExpenseForm WHERE MC_Number = @mc AND TruckNumber = '55555'", "@mc", MC));
             Assert.Equal(DBNull.Value, TestDb.Scalar("SELECT Driver_Number FROM tblExpensesMain WHERE MC_Number = @mc AND Card_Number = '66666'", "@mc", MC));
+            // Removing the card left in the second slot, with the first slot empty, clears it.
+            pick("55555", "Click Here", "REMOVE");
+            Assert.Equal("", TestDb.Scalar("SELECT CONCAT_WS(' ', FuelCard, FuelCard_2) FROM tblDrivers WHERE MC_Number = @mc AND DriverNumber = 'D72'", "@mc", MC));
         }
     }
 }
