@@ -147,6 +147,24 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void An_expense_for_all_drivers_dated_ahead_is_written_for_each_driver()
+        {
+            People();
+            Ui.Run(() =>
+            {
+                frmAddExpenseNew.incomingExpense = new BusinessLogic.Expenses.expensesDriver();
+                var f = OpenExpense();
+                Fill(f, "Driver Expense", "D71", "Trailer Rent", "75");
+                Ui.Get<DateTimePicker>(f, "dtpExpExpenseDate").Value = DateTime.Today.AddDays(2);
+                Answering("ALL DRIVERS", "", () => Ui.Get<ComboBox>(f, "cmbExpExpenseIsForEveryDriver").Text = "Yes");
+                Ui.Pump(300);
+                Ui.Click(f, "btnExpExpenseSave");
+                f.Close();
+            });
+            Assert.Equal("D71,D72", TestDb.Scalar("SELECT GROUP_CONCAT(DriverID ORDER BY DriverID) FROM tblExpenseForm WHERE MC_Number = @mc AND dSelectExpenseType = 'Trailer Rent' AND dExpenseDate = CURDATE() + INTERVAL 2 DAY", "@mc", MC));
+        }
+
+        [Fact]
         public void All_loads_and_expenses_of_a_driver_marked_settled_and_not_settled()
         {
             People();
