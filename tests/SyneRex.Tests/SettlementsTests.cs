@@ -431,6 +431,33 @@ namespace SyneRex.Tests
             Assert.Equal("500|200", Scalar("SELECT CONCAT(ROUND(SUM(dExpenseAmount)),'|',ROUND(SUM(dExpenseAmountRefundable))) FROM tblExpenseForm WHERE MC_Number = @mc AND dOther1 LIKE 'DepositsTable%'", "760110"));
         }
 
+        [Fact]
+        public void Two_equal_deposit_collects_on_one_day_both_reach_the_drivers_pay()
+        {
+            Seed("760114");
+            Ui.Run(() =>
+            {
+                frmDriverTruckDeposit.driverNumberForDeposits = "D1";
+                frmDriverTruckDeposit.deptNumberForDeposits = "1002";
+                frmDriverTruckDeposit.truckNumberForDeposits = "T1";
+                var f = new frmDriverTruckDeposit();
+                f.Show();
+                Ui.Pump(300);
+                var answer = Answer("");
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.Get<ComboBox>(f, "cmbDepositAccountTruckList").Text = "T1";
+                    Ui.Get<Control>(f, "mtxtDepositAccountDate").Text = DateTime.Today.ToString("MM/dd/yyyy");
+                    Ui.Get<TextBox>(f, "txtDepositAccountAmount").Text = "100";
+                    Ui.Get<CheckBox>(f, "cbxDepositAccountCollect").Checked = true;
+                    Ui.Call(f, "btnDepositAccountSave_Click", f, EventArgs.Empty);
+                }
+                answer.Stop();
+                f.Close();
+            });
+            Assert.Equal("200", Scalar("SELECT ROUND(SUM(dExpenseAmount)) FROM tblExpenseForm WHERE MC_Number = @mc AND dOther1 LIKE 'DepositsTable%'", "760114"));
+        }
+
         static void WritePdf(string path)
         {
             var doc = new iTextSharp.text.Document();
