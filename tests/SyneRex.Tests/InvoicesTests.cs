@@ -481,6 +481,38 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Equal_rows_all_count_in_the_income_statement_and_the_driver_report()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblOfficeExpenses WHERE MC_Number = @mc", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadAmount, LoadDate) VALUES ('EQ1', @mc, 900, @d), ('EQ2', @mc, 900, @d)", "@mc", MC, "@d", today);
+            TestDb.Exec("INSERT INTO tblOfficeExpenses (Date, Description, Amount, MC_Number) VALUES (@d, 'Tolls', 20, @mc)", "@mc", MC, "@d", today);
+            // One account settled on one day from two months, and two codes outside the report's list.
+            TestDb.Exec("INSERT INTO tblExpenseForm (DriverID, dExpenseDate, dSelectExpenseType, dExpenseAmount, ChartOfAccNumber, SettleDate, SettleDocNameString, MC_Number) VALUES " +
+                "('D1', @d, 'Tolls', 20, NULL, NULL, NULL, @mc), ('D1', @d, 'Fuel', 40, '5114', @d, 'st', @mc), ('D1', @m, 'Fuel', 15, '5114', @d, 'st', @mc), ('D1', @d, 'Wash', 7, '7771', @d, 'st', @mc), ('D1', @d, 'Scale', 3, '7772', @d, 'st', @mc)",
+                "@mc", MC, "@d", today, "@m", DateTime.Today.AddMonths(-1).ToString("yyyy-MM-dd"));
+            Ui.Run(() =>
+            {
+                var form = new frmAccounts();
+                form.Show();
+                Ui.Get<DateTimePicker>(form, "dateTimePicker2").Value = DateTime.Today.AddDays(-1);
+                Ui.Get<DateTimePicker>(form, "dateTimePicker1").Value = DateTime.Today.AddDays(1);
+                Ui.Call(form, "btnGetDraftIncomeStatement_Click", form, EventArgs.Empty);
+                var statement = ((DataTable)Ui.Get<DataGridView>(form, "dgvDraftIncomeStatement").DataSource).AsEnumerable();
+                Assert.Equal(90.0, Convert.ToDouble(statement.Single(r => r["Title"].ToString() == "    TOTAL EXPENSES")["Expense"]));
+                var detail = ((DataTable)Ui.Get<DataGridView>(form, "dgvIncomeStatementDetail").DataSource).AsEnumerable();
+                Assert.Equal(2, detail.Count(r => r["Title"].ToString() == "Haulage Fees"));
+
+                Ui.Get<DateTimePicker>(form, "dtpChartStart").Value = DateTime.Today.AddMonths(-1).AddDays(-1);
+                Ui.Get<DateTimePicker>(form, "dtpChartEnd").Value = DateTime.Today.AddDays(1);
+                Ui.Click(form, "btnGetDriverSettledChartOfAccountsFormatted");
+                DataRow row = ((DataTable)Ui.Get<DataGridView>(form, "dataGridView5").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { 55.0, 7.0, 3.0 }, new[] { "5114", "7771", "7772" }.Select(c => Convert.ToDouble(row[c])));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void The_carrier_snapshot_page_is_parsed_into_the_company_data()
         {
             Func<string, string, string> label = (t, v) => $"<TR><TH><A class=\"querylabel\" href=\"saferhelp.aspx#x\">{t}</A></TH><TD class=\"queryfield\">{v}</TD></TR>";
