@@ -157,6 +157,22 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void The_invoice_screen_lists_a_ready_load_whose_other_charges_are_empty()
+        {
+            Start();
+            ReadyLoad("INV-6", 800);
+            TestDb.Exec("UPDATE tblLoads1 SET LoadDetention = NULL, LoadTONU = NULL WHERE LoadThisCo = @mc AND LoadNumber = 'INV-6'", "@mc", MC);
+            Ui.Run(() =>
+            {
+                var form = new frmInvoices();
+                form.Show();
+                var rows = ((DataTable)Ui.Get<DataGridView>(form, "dgvDirectBill").DataSource).AsEnumerable();
+                Assert.Equal(800.0, Convert.ToDouble(rows.Single(r => r["LoadNumber"].ToString() == "INV-6")["LoadInvoiceAmount"]));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void Invoicing_stops_at_the_account_check_and_at_missing_documents()
         {
             Start();
