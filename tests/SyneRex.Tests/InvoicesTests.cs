@@ -310,6 +310,27 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Direct_billing_unticks_a_load_of_a_second_broker()
+        {
+            Start();
+            foreach (var (load, broker) in new[] { ("DB-2", "ACME BROKERS"), ("DB-3", "ZETA BROKERS") })
+                TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadDate, LoadInvoiceNumber, LoadInvoiceAmount, doNotFactor) VALUES (@l, @mc, @b, @d, '7001', 500, 'Yes')", "@l", load, "@mc", MC, "@b", broker, "@d", today);
+            Answering("", () =>
+            {
+                var form = new frmDirectBill();
+                form.Show();
+                Ui.Get<Timer>(form, "timerDirectBill").Stop();
+                var table = (DataTable)Ui.Get<DataGridView>(form, "dgvDirectBill").DataSource;
+                DataRow second = table.AsEnumerable().Single(r => r["LoadNumber"].ToString() == "DB-3");
+                second["Send"] = true; // the user ticks the other broker's load
+                Ui.Call(form, "timerDirectBill_Tick", form, EventArgs.Empty);
+                Assert.False((bool)second["Send"]);
+                Assert.True((bool)table.AsEnumerable().Single(r => r["LoadNumber"].ToString() == "DB-2")["Send"]);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void A_broker_payment_entered_on_the_grid_is_saved_to_the_load_and_the_grid_exports()
         {
             Start("1015");
