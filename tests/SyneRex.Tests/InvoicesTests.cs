@@ -409,6 +409,14 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void A_funding_row_with_a_fee_but_no_advance_or_net_amount_is_read()
+        {
+            var row = new BusinessLogic.FactoringCompanies.Funding.fundingFromFactorCo { invoiceAmount = "1000", fee = "30" };
+            Assert.Equal("30.00", row.fee_forDB);
+            Assert.Equal("0.00", row.FactoringAmount_forDB);
+        }
+
+        [Fact]
         public void An_Amazon_payments_sheet_records_the_broker_receipt_on_its_load()
         {
             Start();
