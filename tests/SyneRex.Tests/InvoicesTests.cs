@@ -436,6 +436,19 @@ namespace SyneRex.Tests
             }, sheet);
             Assert.Equal(780.0, Convert.ToDouble(Load("T-112ABCDEF")["LoadBrokerAmountReceipt"]));
             Assert.Equal(780.0, Convert.ToDouble(TestDb.Scalar("SELECT pmtAmount FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc AND LoadNumber = 'T-112ABCDEF' AND Payer = 'Broker'", "@mc", MC)));
+
+            // Deleting that upload takes its receipt off the load again.
+            Answering("DELETE", () =>
+            {
+                var form = new frmFactorAndBroker();
+                form.Show();
+                Ui.Get<TabControl>(form, "tabControl3").SelectedTab = Ui.Get<TabPage>(form, "tabPage12");
+                Ui.Click(form, "btnAmazonPriorUploads");
+                Ui.Get<DataGridView>(form, "dgvAmazonPriorUploads").Rows[0].Selected = true;
+                Ui.Click(form, "btnAmazonPriorUploads");
+                form.Close();
+            });
+            Assert.Equal(0.0, Convert.ToDouble(Load("T-112ABCDEF")["LoadBrokerAmountReceipt"]));
         }
 
         /// <summary>A one-sheet spreadsheet in the temp folder with these rows.</summary>
