@@ -179,6 +179,16 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void A_truck_naming_its_owner_twice_pays_that_owner_one_share()
+        {
+            Seed("760114");
+            TestDb.Exec("UPDATE tblTrucks SET OwnerID2 = 'O1' WHERE TrMC = @mc", "@mc", "760114");
+            FinalizeOnCurrentTab();
+            // (1800 - 300) * 0.25, once.
+            Assert.Equal(375, Convert.ToDouble(TestDb.Scalar("SELECT SUM(Payable) FROM tblDispatcherAndOwnerSettle WHERE MC_Number = @mc AND IDNumber = 'O1'", "@mc", "760114")), 2);
+        }
+
+        [Fact]
         public void Driver_settlement_previous_tab_finalizes_and_deletes_the_statement()
         {
             Seed("760102");
