@@ -381,6 +381,21 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Weekly_charges_without_a_due_day_post_until_the_drivers_last_day()
+        {
+            Seed("760116");
+            TestDb.Exec("UPDATE tblDrivers SET EndDate = CURDATE() - INTERVAL 1 DAY WHERE MC_Number = @mc", "@mc", "760116");
+            TestDb.Exec("INSERT INTO tblDrivers (DriverNumber,FullName,MC_Number,unik_Field_Added) VALUES ('D2','Ann Lane',@mc,CONCAT(@mc,'D2'))", "@mc", "760116");
+            foreach (var d in new[] { "D1", "D2" })
+                TestDb.Exec("INSERT INTO tblRecurringExpenses (MC_Number,DriverID,dSelectExpenseType,dExpenseFor,dExpenseAmount,ExpenseFrequency,ExpenseWeekDay,StartDate,EndDate,LastPostingUpdate) VALUES (@mc,@d,'ELD','Motive',35,'Weekly',DAYNAME(CURDATE()),CURDATE() - INTERVAL 30 DAY,CURDATE() + INTERVAL 1 YEAR,CURDATE() - INTERVAL 3 DAY)", "@mc", "760116", "@d", d);
+            frmELNEBEX._now_CST_fromDB = DateTime.Today.ToString("yyyy-MM-dd");
+            foreach (var d in new[] { "D1", "D2" })
+                settleDriver.getRecurringExpense(d, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
+            // D1 left yesterday, so only D2 is charged for today.
+            Assert.Equal("D2", Scalar("SELECT GROUP_CONCAT(DriverID) FROM tblExpenseForm WHERE MC_Number = @mc AND dSelectExpenseType = 'ELD'", "760116"));
+        }
+
+        [Fact]
         public void Income_adjustment_is_added_then_edited()
         {
             Seed("760109");
