@@ -146,6 +146,23 @@ namespace SyneRex.Tests
     
 
         [Fact]
+        public void Form2_keeps_the_load_when_tabbing_through_an_empty_invoice_box()
+        {
+            Seed();
+            Load("V202");
+            Load("V203");
+            TestDb.Exec("UPDATE tblLoads1 SET LoadInvoiceNumber = '' WHERE LoadThisCo = @mc AND LoadNumber = 'V203'", "@mc", MC);
+            InForm2(f =>
+            {
+                View(f, "V202");
+                Ui.Call(f, "materialtxtInvoiceNumber_Leave", f, EventArgs.Empty);
+                Ui.Pump(300);
+                Assert.EndsWith("V202", f.Text);
+                Assert.Equal("D1", Ui.Get<Control>(f, "materialDriver1").Text);
+            });
+        }
+
+        [Fact]
         public void Form2_saves_an_edited_load_with_the_detention_owed_to_the_driver()
         {
             Seed();
