@@ -137,6 +137,20 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Eld_key_is_read_anew_for_a_carrier_whose_number_begins_the_cached_one()
+        {
+            Ui.Run(() =>
+            {
+                carrier();
+                Assert.Equal("kt-standin-key", KeepTruckingAPI.getAPI_KT());
+                sql("DELETE FROM tblAPI WHERE MC_Number = '710010'");
+                sql("INSERT INTO tblAPI (MC_Number, API, Provider) VALUES ('710010', 'kt-other-key', 'KT')");
+                frmELNEBEX._MC = "710010";
+                Assert.Equal("kt-other-key", KeepTruckingAPI.getAPI_KT());
+            });
+        }
+
+        [Fact]
         public void Regulation_lookup_shows_the_section_and_its_guidance()
         {
             Ui.Run(() =>
