@@ -151,6 +151,24 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Eld_vehicle_update_leaves_trucks_of_other_ids_and_vins_alone()
+        {
+            Ui.Run(() =>
+            {
+                carrier();
+                sql("UPDATE tblTrucks SET TrRegistration = 'PLT202', TrStateReg = 'TX' WHERE TrMC = @p0 AND TrNumber = 'T202'", MC);
+                getData.getTablesFromDB("Trucks");
+                DataTable vehicles = new DataTable();
+                foreach (string c in "id,vin,license_plate_number,license_plate_state,ELD_ID,status,Driver_ELD_ID".Split(','))
+                    vehicles.Columns.Add(c);
+                // A vehicle with no VIN yet, whose id 200 begins T201's stored 2001.
+                vehicles.Rows.Add("200", "", "NEW200", "TX", "KT-3200", "active", "");
+                call(safetyWindow(), "updateTrucks_ELNEBEX_KT_ELD", vehicles, null);
+                Assert.Equal("0", scalar("SELECT COUNT(*) FROM tblTrucks WHERE TrMC = @p0 AND ELD_TruckID_Number = '200'", MC));
+            });
+        }
+
+        [Fact]
         public void Regulation_lookup_shows_the_section_and_its_guidance()
         {
             Ui.Run(() =>
