@@ -169,6 +169,37 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Load_stops_show_the_log_book_arrival_and_departure()
+        {
+            Ui.Run(() =>
+            {
+                carrier();
+                sql("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadDate, LoadDriver1, LoadTruck, Stop1, Stop1_Date, Stop1_Time, Stop1_TimeZone) VALUES " +
+                    "('L-9003',@p0,'2026-12-08','D101','T201','Dock 4, OKLAHOMA CITY, OK, 73102','2026-12-07','17:30','CST')", MC);
+                frmSafety f = safetyWindow();
+                field<DateTimePicker>(f, "dtpSafetyLogsStartDate").Value = new DateTime(2026, 12, 7);
+                field<DateTimePicker>(f, "dtpSafetyLogsEndDate").Value = new DateTime(2026, 12, 10);
+                ComboBox drivers = field<ComboBox>(f, "cmbSafetyLogsDriver");
+                frmSafety.safetyIsStartingUp = true;
+                drivers.DisplayMember = drivers.ValueMember = "DriverNumber";
+                drivers.DataSource = getData.getTableData("Drivers").Copy();
+                drivers.SelectedValue = "D101";
+                frmSafety.safetyIsStartingUp = false;
+                call(f, "cmbSafetyLogsDriver_SelectionIndexChanged", drivers, EventArgs.Empty);
+
+                DataGridView loads = field<DataGridView>(f, "dgvSafetyLoadsSelected");
+                // L-9001 has no stops; L-9003 (newest first) stops at Oklahoma City.
+                Assert.Equal(new[] { "L-9003", "L-9001" }, loads.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["LoadNumber"].Value.ToString()).ToArray());
+                call(f, "dgvSafetyLoadsSelected_CellContentClick", loads, new DataGridViewCellEventArgs(0, 1));
+                call(f, "dgvSafetyLoadsSelected_CellContentClick", loads, new DataGridViewCellEventArgs(0, 0));
+                DataRow stop = ((DataTable)field<DataGridView>(f, "dgvSafetyLoadDetail").DataSource).Rows[0];
+                // The log reaches Oklahoma City at 17:00 on 12-07 and leaves it at 08:00 on 12-08.
+                Assert.Equal("12/07/2026 05:00 PM", stop["StopArrivalLogBook"]);
+                Assert.Equal("12/08/2026 08:00 AM", stop["StopDepartureLogBook"]);
+            });
+        }
+
+        [Fact]
         public void Regulation_lookup_shows_the_section_and_its_guidance()
         {
             Ui.Run(() =>
