@@ -219,6 +219,7 @@ namespace SyneRex.Tests
             Assert.Equal("2022", Scalar("SELECT TrYear FROM tblTrucks WHERE TrMC = @mc"));
             Assert.Equal("O1", Scalar("SELECT OwnerID2 FROM tblTrucks WHERE TrMC = @mc")); // the owner prompt's answer reached the save
             Assert.Equal("NEWPLATE", Scalar("SELECT GROUP_CONCAT(TrailRegNumber) FROM tblTrailers WHERE TrailMC = @mc"));
+            Assert.Equal(DBNull.Value, Scalar("SELECT TrailEndDate FROM tblTrailers WHERE TrailMC = @mc")); // no last day is no end date
         }
 
         [Fact]
