@@ -223,6 +223,30 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Owner_last_day_and_second_phone_are_kept_and_numbers_with_an_apostrophe_are_looked_up()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblOwners WHERE MC_Number = @mc", "@mc", MC);
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnTruckSetup");
+                Leave(f, "txtTruckNumber", "O'BRIEN", "txtTruckNumber_Leave");
+                Ui.Click(f, "btnOwnerSetup");
+                Leave(f, "txtOwnerNumber", "O'BRIEN", "txtOwnerNumber_Leave");
+                Ui.Get<CheckBox>(f, "cbxOwnerNewOwner").Checked = true;
+                Leave(f, "txtOwnerNumber", "O2", "txtOwnerNumber_Leave");
+                Person(f, "Owner");
+                Fill(f, "txtOwnerCellPhone2", "2145550199", "mtxtOwnerStart", "01/05/2026", "mtxtOwnerLast", "11/30/2026");
+                Ui.Click(f, "btnOwnerSaveData");
+                Assert.Equal("2026-11-30|214-555-0199", Scalar("SELECT CONCAT(sEndDate, '|', sPhone2) FROM tblOwners WHERE MC_Number = @mc AND sStaffNumber = 'O2'"));
+                Leave(f, "txtOwnerNumber", "O2", "txtOwnerNumber_Leave");
+                Type(f, "mtxtOwnerLast", "");
+                Ui.Click(f, "btnOwnerSaveData");
+            });
+            Assert.Equal(DBNull.Value, Scalar("SELECT sEndDate FROM tblOwners WHERE MC_Number = @mc AND sStaffNumber = 'O2'"));
+        }
+
+        [Fact]
         public void Broker_is_saved_with_its_options_found_again_and_a_new_one_entered()
         {
             Start();
