@@ -278,6 +278,20 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Broker_search_passes_over_an_asterisk_typed_in_the_name()
+        {
+            Start();
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnBrokerSetup");
+                Type(f, "txtBrokerName", "SETUP FREIGHT");
+                int found = Ui.Get<DataGridView>(f, "dgvBrokerSearchResults").Rows.Count;
+                Type(f, "txtBrokerName", "SETUP*FREIGHT");
+                Assert.Equal(found, Ui.Get<DataGridView>(f, "dgvBrokerSearchResults").Rows.Count);
+            });
+        }
+
+        [Fact]
         public void Factoring_company_and_two_new_bank_accounts_are_saved()
         {
             Start();
