@@ -108,6 +108,27 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Email_to_a_mistyped_address_is_reported_as_not_sent()
+        {
+            frmEmail.emailAttachments = new List<string>();
+            frmEmail.emailTo = new List<string> { "broker.acme.example" };
+            frmEmail.emailSubject = "Docs " + DateTime.Now.Ticks;
+            frmEmail.emailMessage = "Please find the documents.";
+            string notice = null;
+            Ui.Run(() =>
+            {
+                var f = new frmEmail();
+                f.Show();
+                Ui.Get<ComboBox>(f, "cmbSendEmailFrom").Text = Gmail;
+                Ui.Get<RadioButton>(f, "rbtnUseGmail").Checked = true;
+                Ui.Click(f, "btnSendEmailSendEmail");
+                notice = Ui.Get<Label>(f, "lblSentViaOutlook").Text;
+                f.Close();
+            });
+            Assert.StartsWith("Message was not sent.", notice);
+        }
+
+        [Fact]
         public void Text_to_a_driver_saves_his_gateway_and_goes_to_it()
         {
             TestDb.Exec("UPDATE tblDrivers SET CellPhoneProvider = NULL WHERE DriverNumber = 'D790' AND MC_Number = @mc", "@mc", MC);
