@@ -292,6 +292,18 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Emailed_bols_with_the_same_file_name_are_each_filed_with_their_own_document()
+        {
+            string name = "scan-" + DateTime.Now.Ticks;
+            Mail(Office, "Inbox", "dan@790009.test", Office, "Load L790001 BOL", Attachment(name + ".pdf", 100));
+            // The second mail comes a second later, as mails from a driver do.
+            System.Threading.Thread.Sleep(1100);
+            Mail(Office, "Inbox", "dan@790009.test", Office, "Load L790001 BOL", Attachment(name + ".pdf", 200));
+            Ui.Run(() => Call("readEmailFromOutlook", "updatePODs"));
+            Assert.Equal("100,200", TestDb.Scalar("SELECT GROUP_CONCAT(Doc_Size ORDER BY Doc_Size) FROM tblTestDocs WHERE Doc_MC = @mc AND Other3 LIKE @n", "@mc", MC, "@n", "%" + name + "%").ToString());
+        }
+
+        [Fact]
         public void Signature_request_link_is_emailed_to_the_driver_prefilled()
         {
             File.WriteAllText(frmELNEBEX.doc_Destination + @"\1029\Defensive Driving Training1.pdf", "%PDF-1.4");
