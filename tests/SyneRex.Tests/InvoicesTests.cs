@@ -477,11 +477,15 @@ namespace SyneRex.Tests
             Assert.Equal("Load Number COL-1 Payment Inquiry", drafts.Single().GetType().GetProperty("emailSubject").GetValue(drafts[0]));
             Assert.Contains("Invoice Number: 5001", File.ReadAllText(frmELNEBEX.doc_Destination + "\\invEmails.txt"));
 
-            // The main window's counts: one load ready to invoice.
+            // The main window's counts: one load ready to invoice, and one delivered yesterday
+            // evening that still waits for its BOL.
             ReadyLoad("COL-3", 700);
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadAmount, LoadDate, LoadLastStopDate, LoadLastStopTime) VALUES ('COL-4', @mc, 500, @d, @d, '23:59:59')", "@mc", MC, "@d", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"));
             var notices = generalNotices.get_the_ready_reports(MC);
             Assert.Equal(1, notices.readyToInvoiceCount);
             Assert.Equal(700.0, notices.readyToInvoiceAmount);
+            Assert.Equal(1, notices.readyForBOLCount);
+            Assert.Equal(500.0, notices.readyForBOLAmount);
         }
 
         [Fact]
