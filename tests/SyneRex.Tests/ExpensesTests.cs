@@ -310,8 +310,14 @@ namespace SyneRex.Tests
             File.WriteAllLines(factoring, new[] { "Date,pmtRefNumber,LoadNumber,InvoiceNumber,BrokerName,FactoringCompanyName,FactoringRate,FactoringAmount,FactoringFeeAmount,ReserveRate,ReserveAmount,FactoringNetAmount",
                 "12/05/2026,HF-55012,L75,7501,Acme Brokers,Apex Factor 71,0.03,2000,60,0,0,1940" });
             File.WriteAllLines(broker, new[] { "Date,InvoiceDays,BrokerName,pmtRefNumber,pmtAmount,LoadNumber,InvoiceNumber", "12/06/2026,30,Best Brokers,CHK9,1000,L76,7601" });
+            string noAmount = Path.Combine(dir, "broker-no-amount.csv");
+            File.WriteAllLines(noAmount, new[] { "Date,InvoiceDays,BrokerName,pmtRefNumber,LoadNumber,InvoiceNumber", "12/06/2026,30,Best Brokers,CHK9,L76,7601" });
             Ui.Run(() =>
             {
+                // A sheet without the payment amount is not ready to save.
+                var missing = Upload("Broker Receipts", null, noAmount);
+                Assert.Equal("Not Ready To Save", Ui.Get<Label>(missing, "lblReadyToSave").Text);
+                missing.Close();
                 foreach (var (dept, file) in new[] { ("Factoring Receipts", factoring), ("Broker Receipts", broker) })
                 {
                     var f = Upload(dept, null, file);
