@@ -254,6 +254,15 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Deleting_no_loads_keeps_the_carriers_rows_without_a_load_number()
+        {
+            Seed();
+            TestDb.Exec("DELETE FROM tblNotes WHERE MC_Number = @mc AND LoadNumber = ''; INSERT INTO tblNotes (NoteText, LoadNumber, MC_Number) VALUES ('carrier note', '', @mc)", "@mc", MC);
+            SyneRex.BusinessLogic.delete.loadDelete.delete_Load(new System.Collections.Generic.List<string>());
+            Assert.Equal(1L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblNotes WHERE MC_Number = @mc AND LoadNumber = ''", "@mc", MC)));
+        }
+
+        [Fact]
         public void Settling_driver_1_records_the_date_and_statement_and_reverses()
         {
             Seed();
