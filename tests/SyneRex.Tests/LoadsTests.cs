@@ -214,6 +214,26 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void EditLoad_shows_a_load_whose_stop_has_no_date_or_time()
+        {
+            Seed();
+            Load("F410");
+            TestDb.Exec("UPDATE tblLoads1 SET Stop2_Date = NULL, Stop2_Time = NULL WHERE LoadThisCo = @mc AND LoadNumber = 'F410'", "@mc", MC);
+            Ui.Run(() =>
+            {
+                var f = new frmEditLoad();
+                f.Show();
+                Ui.Get<ComboBox>(f, "cmbEditLoadNumber").Text = "F410";
+                Ui.Call(f, "cmbEditLoadNumber_Leave", f, EventArgs.Empty);
+                var stops = Ui.Get<DataGridView>(f, "dgvFactorStops");
+                Assert.True(Ui.PumpUntil(() => stops.Rows.Count >= 2));
+                Assert.Equal("*, ST LOUIS, MO 63101, USA", stops.Rows[1].Cells["Stop_Address"].Value);
+                Assert.Equal(4, Ui.Get<DataGridView>(f, "dgvFactorAmounts").Rows.Count);
+                f.Close();
+            });
+        }
+
+        [Fact]
         public void Changing_a_load_number_renames_the_load_its_notes_and_documents()
         {
             Seed();
