@@ -207,6 +207,15 @@ namespace SyneRex.Tests
             Assert.StartsWith("REVERSED", TestDb.Scalar("SELECT dNotes FROM tblExpenseForm WHERE MC_Number = @mc AND SettleDocNameString IS NULL", "@mc", MC).ToString());
         }
 
+        [Fact]
+        public void A_workbook_whose_extension_is_in_capitals_is_read_as_a_workbook()
+        {
+            string xlsx = Path.Combine(Path.GetTempPath(), "caps" + MC + ".XLSX");
+            WriteXlsx(xlsx, new[] { FuelHeaders, new[] { "12/03/2026", "09:05", "7123456", "TA 3", "Waco", "TX", "ULSD", "50", "210.25" } });
+            var table = SyneRex.BusinessLogic.read_documents.readExcelAndCSV.readThisExcelToDGV(xlsx);
+            Assert.Equal("210.25", table.Rows[1][8].ToString());
+        }
+
         /// <summary>A one-sheet .xlsx with inline strings (numbers stay text, as many card exports write them).</summary>
         static void WriteXlsx(string path, string[][] rows)
         {
