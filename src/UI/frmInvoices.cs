@@ -184,10 +184,9 @@ namespace SyneRex.UI
                 double thisTotal = 0;
                 foreach (var itemAmount in "LoadAmount,LoadLumper,LoadDetention,LoadTONU,LoadOther1".Split(',').ToList())
                 {
-                    // Each of the five amount columns must hold a value that double.Parse accepts.
-                    // A database null becomes an empty string here and throws, which ends the
-                    // whole load of the grid.
-                    thisTotal = thisTotal + double.Parse(dr[itemAmount].ToString());
+                    // Each of the five amount columns must be empty or hold a value that
+                    // double.Parse accepts. A database null becomes an empty string and counts as 0.
+                    thisTotal = thisTotal + double.Parse(string.IsNullOrWhiteSpace(dr[itemAmount].ToString()) ? "0" : dr[itemAmount].ToString());
                 }
 
                 // The invoice amount is recomputed in memory as the sum of the five charges and is
@@ -845,8 +844,8 @@ namespace SyneRex.UI
                                 {
                                     // Each invoice is rebuilt on its own. A failure skips that
                                     // invoice and does not stop the rest.
-                                    SyneRex.BusinessLogic.invoices.createInvoices.createInvoicesNew(null, new List<string>() { inv }, "");
-                                    InvCount++;
+                                    if (!SyneRex.BusinessLogic.invoices.createInvoices.createInvoicesNew(null, new List<string>() { inv }, "").StartsWith("Invoicing failed"))
+                                        InvCount++;
                                 }
                                 catch { }
                             }
@@ -958,8 +957,8 @@ namespace SyneRex.UI
                 bgwLoadData_forCreateInvoices.DoWork += new DoWorkEventHandler((s, ee) =>
                 {
                     // The worker's result string doubles as a status message. Text that contains
-                    // "no qualifying" or "missing" is treated as a failure below and in the
-                    // finally block.
+                    // "no qualifying", "missing" or "failed" is treated as a failure below and in
+                    // the finally block.
                     getInvoiceNumberFromCreateInvoices = SyneRex.BusinessLogic.invoices.createInvoices.createInvoicesNew(loadNumbersForInvoices, null, "");
                     invoice_message = getInvoiceNumberFromCreateInvoices;
 
@@ -971,7 +970,7 @@ namespace SyneRex.UI
                     getDataDirect2();
 
                     // show processing alert
-                    if (getInvoiceNumberFromCreateInvoices.ToLower().Contains("no qualifying") || getInvoiceNumberFromCreateInvoices.ToLower().Contains("missing"))
+                    if (getInvoiceNumberFromCreateInvoices.ToLower().Contains("no qualifying") || getInvoiceNumberFromCreateInvoices.ToLower().Contains("missing") || getInvoiceNumberFromCreateInvoices.ToLower().Contains("failed"))
                     {
                         SyneRex.BusinessLogic.messages.showAlert.getProcessingCounter("CREATING INVOICES", getInvoiceNumberFromCreateInvoices, 4000);
                         SyneRex.BusinessLogic.messages.showAlert.getProcessingCounter("", "");
@@ -1023,7 +1022,7 @@ namespace SyneRex.UI
             finally
             {
                 // to avoid reseting, when there's an issue
-                if (!getInvoiceNumberFromCreateInvoices.ToLower().Contains("no qualifying") && !getInvoiceNumberFromCreateInvoices.ToLower().Contains("missing"))
+                if (!getInvoiceNumberFromCreateInvoices.ToLower().Contains("no qualifying") && !getInvoiceNumberFromCreateInvoices.ToLower().Contains("missing") && !getInvoiceNumberFromCreateInvoices.ToLower().Contains("failed"))
                 {
                     frmELNEBEX.updateLoadsNow = "Yes";
                     txtInvoicesNextInvoice.Text = nextInvoiceNumber;

@@ -147,6 +147,24 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void An_expense_for_all_drivers_dated_ahead_is_written_for_each_driver()
+        {
+            People();
+            Ui.Run(() =>
+            {
+                frmAddExpenseNew.incomingExpense = new BusinessLogic.Expenses.expensesDriver();
+                var f = OpenExpense();
+                Fill(f, "Driver Expense", "D71", "Trailer Rent", "75");
+                Ui.Get<DateTimePicker>(f, "dtpExpExpenseDate").Value = DateTime.Today.AddDays(2);
+                Answering("ALL DRIVERS", "", () => Ui.Get<ComboBox>(f, "cmbExpExpenseIsForEveryDriver").Text = "Yes");
+                Ui.Pump(300);
+                Ui.Click(f, "btnExpExpenseSave");
+                f.Close();
+            });
+            Assert.Equal("D71,D72", TestDb.Scalar("SELECT GROUP_CONCAT(DriverID ORDER BY DriverID) FROM tblExpenseForm WHERE MC_Number = @mc AND dSelectExpenseType = 'Trailer Rent' AND dExpenseDate = CURDATE() + INTERVAL 2 DAY", "@mc", MC));
+        }
+
+        [Fact]
         public void All_loads_and_expenses_of_a_driver_marked_settled_and_not_settled()
         {
             People();
@@ -187,6 +205,15 @@ namespace SyneRex.Tests
             });
             Assert.NotEqual(DBNull.Value, TestDb.Scalar("SELECT LoadDriver1SettleDate FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'L71'", "@mc", MC));
             Assert.StartsWith("REVERSED", TestDb.Scalar("SELECT dNotes FROM tblExpenseForm WHERE MC_Number = @mc AND SettleDocNameString IS NULL", "@mc", MC).ToString());
+        }
+
+        [Fact]
+        public void A_workbook_whose_extension_is_in_capitals_is_read_as_a_workbook()
+        {
+            string xlsx = Path.Combine(Path.GetTempPath(), "caps" + MC + ".XLSX");
+            WriteXlsx(xlsx, new[] { FuelHeaders, new[] { "12/03/2026", "09:05", "7123456", "TA 3", "Waco", "TX", "ULSD", "50", "210.25" } });
+            var table = SyneRex.BusinessLogic.read_documents.readExcelAndCSV.readThisExcelToDGV(xlsx);
+            Assert.Equal("210.25", table.Rows[1][8].ToString());
         }
 
         /// <summary>A one-sheet .xlsx with inline strings (numbers stay text, as many card exports write them).</summary>
@@ -292,8 +319,14 @@ namespace SyneRex.Tests
             File.WriteAllLines(factoring, new[] { "Date,pmtRefNumber,LoadNumber,InvoiceNumber,BrokerName,FactoringCompanyName,FactoringRate,FactoringAmount,FactoringFeeAmount,ReserveRate,ReserveAmount,FactoringNetAmount",
                 "12/05/2026,HF-55012,L75,7501,Acme Brokers,Apex Factor 71,0.03,2000,60,0,0,1940" });
             File.WriteAllLines(broker, new[] { "Date,InvoiceDays,BrokerName,pmtRefNumber,pmtAmount,LoadNumber,InvoiceNumber", "12/06/2026,30,Best Brokers,CHK9,1000,L76,7601" });
+            string noAmount = Path.Combine(dir, "broker-no-amount.csv");
+            File.WriteAllLines(noAmount, new[] { "Date,InvoiceDays,BrokerName,pmtRefNumber,LoadNumber,InvoiceNumber", "12/06/2026,30,Best Brokers,CHK9,L76,7601" });
             Ui.Run(() =>
             {
+                // A sheet without the payment amount is not ready to save.
+                var missing = Upload("Broker Receipts", null, noAmount);
+                Assert.Equal("Not Ready To Save", Ui.Get<Label>(missing, "lblReadyToSave").Text);
+                missing.Close();
                 foreach (var (dept, file) in new[] { ("Factoring Receipts", factoring), ("Broker Receipts", broker) })
                 {
                     var f = Upload(dept, null, file);
@@ -355,11 +388,16 @@ namespace SyneRex.Tests
             pick("66666", "D72", "");
             Assert.Equal("D71", TestDb.Scalar("SELECT Driver_Number FROM tblExpensesMain WHERE MC_Number = @mc AND Card_Number = '55555'", "@mc", MC));
             pick("55555", "D72", "TRANSFER");
+            // The receiver keeps the card it held in its first slot; the transferred card takes the second.
+            Assert.Equal("66666 55555", TestDb.Scalar("SELECT CONCAT_WS(' ', FuelCard, FuelCard_2) FROM tblDrivers WHERE MC_Number = @mc AND DriverNumber = 'D72'", "@mc", MC));
             pick("66666", "Click Here", "REMOVE");
             var cards = TestDb.Table("SELECT Card_Number, DriverNumber, Removed_By FROM tblFuelCardsAssigned WHERE MC_Number = @mc ORDER BY FuelCardsAssignedID", "@mc", MC);
             Assert.Equal(new[] { "55555 D71 removed", "66666 D72 removed", "55555 D72 " }, cards.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + (r[2] == DBNull.Value ? "" : "removed")));
             Assert.Equal("D72", TestDb.Scalar("SELECT DriverID FROM tblExpenseForm WHERE MC_Number = @mc AND TruckNumber = '55555'", "@mc", MC));
             Assert.Equal(DBNull.Value, TestDb.Scalar("SELECT Driver_Number FROM tblExpensesMain WHERE MC_Number = @mc AND Card_Number = '66666'", "@mc", MC));
+            // Removing the card left in the second slot, with the first slot empty, clears it.
+            pick("55555", "Click Here", "REMOVE");
+            Assert.Equal("", TestDb.Scalar("SELECT CONCAT_WS(' ', FuelCard, FuelCard_2) FROM tblDrivers WHERE MC_Number = @mc AND DriverNumber = 'D72'", "@mc", MC));
         }
     }
 }

@@ -157,6 +157,22 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void The_invoice_screen_lists_a_ready_load_whose_other_charges_are_empty()
+        {
+            Start();
+            ReadyLoad("INV-6", 800);
+            TestDb.Exec("UPDATE tblLoads1 SET LoadDetention = NULL, LoadTONU = NULL WHERE LoadThisCo = @mc AND LoadNumber = 'INV-6'", "@mc", MC);
+            Ui.Run(() =>
+            {
+                var form = new frmInvoices();
+                form.Show();
+                var rows = ((DataTable)Ui.Get<DataGridView>(form, "dgvDirectBill").DataSource).AsEnumerable();
+                Assert.Equal(800.0, Convert.ToDouble(rows.Single(r => r["LoadNumber"].ToString() == "INV-6")["LoadInvoiceAmount"]));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void Invoicing_stops_at_the_account_check_and_at_missing_documents()
         {
             Start();
@@ -294,6 +310,27 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Direct_billing_unticks_a_load_of_a_second_broker()
+        {
+            Start();
+            foreach (var (load, broker) in new[] { ("DB-2", "ACME BROKERS"), ("DB-3", "ZETA BROKERS") })
+                TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadDate, LoadInvoiceNumber, LoadInvoiceAmount, doNotFactor) VALUES (@l, @mc, @b, @d, '7001', 500, 'Yes')", "@l", load, "@mc", MC, "@b", broker, "@d", today);
+            Answering("", () =>
+            {
+                var form = new frmDirectBill();
+                form.Show();
+                Ui.Get<Timer>(form, "timerDirectBill").Stop();
+                var table = (DataTable)Ui.Get<DataGridView>(form, "dgvDirectBill").DataSource;
+                DataRow second = table.AsEnumerable().Single(r => r["LoadNumber"].ToString() == "DB-3");
+                second["Send"] = true; // the user ticks the other broker's load
+                Ui.Call(form, "timerDirectBill_Tick", form, EventArgs.Empty);
+                Assert.False((bool)second["Send"]);
+                Assert.True((bool)table.AsEnumerable().Single(r => r["LoadNumber"].ToString() == "DB-2")["Send"]);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void A_broker_payment_entered_on_the_grid_is_saved_to_the_load_and_the_grid_exports()
         {
             Start("1015");
@@ -372,6 +409,14 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void A_funding_row_with_a_fee_but_no_advance_or_net_amount_is_read()
+        {
+            var row = new BusinessLogic.FactoringCompanies.Funding.fundingFromFactorCo { invoiceAmount = "1000", fee = "30" };
+            Assert.Equal("30.00", row.fee_forDB);
+            Assert.Equal("0.00", row.FactoringAmount_forDB);
+        }
+
+        [Fact]
         public void An_Amazon_payments_sheet_records_the_broker_receipt_on_its_load()
         {
             Start();
@@ -391,6 +436,19 @@ namespace SyneRex.Tests
             }, sheet);
             Assert.Equal(780.0, Convert.ToDouble(Load("T-112ABCDEF")["LoadBrokerAmountReceipt"]));
             Assert.Equal(780.0, Convert.ToDouble(TestDb.Scalar("SELECT pmtAmount FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc AND LoadNumber = 'T-112ABCDEF' AND Payer = 'Broker'", "@mc", MC)));
+
+            // Deleting that upload takes its receipt off the load again.
+            Answering("DELETE", () =>
+            {
+                var form = new frmFactorAndBroker();
+                form.Show();
+                Ui.Get<TabControl>(form, "tabControl3").SelectedTab = Ui.Get<TabPage>(form, "tabPage12");
+                Ui.Click(form, "btnAmazonPriorUploads");
+                Ui.Get<DataGridView>(form, "dgvAmazonPriorUploads").Rows[0].Selected = true;
+                Ui.Click(form, "btnAmazonPriorUploads");
+                form.Close();
+            });
+            Assert.Equal(0.0, Convert.ToDouble(Load("T-112ABCDEF")["LoadBrokerAmountReceipt"]));
         }
 
         /// <summary>A one-sheet spreadsheet in the temp folder with these rows.</summary>
@@ -419,11 +477,15 @@ namespace SyneRex.Tests
             Assert.Equal("Load Number COL-1 Payment Inquiry", drafts.Single().GetType().GetProperty("emailSubject").GetValue(drafts[0]));
             Assert.Contains("Invoice Number: 5001", File.ReadAllText(frmELNEBEX.doc_Destination + "\\invEmails.txt"));
 
-            // The main window's counts: one load ready to invoice.
+            // The main window's counts: one load ready to invoice, and one delivered yesterday
+            // evening that still waits for its BOL.
             ReadyLoad("COL-3", 700);
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadAmount, LoadDate, LoadLastStopDate, LoadLastStopTime) VALUES ('COL-4', @mc, 500, @d, @d, '23:59:59')", "@mc", MC, "@d", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"));
             var notices = generalNotices.get_the_ready_reports(MC);
             Assert.Equal(1, notices.readyToInvoiceCount);
             Assert.Equal(700.0, notices.readyToInvoiceAmount);
+            Assert.Equal(1, notices.readyForBOLCount);
+            Assert.Equal(500.0, notices.readyForBOLAmount);
         }
 
         [Fact]
@@ -476,6 +538,38 @@ namespace SyneRex.Tests
                 Assert.Equal(40.0, Convert.ToDouble(row["6917"]));
                 Assert.Equal(12.0, Convert.ToDouble(row["6918"]));
                 Assert.Equal("Truck Wash", grid.Columns["6917"].HeaderText);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Equal_rows_all_count_in_the_income_statement_and_the_driver_report()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblOfficeExpenses WHERE MC_Number = @mc", "@mc", MC);
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadAmount, LoadDate) VALUES ('EQ1', @mc, 900, @d), ('EQ2', @mc, 900, @d)", "@mc", MC, "@d", today);
+            TestDb.Exec("INSERT INTO tblOfficeExpenses (Date, Description, Amount, MC_Number) VALUES (@d, 'Tolls', 20, @mc)", "@mc", MC, "@d", today);
+            // One account settled on one day from two months, and two codes outside the report's list.
+            TestDb.Exec("INSERT INTO tblExpenseForm (DriverID, dExpenseDate, dSelectExpenseType, dExpenseAmount, ChartOfAccNumber, SettleDate, SettleDocNameString, MC_Number) VALUES " +
+                "('D1', @d, 'Tolls', 20, NULL, NULL, NULL, @mc), ('D1', @d, 'Fuel', 40, '5114', @d, 'st', @mc), ('D1', @m, 'Fuel', 15, '5114', @d, 'st', @mc), ('D1', @d, 'Wash', 7, '7771', @d, 'st', @mc), ('D1', @d, 'Scale', 3, '7772', @d, 'st', @mc)",
+                "@mc", MC, "@d", today, "@m", DateTime.Today.AddMonths(-1).ToString("yyyy-MM-dd"));
+            Ui.Run(() =>
+            {
+                var form = new frmAccounts();
+                form.Show();
+                Ui.Get<DateTimePicker>(form, "dateTimePicker2").Value = DateTime.Today.AddDays(-1);
+                Ui.Get<DateTimePicker>(form, "dateTimePicker1").Value = DateTime.Today.AddDays(1);
+                Ui.Call(form, "btnGetDraftIncomeStatement_Click", form, EventArgs.Empty);
+                var statement = ((DataTable)Ui.Get<DataGridView>(form, "dgvDraftIncomeStatement").DataSource).AsEnumerable();
+                Assert.Equal(90.0, Convert.ToDouble(statement.Single(r => r["Title"].ToString() == "    TOTAL EXPENSES")["Expense"]));
+                var detail = ((DataTable)Ui.Get<DataGridView>(form, "dgvIncomeStatementDetail").DataSource).AsEnumerable();
+                Assert.Equal(2, detail.Count(r => r["Title"].ToString() == "Haulage Fees"));
+
+                Ui.Get<DateTimePicker>(form, "dtpChartStart").Value = DateTime.Today.AddMonths(-1).AddDays(-1);
+                Ui.Get<DateTimePicker>(form, "dtpChartEnd").Value = DateTime.Today.AddDays(1);
+                Ui.Click(form, "btnGetDriverSettledChartOfAccountsFormatted");
+                DataRow row = ((DataTable)Ui.Get<DataGridView>(form, "dataGridView5").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { 55.0, 7.0, 3.0 }, new[] { "5114", "7771", "7772" }.Select(c => Convert.ToDouble(row[c])));
                 form.Close();
             });
         }

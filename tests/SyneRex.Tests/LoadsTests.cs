@@ -146,6 +146,23 @@ namespace SyneRex.Tests
     
 
         [Fact]
+        public void Form2_keeps_the_load_when_tabbing_through_an_empty_invoice_box()
+        {
+            Seed();
+            Load("V202");
+            Load("V203");
+            TestDb.Exec("UPDATE tblLoads1 SET LoadInvoiceNumber = '' WHERE LoadThisCo = @mc AND LoadNumber = 'V203'", "@mc", MC);
+            InForm2(f =>
+            {
+                View(f, "V202");
+                Ui.Call(f, "materialtxtInvoiceNumber_Leave", f, EventArgs.Empty);
+                Ui.Pump(300);
+                Assert.EndsWith("V202", f.Text);
+                Assert.Equal("D1", Ui.Get<Control>(f, "materialDriver1").Text);
+            });
+        }
+
+        [Fact]
         public void Form2_saves_an_edited_load_with_the_detention_owed_to_the_driver()
         {
             Seed();
@@ -197,6 +214,26 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void EditLoad_shows_a_load_whose_stop_has_no_date_or_time()
+        {
+            Seed();
+            Load("F410");
+            TestDb.Exec("UPDATE tblLoads1 SET Stop2_Date = NULL, Stop2_Time = NULL WHERE LoadThisCo = @mc AND LoadNumber = 'F410'", "@mc", MC);
+            Ui.Run(() =>
+            {
+                var f = new frmEditLoad();
+                f.Show();
+                Ui.Get<ComboBox>(f, "cmbEditLoadNumber").Text = "F410";
+                Ui.Call(f, "cmbEditLoadNumber_Leave", f, EventArgs.Empty);
+                var stops = Ui.Get<DataGridView>(f, "dgvFactorStops");
+                Assert.True(Ui.PumpUntil(() => stops.Rows.Count >= 2));
+                Assert.Equal("*, ST LOUIS, MO 63101, USA", stops.Rows[1].Cells["Stop_Address"].Value);
+                Assert.Equal(4, Ui.Get<DataGridView>(f, "dgvFactorAmounts").Rows.Count);
+                f.Close();
+            });
+        }
+
+        [Fact]
         public void Changing_a_load_number_renames_the_load_its_notes_and_documents()
         {
             Seed();
@@ -234,6 +271,15 @@ namespace SyneRex.Tests
             Assert.Null(Value("C600", "LoadID"));
             Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblNotes WHERE MC_Number = @mc AND LoadNumber = 'C600'", "@mc", MC)));
             Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblIFTA WHERE MC_Number = @mc AND LoadNumber = 'C600'", "@mc", MC)));
+        }
+
+        [Fact]
+        public void Deleting_no_loads_keeps_the_carriers_rows_without_a_load_number()
+        {
+            Seed();
+            TestDb.Exec("DELETE FROM tblNotes WHERE MC_Number = @mc AND LoadNumber = ''; INSERT INTO tblNotes (NoteText, LoadNumber, MC_Number) VALUES ('carrier note', '', @mc)", "@mc", MC);
+            SyneRex.BusinessLogic.delete.loadDelete.delete_Load(new System.Collections.Generic.List<string>());
+            Assert.Equal(1L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblNotes WHERE MC_Number = @mc AND LoadNumber = ''", "@mc", MC)));
         }
 
         [Fact]

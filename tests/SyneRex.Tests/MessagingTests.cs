@@ -108,6 +108,27 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Email_to_a_mistyped_address_is_reported_as_not_sent()
+        {
+            frmEmail.emailAttachments = new List<string>();
+            frmEmail.emailTo = new List<string> { "broker.acme.example" };
+            frmEmail.emailSubject = "Docs " + DateTime.Now.Ticks;
+            frmEmail.emailMessage = "Please find the documents.";
+            string notice = null;
+            Ui.Run(() =>
+            {
+                var f = new frmEmail();
+                f.Show();
+                Ui.Get<ComboBox>(f, "cmbSendEmailFrom").Text = Gmail;
+                Ui.Get<RadioButton>(f, "rbtnUseGmail").Checked = true;
+                Ui.Click(f, "btnSendEmailSendEmail");
+                notice = Ui.Get<Label>(f, "lblSentViaOutlook").Text;
+                f.Close();
+            });
+            Assert.StartsWith("Message was not sent.", notice);
+        }
+
+        [Fact]
         public void Text_to_a_driver_saves_his_gateway_and_goes_to_it()
         {
             TestDb.Exec("UPDATE tblDrivers SET CellPhoneProvider = NULL WHERE DriverNumber = 'D790' AND MC_Number = @mc", "@mc", MC);
@@ -268,6 +289,18 @@ namespace SyneRex.Tests
             Assert.Equal("BOL", TestDb.Scalar("SELECT Doc_Title FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'L790001'", "@mc", MC));
             Assert.Contains((List<string>)found, f => f.EndsWith("file:ratecon-790.pdf"));
             Assert.True(File.Exists(frmELNEBEX.doc_Destination + @"\1001\1001\RateCon\ratecon-790.pdf"));
+        }
+
+        [Fact]
+        public void Emailed_bols_with_the_same_file_name_are_each_filed_with_their_own_document()
+        {
+            string name = "scan-" + DateTime.Now.Ticks;
+            Mail(Office, "Inbox", "dan@790009.test", Office, "Load L790001 BOL", Attachment(name + ".pdf", 100));
+            // The second mail comes a second later, as mails from a driver do.
+            System.Threading.Thread.Sleep(1100);
+            Mail(Office, "Inbox", "dan@790009.test", Office, "Load L790001 BOL", Attachment(name + ".pdf", 200));
+            Ui.Run(() => Call("readEmailFromOutlook", "updatePODs"));
+            Assert.Equal("100,200", TestDb.Scalar("SELECT GROUP_CONCAT(Doc_Size ORDER BY Doc_Size) FROM tblTestDocs WHERE Doc_MC = @mc AND Other3 LIKE @n", "@mc", MC, "@n", "%" + name + "%").ToString());
         }
 
         [Fact]

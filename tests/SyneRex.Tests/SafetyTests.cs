@@ -137,6 +137,69 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Eld_key_is_read_anew_for_a_carrier_whose_number_begins_the_cached_one()
+        {
+            Ui.Run(() =>
+            {
+                carrier();
+                Assert.Equal("kt-standin-key", KeepTruckingAPI.getAPI_KT());
+                sql("DELETE FROM tblAPI WHERE MC_Number = '710010'");
+                sql("INSERT INTO tblAPI (MC_Number, API, Provider) VALUES ('710010', 'kt-other-key', 'KT')");
+                frmELNEBEX._MC = "710010";
+                Assert.Equal("kt-other-key", KeepTruckingAPI.getAPI_KT());
+            });
+        }
+
+        [Fact]
+        public void Eld_vehicle_update_leaves_trucks_of_other_ids_and_vins_alone()
+        {
+            Ui.Run(() =>
+            {
+                carrier();
+                sql("UPDATE tblTrucks SET TrRegistration = 'PLT202', TrStateReg = 'TX' WHERE TrMC = @p0 AND TrNumber = 'T202'", MC);
+                getData.getTablesFromDB("Trucks");
+                DataTable vehicles = new DataTable();
+                foreach (string c in "id,vin,license_plate_number,license_plate_state,ELD_ID,status,Driver_ELD_ID".Split(','))
+                    vehicles.Columns.Add(c);
+                // A vehicle with no VIN yet, whose id 200 begins T201's stored 2001.
+                vehicles.Rows.Add("200", "", "NEW200", "TX", "KT-3200", "active", "");
+                call(safetyWindow(), "updateTrucks_ELNEBEX_KT_ELD", vehicles, null);
+                Assert.Equal("0", scalar("SELECT COUNT(*) FROM tblTrucks WHERE TrMC = @p0 AND ELD_TruckID_Number = '200'", MC));
+            });
+        }
+
+        [Fact]
+        public void Load_stops_show_the_log_book_arrival_and_departure()
+        {
+            Ui.Run(() =>
+            {
+                carrier();
+                sql("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadDate, LoadDriver1, LoadTruck, Stop1, Stop1_Date, Stop1_Time, Stop1_TimeZone) VALUES " +
+                    "('L-9003',@p0,'2026-12-08','D101','T201','Dock 4, OKLAHOMA CITY, OK, 73102','2026-12-07','17:30','CST')", MC);
+                frmSafety f = safetyWindow();
+                field<DateTimePicker>(f, "dtpSafetyLogsStartDate").Value = new DateTime(2026, 12, 7);
+                field<DateTimePicker>(f, "dtpSafetyLogsEndDate").Value = new DateTime(2026, 12, 10);
+                ComboBox drivers = field<ComboBox>(f, "cmbSafetyLogsDriver");
+                frmSafety.safetyIsStartingUp = true;
+                drivers.DisplayMember = drivers.ValueMember = "DriverNumber";
+                drivers.DataSource = getData.getTableData("Drivers").Copy();
+                drivers.SelectedValue = "D101";
+                frmSafety.safetyIsStartingUp = false;
+                call(f, "cmbSafetyLogsDriver_SelectionIndexChanged", drivers, EventArgs.Empty);
+
+                DataGridView loads = field<DataGridView>(f, "dgvSafetyLoadsSelected");
+                // L-9001 has no stops; L-9003 (newest first) stops at Oklahoma City.
+                Assert.Equal(new[] { "L-9003", "L-9001" }, loads.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["LoadNumber"].Value.ToString()).ToArray());
+                call(f, "dgvSafetyLoadsSelected_CellContentClick", loads, new DataGridViewCellEventArgs(0, 1));
+                call(f, "dgvSafetyLoadsSelected_CellContentClick", loads, new DataGridViewCellEventArgs(0, 0));
+                DataRow stop = ((DataTable)field<DataGridView>(f, "dgvSafetyLoadDetail").DataSource).Rows[0];
+                // The log reaches Oklahoma City at 17:00 on 12-07 and leaves it at 08:00 on 12-08.
+                Assert.Equal("12/07/2026 05:00 PM", stop["StopArrivalLogBook"]);
+                Assert.Equal("12/08/2026 08:00 AM", stop["StopDepartureLogBook"]);
+            });
+        }
+
+        [Fact]
         public void Regulation_lookup_shows_the_section_and_its_guidance()
         {
             Ui.Run(() =>

@@ -179,6 +179,16 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void A_truck_naming_its_owner_twice_pays_that_owner_one_share()
+        {
+            Seed("760114");
+            TestDb.Exec("UPDATE tblTrucks SET OwnerID2 = 'O1' WHERE TrMC = @mc", "@mc", "760114");
+            FinalizeOnCurrentTab();
+            // (1800 - 300) * 0.25, once.
+            Assert.Equal(375, Convert.ToDouble(TestDb.Scalar("SELECT SUM(Payable) FROM tblDispatcherAndOwnerSettle WHERE MC_Number = @mc AND IDNumber = 'O1'", "@mc", "760114")), 2);
+        }
+
+        [Fact]
         public void Driver_settlement_previous_tab_finalizes_and_deletes_the_statement()
         {
             Seed("760102");
@@ -371,6 +381,21 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Weekly_charges_without_a_due_day_post_until_the_drivers_last_day()
+        {
+            Seed("760116");
+            TestDb.Exec("UPDATE tblDrivers SET EndDate = CURDATE() - INTERVAL 1 DAY WHERE MC_Number = @mc", "@mc", "760116");
+            TestDb.Exec("INSERT INTO tblDrivers (DriverNumber,FullName,MC_Number,unik_Field_Added) VALUES ('D2','Ann Lane',@mc,CONCAT(@mc,'D2'))", "@mc", "760116");
+            foreach (var d in new[] { "D1", "D2" })
+                TestDb.Exec("INSERT INTO tblRecurringExpenses (MC_Number,DriverID,dSelectExpenseType,dExpenseFor,dExpenseAmount,ExpenseFrequency,ExpenseWeekDay,StartDate,EndDate,LastPostingUpdate) VALUES (@mc,@d,'ELD','Motive',35,'Weekly',DAYNAME(CURDATE()),CURDATE() - INTERVAL 30 DAY,CURDATE() + INTERVAL 1 YEAR,CURDATE() - INTERVAL 3 DAY)", "@mc", "760116", "@d", d);
+            frmELNEBEX._now_CST_fromDB = DateTime.Today.ToString("yyyy-MM-dd");
+            foreach (var d in new[] { "D1", "D2" })
+                settleDriver.getRecurringExpense(d, DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
+            // D1 left yesterday, so only D2 is charged for today.
+            Assert.Equal("D2", Scalar("SELECT GROUP_CONCAT(DriverID) FROM tblExpenseForm WHERE MC_Number = @mc AND dSelectExpenseType = 'ELD'", "760116"));
+        }
+
+        [Fact]
         public void Income_adjustment_is_added_then_edited()
         {
             Seed("760109");
@@ -429,6 +454,33 @@ namespace SyneRex.Tests
             Assert.Equal("Adjust,Collect,Refund", Scalar("SELECT GROUP_CONCAT(Activity ORDER BY Activity) FROM tblDepositLoanAccounts WHERE MC_Number = @mc", "760110"));
             // Collect and refund are settled through the driver's pay: 500 charged, 200 given back.
             Assert.Equal("500|200", Scalar("SELECT CONCAT(ROUND(SUM(dExpenseAmount)),'|',ROUND(SUM(dExpenseAmountRefundable))) FROM tblExpenseForm WHERE MC_Number = @mc AND dOther1 LIKE 'DepositsTable%'", "760110"));
+        }
+
+        [Fact]
+        public void Two_equal_deposit_collects_on_one_day_both_reach_the_drivers_pay()
+        {
+            Seed("760114");
+            Ui.Run(() =>
+            {
+                frmDriverTruckDeposit.driverNumberForDeposits = "D1";
+                frmDriverTruckDeposit.deptNumberForDeposits = "1002";
+                frmDriverTruckDeposit.truckNumberForDeposits = "T1";
+                var f = new frmDriverTruckDeposit();
+                f.Show();
+                Ui.Pump(300);
+                var answer = Answer("");
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.Get<ComboBox>(f, "cmbDepositAccountTruckList").Text = "T1";
+                    Ui.Get<Control>(f, "mtxtDepositAccountDate").Text = DateTime.Today.ToString("MM/dd/yyyy");
+                    Ui.Get<TextBox>(f, "txtDepositAccountAmount").Text = "100";
+                    Ui.Get<CheckBox>(f, "cbxDepositAccountCollect").Checked = true;
+                    Ui.Call(f, "btnDepositAccountSave_Click", f, EventArgs.Empty);
+                }
+                answer.Stop();
+                f.Close();
+            });
+            Assert.Equal("200", Scalar("SELECT ROUND(SUM(dExpenseAmount)) FROM tblExpenseForm WHERE MC_Number = @mc AND dOther1 LIKE 'DepositsTable%'", "760114"));
         }
 
         static void WritePdf(string path)

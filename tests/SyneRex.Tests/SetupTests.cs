@@ -219,6 +219,31 @@ namespace SyneRex.Tests
             Assert.Equal("2022", Scalar("SELECT TrYear FROM tblTrucks WHERE TrMC = @mc"));
             Assert.Equal("O1", Scalar("SELECT OwnerID2 FROM tblTrucks WHERE TrMC = @mc")); // the owner prompt's answer reached the save
             Assert.Equal("NEWPLATE", Scalar("SELECT GROUP_CONCAT(TrailRegNumber) FROM tblTrailers WHERE TrailMC = @mc"));
+            Assert.Equal(DBNull.Value, Scalar("SELECT TrailEndDate FROM tblTrailers WHERE TrailMC = @mc")); // no last day is no end date
+        }
+
+        [Fact]
+        public void Owner_last_day_and_second_phone_are_kept_and_numbers_with_an_apostrophe_are_looked_up()
+        {
+            Start();
+            TestDb.Exec("DELETE FROM tblOwners WHERE MC_Number = @mc", "@mc", MC);
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnTruckSetup");
+                Leave(f, "txtTruckNumber", "O'BRIEN", "txtTruckNumber_Leave");
+                Ui.Click(f, "btnOwnerSetup");
+                Leave(f, "txtOwnerNumber", "O'BRIEN", "txtOwnerNumber_Leave");
+                Ui.Get<CheckBox>(f, "cbxOwnerNewOwner").Checked = true;
+                Leave(f, "txtOwnerNumber", "O2", "txtOwnerNumber_Leave");
+                Person(f, "Owner");
+                Fill(f, "txtOwnerCellPhone2", "2145550199", "mtxtOwnerStart", "01/05/2026", "mtxtOwnerLast", "11/30/2026");
+                Ui.Click(f, "btnOwnerSaveData");
+                Assert.Equal("2026-11-30|214-555-0199", Scalar("SELECT CONCAT(sEndDate, '|', sPhone2) FROM tblOwners WHERE MC_Number = @mc AND sStaffNumber = 'O2'"));
+                Leave(f, "txtOwnerNumber", "O2", "txtOwnerNumber_Leave");
+                Type(f, "mtxtOwnerLast", "");
+                Ui.Click(f, "btnOwnerSaveData");
+            });
+            Assert.Equal(DBNull.Value, Scalar("SELECT sEndDate FROM tblOwners WHERE MC_Number = @mc AND sStaffNumber = 'O2'"));
         }
 
         [Fact]
@@ -250,6 +275,20 @@ namespace SyneRex.Tests
             });
             Assert.Equal("Blocked", Scalar("SELECT GROUP_CONCAT(Option1) FROM tblBrokersOptions WHERE CarrierMC = @mc AND BrokerName = 'SETUP FREIGHT LLC'"));
             Assert.NotNull(Scalar("SELECT BrokerNumber FROM tblBrokers WHERE BrName = 'SETUP NEW BROKER'"));
+        }
+
+        [Fact]
+        public void Broker_search_passes_over_an_asterisk_typed_in_the_name()
+        {
+            Start();
+            WithSetup(f =>
+            {
+                Ui.Click(f, "btnBrokerSetup");
+                Type(f, "txtBrokerName", "SETUP FREIGHT");
+                int found = Ui.Get<DataGridView>(f, "dgvBrokerSearchResults").Rows.Count;
+                Type(f, "txtBrokerName", "SETUP*FREIGHT");
+                Assert.Equal(found, Ui.Get<DataGridView>(f, "dgvBrokerSearchResults").Rows.Count);
+            });
         }
 
         [Fact]

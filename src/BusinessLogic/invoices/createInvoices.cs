@@ -154,7 +154,7 @@ namespace SyneRex.BusinessLogic.invoices
 					if (invoiceToReCreate != null)
 					{
 						invoice2.reInvoice = true;
-						invoice2.reInvoiceDate = DateTime.Parse(invoiceToReCreate.InvoiceDate);
+						invoice2.reInvoiceDate = DateTime.ParseExact(invoiceToReCreate.InvoiceDate, "MM/dd/yyyy", null);
 						// Clearing this on the first row makes the re-create request apply once,
 						// so a later call is not taken for a re-creation.
 						invoiceToReCreate = null;
@@ -195,14 +195,16 @@ namespace SyneRex.BusinessLogic.invoices
 				// for the whole list.
 				DataAccess.updateData.upLoadInvoices(list, factoringCompany);
 			}
-			catch
+			catch (Exception ex)
 			{
+				result = "Invoicing failed: " + ex.Message;
 			}
 			finally
 			{
 				// The status text is cleared on every exit path, including the early returns
 				// inside the try block.
 				SyneRex.UI.frmProcessCounter.processingStatement = "";
+				invoiceToReCreate = null;
 			}
 			SyneRex.UI.frmProcessCounter.processingStatement = "";
 			return result;

@@ -124,9 +124,10 @@ namespace SyneRex.BusinessLogic.settlements
             }
             //-----------------------------------------------
             var doctype = "1009";
-            // The year-to-date figure must parse once normalized. A blank or non-numeric value
-            // throws outside the try block, so the whole statement is skipped.
-            double intYTD = double.Parse(format.moneyFormat_to_db(disp.ownCurrentYTD).Trim());
+            // The year-to-date figure is parsed once normalized. A blank or non-numeric value
+            // counts as zero, so the statement is still produced.
+            double intYTD;
+            double.TryParse(format.moneyFormat_to_db(disp.ownCurrentYTD).Trim(), out intYTD);
             try
             {
                 if (!Directory.Exists(frmELNEBEX.doc_Destination + "\\" + doctype + "\\"))
@@ -601,8 +602,13 @@ namespace SyneRex.BusinessLogic.settlements
                             "DatePaid = '" + sqlSafe(toDate) + "', SettleStatementAddress = '" + sqlSafe(docName) +
                             "' WHERE DispatcherAndOwnerSettleID IN('" + string.Join("','", expenseIDs.Select(sqlSafe).ToArray()) + "') AND MC_Number = '" + sqlSafe(frmELNEBEX._MC) + "'";
 
-                        // Both updates go in one call, separated by a semicolon.
-                        updateData.updateQRY((sqlRec1 + ";" + sqlRec2).Replace(";;", ";"));
+                        // Both updates go in one call, separated by a semicolon. A failure is
+                        // passed on to the alert below and stops the email.
+                        string updated = updateData.updateQRY((sqlRec1 + ";" + sqlRec2).Replace(";;", ";"));
+                        if (updated.StartsWith("Error"))
+                        {
+                            throw new Exception(updated);
+                        }
 
                         //write a check
                         if (frmELNEBEX.pmtData != null)
