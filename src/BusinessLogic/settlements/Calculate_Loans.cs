@@ -35,24 +35,24 @@ namespace SyneRex.BusinessLogic.settlements
             int[] step = intervals.ContainsKey(_interval ?? "") ? intervals[_interval] : intervals["Monthly"];
             double perYear = step[0];
             // Builds the schedule from raw text inputs, one row a payment at the chosen interval.
-            DateTime dateTime = DateTime.Parse(_startDate);
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3;
-            double num4 = 0.0;
-            double num5;
-            double num6 = 0.0;
-            double num7 = 0.0;
-            double num8 = 0.0;
-            double num9 = 0.0;
-            num3 = double.Parse(format.moneyFormat_to_db(_principal));
-            num5 = num3;
-            num = double.Parse(format.percentFormat_to_db(_interestRate));
+            DateTime dueDate = DateTime.Parse(_startDate);
+            double annualRate = 0.0;
+            double interestPmt = 0.0;
+            double principal;
+            double paymentCount = 0.0;
+            double balance;
+            double totalInterest = 0.0;
+            double principalPmt = 0.0;
+            double totalPrincipal = 0.0;
+            double totalLoanPlusInterest = 0.0;
+            principal = double.Parse(format.moneyFormat_to_db(_principal));
+            balance = principal;
+            annualRate = double.Parse(format.percentFormat_to_db(_interestRate));
             // A months value that will not parse leaves the term at zero; the exception is
             // swallowed on purpose.
             try
             {
-                num4 = short.Parse(_periodMonths);
+                paymentCount = short.Parse(_periodMonths);
             }
             catch
             {
@@ -63,62 +63,61 @@ namespace SyneRex.BusinessLogic.settlements
             {
                 if (_periodYears != "")
                 {
-                    num4 = short.Parse(_periodYears) * short.Parse(12.ToString());
+                    paymentCount = short.Parse(_periodYears) * 12;
                 }
             }
             catch
             {
             }
             // The term in months becomes a count of payments at the interval (12 months weekly: 52).
-            num4 = Math.Ceiling(Math.Round(num4 * perYear / 12.0, 6));
+            paymentCount = Math.Ceiling(Math.Round(paymentCount * perYear / 12.0, 6));
             // This is the level-payment formula P * r / (1 - (1 + r)^-n) with r as the annual rate
             // divided by the payments a year. With a rate of 0.12, a principal of 1000 and 12
             // monthly periods: r = 0.01, and the payment is 0.01 / (1 - 1.01^-12) * 1000, about 88.85.
-            double num10 = num / perYear / (1.0 - Math.Pow(1.0 + num / perYear, 0.0 - num4)) * num3;
+            double payment = annualRate / perYear / (1.0 - Math.Pow(1.0 + annualRate / perYear, -paymentCount)) * principal;
             // At zero interest the formula above divides 0 by 0, so the payment becomes a straight
             // split of principal over the term.
-            if (num == 0.0)
+            if (annualRate == 0.0)
             {
-                num10 = 1.0 / num4 * num3;
+                payment = 1.0 / paymentCount * principal;
             }
             // The payment is rounded before the loop so every row uses the same cent amount. The
             // drift this causes is settled on the last row.
-            num10 = Math.Round(num10, 2);
+            payment = Math.Round(payment, 2);
             string[] amortHeaders = amortColumns.Split(',');
             DataTable amortPmt = new DataTable();
-            string[] array = amortHeaders;
-            foreach (string text in array)
+            foreach (string header in amortHeaders)
             {
-                amortPmt.Columns.Add(text, text == amortHeaders[0] ? typeof(int) : ((text == amortHeaders[1]) ? typeof(DateTime) : typeof(double)));
+                amortPmt.Columns.Add(header, header == amortHeaders[0] ? typeof(int) : ((header == amortHeaders[1]) ? typeof(DateTime) : typeof(double)));
             }
             // Each row takes interest on the running balance, and the rest of the payment reduces
             // principal.
-            for (int j = 0; j < num4; j++)
+            for (int j = 0; j < paymentCount; j++)
             {
-                num2 = num5 * num / perYear;
-                num7 = num10 - num2;
-                num5 -= num7;
+                interestPmt = balance * annualRate / perYear;
+                principalPmt = payment - interestPmt;
+                balance -= principalPmt;
                 // On the final period, whatever balance is left from rounding the payment is added
                 // to that payment, and the balance is forced to zero so the schedule closes
                 // exactly.
-                if ((double)j == num4 - 1.0 && num5 != num10)
+                if (j == paymentCount - 1.0 && balance != payment)
                 {
-                    num10 += num5;
-                    num5 = 0.0;
+                    payment += balance;
+                    balance = 0.0;
                 }
-                dateTime = step[1] > 0 ? dateTime.AddMonths(step[1]) : dateTime.AddDays(-step[1]);
-                num6 += num2;
-                num8 += num7;
+                dueDate = step[1] > 0 ? dueDate.AddMonths(step[1]) : dueDate.AddDays(-step[1]);
+                totalInterest += interestPmt;
+                totalPrincipal += principalPmt;
                 // This is the running total of principal plus interest so far, not the sum of
                 // payments made.
-                num9 = num3 + num6;
-                amortPmt.Rows.Add(j + 1, dateTime, Math.Round(num10, 2), Math.Round(num2, 2), Math.Round(num10 - num2, 2), Math.Round(num5, 2), Math.Round(num6, 2), Math.Round(num8, 2), Math.Round(num9, 2));
+                totalLoanPlusInterest = principal + totalInterest;
+                amortPmt.Rows.Add(j + 1, dueDate, Math.Round(payment, 2), Math.Round(interestPmt, 2), Math.Round(payment - interestPmt, 2), Math.Round(balance, 2), Math.Round(totalInterest, 2), Math.Round(totalPrincipal, 2), Math.Round(totalLoanPlusInterest, 2));
             }
             return new calculationResults
             {
                 amortTable = amortPmt,
                 _headers = "Principal :      \nTotal Interest : \nTotal Payments :",
-                _values = format.moneyFormat_to_display(num3.ToString()) + "\n" + format.moneyFormat_to_display(num6.ToString()) + "\n" + format.moneyFormat_to_display(num9.ToString())
+                _values = format.moneyFormat_to_display(principal.ToString()) + "\n" + format.moneyFormat_to_display(totalInterest.ToString()) + "\n" + format.moneyFormat_to_display(totalLoanPlusInterest.ToString())
             };
         }
     }
