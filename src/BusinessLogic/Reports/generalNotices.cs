@@ -81,34 +81,34 @@ namespace SyneRex.BusinessLogic.Reports
             // MC stays null and becomes an empty string in the interpolation.
             MC = escapeValue(MC);
             List<DataTable> a = new List<DataTable>();
-            string str1 = "SELECT 'PickUp' AS Activity, SUM(LoadAmount) AS LoadAmt,COUNT(LoadNumber) AS LoadCount,LoadDate AS Date FROM tblLoads1 " +
+            string pickUpSql = "SELECT 'PickUp' AS Activity, SUM(LoadAmount) AS LoadAmt,COUNT(LoadNumber) AS LoadCount,LoadDate AS Date FROM tblLoads1 " +
               $" WHERE LoadThisCo = '{MC}' AND LoadDate BETWEEN DATE_ADD(CURDATE(), INTERVAL {daysBeforeToday} DAY) AND DATE_ADD(CURDATE(), INTERVAL {daysAfterToday} DAY) " +
               $"GROUP BY LoadDate ORDER BY LoadDate ASC";
-            string str2 = "SELECT 'Delivery' AS Activity,SUM(LoadAmount) AS LoadAmt,COUNT(LoadNumber) AS LoadCount,LoadLastStopDate AS Date FROM tblLoads1 " +
+            string deliverySql = "SELECT 'Delivery' AS Activity,SUM(LoadAmount) AS LoadAmt,COUNT(LoadNumber) AS LoadCount,LoadLastStopDate AS Date FROM tblLoads1 " +
               $" WHERE LoadThisCo = '{MC}' AND LoadLastStopDate BETWEEN DATE_ADD(CURDATE(), INTERVAL {daysBeforeToday} DAY) AND DATE_ADD(CURDATE(), INTERVAL {daysAfterToday} DAY) " +
               $"GROUP BY LoadLastStopDate ORDER BY LoadLastStopDate ASC";
-            string str3 = "SELECT 'Invoiced' AS Activity,IFNULL(SUM(LoadInvoiceAmount),0) AS LoadAmt,COUNT(LoadNumber) AS LoadCount,LoadInvoiceDate AS Date FROM tblLoads1 " +
+            string invoicedSql = "SELECT 'Invoiced' AS Activity,IFNULL(SUM(LoadInvoiceAmount),0) AS LoadAmt,COUNT(LoadNumber) AS LoadCount,LoadInvoiceDate AS Date FROM tblLoads1 " +
               $" WHERE LoadThisCo = '{MC}' AND LoadInvoiceDate BETWEEN DATE_ADD(CURDATE(), INTERVAL {daysBeforeToday} DAY) AND DATE_ADD(CURDATE(), INTERVAL {daysAfterToday} DAY) " +
               $"GROUP BY LoadInvoiceDate ORDER BY LoadInvoiceDate ASC";
-            string str4 = "SELECT 'Factored' AS Activity,IFNULL(SUM(LoadFactoredAmount),0) AS LoadAmt,COUNT(LoadNumber) AS LoadCount,LoadFactoredDate AS Date FROM tblLoads1 " +
+            string factoredSql = "SELECT 'Factored' AS Activity,IFNULL(SUM(LoadFactoredAmount),0) AS LoadAmt,COUNT(LoadNumber) AS LoadCount,LoadFactoredDate AS Date FROM tblLoads1 " +
               $" WHERE LoadThisCo = '{MC}' AND LoadFactoredDate BETWEEN DATE_ADD(CURDATE(), INTERVAL {daysBeforeToday} DAY) AND DATE_ADD(CURDATE(), INTERVAL {daysAfterToday} DAY) " +
               $"GROUP BY LoadFactoredDate ORDER BY LoadFactoredDate ASC";
-            string str5 = "SELECT 'FactoringReceipts' AS Activity,IFNULL(SUM(LoadFactoredAmountReceipt),0) AS LoadAmt,COUNT(LoadNumber) AS LoadCount,LoadFactoredAmountReceiptDate AS Date FROM tblLoads1 " +
+            string factoringReceiptsSql = "SELECT 'FactoringReceipts' AS Activity,IFNULL(SUM(LoadFactoredAmountReceipt),0) AS LoadAmt,COUNT(LoadNumber) AS LoadCount,LoadFactoredAmountReceiptDate AS Date FROM tblLoads1 " +
               $" WHERE LoadThisCo = '{MC}' AND LoadFactoredAmountReceiptDate BETWEEN DATE_ADD(CURDATE(), INTERVAL {daysBeforeToday} DAY) AND DATE_ADD(CURDATE(), INTERVAL {daysAfterToday} DAY) " +
               $"GROUP BY LoadFactoredAmountReceiptDate ORDER BY LoadFactoredAmountReceiptDate ASC";
-            string str6 = "SELECT 'BrokerReceipts' AS Activity,IFNULL(SUM(LoadBrokerAmountReceipt),0) AS LoadAmt,COUNT(LoadNumber) AS LoadCount,LoadBrokerAmountReceiptDate AS Date FROM tblLoads1 " +
+            string brokerReceiptsSql = "SELECT 'BrokerReceipts' AS Activity,IFNULL(SUM(LoadBrokerAmountReceipt),0) AS LoadAmt,COUNT(LoadNumber) AS LoadCount,LoadBrokerAmountReceiptDate AS Date FROM tblLoads1 " +
               $" WHERE LoadThisCo = '{MC}' AND LoadBrokerAmountReceiptDate BETWEEN DATE_ADD(CURDATE(), INTERVAL {daysBeforeToday} DAY) AND DATE_ADD(CURDATE(), INTERVAL {daysAfterToday} DAY) " +
               $"GROUP BY LoadBrokerAmountReceiptDate ORDER BY LoadBrokerAmountReceiptDate ASC";
             // Unpaid invoice ages: one row per day count since invoicing, where DaysInvoice =
             // DATEDIFF(today, LoadInvoiceDate), so an invoice dated 10 days ago lands in the 10
             // row. A receipt date shorter than 4 characters counts as unpaid, the same as NULL.
-            string str7 = $"SELECT SUM(IFNULL(LoadInvoiceAmount,0)) AS FactoredAmount,COUNT(LoadNumber) AS FactoredCount,DATEDIFF(CURDATE(),LoadInvoiceDate) AS DaysInvoice FROM tblLoads1 " +
+            string invoiceAgeSql = $"SELECT SUM(IFNULL(LoadInvoiceAmount,0)) AS FactoredAmount,COUNT(LoadNumber) AS FactoredCount,DATEDIFF(CURDATE(),LoadInvoiceDate) AS DaysInvoice FROM tblLoads1 " +
               $" WHERE LoadThisCo = '{MC}' AND LoadInvoiceDate > '2020-01-01' AND (LENGTH(LoadBrokerAmountReceiptDate) < 4 OR LoadBrokerAmountReceiptDate IS NULL) AND LoadDate > '2020-01-01' AND LoadInvoiceAmount > 0 GROUP BY DATEDIFF(CURDATE(), LoadInvoiceDate) ORDER BY 3 ASC";
 
 
 
-            string str = str1 + ";" + str2 + ";" + str3 + ";" + str4 + ";" + str5 + ";" + str6 +";" + str7 + ";";
-            DataSet dataSet = getData.get_DataSet(str);
+            string allSql = pickUpSql + ";" + deliverySql + ";" + invoicedSql + ";" + factoredSql + ";" + factoringReceiptsSql + ";" + brokerReceiptsSql +";" + invoiceAgeSql + ";";
+            DataSet dataSet = getData.get_DataSet(allSql);
 
             DataTable activityDT = new DataTable();
             DataTable ageDT = new DataTable();
@@ -289,14 +289,14 @@ namespace SyneRex.BusinessLogic.Reports
                 // SingleOrDefault throw.
                 for (int month = 1; month <= 12; ++month)
                 {
-                    double num = 0.0;
+                    double revenue = 0.0;
                     var source1 = get_month_rev.Where(o => o.Year.Equals(year.Year) && o.Month.Equals(month)).OrderBy(o => o.Month).Select(o => new
                     {
                         Revenue = o.Revenue
                     });
                     if (source1.SingleOrDefault() != null)
-                        num = source1.SingleOrDefault().Revenue;
-                    doubleList.Add(num);
+                        revenue = source1.SingleOrDefault().Revenue;
+                    doubleList.Add(revenue);
                 }
                 LiveCharts.SeriesCollection seriesCollection2 = seriesCollection1;
                 LineSeries lineSeries = new LineSeries();
