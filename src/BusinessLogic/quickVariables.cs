@@ -30,16 +30,3 @@ namespace SyneRex.BusinessLogic
         }
     }
 }
-
-namespace SyneRex.UI
-{
-    /// <summary>
-    /// The text message template pair under the name frmTextMessages uses.
-    /// </summary>
-    public class br<K, V> : BusinessLogic.quickTextTemplate<K, V>
-    {
-        public br(K name, V text) : base(name, text)
-        {
-        }
-    }
-}

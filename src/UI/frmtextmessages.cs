@@ -153,7 +153,7 @@ namespace SyneRex.UI
         {
             // ToDictionary throws if two template rows share a ListItem, which stops the list from
             // loading.
-            textMsgTemplates = master_TemplatesTexts.AsEnumerable().Select(drr => new br<string, string>(drr["ListItem"].ToString(), drr["Description"].ToString())).ToDictionary(a => a.tName, b => b.tText);
+            textMsgTemplates = master_TemplatesTexts.AsEnumerable().Select(drr => new BusinessLogic.quickTextTemplate<string, string>(drr["ListItem"].ToString(), drr["Description"].ToString())).ToDictionary(a => a.tName, b => b.tText);
 
 
             cmbTextMessagesTemplates.Items.Clear();
