@@ -3,9 +3,9 @@ namespace SyneRex.UI
     /// <summary>
     /// One entry of a pick list bound by the name Dept (frmTrainingMaterial's departments).
     /// </summary>
-    public class cp<T>
+    public class deptChoice<T>
     {
-        public cp(T dept)
+        public deptChoice(T dept)
         {
             Dept = dept;
         }

@@ -97,8 +97,8 @@ namespace SyneRex.UI
 
                 // OrderBy before GroupBy keeps the department list alphabetical, since GroupBy
                 // keeps the order in which keys first appear. The Dept members used below must
-                // exist on cp<string>.
-                var departments = trainingVideos.AsEnumerable().Cast<DataRow>().OrderBy(dr => dr["Other1"].ToString()).GroupBy(dr => dr["Other1"].ToString()).Select(g => new cp<string>(g.Key)).ToList();
+                // exist on deptChoice<string>.
+                var departments = trainingVideos.AsEnumerable().Cast<DataRow>().OrderBy(dr => dr["Other1"].ToString()).GroupBy(dr => dr["Other1"].ToString()).Select(g => new deptChoice<string>(g.Key)).ToList();
 
                 cmbTrainingDepartment.DataSource = departments;
                 cmbTrainingDepartment.ValueMember = "Dept";
