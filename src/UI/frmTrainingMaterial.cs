@@ -143,9 +143,7 @@ namespace SyneRex.UI
                             selectedVideoPath = path + video;
                         }
 
-                        var videovideo = selectedVideoPath;
-
-                        axWindowsMediaPlayer1.URL = videovideo;
+                        axWindowsMediaPlayer1.URL = selectedVideoPath;
                         axWindowsMediaPlayer1.settings.autoStart = true;
                     }
                 }
