@@ -97,21 +97,21 @@ namespace SyneRex.BusinessLogic.FactoringCompanies.Funding
                 if (dtpmtMainListItems.Rows.Count > 0)
                 {
                     //INVOICE_LIST STARTS
-                    DataRow[] innn = dtpmtMainListItems.Select("Description = 'InvoiceList'");
-                    if (innn.Count() > 0)
-                        pmtsHeaders = innn[0]["ListItem"].ToString().Split(',').ToList();
+                    DataRow[] invoiceListRows = dtpmtMainListItems.Select("Description = 'InvoiceList'");
+                    if (invoiceListRows.Count() > 0)
+                        pmtsHeaders = invoiceListRows[0]["ListItem"].ToString().Split(',').ToList();
                     //INVOICE_LIST ENDS
 
                     //CHARGEBACKS STARTS
-                    DataRow[] cbbb = dtpmtMainListItems.Select("Description = 'ChargeBacks'");
-                    if (cbbb.Count() > 0)
-                        chargeBackHeaders = cbbb[0]["ListItem"].ToString().Split(',').ToList();
+                    DataRow[] chargeBackRows = dtpmtMainListItems.Select("Description = 'ChargeBacks'");
+                    if (chargeBackRows.Count() > 0)
+                        chargeBackHeaders = chargeBackRows[0]["ListItem"].ToString().Split(',').ToList();
                     //CHARGEBACKS ENDS
 
                     //BATCH_FUNDING STARTS
-                    DataRow[] rucc = dtpmtMainListItems.Select("Description = 'BatchFunding'");
-                    if (rucc.Count() > 0)
-                        batchPaymentHeaders = rucc[0]["ListItem"].ToString().Split(',').ToList();
+                    DataRow[] batchFundingRows = dtpmtMainListItems.Select("Description = 'BatchFunding'");
+                    if (batchFundingRows.Count() > 0)
+                        batchPaymentHeaders = batchFundingRows[0]["ListItem"].ToString().Split(',').ToList();
                     //BATCH_FUNDING ENDS
                 }
                 // Empty header lists would make the counts below match trivially, so the import
