@@ -39,9 +39,9 @@ namespace SyneRex.UI
 			DataTable dtCoInfo = new DataTable();
 			// The column list and the Rows.Add values that follow must stay in the same order,
 			// since the row is filled by position.
-			foreach (string zzz in "CoLogo,ApprovedStamp,ReviewStamp,StatementStartDate,StatementEndDate,StatementNumber,PreviewOrEmailOrFinalize,StatementAddress,StatementTempAddress".Split(new char[] { ',' }).ToList())
+			foreach (string columnName in "CoLogo,ApprovedStamp,ReviewStamp,StatementStartDate,StatementEndDate,StatementNumber,PreviewOrEmailOrFinalize,StatementAddress,StatementTempAddress".Split(new char[] { ',' }).ToList())
 			{
-				dtCoInfo.Columns.Add(zzz, typeof(string));
+				dtCoInfo.Columns.Add(columnName, typeof(string));
 			}
 			dtCoInfo.Rows.Add(coLogo, approved_stamp_src, review_stamp_src, s_dex, e_dex, statementNumber, prevOrMail, settlementAddress, settlementTempAddress);
 
