@@ -17,25 +17,25 @@ namespace SyneRex.UI
             }
 
             double loadsAmtHold = 0;
-            double hostingAmt = 0;
-            double stWarnAtm = 0;
-            double stPositAtm = 0;
-            double stoperAtm = 0;
-            double stSpiderAtm = 0;
-            double stQuesmbrkAtm = 0;
+            double grossPayableAmt = 0;
+            double fuelAmt = 0;
+            double defAmt = 0;
+            double insuranceAmt = 0;
+            double transactionFeeAmt = 0;
+            double otherExpenseAmt = 0;
             double grossAmt = 0;
-            double lessAdvnFuelAmt = 0;
+            double checkedExpenseAmt = 0;
             double addDrvRefunds = 0;
             double lessDrvAdvnAmt = 0;
 
             int loadCount = 0;
             int loadAdjustCount = 0;
             int fuelCount = 0;
-            int def_co00Count = 0;
-            int position_21Count = 0;
-            int gsm_driver_09Count = 0;
-            int hosting900Count = 0;
-            int advanceCount = 0;
+            int defCount = 0;
+            int insuranceCount = 0;
+            int transactionFeeCount = 0;
+            int driverAdvanceCount = 0;
+            int otherExpenseCount = 0;
             int addDrvRefundsCount = 0;
 
             System.Data.DataTable dt = (System.Data.DataTable)dgvSettlementSummary.DataSource;
@@ -90,7 +90,7 @@ namespace SyneRex.UI
                             // becomes the Dispatch Fee.
                             double dbl_revAmt;
                             double.TryParse(loadRevAmt.Replace("$", "").Replace(" ", "").Trim(), out dbl_revAmt);
-                            hostingAmt += dbl_revAmt;
+                            grossPayableAmt += dbl_revAmt;
 
                         }
                     }
@@ -142,7 +142,7 @@ namespace SyneRex.UI
 
                             // Every checked expense adds to this total, advances included. That is
                             // why the advance amount is subtracted back out in the totals below.
-                            lessAdvnFuelAmt += dbl_expAmt;
+                            checkedExpenseAmt += dbl_expAmt;
                             addDrvRefunds += dbl_refAmt;
 
                             if (dbl_refAmt != 0)
@@ -155,33 +155,33 @@ namespace SyneRex.UI
                             // an advance.
                             if (lvi.SubItems[2].Text.ToLower().Contains("fuel"))
                             {
-                                stWarnAtm += dbl_expAmt;
+                                fuelAmt += dbl_expAmt;
                                 fuelCount++;
                             }
                             else if (lvi.SubItems[2].Text.ToLower().Contains("def "))
                             {
-                                stPositAtm += dbl_expAmt;
-                                def_co00Count++;
+                                defAmt += dbl_expAmt;
+                                defCount++;
                             }
                             else if (lvi.SubItems[2].Text.ToLower().Contains("insurance"))
                             {
-                                stoperAtm += dbl_expAmt;
-                                position_21Count++;
+                                insuranceAmt += dbl_expAmt;
+                                insuranceCount++;
                             }
                             else if (lvi.SubItems[2].Text.ToLower().Contains("transaction fee"))
                             {
-                                stSpiderAtm += dbl_expAmt;
-                                gsm_driver_09Count++;
+                                transactionFeeAmt += dbl_expAmt;
+                                transactionFeeCount++;
                             }
                             else if (lvi.SubItems[2].Text.ToLower().Contains("advance") || isCashAdvanceBool)
                             {
                                 lessDrvAdvnAmt += dbl_expAmt;
-                                hosting900Count++;
+                                driverAdvanceCount++;
                             }
                             else
                             {
-                                stQuesmbrkAtm += dbl_expAmt;
-                                advanceCount++;
+                                otherExpenseAmt += dbl_expAmt;
+                                otherExpenseCount++;
                             }
                         }
                     }
@@ -195,18 +195,18 @@ namespace SyneRex.UI
                 grossAmt - loadsAmtHold,//Gross Amount
                 loadsAmtHold,//Income Adjustments
                 grossAmt,//ADJUSTED GROSS AMOUNT
-                (grossAmt - hostingAmt) * -1,//Dispatch Fee
-                hostingAmt,//GROSS PAYABLE
-                stWarnAtm * -1,//Less Fuel
-                stPositAtm * -1,//Less DEF
-                stoperAtm * -1,//Less Insurance
-                stSpiderAtm * -1,//Less Transaction Fees
-                stQuesmbrkAtm * -1,//Less Other Expenses
-                hostingAmt - (lessAdvnFuelAmt - lessDrvAdvnAmt),//INCOME OVER EXPENSES
-                driver_percentage != 1.00 ? (hostingAmt - (lessAdvnFuelAmt - lessDrvAdvnAmt)) * (1.00 - driver_percentage) * -1 : (hostingAmt - (lessAdvnFuelAmt - lessDrvAdvnAmt)) * driver_percentage,//Truck Owner's or Driver's Share
+                (grossAmt - grossPayableAmt) * -1,//Dispatch Fee
+                grossPayableAmt,//GROSS PAYABLE
+                fuelAmt * -1,//Less Fuel
+                defAmt * -1,//Less DEF
+                insuranceAmt * -1,//Less Insurance
+                transactionFeeAmt * -1,//Less Transaction Fees
+                otherExpenseAmt * -1,//Less Other Expenses
+                grossPayableAmt - (checkedExpenseAmt - lessDrvAdvnAmt),//INCOME OVER EXPENSES
+                driver_percentage != 1.00 ? (grossPayableAmt - (checkedExpenseAmt - lessDrvAdvnAmt)) * (1.00 - driver_percentage) * -1 : (grossPayableAmt - (checkedExpenseAmt - lessDrvAdvnAmt)) * driver_percentage,//Truck Owner's or Driver's Share
                 addDrvRefunds,//add Driver Refunds
                 lessDrvAdvnAmt * -1,//less Driver Advances
-                (hostingAmt - (lessAdvnFuelAmt - lessDrvAdvnAmt)) * driver_percentage + addDrvRefunds - lessDrvAdvnAmt//NET SETTLEMENT
+                (grossPayableAmt - (checkedExpenseAmt - lessDrvAdvnAmt)) * driver_percentage + addDrvRefunds - lessDrvAdvnAmt//NET SETTLEMENT
                     };
 
 
@@ -218,14 +218,14 @@ namespace SyneRex.UI
                  "Dispatch Fee @ " + dispatch_percentage.ToString("P2"),
                  (1.00 - dispatch_percentage).ToString("P2") + " GROSS PAYABLE",
                  string.Format("Less Fuel ({0})",fuelCount),
-                 string.Format("Less DEF ({0})",def_co00Count),
-                 string.Format("Less Insurance ({0})",position_21Count),
-                 string.Format("Less Transaction Fees ({0})",gsm_driver_09Count),
-                 string.Format("Less Other Expenses ({0})",advanceCount),
+                 string.Format("Less DEF ({0})",defCount),
+                 string.Format("Less Insurance ({0})",insuranceCount),
+                 string.Format("Less Transaction Fees ({0})",transactionFeeCount),
+                 string.Format("Less Other Expenses ({0})",otherExpenseCount),
                  "INCOME OVER EXPENSES",
                  driver_percentage != 1.00 ? "less Truck Owner's Share (" + (1.00 - driver_percentage).ToString("P2") + ")" : "Driver's Share (" + driver_percentage.ToString("P2") + ")",
                  string.Format("add Driver Refunds: ({0})",addDrvRefundsCount),
-                 string.Format("less Driver Advances: ({0})",hosting900Count),
+                 string.Format("less Driver Advances: ({0})",driverAdvanceCount),
                  "NET SETTLEMENT"
                     };
 
