@@ -648,8 +648,8 @@ namespace SyneRex.UI
 
                     string driver2 = driver_driver;
 
-                    double rpm = 10;
-                    double speed = 100;
+                    double internalPenaltyRate = 10;
+                    double externalPenaltyRate = 100;
 
                     string searchTruck = "";
 
@@ -702,7 +702,7 @@ namespace SyneRex.UI
                     }
 
 
-                    drLogs = global::SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.get_logDataETC(driver2, searchTruck, startDate, endDate, rpm, speed);
+                    drLogs = global::SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.get_logDataETC(driver2, searchTruck, startDate, endDate, internalPenaltyRate, externalPenaltyRate);
                     // Logbook data is passed on only when at least one log page is reported.
                     if (drLogs != null && drLogs.logs != null && drLogs.logs.pagination != null && drLogs.logs.pagination.total >= 1)
                     {
