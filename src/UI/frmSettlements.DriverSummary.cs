@@ -646,8 +646,6 @@ namespace SyneRex.UI
                     string d1_date = dt1.ToString("yyyyMMdd");
                     string d2_date = dt2.ToString("yyyyMMdd");
 
-                    string driver2 = driver_driver;
-
                     double internalPenaltyRate = 10;
                     double externalPenaltyRate = 100;
 
@@ -668,14 +666,14 @@ namespace SyneRex.UI
 
                     // The truck is taken from the driver's latest assigned load. With none, the
                     // logbook lookup gets an empty truck.
-                    System.Data.DataRow[] loadsDD = frmELNEBEX.loadsLoc.Select("LoadDriver1 = '" + driver2 + "' AND NOT LoadTruck = 'UNASSIGNED'", "LoadDate DESC");
+                    System.Data.DataRow[] loadsDD = frmELNEBEX.loadsLoc.Select("LoadDriver1 = '" + driver_driver + "' AND NOT LoadTruck = 'UNASSIGNED'", "LoadDate DESC");
                     if (loadsDD.Count() > 0)
                     {
                         searchTruck = loadsDD[0]["LoadTruck"].ToString();
                     }
 
 
-                    SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.KT_ID ktID = SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.getELD_ID(driver2, searchTruck);
+                    SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.KT_ID ktID = SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.getELD_ID(driver_driver, searchTruck);
                     // With no logbook driver ID, no analysis data is set, and the completed
                     // handler below does not open the analysis form.
                     if (string.IsNullOrWhiteSpace(ktID.driver_id))
@@ -692,7 +690,7 @@ namespace SyneRex.UI
                         return;
                     }
 
-                    System.Data.DataRow[] drDD = frmELNEBEX.driversLoc.Select("DriverNumber = '" + driver2 + "'");
+                    System.Data.DataRow[] drDD = frmELNEBEX.driversLoc.Select("DriverNumber = '" + driver_driver + "'");
                     if (drDD.Count() > 0)
                     {
                         System.Data.DataRow dr = drDD[0];
@@ -702,14 +700,14 @@ namespace SyneRex.UI
                     }
 
 
-                    drLogs = global::SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.get_logDataETC(driver2, searchTruck, startDate, endDate, internalPenaltyRate, externalPenaltyRate);
+                    drLogs = global::SyneRex.BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.get_logDataETC(driver_driver, searchTruck, startDate, endDate, internalPenaltyRate, externalPenaltyRate);
                     // Logbook data is passed on only when at least one log page is reported.
                     if (drLogs != null && drLogs.logs != null && drLogs.logs.pagination != null && drLogs.logs.pagination.total >= 1)
                     {
                         global::SyneRex.UI.frmLogBook_Analysis.drLogs = drLogs;
 
                         global::SyneRex.UI.frmLogBook_Analysis.locationInfo = SyneRex.BusinessLogic.LogBooks.KeepTruckin.get_Driver_Logs.getCurrentLocationAndHours(
-                            new SyneRex.BusinessLogic.LogBooks.KeepTruckin.get_Driver_Logs.one_driver_location_inputs() { driverNumber_ELNEBEX = driver2, truckNumber_ELNEBEX = searchTruck, drivers = drLogs.driver_location, vehicles = drLogs.vehicle_location, trucks_ELNEBEX = frmELNEBEX.trucksLoc, driversELNEBEX = frmELNEBEX.driversLoc, loads = frmELNEBEX.loadsLoc, logs = drLogs.logs, times = drLogs.available_time, faults = drLogs.fault_codes }, "");
+                            new SyneRex.BusinessLogic.LogBooks.KeepTruckin.get_Driver_Logs.one_driver_location_inputs() { driverNumber_ELNEBEX = driver_driver, truckNumber_ELNEBEX = searchTruck, drivers = drLogs.driver_location, vehicles = drLogs.vehicle_location, trucks_ELNEBEX = frmELNEBEX.trucksLoc, driversELNEBEX = frmELNEBEX.driversLoc, loads = frmELNEBEX.loadsLoc, logs = drLogs.logs, times = drLogs.available_time, faults = drLogs.fault_codes }, "");
                     }
                 });
                 BGW.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler((s, ev) =>
