@@ -80,17 +80,17 @@ namespace SyneRex.UI
             var dgvSafetyDisconnectsPCu = dgvSafetyDisconnectsPC;
             if (e.RowIndex > -1 && e.ColumnIndex > -1 && !dgvSafetyDisconnectsPCu.Rows[e.RowIndex].IsNewRow)
             {
-                double ecanpermilefineu = double.Parse(format.moneyFormat_to_db(txtDisconnectPerMileFine.Text));
-                double ecanbasefineu = double.Parse(format.moneyFormat_to_db(txtDisconnectBaseFine.Text));
+                double perMileFine = double.Parse(format.moneyFormat_to_db(txtDisconnectPerMileFine.Text));
+                double baseFine = double.Parse(format.moneyFormat_to_db(txtDisconnectBaseFine.Text));
                 double miles = double.Parse(dgvSafetyDisconnectsPCu["Miles", e.RowIndex].Value.ToString());
-                string duraU = dgvSafetyDisconnectsPCu["Duration", e.RowIndex].Value.ToString();
+                string duration = dgvSafetyDisconnectsPCu["Duration", e.RowIndex].Value.ToString();
                 
-                string fromu = dgvSafetyDisconnectsPCu["From", e.RowIndex].Value.ToString();
-                string tou = dgvSafetyDisconnectsPCu["To", e.RowIndex].Value.ToString();
+                string fromPlace = dgvSafetyDisconnectsPCu["From", e.RowIndex].Value.ToString();
+                string toPlace = dgvSafetyDisconnectsPCu["To", e.RowIndex].Value.ToString();
                 richTextBox3.Text = string.Format("DISCONNECTED MILES:  {0}   DISCONNECTED HOURS:  {1}\n" +
                     "FROM:  {2}\n" +
                     "TO:  {3}\n" +
-                    "SUGGESTED FINE:  {4} @ {5}/mile + {6} disconnect base fine", miles, duraU, fromu, tou, (ecanpermilefineu * miles + ecanbasefineu).ToString("$ #,##0.00"), ecanpermilefineu.ToString("$ #,##0.00"), ecanbasefineu.ToString("$ #,##0.00"));
+                    "SUGGESTED FINE:  {4} @ {5}/mile + {6} disconnect base fine", miles, duration, fromPlace, toPlace, (perMileFine * miles + baseFine).ToString("$ #,##0.00"), perMileFine.ToString("$ #,##0.00"), baseFine.ToString("$ #,##0.00"));
 
             }
         }
