@@ -17,31 +17,30 @@ namespace SyneRex.UI
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
 
-            var safetyDrivingPeriodsSelected = dgvSafetyDrivingPeriodsSelected;
-            if (safetyDrivingPeriodsSelected["origin", e.RowIndex] == safetyDrivingPeriodsSelected.CurrentCell)
+            if (dgvSafetyDrivingPeriodsSelected["origin", e.RowIndex] == dgvSafetyDrivingPeriodsSelected.CurrentCell)
             {
                 label84.Text = "Disconnected Miles: 0   |  Odometer Disconnected Miles: 0";
-                if (safetyDrivingPeriodsSelected.Rows[e.RowIndex].DefaultCellStyle.BackColor == Color.DarkRed)
+                if (dgvSafetyDrivingPeriodsSelected.Rows[e.RowIndex].DefaultCellStyle.BackColor == Color.DarkRed)
                 {
-                    string origin = safetyDrivingPeriodsSelected["origin", e.RowIndex].Value.ToString();
+                    string origin = dgvSafetyDrivingPeriodsSelected["origin", e.RowIndex].Value.ToString();
                     string destination = "Not in enquiry range";
-                    string disc_start_kilometers = safetyDrivingPeriodsSelected["start_kilometers",e.RowIndex].Value.ToString();
+                    string disc_start_kilometers = dgvSafetyDrivingPeriodsSelected["start_kilometers",e.RowIndex].Value.ToString();
                     string disc_end_kilometers = "0";
-                    if (safetyDrivingPeriodsSelected.Rows.Count > e.RowIndex+1 && !safetyDrivingPeriodsSelected.Rows[e.RowIndex+1].IsNewRow)
+                    if (dgvSafetyDrivingPeriodsSelected.Rows.Count > e.RowIndex+1 && !dgvSafetyDrivingPeriodsSelected.Rows[e.RowIndex+1].IsNewRow)
                     {
-                        destination = safetyDrivingPeriodsSelected["destination", e.RowIndex+1].Value.ToString();
-                        disc_end_kilometers = safetyDrivingPeriodsSelected["end_kilometers", e.RowIndex+1].Value.ToString();
+                        destination = dgvSafetyDrivingPeriodsSelected["destination", e.RowIndex+1].Value.ToString();
+                        disc_end_kilometers = dgvSafetyDrivingPeriodsSelected["end_kilometers", e.RowIndex+1].Value.ToString();
                     }
                     string odometer_miles = "0.0";
                     if (disc_end_kilometers != "0")
                     {
                         odometer_miles= ((double.Parse(disc_start_kilometers) - double.Parse(disc_end_kilometers)) * 0.62137119224).ToString("#0.0");
                     }
-                    string todayStr = safetyDrivingPeriodsSelected["start_time", e.RowIndex].Value.ToString().Substring(0, 10);
-                    // the date here is safetyDrivingPeriodsSelected["start_time", e.RowIndex] .... dataRow supplied to filter expression should have same date value
+                    string todayStr = dgvSafetyDrivingPeriodsSelected["start_time", e.RowIndex].Value.ToString().Substring(0, 10);
+                    // the date here is dgvSafetyDrivingPeriodsSelected["start_time", e.RowIndex] .... dataRow supplied to filter expression should have same date value
                     string StartfilterExpression = "start_time LIKE '" + todayStr + "%'";
                     string EndfilterExpression = "end_time LIKE '" + todayStr + "%'";
-                    DataTable dt = (DataTable)safetyDrivingPeriodsSelected.DataSource;
+                    DataTable dt = (DataTable)dgvSafetyDrivingPeriodsSelected.DataSource;
                     DataRow[] startDRand = dt.Select(StartfilterExpression) ;
                     DataRow[] endDRand = dt.Select(EndfilterExpression) ;
                     List<double> DSRand_kms = startDRand.Cast<DataRow>().Select(drr => Convert.ToDouble(drr["start_kilometers"].ToString())).ToList();
@@ -56,12 +55,12 @@ namespace SyneRex.UI
                 }
 
                 label86.Text = "Unidentified Miles: 0";
-                if (safetyDrivingPeriodsSelected.Rows[e.RowIndex].DefaultCellStyle.BackColor == Color.Red)
+                if (dgvSafetyDrivingPeriodsSelected.Rows[e.RowIndex].DefaultCellStyle.BackColor == Color.Red)
                 {
-                    string origin = safetyDrivingPeriodsSelected["origin", e.RowIndex].Value.ToString();
-                    string destination = safetyDrivingPeriodsSelected["destination", e.RowIndex].Value.ToString();
-                    string unident_start_kilometers = safetyDrivingPeriodsSelected["start_kilometers", e.RowIndex].Value.ToString();
-                    string unident_end_kilometers = safetyDrivingPeriodsSelected["end_kilometers", e.RowIndex].Value.ToString();
+                    string origin = dgvSafetyDrivingPeriodsSelected["origin", e.RowIndex].Value.ToString();
+                    string destination = dgvSafetyDrivingPeriodsSelected["destination", e.RowIndex].Value.ToString();
+                    string unident_start_kilometers = dgvSafetyDrivingPeriodsSelected["start_kilometers", e.RowIndex].Value.ToString();
+                    string unident_end_kilometers = dgvSafetyDrivingPeriodsSelected["end_kilometers", e.RowIndex].Value.ToString();
                     string unident_miles = ((double.Parse(unident_end_kilometers) - double.Parse(unident_start_kilometers)) * 0.62137119224).ToString("#0.0");
                     label86.Text = "Unidentified Miles: " + unident_miles;
                 }
@@ -70,23 +69,21 @@ namespace SyneRex.UI
 
         private void dgvSafetyLogsDisplay_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            var safetyLogsDisplay = dgvSafetyLogsDisplay;
-            if(e.RowIndex > -1 && e.ColumnIndex > -1 && !safetyLogsDisplay.Rows[e.RowIndex].IsNewRow)
-                richTextBox3.Text = safetyLogsDisplay["Entry", e.RowIndex].Value.ToString().Replace("<b>", "").Replace("</b>", "").Replace("<br>", "\n");
+            if(e.RowIndex > -1 && e.ColumnIndex > -1 && !dgvSafetyLogsDisplay.Rows[e.RowIndex].IsNewRow)
+                richTextBox3.Text = dgvSafetyLogsDisplay["Entry", e.RowIndex].Value.ToString().Replace("<b>", "").Replace("</b>", "").Replace("<br>", "\n");
         }
 
         private void dgvSafetyDisconnectsPC_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            var dgvSafetyDisconnectsPCu = dgvSafetyDisconnectsPC;
-            if (e.RowIndex > -1 && e.ColumnIndex > -1 && !dgvSafetyDisconnectsPCu.Rows[e.RowIndex].IsNewRow)
+            if (e.RowIndex > -1 && e.ColumnIndex > -1 && !dgvSafetyDisconnectsPC.Rows[e.RowIndex].IsNewRow)
             {
                 double perMileFine = double.Parse(format.moneyFormat_to_db(txtDisconnectPerMileFine.Text));
                 double baseFine = double.Parse(format.moneyFormat_to_db(txtDisconnectBaseFine.Text));
-                double miles = double.Parse(dgvSafetyDisconnectsPCu["Miles", e.RowIndex].Value.ToString());
-                string duration = dgvSafetyDisconnectsPCu["Duration", e.RowIndex].Value.ToString();
+                double miles = double.Parse(dgvSafetyDisconnectsPC["Miles", e.RowIndex].Value.ToString());
+                string duration = dgvSafetyDisconnectsPC["Duration", e.RowIndex].Value.ToString();
                 
-                string fromPlace = dgvSafetyDisconnectsPCu["From", e.RowIndex].Value.ToString();
-                string toPlace = dgvSafetyDisconnectsPCu["To", e.RowIndex].Value.ToString();
+                string fromPlace = dgvSafetyDisconnectsPC["From", e.RowIndex].Value.ToString();
+                string toPlace = dgvSafetyDisconnectsPC["To", e.RowIndex].Value.ToString();
                 richTextBox3.Text = string.Format("DISCONNECTED MILES:  {0}   DISCONNECTED HOURS:  {1}\n" +
                     "FROM:  {2}\n" +
                     "TO:  {3}\n" +
