@@ -59,42 +59,42 @@ namespace SyneRex.BusinessLogic.edits
                 var sqlMC = MySqlHelper.EscapeString(MC ?? "");
                 // loadKey has the form MC_LoadNumber and must be rebuilt together with LoadNumber,
                 // or key lookups stop matching.
-                var str1 = "UPDATE tblLoads1 SET LoadNumber = '" + sqlTo + "',loadKey = '" + sqlMC + "_" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND LoadThisCo = '" + sqlMC + "'";
+                var updateLoads = "UPDATE tblLoads1 SET LoadNumber = '" + sqlTo + "',loadKey = '" + sqlMC + "_" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND LoadThisCo = '" + sqlMC + "'";
                 // Document names hold the load number between dashes, and DocKey holds it between
                 // underscores. Both are rewritten with those delimiters so that other numbers
                 // containing the same digits are left alone.
-                var str2 = "UPDATE tblTestDocs SET LoadNumber = '" + sqlTo + "',Doc_Name = REPLACE(Doc_Name,'-" + sqlFrom + "-','-" + sqlTo + "-'),DocKey = REPLACE(DocKey,'_" + sqlFrom + "_','_" + sqlTo + "_') WHERE LoadNumber = '" + sqlFrom + "' AND Doc_MC = '" + sqlMC + "'";
-                var str3 = "UPDATE tblExpenseForm SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
-                var str4 = "UPDATE tblNotes SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
-                var str5 = "UPDATE tblDispatcherAndOwnerSettle SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
-                var str9 = "UPDATE tblIFTA SET LoadNumber = '" + sqlTo + "',ifta_Key = REPLACE(ifta_Key,'_" + sqlFrom + "_','_" + sqlTo + "_') WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
-                var str10 = "UPDATE tblRateConData SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND LoadMC = '" + sqlMC + "'";
-                var str11 = "UPDATE tblIncomeAdjustments SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
-                var str12 = "UPDATE tblRecurringExpenses SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
-                var str13 = "UPDATE tblAcceptPickUpDelivery SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
-                var str14 = "UPDATE tblAutoSentEmailsTexts SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
-                var str15 = "UPDATE tblBrokerFactoringPmtsMain SET LoadNumber = '" + sqlTo + "',pmtKey = REPLACE(pmtKey,'" + sqlMC + "_" + sqlFrom + "_','" + sqlMC + "_" + sqlTo + "_') WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
-                var str16 = "UPDATE tblDataFromApp SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
-                var str17 = "UPDATE tblEmailAppDataLink SET load_number = '" + sqlTo + "' WHERE load_number = '" + sqlFrom + "' AND mc_number = '" + sqlMC + "'";
-                var str18 = "UPDATE tblStops SET Load_Number = '" + sqlTo + "' WHERE Load_Number = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
+                var updateDocs = "UPDATE tblTestDocs SET LoadNumber = '" + sqlTo + "',Doc_Name = REPLACE(Doc_Name,'-" + sqlFrom + "-','-" + sqlTo + "-'),DocKey = REPLACE(DocKey,'_" + sqlFrom + "_','_" + sqlTo + "_') WHERE LoadNumber = '" + sqlFrom + "' AND Doc_MC = '" + sqlMC + "'";
+                var updateExpenses = "UPDATE tblExpenseForm SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
+                var updateNotes = "UPDATE tblNotes SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
+                var updateDispatcherOwnerSettle = "UPDATE tblDispatcherAndOwnerSettle SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
+                var updateIfta = "UPDATE tblIFTA SET LoadNumber = '" + sqlTo + "',ifta_Key = REPLACE(ifta_Key,'_" + sqlFrom + "_','_" + sqlTo + "_') WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
+                var updateRateCon = "UPDATE tblRateConData SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND LoadMC = '" + sqlMC + "'";
+                var updateIncomeAdjustments = "UPDATE tblIncomeAdjustments SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
+                var updateRecurringExpenses = "UPDATE tblRecurringExpenses SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
+                var updateAcceptPickUpDelivery = "UPDATE tblAcceptPickUpDelivery SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
+                var updateAutoSent = "UPDATE tblAutoSentEmailsTexts SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
+                var updateBrokerFactoringPmts = "UPDATE tblBrokerFactoringPmtsMain SET LoadNumber = '" + sqlTo + "',pmtKey = REPLACE(pmtKey,'" + sqlMC + "_" + sqlFrom + "_','" + sqlMC + "_" + sqlTo + "_') WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
+                var updateDataFromApp = "UPDATE tblDataFromApp SET LoadNumber = '" + sqlTo + "' WHERE LoadNumber = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
+                var updateEmailAppDataLink = "UPDATE tblEmailAppDataLink SET load_number = '" + sqlTo + "' WHERE load_number = '" + sqlFrom + "' AND mc_number = '" + sqlMC + "'";
+                var updateStops = "UPDATE tblStops SET Load_Number = '" + sqlTo + "' WHERE Load_Number = '" + sqlFrom + "' AND MC_Number = '" + sqlMC + "'";
 
                 // All the updates go out as one batch. Whether they succeed or fail together
                 // depends on updateQRY.
-                var fnlStr = str1 + ";" +
-                    str2 + ";" +
-                    str3 + ";" +
-                    str4 + ";" +
-                    str5 + ";" +
-                    str9 + ";" +
-                    str10 + ";" +
-                    str11 + ";" +
-                    str12 + ";" +
-                    str13 + ";" +
-                    str14 + ";" +
-                    str15 + ";" +
-                    str16 + ";" +
-                     str17 + ";" +
-                     str18 + ";";
+                var fnlStr = updateLoads + ";" +
+                    updateDocs + ";" +
+                    updateExpenses + ";" +
+                    updateNotes + ";" +
+                    updateDispatcherOwnerSettle + ";" +
+                    updateIfta + ";" +
+                    updateRateCon + ";" +
+                    updateIncomeAdjustments + ";" +
+                    updateRecurringExpenses + ";" +
+                    updateAcceptPickUpDelivery + ";" +
+                    updateAutoSent + ";" +
+                    updateBrokerFactoringPmts + ";" +
+                    updateDataFromApp + ";" +
+                     updateEmailAppDataLink + ";" +
+                     updateStops + ";";
 
                 // A failed batch is reported below, and no file is renamed.
                 var result = updateData.updateQRY(fnlStr);
@@ -121,8 +121,8 @@ namespace SyneRex.BusinessLogic.edits
             catch (Exception ex)
             {
                 // Failures are reported to the user with the message built here.
-                var str = ex.Message + " changeLoadNumber(";
-                showAlert.msg_Info(str, "Error");
+                var message = ex.Message + " changeLoadNumber(";
+                showAlert.msg_Info(message, "Error");
             }
 
 
