@@ -31,8 +31,8 @@ namespace SyneRex.BusinessLogic.invoices
 		public static string createInvoicesNew(List<string> loadNumbers = null, List<string> invoiceNumber = null, string loadID_for_reInvoice = "")
 		{
 			string result = "";
-			string text = sqlSafe(frmELNEBEX._MC);
-			string text2 = "";
+			string mcSql = sqlSafe(frmELNEBEX._MC);
+			string reInvoiceRevised = "";
 			if (!BusinessLogic.companyCarrier.company.isAccountUpToDate(true))
 			{
 				return "Not Authorized";
@@ -43,12 +43,12 @@ namespace SyneRex.BusinessLogic.invoices
 				SyneRex.BusinessLogic.messages.showAlert.getProcessingCounter("Invoicing", "Currently Invoicing...");
 				string sql_Str = "";
 				DataTable dataTable = new DataTable();
-				DataTable dataTable2 = new DataTable();
+				DataTable nextNumberTable = new DataTable();
 				// Yields the highest existing invoice number plus one, or 1001 when that number is
 				// null or below 1000; for example a top number of 1187 yields 1188. Numbers are
 				// compared as unsigned integers, so "999" does not sort above "1187".
-				string text3 = "SELECT IF (IFNULL(LoadInvoiceNumber,0) < 1000, 1001, CONVERT(LoadInvoiceNumber, UNSIGNED) + 1) AS InvNumber FROM tblLoads1 WHERE LoadThisCo = '" + text + "' ORDER BY CONVERT(LoadInvoiceNumber, UNSIGNED) DESC LIMIT 1";
-				string text4 = " AND NOT(LoadDriver1) = 'UNASSIGNED' AND NOT(LoadTruck) = 'UNASSIGNED'";
+				string nextNumberSql = "SELECT IF (IFNULL(LoadInvoiceNumber,0) < 1000, 1001, CONVERT(LoadInvoiceNumber, UNSIGNED) + 1) AS InvNumber FROM tblLoads1 WHERE LoadThisCo = '" + mcSql + "' ORDER BY CONVERT(LoadInvoiceNumber, UNSIGNED) DESC LIMIT 1";
+				string assignedOnlyFilter = " AND NOT(LoadDriver1) = 'UNASSIGNED' AND NOT(LoadTruck) = 'UNASSIGNED'";
 				// The branches are tried in order: neither list picks every load ready to invoice;
 				// a pending invoiceToReCreate takes priority over any lists passed in; then load
 				// numbers select new invoices, and invoice numbers select reissues.
@@ -61,18 +61,18 @@ namespace SyneRex.BusinessLogic.invoices
 					loadNumbers = new List<string> { invoiceToReCreate.LoadNumber };
 					// Unlike the load-number query, this omits "LoadInvoiceAmount = 0", so a load
 					// that was already invoiced can still be re-created.
-					sql_Str = "SELECT LoadNumber, IFNULL(LoadAmount,0) AS ldAmount, IFNULL(LoadLumper,0) AS ldLumper, IFNULL(LoadDetention,0) AS ldDetention, IFNULL(LoadTONU,0) AS ldTONU, IFNULL(LoadOther1,0) AS ldOther,LoadOtherTitle1 AS ldOtherTitle,(IFNULL(LoadAmount,0) + IFNULL(LoadLumper,0) + IFNULL(LoadDetention,0) + IFNULL(LoadTONU,0) + IFNULL(LoadOther1,0)) AS ldInvTotal,LoadBroker AS Broker,CASE WHEN LoadBrokerInvoiceAddress IS NULL OR LENGTH(LoadBrokerInvoiceAddress) < 3 THEN (SELECT BrokerLineAddressInvoice FROM tblBrokers WHERE BrName = LoadBroker LIMIT 1) ELSE LoadBrokerInvoiceAddress END AS BrokerAddress,LoadTruck,LoadTrailer,Stop1 AS firstStop, COALESCE(Stop12,Stop11,Stop10,Stop9,Stop8,Stop7,Stop6,Stop5,Stop4,Stop3,Stop2) AS lastStop ,LoadDate,doNotFactor,doNotInvoice FROM tblLoads1 WHERE LoadThisCo = '" + text + "' AND LoadNumber IN('" + string.Join("','", loadNumbers.Select(sqlSafe).ToArray()) + "') AND (doNotInvoice IS NULL OR LENGTH(doNotInvoice) < 2) AND RateConfirmation = 'Confirmation' AND BOL = 'BOL' AND LoadTruck IS NOT NULL AND LoadTrailer IS NOT NULL AND LoadDriver1 IS NOT NULL AND Cancelled IS NULL" + text4;
+					sql_Str = "SELECT LoadNumber, IFNULL(LoadAmount,0) AS ldAmount, IFNULL(LoadLumper,0) AS ldLumper, IFNULL(LoadDetention,0) AS ldDetention, IFNULL(LoadTONU,0) AS ldTONU, IFNULL(LoadOther1,0) AS ldOther,LoadOtherTitle1 AS ldOtherTitle,(IFNULL(LoadAmount,0) + IFNULL(LoadLumper,0) + IFNULL(LoadDetention,0) + IFNULL(LoadTONU,0) + IFNULL(LoadOther1,0)) AS ldInvTotal,LoadBroker AS Broker,CASE WHEN LoadBrokerInvoiceAddress IS NULL OR LENGTH(LoadBrokerInvoiceAddress) < 3 THEN (SELECT BrokerLineAddressInvoice FROM tblBrokers WHERE BrName = LoadBroker LIMIT 1) ELSE LoadBrokerInvoiceAddress END AS BrokerAddress,LoadTruck,LoadTrailer,Stop1 AS firstStop, COALESCE(Stop12,Stop11,Stop10,Stop9,Stop8,Stop7,Stop6,Stop5,Stop4,Stop3,Stop2) AS lastStop ,LoadDate,doNotFactor,doNotInvoice FROM tblLoads1 WHERE LoadThisCo = '" + mcSql + "' AND LoadNumber IN('" + string.Join("','", loadNumbers.Select(sqlSafe).ToArray()) + "') AND (doNotInvoice IS NULL OR LENGTH(doNotInvoice) < 2) AND RateConfirmation = 'Confirmation' AND BOL = 'BOL' AND LoadTruck IS NOT NULL AND LoadTrailer IS NOT NULL AND LoadDriver1 IS NOT NULL AND Cancelled IS NULL" + assignedOnlyFilter;
 				}
 				else if (loadNumbers != null)
 				{
-					sql_Str = "SELECT LoadNumber, IFNULL(LoadAmount,0) AS ldAmount, IFNULL(LoadLumper,0) AS ldLumper, IFNULL(LoadDetention,0) AS ldDetention, IFNULL(LoadTONU,0) AS ldTONU, IFNULL(LoadOther1,0) AS ldOther,LoadOtherTitle1 AS ldOtherTitle,(IFNULL(LoadAmount,0) + IFNULL(LoadLumper,0) + IFNULL(LoadDetention,0) + IFNULL(LoadTONU,0) + IFNULL(LoadOther1,0)) AS ldInvTotal,LoadBroker AS Broker,CASE WHEN LoadBrokerInvoiceAddress IS NULL OR LENGTH(LoadBrokerInvoiceAddress) < 3 THEN (SELECT BrokerLineAddressInvoice FROM tblBrokers WHERE BrName = LoadBroker LIMIT 1) ELSE LoadBrokerInvoiceAddress END AS BrokerAddress,LoadTruck,LoadTrailer,Stop1 AS firstStop, COALESCE(Stop12,Stop11,Stop10,Stop9,Stop8,Stop7,Stop6,Stop5,Stop4,Stop3,Stop2) AS lastStop ,LoadDate,doNotFactor,doNotInvoice FROM tblLoads1 WHERE LoadThisCo = '" + text + "' AND LoadNumber IN('" + string.Join("','", loadNumbers.Select(sqlSafe).ToArray()) + "') AND (doNotInvoice IS NULL OR LENGTH(doNotInvoice) < 2) AND RateConfirmation = 'Confirmation' AND BOL = 'BOL' AND LoadInvoiceAmount = 0 AND LoadTruck IS NOT NULL AND LoadTrailer IS NOT NULL AND LoadDriver1 IS NOT NULL AND Cancelled IS NULL" + text4;
+					sql_Str = "SELECT LoadNumber, IFNULL(LoadAmount,0) AS ldAmount, IFNULL(LoadLumper,0) AS ldLumper, IFNULL(LoadDetention,0) AS ldDetention, IFNULL(LoadTONU,0) AS ldTONU, IFNULL(LoadOther1,0) AS ldOther,LoadOtherTitle1 AS ldOtherTitle,(IFNULL(LoadAmount,0) + IFNULL(LoadLumper,0) + IFNULL(LoadDetention,0) + IFNULL(LoadTONU,0) + IFNULL(LoadOther1,0)) AS ldInvTotal,LoadBroker AS Broker,CASE WHEN LoadBrokerInvoiceAddress IS NULL OR LENGTH(LoadBrokerInvoiceAddress) < 3 THEN (SELECT BrokerLineAddressInvoice FROM tblBrokers WHERE BrName = LoadBroker LIMIT 1) ELSE LoadBrokerInvoiceAddress END AS BrokerAddress,LoadTruck,LoadTrailer,Stop1 AS firstStop, COALESCE(Stop12,Stop11,Stop10,Stop9,Stop8,Stop7,Stop6,Stop5,Stop4,Stop3,Stop2) AS lastStop ,LoadDate,doNotFactor,doNotInvoice FROM tblLoads1 WHERE LoadThisCo = '" + mcSql + "' AND LoadNumber IN('" + string.Join("','", loadNumbers.Select(sqlSafe).ToArray()) + "') AND (doNotInvoice IS NULL OR LENGTH(doNotInvoice) < 2) AND RateConfirmation = 'Confirmation' AND BOL = 'BOL' AND LoadInvoiceAmount = 0 AND LoadTruck IS NOT NULL AND LoadTrailer IS NOT NULL AND LoadDriver1 IS NOT NULL AND Cancelled IS NULL" + assignedOnlyFilter;
 				}
 				else if (invoiceNumber != null)
 				{
 					// The LoadID filter is added only when exactly one invoice number is given, so
 					// that one load is chosen among rows sharing that number. Only this query
 					// selects the LoadInvoice* columns used further down.
-					sql_Str = "SELECT LoadNumber, IFNULL(LoadAmount,0) AS ldAmount, IFNULL(LoadLumper,0) AS ldLumper, IFNULL(LoadDetention,0) AS ldDetention, IFNULL(LoadTONU,0) AS ldTONU, IFNULL(LoadOther1,0) AS ldOther,LoadOtherTitle1 AS ldOtherTitle,(IFNULL(LoadAmount,0) + IFNULL(LoadLumper,0) + IFNULL(LoadDetention,0) + IFNULL(LoadTONU,0) + IFNULL(LoadOther1,0)) AS ldInvTotal,LoadBroker AS Broker,CASE WHEN LoadBrokerInvoiceAddress IS NULL OR LENGTH(LoadBrokerInvoiceAddress) < 3 THEN (SELECT BrokerLineAddressInvoice FROM tblBrokers WHERE BrName = LoadBroker LIMIT 1) ELSE LoadBrokerInvoiceAddress END AS BrokerAddress,LoadTruck,LoadTrailer,Stop1 AS firstStop, COALESCE(Stop12,Stop11,Stop10,Stop9,Stop8,Stop7,Stop6,Stop5,Stop4,Stop3,Stop2) AS lastStop ,LoadDate,doNotFactor,LoadInvoiceNumber,LoadInvoiceAmount,LoadInvoiceDate,doNotInvoice FROM tblLoads1 WHERE LoadThisCo = '" + text + "' AND LoadInvoiceNumber IN('" + string.Join("','", invoiceNumber.Select(sqlSafe).ToArray()) + "') AND (doNotInvoice IS NULL OR LENGTH(doNotInvoice) < 2) AND RateConfirmation = 'Confirmation' AND BOL = 'BOL' AND LoadTruck IS NOT NULL AND LoadTrailer IS NOT NULL AND LoadDriver1 IS NOT NULL AND Cancelled IS NULL" + text4 + ((invoiceNumber.Count == 1 && !string.IsNullOrWhiteSpace(loadID_for_reInvoice)) ? (" AND LoadID = '" + sqlSafe(loadID_for_reInvoice) + "'") : "");
+					sql_Str = "SELECT LoadNumber, IFNULL(LoadAmount,0) AS ldAmount, IFNULL(LoadLumper,0) AS ldLumper, IFNULL(LoadDetention,0) AS ldDetention, IFNULL(LoadTONU,0) AS ldTONU, IFNULL(LoadOther1,0) AS ldOther,LoadOtherTitle1 AS ldOtherTitle,(IFNULL(LoadAmount,0) + IFNULL(LoadLumper,0) + IFNULL(LoadDetention,0) + IFNULL(LoadTONU,0) + IFNULL(LoadOther1,0)) AS ldInvTotal,LoadBroker AS Broker,CASE WHEN LoadBrokerInvoiceAddress IS NULL OR LENGTH(LoadBrokerInvoiceAddress) < 3 THEN (SELECT BrokerLineAddressInvoice FROM tblBrokers WHERE BrName = LoadBroker LIMIT 1) ELSE LoadBrokerInvoiceAddress END AS BrokerAddress,LoadTruck,LoadTrailer,Stop1 AS firstStop, COALESCE(Stop12,Stop11,Stop10,Stop9,Stop8,Stop7,Stop6,Stop5,Stop4,Stop3,Stop2) AS lastStop ,LoadDate,doNotFactor,LoadInvoiceNumber,LoadInvoiceAmount,LoadInvoiceDate,doNotInvoice FROM tblLoads1 WHERE LoadThisCo = '" + mcSql + "' AND LoadInvoiceNumber IN('" + string.Join("','", invoiceNumber.Select(sqlSafe).ToArray()) + "') AND (doNotInvoice IS NULL OR LENGTH(doNotInvoice) < 2) AND RateConfirmation = 'Confirmation' AND BOL = 'BOL' AND LoadTruck IS NOT NULL AND LoadTrailer IS NOT NULL AND LoadDriver1 IS NOT NULL AND Cancelled IS NULL" + assignedOnlyFilter + ((invoiceNumber.Count == 1 && !string.IsNullOrWhiteSpace(loadID_for_reInvoice)) ? (" AND LoadID = '" + sqlSafe(loadID_for_reInvoice) + "'") : "");
 				}
 				DataTable dataTable3 = dataTable = DataAccess.getData.get_dt(sql_Str);
 				if (dataTable.Rows.Count < 1)
@@ -84,41 +84,41 @@ namespace SyneRex.BusinessLogic.invoices
 				// stored numbers.
 				if (invoiceNumber == null)
 				{
-					dataTable2 = DataAccess.getData.get_dt(text3);
+					nextNumberTable = DataAccess.getData.get_dt(nextNumberSql);
 				}
 				else if (invoiceToReCreate == null && SyneRex.BusinessLogic.messages.showAlert.msg_Question("Do you want to mark the invoice as 'REVISED'?", "MARK AS REVISED?") == "Yes")
 				{
-					text2 = "Yes";
+					reInvoiceRevised = "Yes";
 				}
 				BusinessLogic.companyCarrier.company company = new BusinessLogic.companyCarrier.company(null);
 				BusinessLogic.companyCarrier.factoringCompany factoringCompany = new BusinessLogic.companyCarrier.factoringCompany();
-				double num = 1001.0;
-				if (dataTable2.Rows.Count > 0)
+				double nextInvoiceNumber = 1001.0;
+				if (nextNumberTable.Rows.Count > 0)
 				{
-					num = double.Parse(dataTable2.Rows[0]["InvNumber"].ToString());
+					nextInvoiceNumber = double.Parse(nextNumberTable.Rows[0]["InvNumber"].ToString());
 				}
 				// The number held on frmInvoices wins when it is higher, so invoices made earlier
 				// in this session are not numbered again before the database reflects them. If it
-				// cannot be parsed, TryParse sets result2 to 0 and the database value is kept.
-				double result2 = 1001.0;
-				double.TryParse(SyneRex.UI.frmInvoices.nextInvoiceNumber, out result2);
-				if (result2 > num)
+				// cannot be parsed, TryParse sets sessionNumber to 0 and the database value is kept.
+				double sessionNumber = 1001.0;
+				double.TryParse(SyneRex.UI.frmInvoices.nextInvoiceNumber, out sessionNumber);
+				if (sessionNumber > nextInvoiceNumber)
 				{
-					num = result2;
+					nextInvoiceNumber = sessionNumber;
 				}
-				string txt = DateTime.Now.ToString("MM/dd/yyyy");
+				string invoiceDate = DateTime.Now.ToString("MM/dd/yyyy");
 				if (invoiceToReCreate != null)
 				{
 					dataTable = dataTable3;
-					txt = invoiceToReCreate.InvoiceDate;
+					invoiceDate = invoiceToReCreate.InvoiceDate;
 					// A re-created invoice keeps its original number and date. Setting
-					// invoiceNumber to null makes the loop below use num instead of a
+					// invoiceNumber to null makes the loop below use nextInvoiceNumber instead of a
 					// LoadInvoiceNumber column, which this query does not return.
-					num = double.Parse(invoiceToReCreate.InvoiceNumber);
+					nextInvoiceNumber = double.Parse(invoiceToReCreate.InvoiceNumber);
 					invoiceNumber = null;
 					if (invoiceToReCreate.markAsRevised)
 					{
-						text2 = "Yes";
+						reInvoiceRevised = "Yes";
 					}
 				}
 				foreach (DataRow item in dataTable.AsEnumerable())
@@ -136,19 +136,19 @@ namespace SyneRex.BusinessLogic.invoices
 						loadOtherTitle = item["ldOtherTitle"].ToString(),
 						invBroker = item["Broker"].ToString(),
 						invBrokerAddr = item["BrokerAddress"].ToString(),
-						invDate = txt
+						invDate = invoiceDate
 					};
-					invoice.invNumber = ((invoiceNumber == null) ? num.ToString() : item["LoadInvoiceNumber"].ToString());
+					invoice.invNumber = ((invoiceNumber == null) ? nextInvoiceNumber.ToString() : item["LoadInvoiceNumber"].ToString());
 					invoice.loadTruck = item["LoadTruck"].ToString();
 					invoice.loadTrailer = item["LoadTrailer"].ToString();
 					invoice.firstStop = item["firstStop"].ToString();
 					invoice.lastStop = item["lastStop"].ToString();
 					invoice invoice2 = invoice;
 					invoice2.reInvoice = invoiceNumber != null;
-					invoice2.reInvoiceAsRevised = ((text2 == "Yes") ? "Yes" : null);
+					invoice2.reInvoiceAsRevised = ((reInvoiceRevised == "Yes") ? "Yes" : null);
 					// A revised reissue is dated now; otherwise the stored invoice date is kept
 					// when the query returned that column.
-					invoice2.reInvoiceDate = ((text2 == "Yes") ? DateTime.Now : (dataTable.Columns.Contains("LoadInvoiceDate") ? DateTime.Parse(item["LoadInvoiceDate"].ToString()) : DateTime.Now));
+					invoice2.reInvoiceDate = ((reInvoiceRevised == "Yes") ? DateTime.Now : (dataTable.Columns.Contains("LoadInvoiceDate") ? DateTime.Parse(item["LoadInvoiceDate"].ToString()) : DateTime.Now));
 					invoice2.loadDoNotFactor = item["doNotFactor"].ToString();
 					invoice2.loadDoNotInvoice = item["doNotInvoice"].ToString();
 					if (invoiceToReCreate != null)
@@ -159,14 +159,14 @@ namespace SyneRex.BusinessLogic.invoices
 						// so a later call is not taken for a re-creation.
 						invoiceToReCreate = null;
 					}
-					double result3;
+					double invoiceTotal;
 					// Loads whose total is zero or unparsable are skipped, and they consume no
 					// invoice number. The number advances only for loads that are kept.
-					if (double.TryParse(invoice2.invAmount, out result3) && result3 != 0.0)
+					if (double.TryParse(invoice2.invAmount, out invoiceTotal) && invoiceTotal != 0.0)
 					{
 						list.Add(invoice2);
-						num += 1.0;
-						SyneRex.UI.frmInvoices.nextInvoiceNumber = num.ToString();
+						nextInvoiceNumber += 1.0;
+						SyneRex.UI.frmInvoices.nextInvoiceNumber = nextInvoiceNumber.ToString();
 					}
 				}
 				if (list.Count < 1)
@@ -184,12 +184,12 @@ namespace SyneRex.BusinessLogic.invoices
 					SyneRex.UI.frmProcessCounter.processingStatement = "";
 					return result;
 				}
-				int num2 = 0;
-				foreach (invoice item2 in list)
+				int processed = 0;
+				foreach (invoice inv in list)
 				{
-					num2++;
-					SyneRex.UI.frmProcessCounter.processingStatement = $"Processing {num2} of {list.Count}";
-					new createInvoiceDocument(item2, company, factoringCompany);
+					processed++;
+					SyneRex.UI.frmProcessCounter.processingStatement = $"Processing {processed} of {list.Count}";
+					new createInvoiceDocument(inv, company, factoringCompany);
 				}
 				// Invoices are stored only after every document has been built, in a single call
 				// for the whole list.
