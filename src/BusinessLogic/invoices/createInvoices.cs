@@ -246,48 +246,48 @@ namespace SyneRex.BusinessLogic.invoices
 			{
 				invoiceFollowUp invoiceFollowUp = new invoiceFollowUp();
 				// Hours 0-11 give "morning", 12-17 "afternoon", and 18-23 "evening".
-				string text = (DateTime.Now.Hour < 12) ? "morning" : ((DateTime.Now.Hour >= 18) ? "evening" : "afternoon");
-				string text2 = item["LoadFactoringCompany"].ToString();
-				string text3 = BusinessLogic.formats.format.moneyFormat_to_display(item["LoadInvoiceAmount"].ToString());
-				string text4 = item["LoadNumber"].ToString();
-				string text5 = item["LoadInvoiceNumber"].ToString();
-				string text6 = BusinessLogic.formats.format.dateFormat_to_display(item["LoadInvoiceDate"].ToString());
+				string dayPart = (DateTime.Now.Hour < 12) ? "morning" : ((DateTime.Now.Hour >= 18) ? "evening" : "afternoon");
+				string factoringCompany = item["LoadFactoringCompany"].ToString();
+				string invoiceAmount = BusinessLogic.formats.format.moneyFormat_to_display(item["LoadInvoiceAmount"].ToString());
+				string loadNumber = item["LoadNumber"].ToString();
+				string invoiceNumber = item["LoadInvoiceNumber"].ToString();
+				string invoiceDate = BusinessLogic.formats.format.dateFormat_to_display(item["LoadInvoiceDate"].ToString());
 				string compMgrName = frmELNEBEX.c.compMgrName;
 				string compThisName = frmELNEBEX.c.compThisName;
 				string compPhone = frmELNEBEX.c.compPhone;
 				string mC = frmELNEBEX._MC;
-				string emailMessage = "Good " + text + "\n\nAccording to our records, and those of the factoring company (" + text2 + ") your balance of " + text3 + " is still outstanding. \n\nIn the event you have not received these messages and documents, we have provided a summary of your account below.\n\nLoad Number: " + text4 + "\nInvoice Number: " + text5 + "\nInvoice Date: " + text6 + "\nInvoice Amount: " + text3 + "\n\nWe would much appreciate if you would let us know the status of this payment.\nPlease Note: The invoice amount is payable to " + text2 + "\n\nThank you for your prompt response to this request and for your continued business.\n\nSincerely\n\n" + compMgrName + "\nAccounts Receivable\n" + compThisName + "\nMC# " + mC + "\n" + compPhone;
+				string emailMessage = "Good " + dayPart + "\n\nAccording to our records, and those of the factoring company (" + factoringCompany + ") your balance of " + invoiceAmount + " is still outstanding. \n\nIn the event you have not received these messages and documents, we have provided a summary of your account below.\n\nLoad Number: " + loadNumber + "\nInvoice Number: " + invoiceNumber + "\nInvoice Date: " + invoiceDate + "\nInvoice Amount: " + invoiceAmount + "\n\nWe would much appreciate if you would let us know the status of this payment.\nPlease Note: The invoice amount is payable to " + factoringCompany + "\n\nThank you for your prompt response to this request and for your continued business.\n\nSincerely\n\n" + compMgrName + "\nAccounts Receivable\n" + compThisName + "\nMC# " + mC + "\n" + compPhone;
 				invoiceFollowUp.emailSender = frmELNEBEX.c.compEmail;
 				invoiceFollowUp.emailReceiver = item["LoadBrokerInvoiceEmail"].ToString();
-				invoiceFollowUp.emailSubject = "Load Number " + text4 + " Payment Inquiry";
+				invoiceFollowUp.emailSubject = "Load Number " + loadNumber + " Payment Inquiry";
 				invoiceFollowUp.emailMessage = emailMessage;
 				list.Add(invoiceFollowUp);
 			}
 			// Collects the load numbers of drafts that have no recipient address. The header line
 			// is written only once, before the first of them.
-			string text7 = "";
-			foreach (invoiceFollowUp item2 in list)
+			string missingEmailLoads = "";
+			foreach (invoiceFollowUp draft in list)
 			{
-				if (string.IsNullOrWhiteSpace(item2.emailReceiver))
+				if (string.IsNullOrWhiteSpace(draft.emailReceiver))
 				{
-					if (text7 == "")
+					if (missingEmailLoads == "")
 					{
-						text7 = "\n\nMISSING BROKER EMAIL(S)\n " + item2.emailSubject.Replace(" Payment Inquiry", "") + "\n";
+						missingEmailLoads = "\n\nMISSING BROKER EMAIL(S)\n " + draft.emailSubject.Replace(" Payment Inquiry", "") + "\n";
 						continue;
 					}
-					text7 = text7 + " " + item2.emailSubject.Replace(" Payment Inquiry", "") + "\n";
+					missingEmailLoads = missingEmailLoads + " " + draft.emailSubject.Replace(" Payment Inquiry", "") + "\n";
 				}
 			}
 			if (list.Count > 0)
 			{
-				string text8 = frmELNEBEX.doc_Destination + "\\invEmails.txt";
+				string invEmailsPath = frmELNEBEX.doc_Destination + "\\invEmails.txt";
 				// Only the first draft is written to the file, followed by the list of loads with
 				// missing emails. Every draft is still returned to the caller.
-				string contents = "FROM: " + list[0].emailSender + "\nTO: " + list[0].emailReceiver + "\nSUBJECT: " + list[0].emailSubject + "\n\nMESSAGE: " + list[0].emailMessage + text7;
-				File.WriteAllText(text8, contents);
-				if (File.Exists(text8))
+				string contents = "FROM: " + list[0].emailSender + "\nTO: " + list[0].emailReceiver + "\nSUBJECT: " + list[0].emailSubject + "\n\nMESSAGE: " + list[0].emailMessage + missingEmailLoads;
+				File.WriteAllText(invEmailsPath, contents);
+				if (File.Exists(invEmailsPath))
 				{
-					try { SyneRex.DataAccess.Helper.openWithShell(text8); } catch { }
+					try { SyneRex.DataAccess.Helper.openWithShell(invEmailsPath); } catch { }
 				}
 			}
 			return list;
