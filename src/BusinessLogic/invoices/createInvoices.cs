@@ -74,7 +74,7 @@ namespace SyneRex.BusinessLogic.invoices
 					// selects the LoadInvoice* columns used further down.
 					sql_Str = "SELECT LoadNumber, IFNULL(LoadAmount,0) AS ldAmount, IFNULL(LoadLumper,0) AS ldLumper, IFNULL(LoadDetention,0) AS ldDetention, IFNULL(LoadTONU,0) AS ldTONU, IFNULL(LoadOther1,0) AS ldOther,LoadOtherTitle1 AS ldOtherTitle,(IFNULL(LoadAmount,0) + IFNULL(LoadLumper,0) + IFNULL(LoadDetention,0) + IFNULL(LoadTONU,0) + IFNULL(LoadOther1,0)) AS ldInvTotal,LoadBroker AS Broker,CASE WHEN LoadBrokerInvoiceAddress IS NULL OR LENGTH(LoadBrokerInvoiceAddress) < 3 THEN (SELECT BrokerLineAddressInvoice FROM tblBrokers WHERE BrName = LoadBroker LIMIT 1) ELSE LoadBrokerInvoiceAddress END AS BrokerAddress,LoadTruck,LoadTrailer,Stop1 AS firstStop, COALESCE(Stop12,Stop11,Stop10,Stop9,Stop8,Stop7,Stop6,Stop5,Stop4,Stop3,Stop2) AS lastStop ,LoadDate,doNotFactor,LoadInvoiceNumber,LoadInvoiceAmount,LoadInvoiceDate,doNotInvoice FROM tblLoads1 WHERE LoadThisCo = '" + mcSql + "' AND LoadInvoiceNumber IN('" + string.Join("','", invoiceNumber.Select(sqlSafe).ToArray()) + "') AND (doNotInvoice IS NULL OR LENGTH(doNotInvoice) < 2) AND RateConfirmation = 'Confirmation' AND BOL = 'BOL' AND LoadTruck IS NOT NULL AND LoadTrailer IS NOT NULL AND LoadDriver1 IS NOT NULL AND Cancelled IS NULL" + assignedOnlyFilter + ((invoiceNumber.Count == 1 && !string.IsNullOrWhiteSpace(loadID_for_reInvoice)) ? (" AND LoadID = '" + sqlSafe(loadID_for_reInvoice) + "'") : "");
 				}
-				DataTable dataTable3 = dataTable = DataAccess.getData.get_dt(sql_Str);
+				dataTable = DataAccess.getData.get_dt(sql_Str);
 				if (dataTable.Rows.Count < 1)
 				{
 					result = "No qualifying invoices were found";
@@ -109,7 +109,6 @@ namespace SyneRex.BusinessLogic.invoices
 				string invoiceDate = DateTime.Now.ToString("MM/dd/yyyy");
 				if (invoiceToReCreate != null)
 				{
-					dataTable = dataTable3;
 					invoiceDate = invoiceToReCreate.InvoiceDate;
 					// A re-created invoice keeps its original number and date. Setting
 					// invoiceNumber to null makes the loop below use nextInvoiceNumber instead of a
@@ -143,18 +142,17 @@ namespace SyneRex.BusinessLogic.invoices
 					invoice.loadTrailer = item["LoadTrailer"].ToString();
 					invoice.firstStop = item["firstStop"].ToString();
 					invoice.lastStop = item["lastStop"].ToString();
-					invoice invoice2 = invoice;
-					invoice2.reInvoice = invoiceNumber != null;
-					invoice2.reInvoiceAsRevised = ((reInvoiceRevised == "Yes") ? "Yes" : null);
+					invoice.reInvoice = invoiceNumber != null;
+					invoice.reInvoiceAsRevised = ((reInvoiceRevised == "Yes") ? "Yes" : null);
 					// A revised reissue is dated now; otherwise the stored invoice date is kept
 					// when the query returned that column.
-					invoice2.reInvoiceDate = ((reInvoiceRevised == "Yes") ? DateTime.Now : (dataTable.Columns.Contains("LoadInvoiceDate") ? DateTime.Parse(item["LoadInvoiceDate"].ToString()) : DateTime.Now));
-					invoice2.loadDoNotFactor = item["doNotFactor"].ToString();
-					invoice2.loadDoNotInvoice = item["doNotInvoice"].ToString();
+					invoice.reInvoiceDate = ((reInvoiceRevised == "Yes") ? DateTime.Now : (dataTable.Columns.Contains("LoadInvoiceDate") ? DateTime.Parse(item["LoadInvoiceDate"].ToString()) : DateTime.Now));
+					invoice.loadDoNotFactor = item["doNotFactor"].ToString();
+					invoice.loadDoNotInvoice = item["doNotInvoice"].ToString();
 					if (invoiceToReCreate != null)
 					{
-						invoice2.reInvoice = true;
-						invoice2.reInvoiceDate = DateTime.ParseExact(invoiceToReCreate.InvoiceDate, "MM/dd/yyyy", null);
+						invoice.reInvoice = true;
+						invoice.reInvoiceDate = DateTime.ParseExact(invoiceToReCreate.InvoiceDate, "MM/dd/yyyy", null);
 						// Clearing this on the first row makes the re-create request apply once,
 						// so a later call is not taken for a re-creation.
 						invoiceToReCreate = null;
@@ -162,9 +160,9 @@ namespace SyneRex.BusinessLogic.invoices
 					double invoiceTotal;
 					// Loads whose total is zero or unparsable are skipped, and they consume no
 					// invoice number. The number advances only for loads that are kept.
-					if (double.TryParse(invoice2.invAmount, out invoiceTotal) && invoiceTotal != 0.0)
+					if (double.TryParse(invoice.invAmount, out invoiceTotal) && invoiceTotal != 0.0)
 					{
-						list.Add(invoice2);
+						list.Add(invoice);
 						nextInvoiceNumber += 1.0;
 						SyneRex.UI.frmInvoices.nextInvoiceNumber = nextInvoiceNumber.ToString();
 					}
