@@ -151,12 +151,12 @@ namespace SyneRex.UI
         /// </summary>
         private void btnCalculateSaveAndEnterLoan_Click(object sender, EventArgs e)
         {
-            string text = cmbCalculateLoanDriverNumber.Text;
-            string text2 = lblCalculateLoanDriverNumber.Text;
-            string text3 = cmbCalculateAccountNumber.Text;
-            string text4 = $"Instalment Loan Number {text3}";
-            string text5 = cmbCalculateLoanPurpose.Text;
-            string text6 = txtLoanCalcPrincipal.Text;
+            string driverNumber = cmbCalculateLoanDriverNumber.Text;
+            string driverName = lblCalculateLoanDriverNumber.Text;
+            string accountNumber = cmbCalculateAccountNumber.Text;
+            string loanTitle = $"Instalment Loan Number {accountNumber}";
+            string loanPurpose = cmbCalculateLoanPurpose.Text;
+            string principalText = txtLoanCalcPrincipal.Text;
             string desiredReponse = "Type 'YES' to proceed";
             // The dialog's answer is compared with "Yes", not with the "YES" the user is asked to
             // type.
@@ -164,7 +164,7 @@ namespace SyneRex.UI
             {
                 return;
             }
-            switch (text)
+            switch (driverNumber)
             {
                 // An empty driver number cancels after the confirmation has already been given.
                 case "":
@@ -180,14 +180,14 @@ namespace SyneRex.UI
                         }
                         PdfPTable pdfPTable = new PdfPTable(1);
                         pdfPTable.TotalWidth = 540f;
-                        PdfPCell cell = new PdfPCell(new Phrase("Schedule 1 for " + text4 + " in the amount of " + text6, new PdfFont(PdfFont.HELVETICA, 12f, 1, BaseColor.Black)));
+                        PdfPCell cell = new PdfPCell(new Phrase("Schedule 1 for " + loanTitle + " in the amount of " + principalText, new PdfFont(PdfFont.HELVETICA, 12f, 1, BaseColor.Black)));
                         cell.BackgroundColor = BaseColor.White;
                         cell.HorizontalAlignment = 0;
                         cell.BorderWidth = 0f;
                         cell.MinimumHeight = 24f;
                         cell.BorderColor = BaseColor.Black;
                         pdfPTable.AddCell(cell);
-                        cell = new PdfPCell(new Phrase("Description of Loan: " + text5, new PdfFont(PdfFont.HELVETICA, 10f, 1, BaseColor.Black)));
+                        cell = new PdfPCell(new Phrase("Description of Loan: " + loanPurpose, new PdfFont(PdfFont.HELVETICA, 10f, 1, BaseColor.Black)));
                         cell.BackgroundColor = BaseColor.White;
                         cell.HorizontalAlignment = 0;
                         cell.BorderWidth = 0f;
@@ -217,14 +217,14 @@ namespace SyneRex.UI
                         }
                         PdfPTable pdfPTable3 = new PdfPTable(1);
                         pdfPTable3.TotalWidth = 540f;
-                        PdfPCell pdfPCell2 = new PdfPCell(new Phrase("Driver Number: " + text, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black)));
+                        PdfPCell pdfPCell2 = new PdfPCell(new Phrase("Driver Number: " + driverNumber, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black)));
                         pdfPCell2.BackgroundColor = BaseColor.White;
                         pdfPCell2.HorizontalAlignment = 0;
                         pdfPCell2.BorderWidth = 0f;
                         pdfPCell2.MinimumHeight = 24f;
                         pdfPCell2.BorderColor = BaseColor.Black;
                         pdfPTable3.AddCell(pdfPCell2);
-                        pdfPCell2 = new PdfPCell(new Phrase("Driver Name: " + text2 + "  Signature: _____________________________________Date:__/__/_____", new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black)));
+                        pdfPCell2 = new PdfPCell(new Phrase("Driver Name: " + driverName + "  Signature: _____________________________________Date:__/__/_____", new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black)));
                         pdfPCell2.BackgroundColor = BaseColor.White;
                         pdfPCell2.HorizontalAlignment = 0;
                         pdfPCell2.BorderWidth = 0f;
@@ -233,12 +233,12 @@ namespace SyneRex.UI
                         pdfPTable3.AddCell(pdfPCell2);
                         // The tick count keeps repeated saves for the same driver and account from
                         // overwriting each other.
-                        string text11 = BusinessLogic.companyCarrier.company.ifta_path + DateTime.Now.Ticks + "_" + frmELNEBEX._MC + "_" + text + "_" + text3 + "_LoanSchedule.pdf";
+                        string schedulePath = BusinessLogic.companyCarrier.company.ifta_path + DateTime.Now.Ticks + "_" + frmELNEBEX._MC + "_" + driverNumber + "_" + accountNumber + "_LoanSchedule.pdf";
                         // Letter page with 10-point margins. Every table below is placed with
                         // WriteSelectedRows at absolute coordinates, so these margins do not
                         // affect their position.
                         Document document = new Document(PageSize.Letter, 10f, 10f, 10f, 10f);
-                        PdfWriter instance = PdfWriter.GetInstance(document, new FileStream(text11, FileMode.Create));
+                        PdfWriter instance = PdfWriter.GetInstance(document, new FileStream(schedulePath, FileMode.Create));
                         PdfPTable pdfPTable4 = new PdfPTable(9);
                         PdfPCell pdfPCell3 = new PdfPCell();
                         pdfPTable4.TotalWidth = 540f;
@@ -246,18 +246,18 @@ namespace SyneRex.UI
                         pdfPTable4.SetWidths(widths2);
                         pdfPTable4.LockedWidth = true;
                         document.Open();
-                        int num = 0;
-                        int num2 = 1;
-                        int num3 = 24;
+                        int rowsWritten = 0;
+                        int pageNumber = 1;
+                        int rowsPerPage = 24;
                         // This is a ceiling division giving the total page count for "Page x of
                         // y". For example, 30 rows at 24 per page gives 2 pages, and 48 rows gives
                         // 2 as well.
-                        int num4 = ((dataTable.Rows.Count % num3 == 0) ? (dataTable.Rows.Count / num3) : (dataTable.Rows.Count / num3 + 1));
+                        int pageCount = ((dataTable.Rows.Count % rowsPerPage == 0) ? (dataTable.Rows.Count / rowsPerPage) : (dataTable.Rows.Count / rowsPerPage + 1));
                         foreach (DataRow item in dataTable.AsEnumerable())
                         {
                             // The first data row is appended to the header table itself, so each
                             // page's grid starts with its column titles.
-                            if (num == 0)
+                            if (rowsWritten == 0)
                             {
                                 pdfPTable4 = pdfPTable2;
                             }
@@ -281,31 +281,31 @@ namespace SyneRex.UI
                                 pdfPCell3 = new PdfPCell(new Phrase(phrase, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black)));
                                 // The row counter runs across pages, so shading alternates
                                 // continuously rather than restarting on each page.
-                                pdfPCell3.BackgroundColor = ((num % 2 == 1) ? BaseColor.LightGray : BaseColor.White);
+                                pdfPCell3.BackgroundColor = ((rowsWritten % 2 == 1) ? BaseColor.LightGray : BaseColor.White);
                                 pdfPCell3.HorizontalAlignment = ((column2.ColumnName == "Pmt_Number") ? 1 : 2);
                                 pdfPCell3.BorderWidth = 1f;
                                 pdfPCell3.MinimumHeight = 19f;
                                 pdfPCell3.BorderColor = BaseColor.Black;
                                 pdfPTable4.AddCell(pdfPCell3);
                             }
-                            num++;
+                            rowsWritten++;
                             // A page holds 24 schedule rows. When it fills, the title block, the
                             // grid and the page number are drawn at fixed positions, and a new
                             // page is started.
-                            if (num % num3 == 0)
+                            if (rowsWritten % rowsPerPage == 0)
                             {
                                 pdfPTable.WriteSelectedRows(0, -1, 30f, 740f, instance.DirectContent);
                                 pdfPTable4.WriteSelectedRows(0, -1, 30f, 655f, instance.DirectContent);
                                 // If the rows end exactly on a full page, the signature block goes
                                 // on that page and the loop stops. This avoids a trailing empty
                                 // page.
-                                if (num == dataTable.Rows.Count)
+                                if (rowsWritten == dataTable.Rows.Count)
                                 {
-                                    string text12 = "";
-                                    Phrase text13 = new Phrase("Page " + num2 + " of " + num4 + text12, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black));
+                                    string lastPageNote = "";
+                                    Phrase lastPageLabel = new Phrase("Page " + pageNumber + " of " + pageCount + lastPageNote, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black));
                                     PdfPTable pdfPTable5 = new PdfPTable(1);
                                     pdfPTable5.TotalWidth = 250f;
-                                    PdfPCell pdfPCell4 = new PdfPCell(text13);
+                                    PdfPCell pdfPCell4 = new PdfPCell(lastPageLabel);
                                     pdfPCell4.BorderColor = BaseColor.White;
                                     pdfPTable5.AddCell(pdfPCell4);
                                     pdfPTable5.WriteSelectedRows(0, -1, 450f, 30f, instance.DirectContent);
@@ -330,29 +330,29 @@ namespace SyneRex.UI
                                 }
                                 // Non-final pages carry an initials blank next to the page number.
                                 // The last page carries the signature line instead.
-                                string text14 = "  Initials_______";
-                                Phrase text15 = new Phrase("Page " + num2 + " of " + num4 + text14, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black));
+                                string initialsNote = "  Initials_______";
+                                Phrase pageLabel = new Phrase("Page " + pageNumber + " of " + pageCount + initialsNote, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black));
                                 PdfPTable pdfPTable6 = new PdfPTable(1);
                                 pdfPTable6.TotalWidth = 250f;
-                                PdfPCell pdfPCell5 = new PdfPCell(text15);
+                                PdfPCell pdfPCell5 = new PdfPCell(pageLabel);
                                 pdfPCell5.BorderColor = BaseColor.White;
                                 pdfPTable6.AddCell(pdfPCell5);
                                 pdfPTable6.WriteSelectedRows(0, -1, 450f, 30f, instance.DirectContent);
                                 // The next page's grid starts from the freshly built header table.
                                 pdfPTable4 = pdfPTable2;
                                 document.NewPage();
-                                num2++;
+                                pageNumber++;
                             }
-                            else if (num == dataTable.Rows.Count)
+                            else if (rowsWritten == dataTable.Rows.Count)
                             {
                                 pdfPTable.WriteSelectedRows(0, -1, 30f, 740f, instance.DirectContent);
                                 pdfPTable4.WriteSelectedRows(0, -1, 30f, 655f, instance.DirectContent);
                                 pdfPTable3.WriteSelectedRows(0, -1, 30f, 100f, instance.DirectContent);
-                                string text16 = "";
-                                Phrase text17 = new Phrase("Page " + num2 + " of " + num4 + text16, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black));
+                                string lastPageNote = "";
+                                Phrase lastPageLabel = new Phrase("Page " + pageNumber + " of " + pageCount + lastPageNote, new PdfFont(PdfFont.HELVETICA, 9f, 1, BaseColor.Black));
                                 PdfPTable pdfPTable7 = new PdfPTable(1);
                                 pdfPTable7.TotalWidth = 250f;
-                                PdfPCell pdfPCell6 = new PdfPCell(text17);
+                                PdfPCell pdfPCell6 = new PdfPCell(lastPageLabel);
                                 pdfPCell6.BorderColor = BaseColor.White;
                                 pdfPTable7.AddCell(pdfPCell6);
                                 pdfPTable7.WriteSelectedRows(0, -1, 450f, 30f, instance.DirectContent);
@@ -368,7 +368,7 @@ namespace SyneRex.UI
                         // been saved.
                         try
                         {
-                            Helper.openWithShell(text11);
+                            Helper.openWithShell(schedulePath);
                         }
                         catch
                         {
