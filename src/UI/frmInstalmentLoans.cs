@@ -119,28 +119,28 @@ namespace SyneRex.UI
             dgvLoanCalcView.ColumnHeadersDefaultCellStyle.ForeColor = frmELNEBEX.lightLightGrayText;
             dgvLoanCalcView.BackgroundColor = frmELNEBEX.inputs_BackColor;
             dgvLoanCalcView.DefaultCellStyle.BackColor = frmELNEBEX.inputs_BackColor;
-            foreach (ComboBox item in panelLoansCalculator.Controls.OfType<ComboBox>())
+            foreach (ComboBox comboBox in panelLoansCalculator.Controls.OfType<ComboBox>())
             {
-                item.BackColor = frmELNEBEX.inputs_BackColor;
+                comboBox.BackColor = frmELNEBEX.inputs_BackColor;
             }
-            foreach (TextBox item2 in panelLoansCalculator.Controls.OfType<TextBox>())
+            foreach (TextBox textBox in panelLoansCalculator.Controls.OfType<TextBox>())
             {
-                item2.BackColor = frmELNEBEX.inputs_BackColor;
+                textBox.BackColor = frmELNEBEX.inputs_BackColor;
             }
-            foreach (Button item3 in panelLoansCalculator.Controls.OfType<Button>())
+            foreach (Button button in panelLoansCalculator.Controls.OfType<Button>())
             {
-                item3.BackColor = frmELNEBEX.lightNavy2;
-                item3.ForeColor = frmELNEBEX.lightLightGrayText;
+                button.BackColor = frmELNEBEX.lightNavy2;
+                button.ForeColor = frmELNEBEX.lightLightGrayText;
             }
             BackColor = frmELNEBEX.lightLightGray;
-            List<Label> list = new List<Label>();
-            list.Add(lblLoanCalcResult1);
-            list.Add(lblLoanCalcResult2);
-            list.Add(lblLoanCalcResult3);
-            list.Add(lblLoanCalcResult4);
-            foreach (Label item4 in list)
+            List<Label> resultLabels = new List<Label>();
+            resultLabels.Add(lblLoanCalcResult1);
+            resultLabels.Add(lblLoanCalcResult2);
+            resultLabels.Add(lblLoanCalcResult3);
+            resultLabels.Add(lblLoanCalcResult4);
+            foreach (Label label in resultLabels)
             {
-                item4.Text = "";
+                label.Text = "";
             }
         }
 
@@ -399,7 +399,7 @@ namespace SyneRex.UI
         /// </summary>
         private void btnCalculateAmort_Click(object sender, EventArgs e)
         {
-            string text = cmbLoanCalcInterval.Text;
+            string interval = cmbLoanCalcInterval.Text;
             dgvLoanCalcView.RowHeadersVisible = false;
             if (string.IsNullOrWhiteSpace(txtLoanCalcPrincipal.Text) || string.IsNullOrWhiteSpace(txtLoanCalcInterest.Text) || (string.IsNullOrWhiteSpace(txtLoanCalcMonths.Text) && string.IsNullOrWhiteSpace(txtLoanCalcYears.Text)))
             {
@@ -433,7 +433,7 @@ namespace SyneRex.UI
                 // This describes every row but the last as the regular payment, shown at row 0's
                 // amount, with the final row listed separately below. It assumes the table has at
                 // least one row.
-                lblLoanCalcResult1.Text = $"{amortPmt.Rows.Count - 1} X {format.moneyFormat_to_display(amortPmt.Rows[0]["Monthly_Pmt"].ToString())} {text.ToLower()} from {amortPmt.Rows[0]["Due_Date"].ToString().Replace(" 12:00:00 AM", "")}";
+                lblLoanCalcResult1.Text = $"{amortPmt.Rows.Count - 1} X {format.moneyFormat_to_display(amortPmt.Rows[0]["Monthly_Pmt"].ToString())} {interval.ToLower()} from {amortPmt.Rows[0]["Due_Date"].ToString().Replace(" 12:00:00 AM", "")}";
                 lblLoanCalcResult2.Text = $"  {1} X {format.moneyFormat_to_display(amortPmt.Rows[amortPmt.Rows.Count - 1]["Monthly_Pmt"].ToString())} final pmt on {amortPmt.Rows[amortPmt.Rows.Count - 1]["Due_Date"].ToString().Replace(" 12:00:00 AM", "")}";
                 dgvLoanCalcView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
                 foreach (DataGridViewColumn column2 in dgvLoanCalcView.Columns)
@@ -456,7 +456,7 @@ namespace SyneRex.UI
                 dgvLoanCalcView.ClearSelection();
                 // Sizes the grid to show the header plus eight rows, plus 2 for the border.
                 dgvLoanCalcView.Height = dgvLoanCalcView.ColumnHeadersHeight + dgvLoanCalcView.Rows[0].Height * 8 + 2;
-                dgvLoanCalcView.Columns["Monthly_Pmt"].HeaderText = "Pmt " + text;
+                dgvLoanCalcView.Columns["Monthly_Pmt"].HeaderText = "Pmt " + interval;
             }
         }
 
