@@ -57,11 +57,11 @@ namespace SyneRex.UI
             label2.Text = "";
             label1.ForeColor = label2.ForeColor = frmELNEBEX.lightLightGrayText;
             label1.BackColor = label2.BackColor = frmELNEBEX.lightNavy2;
-            List<Button> aatk = new List<Button>();
-            aatk.Add(btnEmailDocuments);
-            aatk.Add(btnDeleteSelectedDocument);
-            aatk.Add(btnCloseViewer);
-            foreach (Button btn in aatk)
+            List<Button> viewerButtons = new List<Button>();
+            viewerButtons.Add(btnEmailDocuments);
+            viewerButtons.Add(btnDeleteSelectedDocument);
+            viewerButtons.Add(btnCloseViewer);
+            foreach (Button btn in viewerButtons)
             {
                 format.controlBackColorAndForeColor(btn, frmELNEBEX.lightNavy2, frmELNEBEX.lightLightGrayText);
             }
