@@ -412,17 +412,17 @@ namespace SyneRex.UI
 
             // Red text marks cards whose driver is not recognized. Other rows are reset so that
             // colours from an earlier load do not carry over.
-            foreach (DataGridViewRow durg in dgvAssignFuelCards.Rows)
+            foreach (DataGridViewRow row in dgvAssignFuelCards.Rows)
             {
-                if (!durg.IsNewRow)
+                if (!row.IsNewRow)
                 {
-                    if (durg.Cells["Driver_Name"].Value != null && durg.Cells["Driver_Name"].Value.ToString().Contains(not_recognized_verbiage))
+                    if (row.Cells["Driver_Name"].Value != null && row.Cells["Driver_Name"].Value.ToString().Contains(not_recognized_verbiage))
                     {
-                        durg.DefaultCellStyle.ForeColor = Color.DarkRed;
+                        row.DefaultCellStyle.ForeColor = Color.DarkRed;
                     }
                     else
                     {
-                        durg.DefaultCellStyle.ForeColor = dgvAssignFuelCards.DefaultCellStyle.ForeColor;
+                        row.DefaultCellStyle.ForeColor = dgvAssignFuelCards.DefaultCellStyle.ForeColor;
                     }
                 }
             }
@@ -438,11 +438,11 @@ namespace SyneRex.UI
         {
             var cardAssignmentsList = new List<cardAssignments>();
 
-            foreach (DataGridViewRow durg in dgvAssignFuelCards.Rows)
+            foreach (DataGridViewRow row in dgvAssignFuelCards.Rows)
             {
                 if (
-                            !durg.IsNewRow
-                            && durg.DefaultCellStyle.BackColor == cardAssignmentBackColor
+                            !row.IsNewRow
+                            && row.DefaultCellStyle.BackColor == cardAssignmentBackColor
                   )
                 {
                     string driverNumber = "";
@@ -456,16 +456,16 @@ namespace SyneRex.UI
                     // The first word of the combo text is the new driver's number. The first word
                     // of Driver_Name, or the text after the not-recognized prefix, is the previous
                     // driver's number.
-                    string driver_number = durg.Cells["Driver_Number"].Value.ToString();
+                    string driver_number = row.Cells["Driver_Number"].Value.ToString();
 
-                    if (durg.Cells["Card_Number"].Value != null)
+                    if (row.Cells["Card_Number"].Value != null)
                     {
-                        cardNumber = durg.Cells["Card_Number"].Value.ToString().Trim();
+                        cardNumber = row.Cells["Card_Number"].Value.ToString().Trim();
                     }
 
-                    if (durg.Cells["Card_Provider"].Value != null)
+                    if (row.Cells["Card_Provider"].Value != null)
                     {
-                        cardProvider = durg.Cells["Card_Provider"].Value.ToString().Trim();
+                        cardProvider = row.Cells["Card_Provider"].Value.ToString().Trim();
                     }
 
 
@@ -479,10 +479,10 @@ namespace SyneRex.UI
                         }
                     }
 
-                    if (durg.Cells["Driver_Name"].Value != null && !string.IsNullOrWhiteSpace(durg.Cells["Driver_Name"].Value.ToString()))
+                    if (row.Cells["Driver_Name"].Value != null && !string.IsNullOrWhiteSpace(row.Cells["Driver_Name"].Value.ToString()))
                     {
 
-                        cardDriver = durg.Cells["Driver_Name"].Value.ToString();
+                        cardDriver = row.Cells["Driver_Name"].Value.ToString();
 
                         string[] driverArr = cardDriver.Split(' ');
 
@@ -530,7 +530,7 @@ namespace SyneRex.UI
                     }
                     else if (driver_number == matchVerbiage_Spreadsheet
                             && !string.IsNullOrWhiteSpace(driverNumberPrevious)
-                            && durg.DefaultCellStyle.BackColor == cardAssignmentBackColor
+                            && row.DefaultCellStyle.BackColor == cardAssignmentBackColor
                             && !string.IsNullOrWhiteSpace(cardNumber)
                             && !string.IsNullOrWhiteSpace(cardProvider)
                         )
@@ -549,7 +549,7 @@ namespace SyneRex.UI
                     {
                         if (string.IsNullOrWhiteSpace(driverNumberPrevious) || cardDriver.Contains(not_recognized_verbiage))
                         {
-                            if (durg.DefaultCellStyle.BackColor == cardAssignmentBackColor
+                            if (row.DefaultCellStyle.BackColor == cardAssignmentBackColor
                             && !string.IsNullOrWhiteSpace(cardNumber)
                             && !string.IsNullOrWhiteSpace(cardProvider))
                             {
