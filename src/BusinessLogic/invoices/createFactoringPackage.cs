@@ -1921,9 +1921,9 @@ namespace SyneRex.BusinessLogic.invoices
                                     }
                                 }
                             }
-                            catch (Exception fff444)
+                            catch (Exception ex)
                             {
-                                MessageBox.Show(fff444.Message ?? "", "FTP ERROR");
+                                MessageBox.Show(ex.Message ?? "", "FTP ERROR");
                             }
 
                         };
