@@ -121,7 +121,7 @@ namespace SyneRex.BusinessLogic.edits
                                                     value = thisAddr.ToUpper() + " is not a valid routing Address";
                                                 }
 
-                                                string ttzn = "";
+                                                string timeZone = "";
                                                 string coords = "";
 
                                                 if (address != null && address.City != null)
@@ -132,7 +132,7 @@ namespace SyneRex.BusinessLogic.edits
                                                     // zone and coordinates are cleared.
                                                     value = ("*, " + address.City + ", " + address.State + " " + address.Zip + ", " + (address.CountryAbbreviation.ToUpper() == "US" ? "USA" : address.CountryAbbreviation)).ToUpper();
 
-                                                    ttzn = addr.TimeZone;
+                                                    timeZone = addr.TimeZone;
                                                     // Coordinates are stored as "lon,lat", longitude
                                                     // first.
                                                     coords = addr.Coords.Lon + "," + addr.Coords.Lat;
@@ -142,7 +142,7 @@ namespace SyneRex.BusinessLogic.edits
                                                 // They are written only if they exist in this grid.
                                                 if (dgvWithStops.Columns[stopTimeZoneColumnName] != null)
                                                 {
-                                                    dgvWithStops[stopTimeZoneColumnName, r].Value = ttzn;
+                                                    dgvWithStops[stopTimeZoneColumnName, r].Value = timeZone;
                                                 }
                                                 if (dgvWithStops.Columns[stopLatLonColumnName] != null)
                                                 {
