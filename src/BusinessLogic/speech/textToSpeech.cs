@@ -146,8 +146,8 @@ namespace SyneRex.BusinessLogic.speech
                 var reported = "";
                 if (dtFMCSA.Rows.Count > 0)
                 {
-                    var rnnd = new Random();
-                    var index = rnnd.Next(0, dtFMCSA.Rows.Count);
+                    var random = new Random();
+                    var index = random.Next(0, dtFMCSA.Rows.Count);
                     var row = dtFMCSA.Rows[index];
                     var reg = row["Regulation"].ToString();
                     var question = Regex.Replace(row["Question"].ToString(), @"(Question)+\s[0-9]{1,}\s?\:", "Question:");
