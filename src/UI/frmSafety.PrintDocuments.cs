@@ -650,11 +650,6 @@ namespace SyneRex.UI
         /// </summary>
         private string scheduleFile(string startDate, string endDate, string _coverSheet, System.Data.DataTable dtLoadDocs, string intro_, List<List<string>> headersValues, List<List<string>> entryValues, List<float[]> widthsValues, List<string> tblNameValues)
         {
-            List<List<string>> headersValues_ = headersValues;
-            List<List<string>> entryValues_ = entryValues;
-            List<float[]> widthsValues_ = widthsValues;
-            List<string> tblNameValues_ = tblNameValues;
-
             try
             {
 
@@ -699,9 +694,9 @@ namespace SyneRex.UI
 
                         // All four lists are indexed by the same counter, so each one needs at
                         // least as many items as entryValues.
-                        for (int headerCounter = 0; headerCounter < entryValues_.Count; headerCounter++)
+                        for (int headerCounter = 0; headerCounter < entryValues.Count; headerCounter++)
                         {
-                            List<string> innerEntry = entryValues_[headerCounter];
+                            List<string> innerEntry = entryValues[headerCounter];
                             int rows = 0;
                             foreach (string rowEntry in innerEntry)
                             {
@@ -712,7 +707,7 @@ namespace SyneRex.UI
                                     tableIntro = new iTextSharp.text.pdf.PdfPTable(1);
                                     tableIntro.TotalWidth = 600f;
                                     tableIntro.SpacingBefore = 3;
-                                    introDetailsCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(tblNameValues_[headerCounter],
+                                    introDetailsCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(tblNameValues[headerCounter],
                                         new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 11, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.White)));
                                     introDetailsCell.BackgroundColor = new iTextSharp.text.BaseColor(100, 100, 100);
                                     introDetailsCell.BorderColor = new iTextSharp.text.BaseColor(255, 255, 255);
@@ -723,20 +718,20 @@ namespace SyneRex.UI
                                     doc.Add(tableIntro);
 
                                     //for each page set column widths
-                                    tableIntro = new iTextSharp.text.pdf.PdfPTable(headersValues_[headerCounter].Count);
+                                    tableIntro = new iTextSharp.text.pdf.PdfPTable(headersValues[headerCounter].Count);
                                     tableIntro.TotalWidth = 600f;
                                     // The number of widths must equal the section's header count,
                                     // or SetWidths throws and the catch below abandons the rest of
                                     // the cover.
-                                    tableIntro.SetWidths(widthsValues_[headerCounter]);
+                                    tableIntro.SetWidths(widthsValues[headerCounter]);
                                     tableIntro.LockedWidth = true;
                                     tableIntro.SpacingAfter = 3;
 
 
                                    
-                                        for (int headerSubCounter = 0; headerSubCounter < headersValues_[headerCounter].Count; headerSubCounter++)
+                                        for (int headerSubCounter = 0; headerSubCounter < headersValues[headerCounter].Count; headerSubCounter++)
                                         {
-                                            introDetailsCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(headersValues_[headerCounter][headerSubCounter],
+                                            introDetailsCell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(headersValues[headerCounter][headerSubCounter],
                                                 new iTextSharp.text.Font(iTextSharp.text.Font.TIMES_ROMAN, 10, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.White)));
                                             introDetailsCell.BackgroundColor = new iTextSharp.text.BaseColor(100, 100, 100);
                                             introDetailsCell.BorderColor = new iTextSharp.text.BaseColor(255, 255, 255);
