@@ -1,6 +1,6 @@
 -- SyneRex database: the tables the start, the login and the load window read and write.
 -- Column names are the ones the code names. Loaded by db/start; every statement can run again.
--- Each part appends its own tables below (CREATE TABLE IF NOT EXISTS), or new columns with
+-- Each section below creates its tables (CREATE TABLE IF NOT EXISTS) or adds new columns with
 -- ALTER TABLE ... ADD COLUMN IF NOT EXISTS.
 -- No licence row ships here: with no tblListItems 'ELNEBEX_New' row the login says expired.
 
@@ -257,7 +257,7 @@ CREATE TABLE IF NOT EXISTS tblConfiguredFactoringCo (
   MaxNoOfInvoicesPerSchedule DOUBLE NOT NULL DEFAULT 0
 );
 
--- Loads part: stops past 12, per-state miles, notes, stop check-ins, rate-confirmation text,
+-- Loads: stops past 12, per-state miles, notes, stop check-ins, rate-confirmation text,
 -- broker stop codes, and the tables a load-number change also renames.
 CREATE TABLE IF NOT EXISTS tblStops (
   StopsID INT AUTO_INCREMENT PRIMARY KEY,
@@ -323,7 +323,7 @@ CREATE OR REPLACE VIEW viewLoadDuplicates AS
   FROM tblLoads1 WHERE Cancelled IS NULL
   GROUP BY CONCAT_WS('|', Stop1, Stop2, LoadAmount, LoadDate, LoadDriver1), LoadThisCo HAVING COUNT(*) > 1;
 
--- Setup part: driver, owner and staff columns the setup screens read and write, the driver's
+-- Setup: driver, owner and staff columns the setup screens read and write, the driver's
 -- assigned truck and dispatcher, and the broker options.
 ALTER TABLE tblDrivers
   ADD COLUMN IF NOT EXISTS Address VARCHAR(255), ADD COLUMN IF NOT EXISTS City VARCHAR(255),
@@ -419,7 +419,7 @@ INSERT IGNORE INTO tblSMS_ControlledSubstancesAlcoholBASIC VALUES ('392.4(a)', '
 INSERT IGNORE INTO tblSMS_HazardousMaterialsComplianceBASIC VALUES ('177.817(a)', 'No shipping papers for hazardous materials', 'Documentation', 5);
 
 -- Settlements and checks: the tables the settlement windows, frmAdjustments, frmDriverTruckDeposit,
--- the recurring expenses and CheckWriter read and write. Appended to db/schema.sql.
+-- the recurring expenses and CheckWriter read and write.
 
 CREATE TABLE IF NOT EXISTS tblIncomeAdjustments (
   IncomeAdjustmentsID INT AUTO_INCREMENT PRIMARY KEY,
@@ -489,14 +489,14 @@ CREATE TABLE IF NOT EXISTS tblFuelCardsAssigned (
   DateAdded DATE, DateRemoved DATE, submittedDateTime DATETIME
 );
 
--- The driver columns the settlement statement reads (the setup part adds the same ones).
+-- The driver columns the settlement statement reads (the setup section adds the same ones).
 ALTER TABLE tblDrivers
   ADD COLUMN IF NOT EXISTS DBAName VARCHAR(255), ADD COLUMN IF NOT EXISTS AddressSingleLine VARCHAR(500),
   ADD COLUMN IF NOT EXISTS CurrentPayPlan VARCHAR(64), ADD COLUMN IF NOT EXISTS DispatchPercent DOUBLE,
   ADD COLUMN IF NOT EXISTS HiredMileageRate DOUBLE, ADD COLUMN IF NOT EXISTS DeadHeadMileageRate DOUBLE,
   ADD COLUMN IF NOT EXISTS FreeDeadHeadMiles DOUBLE;
 
--- Settlement columns on tables the expenses part also makes (whichever runs first makes the table).
+-- Settlement columns on tables the expenses section also uses.
 ALTER TABLE tblExpenseForm ADD COLUMN IF NOT EXISTS TruckNumber VARCHAR(64), ADD COLUMN IF NOT EXISTS dOther1 VARCHAR(255),
   ADD COLUMN IF NOT EXISTS SettleDocNameString VARCHAR(500), ADD COLUMN IF NOT EXISTS SettleDate DATE;
 
@@ -534,7 +534,7 @@ CREATE TABLE IF NOT EXISTS tblOfficeExpenses (
 
 ALTER TABLE tblChecksWritten ADD COLUMN IF NOT EXISTS ChartOfAccNumber VARCHAR(16);
 
--- Ledgers other parts create: each gets the chart code, whichever file made it first.
+-- Ledgers made in other sections: each gets the chart code.
 ALTER TABLE IF EXISTS tblChecksWritten ADD COLUMN IF NOT EXISTS ChartOfAccNumber VARCHAR(16);
 
 ALTER TABLE IF EXISTS tblExpenseForm ADD COLUMN IF NOT EXISTS ChartOfAccNumber VARCHAR(16);
@@ -564,7 +564,7 @@ CREATE TABLE IF NOT EXISTS tblFMCSA_Training (
 
 -- Expenses, fuel cards and spreadsheet uploads: the tables frmAddExpenseNew, frmAllLoadsAllExpenses,
 -- frmAssignFuelCards, frmUploadSpreadsheet and the fuel imports read and write. Tables that other
--- parts also create get the columns used here added if they are missing.
+-- sections also create get the columns used here added if they are missing.
 
 ALTER TABLE tblExpensesMain ADD COLUMN IF NOT EXISTS Authorization_Number VARCHAR(64), ADD COLUMN IF NOT EXISTS TruckOrTrailer_Number VARCHAR(64), ADD COLUMN IF NOT EXISTS Vendor_Number VARCHAR(64);
 
