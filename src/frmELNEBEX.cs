@@ -246,7 +246,7 @@ namespace SyneRex
             }
         }
     
-        /// <summary>Shows one stored document (the documents part's viewer).</summary>
+        /// <summary>Shows one stored document in the ManageDocuments viewer.</summary>
         public static void docViewerNewDoc(string document, string deptNumber, string MC_Number, string docDestination, string showDeleteButton,
             string showDocSelectionControls, string isNewRateCon, bool showDocRenameControls = false, bool unused = false)
         {

@@ -13,8 +13,8 @@ using SyneRex.UI;
 namespace SyneRex.BusinessLogic.formats
 {
     /// <summary>
-    /// The ManageDocuments members that hand on to the load part's classes (rate confirmation
-    /// reader, Amazon loads, trip sheet). Built once those classes exist.
+    /// The ManageDocuments members that hand on to the load classes (rate confirmation
+    /// reader, Amazon loads, trip sheet).
     /// </summary>
     public static partial class ManageDocuments
     {
