@@ -313,6 +313,14 @@ namespace SyneRex.DataAccess
 			}
 		}
 
+		// As updateQRY, but a failed query throws its "Error: ..." text instead of returning it.
+		public static string updateQRY_orThrow(string QRY_to_Update)
+		{
+			string result = updateQRY(QRY_to_Update);
+			if (result.StartsWith("Error")) { throw new Exception(result); }
+			return result;
+		}
+
 		public static string update_Load_Data(Load ld)
 		{
 			long lastInsertedRow = -10;

@@ -450,8 +450,7 @@ namespace SyneRex.UI
                                 try
                                 {
                                     // A database failure is reported, and the form stays open.
-                                    string result = updateData.updateQRY(updateQuery);
-                                    if (result.StartsWith("Error")) { throw new Exception(result); }
+                                    updateData.updateQRY_orThrow(updateQuery);
                                 }
                                 catch (Exception ex) { BusinessLogic.messages.showAlert.msg_Info($"The loads were not settled: {ex.Message}", "SETTLEMENT FAILED"); return; }
                                 // UPDATE driver settlement screening (below)
@@ -493,8 +492,7 @@ namespace SyneRex.UI
                                                      $" AND DriverID = '{escapeSql(driverNum)}'";
                                 try
                                 {
-                                    string result = updateData.updateQRY(updateQuery);
-                                    if (result.StartsWith("Error")) { throw new Exception(result); }
+                                    updateData.updateQRY_orThrow(updateQuery);
                                 }
                                 catch (Exception ex) { BusinessLogic.messages.showAlert.msg_Info($"The expenses were not settled: {ex.Message}", "SETTLEMENT FAILED"); return; }
                                 // UPDATE driver settlement screening (below)
@@ -554,8 +552,7 @@ namespace SyneRex.UI
                                                      $" AND LoadDriver1 = '{escapeSql(driverNum)}'";
                                 try
                                 {
-                                    string result = updateData.updateQRY(updateQuery);
-                                    if (result.StartsWith("Error")) { throw new Exception(result); }
+                                    updateData.updateQRY_orThrow(updateQuery);
                                 }
                                 catch (Exception ex) { BusinessLogic.messages.showAlert.msg_Info($"The loads were not reversed: {ex.Message}", "REVERSAL FAILED"); return; }
                                 // UPDATE driver settlement screening (below)
@@ -593,8 +590,7 @@ namespace SyneRex.UI
                                                      $" AND DriverID = '{escapeSql(driverNum)}'";
                                 try
                                 {
-                                    string result = updateData.updateQRY(updateQuery);
-                                    if (result.StartsWith("Error")) { throw new Exception(result); }
+                                    updateData.updateQRY_orThrow(updateQuery);
                                 }
                                 catch (Exception ex) { BusinessLogic.messages.showAlert.msg_Info($"The expenses were not reversed: {ex.Message}", "REVERSAL FAILED"); return; }
                                 // UPDATE driver settlement screening (below)

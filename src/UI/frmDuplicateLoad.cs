@@ -231,12 +231,8 @@ namespace SyneRex.UI
                         loadNum = selRowData[0]["LoadNumber"].ToString();
                         // Cancelled is set to "yyyy-MM-dd  HH:mm:ss user", matched by company and
                         // load number. Every load row with that number in this company is updated.
-                        string result = updateData.updateQRY("UPDATE tblLoads1 SET Cancelled = CONCAT('" + DateTime.Now.ToString("yyyy-MM-dd  HH:mm:ss") + " ','" +
+                        updateData.updateQRY_orThrow("UPDATE tblLoads1 SET Cancelled = CONCAT('" + DateTime.Now.ToString("yyyy-MM-dd  HH:mm:ss") + " ','" +
                             MySqlHelper.EscapeString(BusinessLogic.time_settings.time.getUserName() ?? "") + "') WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadNumber = '" + MySqlHelper.EscapeString(loadNum) + "'");
-                        if (result.StartsWith("Error"))
-                        {
-                            throw new Exception(result);
-                        }
                         // Signals the main form to reload its load list.
                         frmELNEBEX.updateLoadsNow = "Yes";
                     }
@@ -273,12 +269,8 @@ namespace SyneRex.UI
                         loadNum = selRowData[0]["LoadNumber"].ToString();
                         // is_duplicate holds the same timestamp-and-user stamp used for
                         // cancellation.
-                        string result = updateData.updateQRY("UPDATE tblLoads1 SET is_duplicate = CONCAT('" + DateTime.Now.ToString("yyyy-MM-dd  HH:mm:ss") + " ','" +
+                        updateData.updateQRY_orThrow("UPDATE tblLoads1 SET is_duplicate = CONCAT('" + DateTime.Now.ToString("yyyy-MM-dd  HH:mm:ss") + " ','" +
                             MySqlHelper.EscapeString(BusinessLogic.time_settings.time.getUserName() ?? "") + "') WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadNumber = '" + MySqlHelper.EscapeString(loadNum) + "'");
-                        if (result.StartsWith("Error"))
-                        {
-                            throw new Exception(result);
-                        }
                         frmELNEBEX.updateLoadsNow = "Yes";
                     }
 

@@ -270,12 +270,7 @@ namespace SyneRex.UI
                 {
                     // All updates go to the database as one ';'-joined batch. Nothing runs when no
                     // reply matched anyone.
-                    string updated = updateData.updateQRY(String.Join(";", cmpRw.ToArray()));
-                    // A failed update is reported in the returned text, not thrown.
-                    if (updated.StartsWith("Error"))
-                    {
-                        throw new Exception(updated);
-                    }
+                    updateData.updateQRY_orThrow(String.Join(";", cmpRw.ToArray()));
                     // The cached tables are reloaded here, on the worker, so that getStartUpInfo
                     // in RunWorkerCompleted rebuilds the list from fresh data.
                     getData.getTablesFromDB("Drivers"); getData.getTablesFromDB("Owners"); getData.getTablesFromDB("Dispatchers");

@@ -97,11 +97,7 @@ namespace SyneRex.BusinessLogic.edits
                      updateStops + ";";
 
                 // A failed batch is reported below, and no file is renamed.
-                var result = updateData.updateQRY(fnlStr);
-                if (result.StartsWith("Error"))
-                {
-                    throw new Exception(result);
-                }
+                updateData.updateQRY_orThrow(fnlStr);
 
 
                 // The files are renamed after the database update, using the same "-number-"

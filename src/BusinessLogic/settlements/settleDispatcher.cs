@@ -532,19 +532,15 @@ namespace SyneRex.BusinessLogic.settlements
                                                         "LoadDispatcherSettleAddress = '" + sqlSafe(newName) + "'  " +
                                                         ",LoadDispatcherSettleAmounts = CONCAT_WS('|',LoadDispatcherSettleAmounts," + _safeStampAmt + ") " +
                                                         "WHERE LoadThisCo = '" + frmELNEBEX._MC + "' AND LoadID IN('" + string.Join("','", abl.ToArray()) + "')";
-                        // updateQRY returns its error as text. A failure in either update is
-                        // passed on to the alert below and stops the email.
-                        string updated = updateData.updateQRY(updateQuery);
+                        // A failure in either update is thrown, passed on to the alert below, and
+                        // stops the email.
+                        updateData.updateQRY_orThrow(updateQuery);
                         // Every INSERT already ends with ';'. Joining with ';' can produce
                         // ";;", which is collapsed here. With no inserts, the leading ';' is
                         // trimmed.
-                        if (!updated.StartsWith("Error") && ins + updt != "")
+                        if (ins + updt != "")
                         {
-                            updated = updateData.updateQRY((ins + ";" + updt).Replace(";;", ";").TrimStart(';'));
-                        }
-                        if (updated.StartsWith("Error"))
-                        {
-                            throw new Exception(updated);
+                            updateData.updateQRY_orThrow((ins + ";" + updt).Replace(";;", ";").TrimStart(';'));
                         }
                         // A check is printed only when the payment recorded earlier carries a
                         // check number. Other payment methods skip printing.

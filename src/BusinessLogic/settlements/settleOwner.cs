@@ -604,11 +604,7 @@ namespace SyneRex.BusinessLogic.settlements
 
                         // Both updates go in one call, separated by a semicolon. A failure is
                         // passed on to the alert below and stops the email.
-                        string updated = updateData.updateQRY((sqlRec1 + ";" + sqlRec2).Replace(";;", ";"));
-                        if (updated.StartsWith("Error"))
-                        {
-                            throw new Exception(updated);
-                        }
+                        updateData.updateQRY_orThrow((sqlRec1 + ";" + sqlRec2).Replace(";;", ";"));
 
                         //write a check
                         if (frmELNEBEX.pmtData != null)
