@@ -47,6 +47,9 @@ namespace SyneRex.UI
             // filter.
             var loadD1 = loadsLoc.Select("LoadNumber = '" + load_number.Replace("'", "''") + "'");
 
+            // A locked number was put there for the previous load, so it does not carry over; a
+            // number the user typed (box enabled) is kept.
+            if (!this.textBoxInvoiceNumber.Enabled) this.textBoxInvoiceNumber.Text = "";
             this.textBoxInvoiceNumber.Enabled = true;
 
             // The newest invoice (latest date, then highest number) sets the upper bound, or 1001

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -196,6 +197,7 @@ namespace SyneRex.Tests
             Start();
             ReadyLoad("INV-4", 1200);
             ReadyLoad("INV-5", 800);
+            frmInvoices.nextInvoiceNumber = "1005"; // leaves 1001 to 1004 free to type below
             CreateInvoices(new List<string> { "INV-4" });
             string number = Load("INV-4")["LoadInvoiceNumber"].ToString();
 
@@ -204,6 +206,17 @@ namespace SyneRex.Tests
             {
                 var form = new frmInvoicesReCreate();
                 form.Show();
+                var invoiceBox = Ui.Get<TextBox>(form, "textBoxInvoiceNumber");
+                // The number the window put in for the invoiced load does not carry over to a load
+                // without one; a number then typed for that load is kept.
+                foreach (var (load, typed, shown, color) in new[] { ("INV-4", null, number, Color.LightGreen), ("INV-5", null, "", Color.Orange), ("INV-5", "1002", "1002", Color.LightGreen) })
+                {
+                    Ui.Get<TextBox>(form, "textBoxLoadNumber").Text = load;
+                    if (typed != null) invoiceBox.Text = typed;
+                    Ui.Call(form, "termsAndCond", load); // what leaving either box does
+                    Assert.Equal(shown, invoiceBox.Text);
+                    Assert.Equal(color, form.BackColor);
+                }
                 Ui.Get<TextBox>(form, "textBoxLoadNumber").Text = "INV-4";
                 Ui.Call(form, "termsAndCond", "INV-4"); // what leaving the box does
                 Ui.Get<CheckBox>(form, "checkBox1").Checked = true;
