@@ -145,10 +145,14 @@ namespace SyneRex.UI
                         {
                             string displaySelectedBrokers = string.Join("\n", selectedBrokerMaster.Select(a => a.broker).ToArray());
 
+                            // The timer is stopped while the alert is open, as Windows raises Tick
+                            // again inside the dialog's message loop and would open more alerts.
+                            timerDirectBill.Stop();
                             showAlert.msg_Info("You may not select more than 1 Broker to invoice!" +
                                "\nYou may select multiple invoices for the same Broker." +
                                "\n\nCurrent Brokers Selected: " +
                                "\n" + displaySelectedBrokers, "MULTIPLE BROKERS SELECTED - ONLY 1 BROKER ALLOWED AT A TIME");
+                            timerDirectBill.Start();
 
                             // The entry with the newest timeSelected is treated as the latest
                             // choice. Its load is unticked so that the earlier broker stays

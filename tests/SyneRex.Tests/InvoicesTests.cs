@@ -96,8 +96,8 @@ namespace SyneRex.Tests
 
         static string Invoice(string load) => Directory.GetFiles(Path.Combine(frmELNEBEX.doc_Destination, "1001"), "*-" + Load(load)["LoadInvoiceNumber"] + "-Invoice.pdf").OrderBy(f => f).Last();
 
-        /// <summary>Runs the action on the UI thread, typing the keyword into each confirmation and closing message boxes.</summary>
-        static void Answering(string keyword, Action action, string file = null)
+        /// <summary>Runs the action on the UI thread, typing the keyword into each confirmation and closing message boxes (shown first to seen, if given).</summary>
+        static void Answering(string keyword, Action action, string file = null, Action<Form> seen = null)
         {
             Ui.Run(() =>
             {
@@ -119,7 +119,7 @@ namespace SyneRex.Tests
                             Ui.Get<TextBox>(input, "txtInputCommand").Text = keyword;
                             Ui.Get<Button>(input, "btnInputOk").PerformClick();
                         }
-                        else if (f.Modal && !(f is frmInputCommands)) { f.DialogResult = DialogResult.Yes; f.Close(); }
+                        else if (f.Modal && !(f is frmInputCommands)) { seen?.Invoke(f); f.DialogResult = DialogResult.Yes; f.Close(); }
                     }
                 };
                 t.Start();
@@ -328,19 +328,25 @@ namespace SyneRex.Tests
             Start();
             foreach (var (load, broker) in new[] { ("DB-2", "ACME BROKERS"), ("DB-3", "ZETA BROKERS") })
                 TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadDate, LoadInvoiceNumber, LoadInvoiceAmount, doNotFactor) VALUES (@l, @mc, @b, @d, '7001', 500, 'Yes')", "@l", load, "@mc", MC, "@b", broker, "@d", today);
+            Timer timer = null;
+            var runningWhileAlertShown = new List<bool>();
             Answering("", () =>
             {
                 var form = new frmDirectBill();
                 form.Show();
-                Ui.Get<Timer>(form, "timerDirectBill").Stop();
+                timer = Ui.Get<Timer>(form, "timerDirectBill"); // running, as the constructor leaves it
                 var table = (DataTable)Ui.Get<DataGridView>(form, "dgvDirectBill").DataSource;
                 DataRow second = table.AsEnumerable().Single(r => r["LoadNumber"].ToString() == "DB-3");
                 second["Send"] = true; // the user ticks the other broker's load
                 Ui.Call(form, "timerDirectBill_Tick", form, EventArgs.Empty);
                 Assert.False((bool)second["Send"]);
                 Assert.True((bool)table.AsEnumerable().Single(r => r["LoadNumber"].ToString() == "DB-2")["Send"]);
+                Assert.True(timer.Enabled); // started again after the alert
                 form.Close();
-            });
+            }, seen: dialog => runningWhileAlertShown.Add(timer.Enabled));
+            // One alert, shown while the timer was stopped: a running timer's Tick would open
+            // another inside the alert's message loop.
+            Assert.Equal(new[] { false }, runningWhileAlertShown);
         }
 
         [Fact]
