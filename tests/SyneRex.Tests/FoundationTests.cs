@@ -259,13 +259,16 @@ namespace SyneRex.Tests
         {
             // Neither row is for the running version, so neither passes the login's expiry check.
             TestDb.Exec("DELETE FROM tblListItems WHERE Category = 'ELNEBEX_New'");
-            TestDb.Exec("INSERT INTO tblListItems (Category, ListItem, Description) VALUES ('ELNEBEX_New', '2020-01-01', '0.9.0')");
+            // 0.9.10 is older than 1.0.0 and 1.1 newer, each part compared as a number.
+            TestDb.Exec("INSERT INTO tblListItems (Category, ListItem, Description) VALUES ('ELNEBEX_New', '2020-01-01', '0.9.0'), ('ELNEBEX_New', '2020-01-01', '0.9.10')");
             try
             {
                 InShell("918004", (shell, form2) =>
                 {
                     var item = Ui.Get<ToolStripMenuItem>(form2, "checkForUpdatesToolStripMenuItem");
                     Assert.Equal("You are running the newest version listed, 1.0.0.", Messages(item.PerformClick).Single());
+                    TestDb.Exec("INSERT INTO tblListItems (Category, ListItem, Description) VALUES ('ELNEBEX_New', '2020-01-01', '1.1')");
+                    Assert.StartsWith("A newer version than 1.0.0 is listed.", Messages(item.PerformClick).Single());
                     TestDb.Exec("INSERT INTO tblListItems (Category, ListItem, Description) VALUES ('ELNEBEX_New', '2020-01-01', '9.9.9')");
                     Assert.StartsWith("A newer version than 1.0.0 is listed.", Messages(item.PerformClick).Single());
                 });

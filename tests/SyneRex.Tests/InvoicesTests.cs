@@ -269,6 +269,19 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void Factoring_for_a_factor_missing_from_the_configured_list_makes_the_package()
+        {
+            Start("1016");
+            TestDb.Exec("DELETE FROM tblConfiguredFactoringCo WHERE FNumber = '1016'");
+            ReadyLoad("FAC-3", 1500);
+            CreateInvoices(new List<string> { "FAC-3" });
+            string result = "";
+            Answering("", () => result = createFactoringPackage.createFactoringPackageNew());
+            Assert.Equal("Complete", result);
+            Assert.Equal(1500.0, Convert.ToDouble(Load("FAC-3")["LoadFactoredAmount"]));
+        }
+
+        [Fact]
         public void Refactoring_resends_and_reversing_clears_the_factored_columns()
         {
             Start("1015");

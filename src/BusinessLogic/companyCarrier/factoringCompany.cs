@@ -201,9 +201,9 @@ namespace SyneRex.BusinessLogic.companyCarrier
                 this._factorCityStateZip = row["FCity"].ToString() + ", " + row["FState"].ToString() + " " + row["FZip"].ToString();
                 this._factorCompPhone = row["FTelephone"].ToString();
                 this._FNumberID = row["FNumber"].ToString();
-                // double.Parse uses the current culture and throws on an empty or non-numeric
-                // value, so a NULL MaxNoOfInvoices from the subquery stops the constructor here.
-                this._maxNoOfInvoices = double.Parse(row["MaxNoOfInvoices"].ToString());
+                // A factor with no tblConfiguredFactoringCo row gives a NULL MaxNoOfInvoices,
+                // read as 0, the column's default.
+                this._maxNoOfInvoices = row["MaxNoOfInvoices"] == DBNull.Value ? 0 : double.Parse(row["MaxNoOfInvoices"].ToString());
                 this._factorPercent = double.Parse(row["FactorRate"].ToString());
                 this._factorCompEmail = row["FEmail"].ToString();
                 this._companyCodeWithFactoringCo = row["CompanyIDCode"].ToString();

@@ -219,17 +219,17 @@ namespace SyneRex.BusinessLogic.time_settings
         {
             bool update_available = false;
 
-            // Version strings lose their dots before being compared as numbers, so "1.2.3" becomes
-            // 123; the newest listed version comes first.
-            List<double> sortedListItems = (from dr in getData.getTableData("ListItems").AsEnumerable()
+            // Version strings are compared part by part as numbers, so "0.9.10" is older than
+            // "1.0.0"; the newest listed version comes first.
+            List<Version> sortedListItems = (from dr in getData.getTableData("ListItems").AsEnumerable()
                                             where dr["Category"].ToString() == "ELNEBEX_New"
-                                            select new be<DataRow, double>(dr, Convert.ToDouble(dr["Description"].ToString().Replace(".", "").Trim()))
+                                            select new be<DataRow, Version>(dr, new Version(dr["Description"].ToString().Trim()))
                                              into a
                                             orderby a.vNum descending
                                             select a.vNum).ToList();
             List<string> setup_update_files = new List<string>();
 
-            double previousVersion = double.Parse(frmELNEBEX.version_.Replace(".", "").Trim());
+            Version previousVersion = new Version(frmELNEBEX.version_.Trim());
 
             // At least one ELNEBEX_New list row must exist or indexing the empty list throws.
             if (sortedListItems[0] > previousVersion)
@@ -267,15 +267,15 @@ namespace SyneRex.BusinessLogic.time_settings
         /// </summary>
         public static void is_software_update_available(Button btnUpdateDisplay)
         {
-            List<double> sortedListItems = (from dr in getData.getTableData("ListItems").AsEnumerable()
+            List<Version> sortedListItems = (from dr in getData.getTableData("ListItems").AsEnumerable()
                                             where dr["Category"].ToString() == "ELNEBEX_New"
-                                            select new be<DataRow, double>(dr, Convert.ToDouble(dr["Description"].ToString().Replace(".", "").Trim()))
+                                            select new be<DataRow, Version>(dr, new Version(dr["Description"].ToString().Trim()))
                                              into a
                                             orderby a.vNum descending
                                             select a.vNum).ToList();
             List<string> setup_update_files = new List<string>();
 
-            double previousVersion = double.Parse(frmELNEBEX.version_.Replace(".", "").Trim());
+            Version previousVersion = new Version(frmELNEBEX.version_.Trim());
 
             if (sortedListItems[0] > previousVersion)
             {
