@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -568,6 +569,36 @@ namespace SyneRex.Tests
             rc.stops.ForEach(x => { x.Date = x.DateTime.ToString("MM/dd/yyyy"); x.Time = x.DateTime.ToString("HH:mm"); });
             Assert.Contains("NOBODY FREIGHT is not setup", frmRateConReadMessage.saveNewLoad(rc));
             Assert.Null(Value("B230", "LoadID"));
+        }
+
+        [Fact]
+        public void A_name_search_keeps_its_results_on_its_own_directory_and_resolves_the_pick()
+        {
+            var brokers = new DataTable();
+            brokers.Columns.Add("BrName");
+            brokers.Columns.Add("DisplayData");
+            brokers.Rows.Add("ACME LOGISTICS LLC", "B1 - DALLAS");
+            brokers.Rows.Add("ZEN FREIGHT", "B2 - TULSA");
+            string picked = null;
+            Ui.Run(() =>
+            {
+                using (var f = new Form())
+                {
+                    var box = new TextBox();
+                    var grid = new DataGridView();
+                    f.Controls.Add(box);
+                    f.Controls.Add(grid);
+                    f.Show();
+                    box.Focus();
+                    var search = new BusinessLogic.searchFor.id_directory { dtSource = brokers, fieldNameSought = "BrName", fieldValueSought = "ACME",
+                        displayFieldName = "DisplayData", displayFieldNameAKA = "Broker Info", displayDGV = grid, affected_textboxes = new List<TextBox> { box } };
+                    BusinessLogic.searchFor.id_directory.searchResults(search);
+                    Assert.Equal(1, search.dtSearchedResults == null ? -1 : search.dtSearchedResults.Rows.Count);
+                    Assert.Equal("Broker Info  -  1 Record Found", grid.Columns["DisplayData"].HeaderText);
+                    picked = BusinessLogic.searchFor.id_directory.searchResultsValue(search);
+                }
+            });
+            Assert.Equal("ACME LOGISTICS LLC", picked);
         }
     }
 }

@@ -137,7 +137,7 @@ namespace SyneRex.BusinessLogic.searchFor
         /// <summary>
         /// Filters dtSource, binds the matches to displayDGV, styles it and shows it only when one
         /// of the affected controls has focus. It also stores the bound table in
-        /// Form2.id_number.dtSearchedResults.
+        /// id.dtSearchedResults.
         /// </summary>
         public static void searchResults(id_directory id)
         {
@@ -167,14 +167,14 @@ namespace SyneRex.BusinessLogic.searchFor
                 // An empty table with the same columns is bound instead of null, so the grid keeps
                 // its schema and dtSearchedResults becomes non-null with zero rows.
                 displayDGV.DataSource = new DataView(dtSource, fieldNameSought + " LIKE '%none at all%'", "", DataViewRowState.CurrentRows).ToTable();
-                Form2.id_number.dtSearchedResults = (DataTable)displayDGV.DataSource;
+                id.dtSearchedResults = (DataTable)displayDGV.DataSource;
                 displayDGV.Visible = false;
                 return;
             }
             else if (dtResults.Rows.Count > 0)
             {
                 displayDGV.DataSource = dtResults;
-                Form2.id_number.dtSearchedResults = (DataTable)displayDGV.DataSource;
+                id.dtSearchedResults = (DataTable)displayDGV.DataSource;
             }
 
             // Only the id column and the display column stay visible. Both must exist in dtSource,
@@ -210,12 +210,11 @@ namespace SyneRex.BusinessLogic.searchFor
             displayDGV.Height = (displayDGV.ColumnHeadersHeight + 132);
             displayDGV.Columns[fieldNameSought].HeaderText = fieldNameSoughtAKA;
 
-            // The count comes from the shared Form2.id_number results just assigned, not from
-            // this instance.
+            // The count comes from this instance's results just assigned.
             int cnt = 0;
-            if (Form2.id_number.dtSearchedResults != null && Form2.id_number.dtSearchedResults.Rows.Count > 0)
+            if (id.dtSearchedResults != null && id.dtSearchedResults.Rows.Count > 0)
             {
-                cnt = Form2.id_number.dtSearchedResults.Rows.Count;
+                cnt = id.dtSearchedResults.Rows.Count;
             }            
             ;
             // Example: 1 gives "Record Found", 3 gives "Records Found".
