@@ -347,8 +347,8 @@ namespace SyneRex.UI
 
         /// <summary>
         /// Fills a template with data for the given load. Each &lt;&lt;Token&gt;&gt; is replaced by
-        /// its value. Returns "" when the load is not found. Tokens that are not known are left in
-        /// the text unchanged.
+        /// its value. Returns the text as given when the load is not found. Tokens that are not
+        /// known are left in the text unchanged.
         /// </summary>
         public string get_Load_Text_Message(string LoadNumber_for_Data, string input_template_message)
         {
@@ -517,7 +517,7 @@ namespace SyneRex.UI
 
                 return message;
             }
-            return "";
+            return input_template_message;
         }
 
         /// <summary>

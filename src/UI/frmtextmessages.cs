@@ -330,9 +330,9 @@ namespace SyneRex.UI
                 //return string value
                 return revision_to_send;
             } //end if (t.Count() > 0)
-            // For an unknown load this returns an empty string. The caller writes that back into
-            // the message box, which clears the body.
-            return "";
+            // For an unknown load the text comes back unchanged, so the body the caller writes
+            // back into the message box is kept.
+            return input_template_message;
         }
 
         private void getText_Data()

@@ -174,6 +174,37 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void A_typed_text_is_kept_when_its_load_number_is_not_found()
+        {
+            const string body = "Call dispatch once you are loaded";
+            string texts = null, email = null;
+            Ui.Run(() =>
+            {
+                var f = new frmTextMessages();
+                f.Show();
+                Ui.Get<RichTextBox>(f, "richTextBoxTextMessagesMessage").Text = body;
+                Ui.Get<ComboBox>(f, "cmbSendTextLoadNumber").Text = "";
+                // Picking a recipient puts "Current" in the load number box, which no load has.
+                var to = Ui.Get<ComboBox>(f, "cmbTextMessagesTo");
+                to.SelectedItem = to.Items.Cast<string>().First(i => i.Contains("  D790  "));
+                Assert.Equal("Current", Ui.Get<ComboBox>(f, "cmbSendTextLoadNumber").Text);
+                Ui.Call(f, "cmbSendTextLoadNumber_Leave", f, EventArgs.Empty);
+                texts = Ui.Get<RichTextBox>(f, "richTextBoxTextMessagesMessage").Text;
+                f.Close();
+
+                var e = new frmEmail();
+                e.Show();
+                Ui.Get<RichTextBox>(e, "rtxtSendTextMessage").Text = body;
+                Ui.Get<ComboBox>(e, "cmbSendTextLoadNumber").Text = "L790999";
+                Ui.Call(e, "CmbSendTextLoadNumber_Leave", e, EventArgs.Empty);
+                email = Ui.Get<RichTextBox>(e, "rtxtSendTextMessage").Text;
+                e.Close();
+            });
+            Assert.Equal(body, texts);
+            Assert.Equal(body, email);
+        }
+
+        [Fact]
         public void Staff_are_asked_for_their_carrier_and_the_replies_are_harvested_from_the_inbox()
         {
             TestDb.Exec("UPDATE tblStaff SET cellPhoneProvider = NULL WHERE MC_Number = @mc", "@mc", MC);
