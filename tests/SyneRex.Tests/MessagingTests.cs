@@ -30,6 +30,7 @@ namespace SyneRex.Tests
                 "INSERT INTO tblListItems (Category, ListItem, Description) VALUES ('TextMessageTemplate', 'LOAD pickup', 'Load <<LoadNumber>> picks up <<PickUpDate>> near <<PickUpZipCode>>');" +
                 "INSERT INTO tblThisCoEmail (email, emailCredentials, emailDept, MC_Number) VALUES (@g, 'app-password', 'Safety', @mc), (@o, '', 'POD', @mc);" +
                 "INSERT INTO tblDrivers (DriverNumber, FullName, CellPhone, EmailAddress, AppPassword, ELD_DriverID_Number, MC_Number) VALUES ('D790', 'Dan Driver', '555-010-7901', 'dan@790009.test', 'pw', '7901', @mc);" +
+                "INSERT INTO tblDrivers (DriverNumber, FirstName, LastName, FullName, CellPhone, EmailAddress, MC_Number) VALUES ('D791', 'Ann', 'O''Neil', 'Ann O''Neil', '555-010-7911', 'ann@790009.test', @mc);" +
                 "INSERT INTO tblTrucks (TrNumber, TrMake, OwnerID, TrMC) VALUES ('T790', 'KENWORTH', 'O790', @mc);" +
                 "INSERT INTO tblOwners (sStaffNumber, sFirstName, sLastName, sEmailAddress, MC_Number) VALUES ('O790', 'Olga', 'Owner', 'olga@790009.test', @mc);" +
                 "INSERT INTO tblStaff (sStaffNumber, sFirstName, sLastName, sPhone, sEmailAddress, MC_Number) VALUES ('S790', 'Sue', 'Staff', '555-010-7902', 'sue@790009.test', @mc);" +
@@ -324,14 +325,21 @@ namespace SyneRex.Tests
         public void Safety_scan_over_the_eld_data_finds_speeding_and_a_break_running_out()
         {
             // The ELD service stand-in (stubs/KeepTruckin) answers from this data: Dan drives T790 at
-            // 75 mi/hour with 20 minutes left before his required break.
+            // 75 mi/hour with 20 minutes left before his required break, and logged a loading off
+            // duty today; Ann O'Neil, whose ELD id the office has not entered, drives at 80.
             string data = Path.Combine(Path.GetTempPath(), "kt790"), root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "stubs", "KeepTruckin"))) root = Path.GetDirectoryName(root);
             Directory.CreateDirectory(data);
             File.WriteAllText(Path.Combine(data, "api_keys.txt"), "kt790-key\n");
             File.WriteAllText(Path.Combine(data, "users.json"), "[{\"id\": 7901, \"first_name\": \"DAN\", \"last_name\": \"DRIVER\", \"role\": \"driver\", \"status\": \"active\"," +
-                " \"duty_status\": \"driving\", \"available_time\": {\"break\": 1200, \"drive\": 20000, \"shift\": 30000, \"cycle\": 100000}}]");
-            File.WriteAllText(Path.Combine(data, "vehicles.json"), "[{\"id\": 7902, \"number\": \"T790\", \"current_driver_id\": 7901, \"current_location\": {\"speed\": \"75\"}}]");
+                " \"duty_status\": \"driving\", \"available_time\": {\"break\": 1200, \"drive\": 20000, \"shift\": 30000, \"cycle\": 100000}}," +
+                " {\"id\": 7903, \"first_name\": \"ANN\", \"last_name\": \"O'NEIL\", \"role\": \"driver\", \"status\": \"active\"}]");
+            File.WriteAllText(Path.Combine(data, "vehicles.json"), "[{\"id\": 7902, \"number\": \"T790\", \"current_driver_id\": 7901, \"current_location\": {\"speed\": \"75\"}}," +
+                " {\"id\": 7904, \"number\": \"T791\", \"current_driver_id\": 7903, \"current_location\": {\"speed\": \"80\"}}]");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            File.WriteAllText(Path.Combine(data, "logs.json"), $"[{{\"id\": 7905, \"date\": \"{today}\", \"driver_first_name\": \"DAN\", \"driver_last_name\": \"DRIVER\"," +
+                $" \"driver\": {{\"id\": 7901, \"username\": \"dan790\", \"email\": \"dan@790009.test\"}}, \"events\": [{{\"event\": {{\"type\": \"off_duty\", \"notes\": \"Loading\"," +
+                $" \"location\": \"Dallas, TX\", \"start_time\": \"{today}T08:00:00\", \"end_time\": \"{today}T09:00:00\"}}}}]}}]");
             var kt = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3",
                 $"\"{root}/stubs/KeepTruckin/kt_server.py\" --port 8095 --data \"{data}\"") { UseShellExecute = false });
             string baseUrl = BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL, apiKey = frmELNEBEX.API_Key;
@@ -353,6 +361,10 @@ namespace SyneRex.Tests
             var notices = speedAndTime.newEmailsTextsToSend.Where(n => n.id_number == "D790").Select(n => n.textSubject).ToList();
             Assert.Contains("Speed Watch (75.0 mi/hour)", notices);
             Assert.Contains(notices, n => n.StartsWith("BREAK Watch"));
+            // Dan's log is found by his ELD id and by his email: its off-duty loading is texted once.
+            Assert.Single(speedAndTime.newEmailsTextsToSend, n => n.id_number == "D790" && n.textMessage.Contains("When loading, duty status should be 'on_duty'"));
+            // Ann is found by her name, apostrophe and all.
+            Assert.Contains(speedAndTime.newEmailsTextsToSend, n => n.id_number == "D791" && n.textSubject == "Speed Watch (80.0 mi/hour)");
             Assert.Equal(speedAndTime.newEmailsTextsToSend.Count, frmELNEBEX.previewTextEmail.Rows.Count);
         }
 

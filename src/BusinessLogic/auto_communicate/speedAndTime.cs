@@ -988,8 +988,7 @@ namespace SyneRex.BusinessLogic.auto_communicate
 
 						// Logs are matched by ELD id, user name and email separately and the
 						// results are joined. One log that matches on more than one key is added
-						// more than once. The row lists remove duplicate summary rows, but
-						// duplicate driver alerts are not removed.
+						// more than once, so the joined list is walked without repeats.
 						List<KeepTruckingAPI.Log> logs_present =
 							big_driverLogs
 							.Cast<KeepTruckingAPI.Log>()
@@ -1020,7 +1019,7 @@ namespace SyneRex.BusinessLogic.auto_communicate
 
 						if (logs_present.Count > 0)
 						{
-							foreach (KeepTruckingAPI.Log log in logs_present)
+							foreach (KeepTruckingAPI.Log log in logs_present.Distinct())
 							{
 								string driverELD_ID =
 									log.log.driver.id.ToString();
@@ -1576,7 +1575,7 @@ namespace SyneRex.BusinessLogic.auto_communicate
                             // last name throws here once the id, user name and email lookups have
                             // found nothing.
                             matchedTools =
-                                drivers.Select($"FirstName LIKE '%{driverFirstName.ToUpper()}%' AND LastName LIKE '%{driverLastName.ToUpper()}%'");
+                                drivers.Select($"FirstName LIKE '%{driverFirstName.ToUpper().Replace("'", "''")}%' AND LastName LIKE '%{driverLastName.ToUpper().Replace("'", "''")}%'");
                         }
 
 						// Truck path: a VIN or ELD truck id leads to the truck number, and the
