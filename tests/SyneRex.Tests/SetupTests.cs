@@ -118,7 +118,7 @@ namespace SyneRex.Tests
             Start();
             TestDb.Exec("DELETE FROM tblDrivers WHERE MC_Number = @mc; DELETE FROM tblLoads1 WHERE LoadThisCo = @mc; DELETE FROM tblExpenseForm WHERE MC_Number = @mc;" +
                 "INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadDriver1) VALUES ('S-1', @mc, CONCAT(@mc, 'S-1'), 'D100');" +
-                "INSERT INTO tblExpenseForm (DriverID, MC_Number) VALUES ('D100', @mc)", "@mc", MC);
+                "INSERT INTO tblExpenseForm (DriverID, MC_Number) VALUES ('D100', @mc); DELETE FROM tblTestDocs WHERE DocKey = CONCAT(@mc, '_D200_MED')", "@mc", MC);
             WithSetup(f =>
             {
                 Ui.Get<CheckBox>(f, "cbxDriverNewDriver").Checked = true;
@@ -142,6 +142,16 @@ namespace SyneRex.Tests
             Assert.Equal(0.25, Convert.ToDouble(driver.Rows[0]["DriverPayPercent"]), 3);
             Assert.Equal("D200", Scalar("SELECT LoadDriver1 FROM tblLoads1 WHERE LoadThisCo = @mc"));
             Assert.Equal("D200", Scalar("SELECT DriverID FROM tblExpenseForm WHERE MC_Number = @mc"));
+
+            // A number another driver holds fails at the driver row: no table is renumbered and the
+            // error is returned. A stored file that cannot be renamed is named in the message.
+            TestDb.Exec("INSERT INTO tblDrivers (DriverNumber, MC_Number, unik_Field_Added) VALUES ('D300', @mc, CONCAT(@mc, '_D300'));" +
+                "INSERT INTO tblTestDocs (Doc_Name, OtherIDNumber, Doc_MC, Doc_Dept, DocKey) VALUES (CONCAT(@mc, '-1002-D200-MED.pdf'), 'D200', @mc, '1002', CONCAT(@mc, '_D200_MED'))", "@mc", MC);
+            Assert.Contains("Duplicate entry", BusinessLogic.Setups.Driver.changeDriverNumber("D200", "D300"));
+            Assert.Equal("D200", Scalar("SELECT LoadDriver1 FROM tblLoads1 WHERE LoadThisCo = @mc"));
+            Assert.Equal("D200", Scalar("SELECT OtherIDNumber FROM tblTestDocs WHERE DocKey = CONCAT(@mc, '_D200_MED')"));
+            Assert.Contains(MC + "-1002-D200-MED.pdf was not renamed.", BusinessLogic.Setups.Driver.changeDriverNumber("D200", "D400"));
+            Assert.Equal("D400", Scalar("SELECT LoadDriver1 FROM tblLoads1 WHERE LoadThisCo = @mc"));
         }
         static void Fill(frmSetup f, params string[] pairs)
         {

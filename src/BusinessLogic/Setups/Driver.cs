@@ -24,8 +24,9 @@ namespace SyneRex.BusinessLogic.Setups
 
         /// <summary>
         /// Renumbers a driver in loads, expenses, the driver row, checks, YTD and stored documents
-        /// for the current MC only. Returns a success message, or the failure message if any step
-        /// throws, since the catch swallows the error.
+        /// for the current MC only. Returns a success message that names any stored file not
+        /// renamed, or the failure message with the error when the update batch fails, in which
+        /// case no table is changed and no file renamed.
         /// </summary>
         public static string changeDriverNumber(string driverNumberFROM, string driverNumberTO)
         {
@@ -45,34 +46,36 @@ namespace SyneRex.BusinessLogic.Setups
                 // OtherIDNumber and the file names, and afterwards this query would find nothing.
                 DataTable docsToMove = getData.get_dt("SELECT * FROM tblTestDocs WHERE Doc_MC = '" + mcSQL + "' AND OtherIDNumber = '" + fromSQL + "' AND Doc_Dept IN('1002','1007','1006','1019')");
 
-                // All statements go in one batch and are not wrapped in a transaction here, so a
-                // failure partway through can leave some tables renumbered.
-                DataAccess.updateData.updateQRY("UPDATE tblLoads1 SET LoadDriver1 = '" + toSQL + "' WHERE LoadDriver1 = '" + fromSQL + "' AND LoadThisCo = '" + mcSQL + "';" +
+                // All statements go in one batch inside one transaction: a failure partway through
+                // throws before COMMIT, and closing the connection rolls the earlier updates back.
+                DataAccess.updateData.updateQRY_orThrow("START TRANSACTION;UPDATE tblLoads1 SET LoadDriver1 = '" + toSQL + "' WHERE LoadDriver1 = '" + fromSQL + "' AND LoadThisCo = '" + mcSQL + "';" +
             "UPDATE tblLoads1 SET LoadDriver2 = '" + toSQL + "' WHERE LoadDriver2 = '" + fromSQL + "' AND LoadThisCo = '" + mcSQL + "';" +
             "UPDATE tblExpenseForm SET DriverID = '" + toSQL + "' WHERE DriverID = '" + fromSQL + "' AND MC_Number = '" + mcSQL + "';" +
             "UPDATE tblExpensesMain SET Driver_Number = '" + toSQL + "' WHERE Driver_Number = '" + fromSQL + "' AND MC_Number = '" + mcSQL + "';" +
             moveDoc_SQL + ";" +
             "UPDATE tblDrivers SET DriverNumber = '" + toSQL + "',unik_Field_Added = REPLACE(unik_Field_Added,'_" + fromSQL + "','_" + toSQL + "') WHERE DriverNumber = '" + fromSQL + "' AND MC_Number = '" + mcSQL + "';" +
             "UPDATE tblChecksWritten SET Driver_Number = '" + toSQL + "' WHERE Driver_Number = '" + fromSQL + "' AND MC_Number = '" + mcSQL + "';" +
-            "UPDATE tblYTD SET staffID = '" + toSQL + "' WHERE staffID = '" + fromSQL + "' AND MC_Number = '" + mcSQL + "';");
+            "UPDATE tblYTD SET staffID = '" + toSQL + "' WHERE staffID = '" + fromSQL + "' AND MC_Number = '" + mcSQL + "';COMMIT;");
             
                 // The stored files are renamed after the database, with the same "-number-"
                 // replacement as the SQL, so the file names match the new Doc_Name values.
+                string notRenamed = "";
                 foreach (DataRow dr in docsToMove.AsEnumerable())
                 {
                     string oldFileName = dr["Doc_Name"].ToString();
                     string newFileName = oldFileName.Replace("-" + driverNumberFROM + "-", "-" + driverNumberTO + "-");
                     string department = dr["Doc_Dept"].ToString();
 
-                    new files_ftp.ftp_MoveRename_Doc(oldFileName, newFileName, department, SyneRex.frmELNEBEX._MC);
+                    if (new files_ftp.ftp_MoveRename_Doc(oldFileName, newFileName, department, SyneRex.frmELNEBEX._MC)._Status != "Success")
+                        notRenamed += "\n" + oldFileName + " was not renamed.";
                 }                
 
                 // Reloads the drivers table so cached lists show the new number.
                 getData.getTablesFromDB("Drivers");
 
-                myReturn = "SUCCESS!  Driver Number " + driverNumberFROM + " to " + driverNumberTO + " succeeded!";
+                myReturn = "SUCCESS!  Driver Number " + driverNumberFROM + " to " + driverNumberTO + " succeeded!" + notRenamed;
             }
-            catch { }
+            catch (Exception ex) { myReturn += "\n" + ex.Message; }
 
             return myReturn;
         }
