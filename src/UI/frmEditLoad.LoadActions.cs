@@ -154,7 +154,7 @@ namespace SyneRex.UI
                 // lacks. For example, with MC "123" and dept 1001, "123-1001-abc.pdf" becomes
                 // "abc.pdf". Names without the prefix are used as they are.
                 string prefixMC_Dept = frmELNEBEX._MC + "-" + deptNumber + "-";
-                string doc_name_raw = doc_name.Substring(0, prefixMC_Dept.Length) == prefixMC_Dept ?
+                string doc_name_raw = doc_name.StartsWith(prefixMC_Dept, StringComparison.Ordinal) ?
                     doc_name.Substring(prefixMC_Dept.Length) : doc_name;
 
                 string file_path = frmELNEBEX.doc_Destination + "\\" + deptNumber + "\\" + doc_name_raw;
@@ -278,11 +278,12 @@ namespace SyneRex.UI
 
             // Invoice documents are recognised by the "-Invoice.pdf" suffix on their name.
             DataRow[] drsInvoices = ((DataTable)this.dgvFactorDocuments.DataSource).Select("Doc_Name LIKE '%-Invoice.pdf'");
-            string invoice_doc_name = this.lblInvoiceToDelete.Text;
+            string invoice_doc_name = drsInvoices.Count() == 1 ? drsInvoices[0]["Doc_Name"].ToString() : this.lblInvoiceToDelete.Text;
             string doc_path = frmELNEBEX.doc_Destination + "\\1001\\" + invoice_doc_name;
 
-            // With several invoices, the user must first open the one to delete, which fills
-            // lblInvoiceToDelete. If that file is not on disk, nothing is deleted.
+            // A single invoice is taken from the grid. With several invoices, the user must first
+            // open the one to delete, which fills lblInvoiceToDelete. If that file is not on disk,
+            // nothing is deleted.
             if (drsInvoices.Count() > 1 && !File.Exists(doc_path))
             {
                 showAlert.msg_Info("More than 1 invoice for this load.\n\nPlease select and open, above, the one you intend to delete", "SELECT/OPEN INVOICE");

@@ -137,9 +137,8 @@ namespace SyneRex.UI
                 string docDirName = new FileInfo(fullDestinationPath).Name;
                 // A file name beginning with the _MC value plus "-1" is treated as a prefixed
                 // name, and the text after "_MC-1001-" is looked for as a plain file in the same
-                // folder. The fixed length assumes a four-digit code after the dash, and a name
-                // shorter than the prefix throws here.
-                if (docDirName.Substring(0, (frmELNEBEX._MC + "-1").Length) == (frmELNEBEX._MC + "-1"))
+                // folder. The fixed length assumes a four-digit code after the dash.
+                if (docDirName.StartsWith(frmELNEBEX._MC + "-1", StringComparison.Ordinal))
                 {
                     string docType = docDirName.Substring((frmELNEBEX._MC + "-1001-").Length);
                     _1001Doc = Path.Combine(docDir, docType);

@@ -133,6 +133,9 @@ namespace SyneRex.Tests
             Start();
             ReadyLoad("INV-1", 1500, 100);
             ReadyLoad("INV-2", 900);
+            // A filed document whose name is shorter than the carrier-department prefix.
+            Pdf(Path.Combine(frmELNEBEX.doc_Destination, "1001", "W9.pdf"), "W9");
+            TestDb.Exec("INSERT INTO tblTestDocs (Doc_Name, Doc_Dept, Doc_MC, Doc_Title, LoadNumber, Doc_Date) VALUES ('W9.pdf', '1001', @mc, 'W9', 'INV-2', NOW())", "@mc", MC);
             Answering("INVOICE", () =>
             {
                 var form = new frmInvoices();

@@ -234,6 +234,46 @@ namespace SyneRex.Tests
         }
 
         [Fact]
+        public void EditLoad_opens_a_short_named_document_and_deletes_the_only_invoice_unopened()
+        {
+            Seed();
+            Load("I240");
+            string folder = Path.Combine(frmELNEBEX.doc_Destination, "1001"), invoice = DateTime.Now.Ticks + "-7240-Invoice.pdf";
+            Directory.CreateDirectory(folder);
+            File.Copy(RateCon("BOL I240"), Path.Combine(folder, "a.pdf"), true);
+            File.Copy(RateCon("INVOICE 7240"), Path.Combine(folder, invoice), true);
+            TestDb.Exec("UPDATE tblLoads1 SET LoadInvoiceNumber = '7240', LoadInvoiceAmount = 1000, LoadInvoiceDate = CURDATE() WHERE LoadThisCo = @mc AND LoadNumber = 'I240';" +
+                "INSERT INTO tblTestDocs (Doc_Name, Doc_Dept, Doc_MC, Doc_Title, LoadNumber, Doc_Date) VALUES ('a.pdf', '1001', @mc, 'BOL', 'I240', NOW()), (@n, '1001', @mc, 'Invoice', 'I240', NOW())", "@mc", MC, "@n", invoice);
+            Ui.Run(() =>
+            {
+                var f = new frmEditLoad();
+                try
+                {
+                    f.Show();
+                    Ui.Get<ComboBox>(f, "cmbEditLoadNumber").Text = "I240";
+                    Ui.Call(f, "cmbEditLoadNumber_Leave", f, EventArgs.Empty);
+                    var docs = Ui.Get<DataGridView>(f, "dgvFactorDocuments");
+                    Assert.True(Ui.PumpUntil(() => docs.Rows.Count >= 2));
+                    // A stored name shorter than the carrier-department prefix opens as it is.
+                    int bol = docs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Doc_Name"].Value.ToString() == "a.pdf").Index;
+                    Ui.Call(f, "dgvFactorDocuments_CellContentClick", docs, new DataGridViewCellEventArgs(0, bol));
+                    Assert.Contains(frmELNEBEX.viewDocsStr.Keys, k => k.EndsWith("a.pdf"));
+                    // The load's one invoice is deleted without being opened first.
+                    Ui.Answer("DELETE");
+                    Ui.Call(f, "btn_LoadsInvoiceDelete_Click", f, EventArgs.Empty);
+                }
+                finally
+                {
+                    f.Close();
+                    foreach (var v in Application.OpenForms.OfType<viewDocs>().ToList()) v.Close();
+                }
+            });
+            Assert.Equal(MC + "D", TestDb.Scalar("SELECT Doc_MC FROM tblTestDocs WHERE LoadNumber = 'I240' AND Doc_Name = @n", "@n", invoice));
+            Assert.Equal(DBNull.Value, Value("I240", "LoadInvoiceNumber"));
+            Assert.False(File.Exists(Path.Combine(folder, invoice)));
+        }
+
+        [Fact]
         public void Changing_a_load_number_renames_the_load_its_notes_and_documents()
         {
             Seed();

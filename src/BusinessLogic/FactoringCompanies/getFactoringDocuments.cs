@@ -52,8 +52,8 @@ namespace SyneRex.BusinessLogic.FactoringCompanies
                 string LoadNumber = dr["LoadNumber"].ToString();
                 string DocName = "";
                 string Doc_Name = dr["Doc_Name"].ToString();
-                // Substring throws when Doc_Name is shorter than the "MC-1001-" prefix.
-                if (Doc_Name.Substring(0, MC_Dept.Length) == MC_Dept)
+                // The "MC-1001-" prefix, when present, is dropped from the local file name.
+                if (Doc_Name.StartsWith(MC_Dept, StringComparison.Ordinal))
                 {
                     DocName = Doc_Name.Substring(MC_Dept.Length);
                 }
