@@ -261,10 +261,9 @@ namespace SyneRex.UI
             {
                 try
                 {
-                    // This takes every row in the grid's bound table, not only the highlighted
-                    // rows. Single quotes are doubled so each load number stays inside its SQL
-                    // literal.
-                    List<String> loadNumbers = ((DataTable)dgvFactorAndBrokerPmtsFactoredInvoices.DataSource).AsEnumerable().Cast<DataRow>().Select(dr => dr["LoadNumber"].ToString().Replace("'", "''")).ToList();
+                    // This takes the rows that have a highlighted cell. Single quotes are doubled
+                    // so each load number stays inside its SQL literal.
+                    List<String> loadNumbers = dgvFactorAndBrokerPmtsFactoredInvoices.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningRow).Distinct().Select(dr => dr.Cells["LoadNumber"].Value.ToString().Replace("'", "''")).ToList();
 
                     string statement = $@"UPDATE tblLoads1 SET LoadFactoredDate = NULL,LoadFactoredAmount = 0,LoadFactoringStatementAddress = NULL  
                     WHERE LoadThisCo = '{(frmELNEBEX._MC ?? "").Replace("'", "''")}' and LoadNumber IN('{string.Join("','", loadNumbers.ToArray())}')";

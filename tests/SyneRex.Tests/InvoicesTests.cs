@@ -287,16 +287,23 @@ namespace SyneRex.Tests
             Assert.Equal("Complete", result);
             Assert.NotEqual(first, Load("FAC-2")["LoadFactoringStatementAddress"].ToString());
 
+            // Of the two factored invoices shown, only the highlighted one is reversed.
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadDate, LoadInvoiceNumber, LoadInvoiceAmount, LoadFactoredDate, LoadFactoredAmount) VALUES ('FAC-3', @mc, 'ACME BROKERS', @d, '7003', 700, @d, 700)", "@mc", MC, "@d", today);
             Answering("YES", () =>
             {
                 var form = new frmFactorAndBroker();
                 form.Show();
-                Ui.Call(form, "showFactorAndBroker", "", new List<string> { "FAC-2" }, true);
+                Ui.Call(form, "showFactorAndBroker", "", new List<string> { "FAC-2", "FAC-3" }, true);
+                var grid = Ui.Get<DataGridView>(form, "dgvFactorAndBrokerPmtsFactoredInvoices");
+                Assert.Equal(2, grid.Rows.Count);
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["LoadNumber"].Value.ToString() == "FAC-2").Cells["BrokerName"].Selected = true;
                 Ui.Call(form, "btnReverseFactoring_Click", form, EventArgs.Empty); // its tab is not the one shown
                 form.Close();
             });
             Assert.Equal(DBNull.Value, Load("FAC-2")["LoadFactoredDate"]);
             Assert.Equal(0.0, Convert.ToDouble(Load("FAC-2")["LoadFactoredAmount"]));
+            Assert.Equal(700.0, Convert.ToDouble(Load("FAC-3")["LoadFactoredAmount"]));
         }
 
         [Fact]
