@@ -435,6 +435,20 @@ namespace SyneRex.Tests
             Assert.Equal(1067.0, Convert.ToDouble(Load("PAY-2")["LoadFactoredAmountReceipt"]));
             Assert.Equal(33.0, Convert.ToDouble(Load("PAY-2")["LoadFactoredAmountFee"]));
             Assert.Equal("T-77", TestDb.Scalar("SELECT InvoiceNumberFactoringCo FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc AND LoadNumber = 'PAY-2' AND Payer = 'Factor'", "@mc", MC));
+
+            // A charge-back sheet, which the import does not record, is turned away with the error.
+            string chargeBacks = Sheet("triumph-chargebacks.xlsx", "Charge Backs",
+                new object[] { "Note", "Customer", "Invoice #", "Batch #", "Purchase Date", "Invoice Amount", "Amount Paid", "Check #", "Type", "C/B Date", "Charge Back", "Total Paid", "Net Charge Back" },
+                new object[] { "", "ACME BROKERS", "T-77", "B-1", DateTime.Today.ToString("MM/dd/yyyy"), 1100, 0, "", "Charge Back", DateTime.Today.ToString("MM/dd/yyyy"), 1100, 0, 1100 });
+            var shown = new List<Form>();
+            Answering("", () =>
+            {
+                var form = new frmFactorAndBroker();
+                form.Show();
+                Ui.Call(form, "btnFactoringAndBrokerPmtsEnterReceiptFactor_Click", form, EventArgs.Empty);
+                form.Close();
+            }, chargeBacks, shown.Add);
+            Assert.Contains(shown, f => f is frmErrorMessage);
         }
 
         [Fact]

@@ -130,24 +130,24 @@ namespace SyneRex.BusinessLogic.FactoringCompanies.Funding
                     if (chargeBackHeaders.Contains(hc)) cbMatches++;
                     if (batchPaymentHeaders.Contains(hc)) batchMatches++;
                 }
-                // The error shows only when none of the three header sets is fully present. A
-                // sheet that matches only the charge-back set passes this check. It goes into no
-                // branch below and reaches the reports directly.
-                if (countMatches != pmtsHeaders.Count && cbMatches != chargeBackHeaders.Count && batchMatches != batchPaymentHeaders.Count)
+                // The error shows when neither the payments set nor the batch funding set is fully
+                // present. No branch below records charge-backs, so a sheet that matches only the
+                // charge-back set gets the error too.
+                if (countMatches != pmtsHeaders.Count && batchMatches != batchPaymentHeaders.Count)
                 {
                     updatePmtsSrc = "The spreadsheet is not correctly formatted. " +
                                                 "\nPlease download a spreadsheet, from the Triumph portal, that has either of the following headers:" +
                                                 "\n\n  ***** OPTION 1 ***** PAYMENTS AND FUNDING HEADERS *****" +
                                                 "\n" + string.Join("\n", pmtsHeaders) +
-                                                "\n\n  ***** OPTION 2 ***** CHARGE BACKS HEADERS *****" +
-                                                "\n" + string.Join("\n", chargeBackHeaders);
+                                                "\n\n  ***** OPTION 2 ***** BATCH FUNDING HEADERS *****" +
+                                                "\n" + string.Join("\n", batchPaymentHeaders);
 
                     errorReadingFile = "The spreadsheet is not correctly formatted. " +
                                                 "\nPlease download a spreadsheet, from the Triumph portal, that has either of the following headers:" +
                                                 "\n  ***** OPTION 1 ***** PAYMENTS AND FUNDING HEADERS *****" +
                                                 "\n" + string.Join(" | ", pmtsHeaders) +
-                                                "\n  ***** OPTION 2 ***** CHARGE BACKS HEADERS *****" +
-                                                "\n" + string.Join(" | ", chargeBackHeaders);
+                                                "\n  ***** OPTION 2 ***** BATCH FUNDING HEADERS *****" +
+                                                "\n" + string.Join(" | ", batchPaymentHeaders);
                     // The text was just assigned, so this branch is always taken.
                     if (errorReadingFile != "")
                     {
