@@ -133,6 +133,9 @@ namespace SyneRex.Tests
             Start();
             ReadyLoad("INV-1", 1500, 100);
             ReadyLoad("INV-2", 900);
+            // A filed document whose name is shorter than the carrier-department prefix.
+            Pdf(Path.Combine(frmELNEBEX.doc_Destination, "1001", "W9.pdf"), "W9");
+            TestDb.Exec("INSERT INTO tblTestDocs (Doc_Name, Doc_Dept, Doc_MC, Doc_Title, LoadNumber, Doc_Date) VALUES ('W9.pdf', '1001', @mc, 'W9', 'INV-2', NOW())", "@mc", MC);
             Answering("INVOICE", () =>
             {
                 var form = new frmInvoices();
@@ -297,16 +300,23 @@ namespace SyneRex.Tests
             Assert.Equal("Complete", result);
             Assert.NotEqual(first, Load("FAC-2")["LoadFactoringStatementAddress"].ToString());
 
+            // Of the two factored invoices shown, only the highlighted one is reversed.
+            TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, LoadBroker, LoadDate, LoadInvoiceNumber, LoadInvoiceAmount, LoadFactoredDate, LoadFactoredAmount) VALUES ('FAC-3', @mc, 'ACME BROKERS', @d, '7003', 700, @d, 700)", "@mc", MC, "@d", today);
             Answering("YES", () =>
             {
                 var form = new frmFactorAndBroker();
                 form.Show();
-                Ui.Call(form, "showFactorAndBroker", "", new List<string> { "FAC-2" }, true);
+                Ui.Call(form, "showFactorAndBroker", "", new List<string> { "FAC-2", "FAC-3" }, true);
+                var grid = Ui.Get<DataGridView>(form, "dgvFactorAndBrokerPmtsFactoredInvoices");
+                Assert.Equal(2, grid.Rows.Count);
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["LoadNumber"].Value.ToString() == "FAC-2").Cells["BrokerName"].Selected = true;
                 Ui.Call(form, "btnReverseFactoring_Click", form, EventArgs.Empty); // its tab is not the one shown
                 form.Close();
             });
             Assert.Equal(DBNull.Value, Load("FAC-2")["LoadFactoredDate"]);
             Assert.Equal(0.0, Convert.ToDouble(Load("FAC-2")["LoadFactoredAmount"]));
+            Assert.Equal(700.0, Convert.ToDouble(Load("FAC-3")["LoadFactoredAmount"]));
         }
 
         [Fact]
@@ -438,6 +448,20 @@ namespace SyneRex.Tests
             Assert.Equal(1067.0, Convert.ToDouble(Load("PAY-2")["LoadFactoredAmountReceipt"]));
             Assert.Equal(33.0, Convert.ToDouble(Load("PAY-2")["LoadFactoredAmountFee"]));
             Assert.Equal("T-77", TestDb.Scalar("SELECT InvoiceNumberFactoringCo FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc AND LoadNumber = 'PAY-2' AND Payer = 'Factor'", "@mc", MC));
+
+            // A charge-back sheet, which the import does not record, is turned away with the error.
+            string chargeBacks = Sheet("triumph-chargebacks.xlsx", "Charge Backs",
+                new object[] { "Note", "Customer", "Invoice #", "Batch #", "Purchase Date", "Invoice Amount", "Amount Paid", "Check #", "Type", "C/B Date", "Charge Back", "Total Paid", "Net Charge Back" },
+                new object[] { "", "ACME BROKERS", "T-77", "B-1", DateTime.Today.ToString("MM/dd/yyyy"), 1100, 0, "", "Charge Back", DateTime.Today.ToString("MM/dd/yyyy"), 1100, 0, 1100 });
+            var shown = new List<Form>();
+            Answering("", () =>
+            {
+                var form = new frmFactorAndBroker();
+                form.Show();
+                Ui.Call(form, "btnFactoringAndBrokerPmtsEnterReceiptFactor_Click", form, EventArgs.Empty);
+                form.Close();
+            }, chargeBacks, shown.Add);
+            Assert.Contains(shown, f => f is frmErrorMessage);
         }
 
         [Fact]
