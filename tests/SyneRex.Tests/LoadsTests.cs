@@ -554,7 +554,7 @@ namespace SyneRex.Tests
         }
 
         [Fact]
-        public void A_rate_confirmation_of_a_broker_not_set_up_is_not_saved()
+        public void A_rate_confirmation_of_a_broker_not_set_up_or_with_no_stops_is_not_saved()
         {
             Seed();
             Load("B230");
@@ -568,6 +568,11 @@ namespace SyneRex.Tests
             rc.stops.ForEach(x => { x.Date = x.DateTime.ToString("MM/dd/yyyy"); x.Time = x.DateTime.ToString("HH:mm"); });
             Assert.Contains("NOBODY FREIGHT is not setup", frmRateConReadMessage.saveNewLoad(rc));
             Assert.Null(Value("B230", "LoadID"));
+            // With no stops read the load is not valid, and the empty first stop is named.
+            rc.load.load_broker = "ACME LOGISTICS LLC";
+            rc.stops.Clear();
+            Assert.False(rc.is_valid);
+            Assert.Contains("Stop1 is empty", rc.isMissing);
         }
     }
 }

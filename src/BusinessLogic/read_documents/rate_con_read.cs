@@ -345,10 +345,14 @@ namespace SyneRex.BusinessLogic.read_documents
                 load_.LoadDispatchFee = "0.03";
                 load_.LoadDispatchPercent = "0.1";
 
-                // Uses the last stop's DateTime value, not its parsed Date and Time strings.
-                // Throws if stops is null or empty, so is_valid needs at least one stop.
-                load_.LoadLastStopDate = stops[stops.Count - 1].DateTime.ToString("yyyy-MM-dd");
-                load_.LoadLastStopTime = stops[stops.Count - 1].DateTime.ToString("HH:mm:ss");
+                // Uses the last stop's DateTime value, not its parsed Date and Time strings. With
+                // no stops these are left as the record's defaults and the validator reports the
+                // empty Stop1.
+                if (stops != null && stops.Count > 0)
+                {
+                    load_.LoadLastStopDate = stops[stops.Count - 1].DateTime.ToString("yyyy-MM-dd");
+                    load_.LoadLastStopTime = stops[stops.Count - 1].DateTime.ToString("HH:mm:ss");
+                }
 
                 load_.RateConfirmation = File.Exists(rate_con_path) ? "Confirmation" : null;
                 load_.BOL = File.Exists(bol_path) ? "BOL" : null;
