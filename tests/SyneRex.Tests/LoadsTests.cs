@@ -574,5 +574,13 @@ namespace SyneRex.Tests
             Assert.False(rc.is_valid);
             Assert.Contains("Stop1 is empty", rc.isMissing);
         }
+
+        [Fact]
+        public void A_whole_number_dispatch_percent_counts_as_a_fraction_in_the_profit_and_the_driver_payout()
+        {
+            var load = new one_Load(new DataTable()) { LoadNumber = "P240", LoadAmount = 1000, DispatchPercent = 12 };
+            Assert.Equal(880, load.driver_payout_amount_by_percent, 6);
+            Assert.Equal(880, load.Load_Profitability.load_Profitability_Calculated, 6);
+        }
     }
 }

@@ -513,7 +513,7 @@ namespace SyneRex.BusinessLogic.read_documents
 
         /// <summary>
         /// This builds a new snapshot on every read, and each read recomputes the IFTA-based miles.
-        /// It uses the raw DispatchPercent, not DispatchPercentFraction.
+        /// It uses DispatchPercentFraction, so a whole-number percent such as 12 counts as 0.12.
         /// </summary>
         public load_Profitability Load_Profitability
         {
@@ -527,7 +527,7 @@ namespace SyneRex.BusinessLogic.read_documents
                     load_TONU = LoadTONU,
                     load_other = LoadOtherDollars,
                     load_otherTitle = LoadOtherTitle,
-                    load_dispatchPerc = DispatchPercent,
+                    load_dispatchPerc = DispatchPercentFraction,
                     load_dispatcherPerc = DispatcherPay,
                     load_miles_empty = Empty_Miles,
                     load_miles_loaded = Loaded_Miles,
@@ -566,10 +566,9 @@ namespace SyneRex.BusinessLogic.read_documents
         }
 
         /// <summary>
-        /// Uses the raw DispatchPercent, so a whole-number value such as 12 gives a negative
-        /// payout.
+        /// Uses DispatchPercentFraction, so a whole-number value such as 12 counts as 0.12.
         /// </summary>
-        public double driver_payout_amount_by_percent { get { return ((LoadAmount + LoadDetention + LoadTONU) * (1 - DispatchPercent)); } }
+        public double driver_payout_amount_by_percent { get { return ((LoadAmount + LoadDetention + LoadTONU) * (1 - DispatchPercentFraction)); } }
         public string Stop1 { get; set; }
         public string Stop2 { get; set; }
         public string Stop3 { get; set; }
