@@ -235,10 +235,10 @@ namespace SyneRex.UI
                     Load_Number = l.LoadNumber, MC_Number = frmELNEBEX._MC
                 }).ToList();
             }
-            new saveLoad(ld);
-            if (table("SELECT LoadID FROM tblLoads1 WHERE LoadThisCo = @MC AND LoadNumber = @Value", l.LoadNumber).Rows.Count < 1)
+            string saveError = new saveLoad(ld).SaveError;
+            if (saveError != "" || table("SELECT LoadID FROM tblLoads1 WHERE LoadThisCo = @MC AND LoadNumber = @Value", l.LoadNumber).Rows.Count < 1)
             {
-                return "Load " + l.LoadNumber + " could not be saved.";
+                return "Load " + l.LoadNumber + " could not be saved." + (saveError == "" ? "" : " " + saveError);
             }
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             foreach (var (file, name, title) in new[] { (rc.rate_con_path, rc.rate_con_db_name, "Confirmation"), (rc.bol_path, rc.bol_db_name, "BOL"), (rc.lumper_path, rc.lumper_db_name, "Lumper") })

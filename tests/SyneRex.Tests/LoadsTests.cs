@@ -2,12 +2,14 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using SyneRex.BusinessLogic.read_documents;
 using SyneRex.DataAccess;
 using SyneRex.UI;
+using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace SyneRex.Tests
@@ -581,6 +583,48 @@ namespace SyneRex.Tests
             var load = new one_Load(new DataTable()) { LoadNumber = "P240", LoadAmount = 1000, DispatchPercent = 12 };
             Assert.Equal(880, load.driver_payout_amount_by_percent, 6);
             Assert.Equal(880, load.Load_Profitability.load_Profitability_Calculated, 6);
+        }
+
+        [Fact]
+        public void A_load_row_that_fails_to_save_is_reported_and_no_mileage_is_written_for_it()
+        {
+            Seed();
+            Load("S250");
+            string id = Value("S250", "LoadID").ToString();
+            var load = new one_Load { LoadID = id, MC_Number = MC, LoadNumber = "S250", BrokerName = "ACME LOGISTICS LLC", LoadAmount = 2222, LoadDriver1 = "D1", LoadTruck = "T1",
+                stops = new[] { "*, DALLAS, TX 75242, USA", "*, ST LOUIS, MO 63101, USA" }.Select((a, i) => new one_Load.load_stop { StopNumber = i + 1, StopAddress = a, StopDate = DateTime.Today, StopTime = DateTime.Today.AddHours(8 + 10 * i) }).ToList() };
+            // Another session holds the row, and the save's update is stopped while it waits.
+            saveLoad stopped;
+            using (var hold = new MySqlConnection(Helper.ConnectionString))
+            {
+                hold.Open();
+                var tx = hold.BeginTransaction();
+                try
+                {
+                    new MySqlCommand("SELECT LoadID FROM tblLoads1 WHERE LoadID = " + id + " FOR UPDATE", hold, tx).ExecuteScalar();
+                    var save = Task.Run(() => new saveLoad(load));
+                    object waiting = null;
+                    for (int i = 0; i < 300 && waiting == null; i++)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                        waiting = new MySqlCommand("SELECT ID FROM information_schema.PROCESSLIST WHERE INFO LIKE 'UPDATE tblLoads1 SET LoadBroker%' AND ID <> CONNECTION_ID()", hold, tx).ExecuteScalar();
+                    }
+                    Assert.NotNull(waiting);
+                    new MySqlCommand("KILL QUERY " + waiting, hold, tx).ExecuteNonQuery();
+                    stopped = save.Result;
+                }
+                finally
+                {
+                    tx.Rollback();
+                }
+            }
+            Assert.StartsWith("Error: ", stopped.SaveError);
+            Assert.NotEqual(2222.0, Convert.ToDouble(Value("S250", "LoadAmount")));
+            Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblIFTA WHERE MC_Number = @mc AND LoadNumber = 'S250'", "@mc", MC)));
+            // Saved again unhindered, the row and its mileage are written.
+            Assert.Equal("", new saveLoad(load).SaveError);
+            Assert.Equal(2222.0, Convert.ToDouble(Value("S250", "LoadAmount")));
+            Assert.True(Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblIFTA WHERE MC_Number = @mc AND LoadNumber = 'S250'", "@mc", MC)) > 0);
         }
     }
 }

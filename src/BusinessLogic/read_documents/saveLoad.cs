@@ -37,11 +37,13 @@ namespace SyneRex.BusinessLogic.read_documents
                 return lastID;
             }
         }
+        /// <summary>"" unless the main load row failed to save; then "Error: " and the reason.</summary>
+        public string SaveError { get; private set; } = "";
 
         /// <summary>
         /// The work runs in this order: the broker flag, the main load row, the extra stops (insert
-        /// only), then the per-state mileage. Failures in each step are swallowed, so a later step
-        /// can still run after an earlier one failed.
+        /// only), then the per-state mileage. A failed main load row ends the work with its error
+        /// in SaveError; failures in the other steps are swallowed, so a later step still runs.
         /// </summary>
         public saveLoad(one_Load ld)
         {
@@ -241,8 +243,10 @@ namespace SyneRex.BusinessLogic.read_documents
                         // constructor may overwrite it.
                         lastID = cmd.LastInsertedId;
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        SaveError = "Error: " + ex.Message;
+                        return;
                     }
                 }
 
