@@ -3,12 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using SyneRex.BusinessLogic.read_documents;
 using SyneRex.DataAccess;
 using SyneRex.UI;
+using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace SyneRex.Tests
@@ -595,7 +597,7 @@ namespace SyneRex.Tests
         }
 
         [Fact]
-        public void A_rate_confirmation_of_a_broker_not_set_up_is_not_saved()
+        public void A_rate_confirmation_of_a_broker_not_set_up_or_with_no_stops_is_not_saved()
         {
             Seed();
             Load("B230");
@@ -609,6 +611,61 @@ namespace SyneRex.Tests
             rc.stops.ForEach(x => { x.Date = x.DateTime.ToString("MM/dd/yyyy"); x.Time = x.DateTime.ToString("HH:mm"); });
             Assert.Contains("NOBODY FREIGHT is not setup", frmRateConReadMessage.saveNewLoad(rc));
             Assert.Null(Value("B230", "LoadID"));
+            // With no stops read the load is not valid, and the empty first stop is named.
+            rc.load.load_broker = "ACME LOGISTICS LLC";
+            rc.stops.Clear();
+            Assert.False(rc.is_valid);
+            Assert.Contains("Stop1 is empty", rc.isMissing);
+        }
+
+        [Fact]
+        public void A_whole_number_dispatch_percent_counts_as_a_fraction_in_the_profit_and_the_driver_payout()
+        {
+            var load = new one_Load(new DataTable()) { LoadNumber = "P240", LoadAmount = 1000, DispatchPercent = 12 };
+            Assert.Equal(880, load.driver_payout_amount_by_percent, 6);
+            Assert.Equal(880, load.Load_Profitability.load_Profitability_Calculated, 6);
+        }
+
+        [Fact]
+        public void A_load_row_that_fails_to_save_is_reported_and_no_mileage_is_written_for_it()
+        {
+            Seed();
+            Load("S250");
+            string id = Value("S250", "LoadID").ToString();
+            var load = new one_Load { LoadID = id, MC_Number = MC, LoadNumber = "S250", BrokerName = "ACME LOGISTICS LLC", LoadAmount = 2222, LoadDriver1 = "D1", LoadTruck = "T1",
+                stops = new[] { "*, DALLAS, TX 75242, USA", "*, ST LOUIS, MO 63101, USA" }.Select((a, i) => new one_Load.load_stop { StopNumber = i + 1, StopAddress = a, StopDate = DateTime.Today, StopTime = DateTime.Today.AddHours(8 + 10 * i) }).ToList() };
+            // Another session holds the row, and the save's update is stopped while it waits.
+            saveLoad stopped;
+            using (var hold = new MySqlConnection(Helper.ConnectionString))
+            {
+                hold.Open();
+                var tx = hold.BeginTransaction();
+                try
+                {
+                    new MySqlCommand("SELECT LoadID FROM tblLoads1 WHERE LoadID = " + id + " FOR UPDATE", hold, tx).ExecuteScalar();
+                    var save = Task.Run(() => new saveLoad(load));
+                    object waiting = null;
+                    for (int i = 0; i < 300 && waiting == null; i++)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                        waiting = new MySqlCommand("SELECT ID FROM information_schema.PROCESSLIST WHERE INFO LIKE 'UPDATE tblLoads1 SET LoadBroker%' AND ID <> CONNECTION_ID()", hold, tx).ExecuteScalar();
+                    }
+                    Assert.NotNull(waiting);
+                    new MySqlCommand("KILL QUERY " + waiting, hold, tx).ExecuteNonQuery();
+                    stopped = save.Result;
+                }
+                finally
+                {
+                    tx.Rollback();
+                }
+            }
+            Assert.StartsWith("Error: ", stopped.SaveError);
+            Assert.NotEqual(2222.0, Convert.ToDouble(Value("S250", "LoadAmount")));
+            Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblIFTA WHERE MC_Number = @mc AND LoadNumber = 'S250'", "@mc", MC)));
+            // Saved again unhindered, the row and its mileage are written.
+            Assert.Equal("", new saveLoad(load).SaveError);
+            Assert.Equal(2222.0, Convert.ToDouble(Value("S250", "LoadAmount")));
+            Assert.True(Convert.ToInt64(TestDb.Scalar("SELECT COUNT(*) FROM tblIFTA WHERE MC_Number = @mc AND LoadNumber = 'S250'", "@mc", MC)) > 0);
         }
 
         [Fact]
