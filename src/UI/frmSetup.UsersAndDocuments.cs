@@ -463,6 +463,7 @@ WHERE IP_ID = @IP_ID";
         {
             string doc_Dept = "1018";
 
+            Directory.CreateDirectory(frmELNEBEX.doc_Destination + @"\" + doc_Dept);
             string[] files = Directory.GetFiles(frmELNEBEX.doc_Destination + @"\" + doc_Dept, "*ManageTrucksRightClient*");
 
             //read latest file and display

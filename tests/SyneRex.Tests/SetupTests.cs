@@ -438,6 +438,9 @@ namespace SyneRex.Tests
             TestDb.Exec("DELETE FROM tblAPI WHERE MC_Number = @mc; DELETE FROM tblTestDocs WHERE Doc_MC = @mc AND Doc_Dept = '1018'", "@mc", MC);
             string logo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "setup-logo.png"), w9 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "setup-w9.pdf");
             using (var bmp = new System.Drawing.Bitmap(40, 20)) bmp.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+            // No logo was ever uploaded and log in left no logo folder.
+            string logos = System.IO.Path.Combine(frmELNEBEX.doc_Destination, "1018");
+            if (System.IO.Directory.Exists(logos)) System.IO.Directory.Delete(logos, true);
             var doc = new iTextSharp.text.Document();
             using (var fs = new System.IO.FileStream(w9, System.IO.FileMode.Create)) { iTextSharp.text.pdf.PdfWriter.GetInstance(doc, fs); doc.Open(); doc.Add(new iTextSharp.text.Paragraph("W-9")); doc.Close(); }
             WithSetup(f =>
