@@ -309,6 +309,16 @@ namespace SyneRex.Tests
             var chk = CheckWriter.writeThisCheckNow(p.payee, p.payeeAddress, p.payAmount, p.payLedger, p.memo, p.reference, "", p.check_Date, p.check_Number, p.paymentMethod, p.bank_account_number, p.driver_or_ID_number, frmELNEBEX.b, frmELNEBEX.c);
             Assert.True(File.Exists(chk.checkDocument_FullPath));
             Assert.Equal("1125", Scalar("SELECT ROUND(CheckAmount) FROM tblChecksWritten WHERE MC_Number = @mc AND Check_Number = '5001' AND PmtMethod = 'Check'", "760106"));
+            // No bank entry holds this account: nothing is written or recorded, and the user is told.
+            Shown.Clear();
+            Ui.Run(() =>
+            {
+                var answer = Answer("");
+                CheckWriter.writeThisCheckNow(p.payee, p.payeeAddress, p.payAmount, p.payLedger, p.memo, p.reference, "", p.check_Date, "5002", p.paymentMethod, "999999999", p.driver_or_ID_number, frmELNEBEX.b, frmELNEBEX.c);
+                answer.Stop();
+            });
+            Assert.Contains("frmMyMessageBox", Shown);
+            Assert.Equal("0", Scalar("SELECT COUNT(*) FROM tblChecksWritten WHERE MC_Number = @mc AND Check_Number = '5002'", "760106"));
         }
 
         [Fact]

@@ -1551,8 +1551,8 @@ namespace SyneRex.BusinessLogic.writeChecks
 
         /// <summary>
         /// Builds a checkToWrite from the company and the bank entry whose account number matches,
-        /// writes the PDF, then saves the row and uploads the file. Any failure returns the object
-        /// built so far, which may be an empty checkToWrite.
+        /// writes the PDF, then saves the row and uploads the file. Any failure is shown to the user
+        /// and returns the object built so far, which may be an empty checkToWrite.
         /// </summary>
         public static checkToWrite writeThisCheckNow(string cPayee,
                                                                            string cPayeeAddress,
@@ -1588,7 +1588,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                 }
 
                 // Takes the first bank entry with an exactly equal account number; no match throws
-                // at [0] and the empty check is returned.
+                // at [0], is shown, and the empty check is returned.
                 SyneRex.BusinessLogic.companyCarrier.bankDetails.bankDetail currentBankInfo = b.Cast<SyneRex.BusinessLogic.companyCarrier.bankDetails.bankDetail>()
                                                                                               .Where(bk => bk.BankAccountNumber == bankAccountNumber_).ToList()[0];
 
@@ -1646,7 +1646,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                 CheckWriter printThisOne = new CheckWriter(checkData);
 
                 // Runs only after the PDF was written; a failed write throws out of the
-                // constructor and is swallowed by the outer catch.
+                // constructor and is shown by the outer catch.
                 selectedCheck = checkData;
                 printedCheck = printThisOne.PrintedCheck;
                 selectedCheck.checkDocument_FullPath = printedCheck;
@@ -1655,7 +1655,7 @@ namespace SyneRex.BusinessLogic.writeChecks
                 save_check_data(selectedCheck);
 
             }
-            catch { }
+            catch (Exception ex) { messages.showAlert.msg_Info(ex.Message, "Write Check"); }
             #endregion
 
             return selectedCheck;
