@@ -906,8 +906,7 @@ namespace SyneRex.UI
             string truckTo = txtTruckNumberTo.Text.Trim().ToUpper();
             try
             {
-                // The truck save goes through change_load_number.
-                if (makeEdits.change_load_number(truckFrom, truckTo) == "Success")
+                if (BusinessLogic.Setups.Vehicle.changeVehicleNumber("Truck", truckFrom, truckTo).StartsWith("SUCCESS"))
                 {
                     //update state
                     btnSaveNewTruckNumber.Text = "Saving...";
@@ -941,8 +940,8 @@ namespace SyneRex.UI
             }
             finally
             {
-                // Unlike the load and driver saves, this path does not set updateLoadsNow.
                 btnSaveNewTruckNumber.Text = "Save";               
+                frmELNEBEX.updateLoadsNow = "Yes";
             }
         }
 
@@ -986,8 +985,7 @@ namespace SyneRex.UI
             string trailerTo = txtTrailerNumberTo.Text.Trim().ToUpper();
             try
             {
-                // The trailer save goes through change_load_number.
-                if (makeEdits.change_load_number(trailerFrom, trailerTo) == "Success")
+                if (BusinessLogic.Setups.Vehicle.changeVehicleNumber("Trailer", trailerFrom, trailerTo).StartsWith("SUCCESS"))
                 {
                     //update state
                     btnSaveNewTrailerNumber.Text = "Saving...";
@@ -1021,6 +1019,7 @@ namespace SyneRex.UI
             finally
             {
                 btnSaveNewTrailerNumber.Text = "Save";               
+                frmELNEBEX.updateLoadsNow = "Yes";
             }
         }
 

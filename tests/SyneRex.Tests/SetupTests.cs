@@ -230,6 +230,26 @@ namespace SyneRex.Tests
             Assert.Equal("O1", Scalar("SELECT OwnerID2 FROM tblTrucks WHERE TrMC = @mc")); // the owner prompt's answer reached the save
             Assert.Equal("NEWPLATE", Scalar("SELECT GROUP_CONCAT(TrailRegNumber) FROM tblTrailers WHERE TrailMC = @mc"));
             Assert.Equal(DBNull.Value, Scalar("SELECT TrailEndDate FROM tblTrailers WHERE TrailMC = @mc")); // no last day is no end date
+
+            // Quick Edits renumbers the truck and the trailer in their rows, loads and documents.
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc; DELETE FROM tblTestDocs WHERE Doc_MC = @mc AND Doc_Dept = '1003';" +
+                "INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadTruck, LoadTrailer) VALUES ('S-2', @mc, CONCAT(@mc, 'S-2'), 'T1', 'TR1');" +
+                "INSERT INTO tblTestDocs (Doc_Name, OtherIDNumber, Doc_MC, Doc_Dept, DocKey) VALUES ('1-T1-REG.pdf', 'T1', @mc, '1003', CONCAT(@mc, '_T1_REG'))", "@mc", MC);
+            Ui.Run(() =>
+            {
+                var q = new frmQuickEdits();
+                q.Show();
+                foreach (var (unit, from, to) in new[] { ("Truck", "T1", "T9"), ("Trailer", "TR1", "TR9") })
+                {
+                    Ui.Get<TextBox>(q, "txt" + unit + "NumberFrom").Text = from;
+                    Ui.Get<TextBox>(q, "txt" + unit + "NumberTo").Text = to;
+                    Ui.Call(q, "btnSaveNew" + unit + "Number_Click", q, EventArgs.Empty);
+                }
+                q.Close();
+            });
+            Assert.Equal("T9|TR9", Scalar("SELECT CONCAT(LoadTruck, '|', LoadTrailer) FROM tblLoads1 WHERE LoadThisCo = @mc"));
+            Assert.Equal("T9|TR9", Scalar("SELECT CONCAT((SELECT GROUP_CONCAT(TrNumber) FROM tblTrucks WHERE TrMC = @mc), '|', (SELECT GROUP_CONCAT(TrailNumber) FROM tblTrailers WHERE TrailMC = @mc))"));
+            Assert.Equal("T9|1-T9-REG.pdf", Scalar("SELECT CONCAT(OtherIDNumber, '|', Doc_Name) FROM tblTestDocs WHERE Doc_MC = @mc AND Doc_Dept = '1003'"));
         }
 
         [Fact]

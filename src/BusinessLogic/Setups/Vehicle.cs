@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using SyneRex.DataAccess;
+using MySql.Data.MySqlClient;
 
 namespace SyneRex.BusinessLogic.Setups
 {
@@ -61,6 +65,49 @@ namespace SyneRex.BusinessLogic.Setups
         public int DaysToExpiration_CargoInsurance { get => (int)(Cargo_Insured_Thru_Date - _rightNow).TotalDays; }
         public int DaysToExpiration_FedInspection { get => (int)(Federal_Inspection_Date - _rightNow).TotalDays; }
         public int DaysToExpiration_LiabilityInsurance { get => (int)(Liability_Insured_Thru_Date - _rightNow).TotalDays; }
+
+        /// <summary>
+        /// Renumbers a truck or trailer (unit "Truck" or "Trailer") in its own row, loads,
+        /// maintenance records and stored documents for the current MC only, as
+        /// Driver.changeDriverNumber does for a driver. Returns a success message that names any
+        /// stored file not renamed, or the failure message with the error when the update batch
+        /// fails, in which case no table is changed and no file renamed.
+        /// </summary>
+        public static string changeVehicleNumber(string unit, string numberFROM, string numberTO)
+        {
+            string myReturn = unit + " Number " + numberFROM + " to " + numberTO + " failed!";
+            if (string.IsNullOrWhiteSpace(numberFROM) || string.IsNullOrWhiteSpace(numberTO))
+                return myReturn;
+            string mc = Convert.ToString(SyneRex.frmELNEBEX._MC), dept = unit == "Truck" ? "1003" : "1004";
+            string tbl = unit == "Truck" ? "tblTrucks" : "tblTrailers", pre = unit == "Truck" ? "Tr" : "Trail";
+
+            // The documents are read before the batch runs, because the update rewrites
+            // OtherIDNumber and the file names, and afterwards this query would find nothing.
+            DataTable docsToMove = getData.get_dt("SELECT Doc_Name FROM tblTestDocs WHERE Doc_MC = @mc AND OtherIDNumber = @from AND Doc_Dept = @dept",
+                new MySqlParameter("@mc", mc), new MySqlParameter("@from", numberFROM), new MySqlParameter("@dept", dept));
+
+            // All statements go in one batch inside one transaction: a failure partway through
+            // (such as a number another unit holds, which breaks the unique key) changes no table.
+            string result = updateData.update_with_Parameters("START TRANSACTION;" +
+                "UPDATE " + tbl + " SET " + pre + "Number = @to, " + pre + "Key = CONCAT(" + pre + "MC, '_', @to) WHERE " + pre + "Number = @from AND " + pre + "MC = @mc;" +
+                "UPDATE tblLoads1 SET Load" + unit + " = @to WHERE Load" + unit + " = @from AND LoadThisCo = @mc;" +
+                "UPDATE tblTruckMaintenance SET Truck_Number = @to, Document = REPLACE(Document, CONCAT('-', @from, '-'), CONCAT('-', @to, '-')) WHERE Truck_Number = @from AND MC_Number = @mc AND Dept = @dept;" +
+                "UPDATE tblTestDocs SET OtherIDNumber = @to, Doc_Name = REPLACE(Doc_Name, CONCAT('-', @from, '-'), CONCAT('-', @to, '-')) WHERE OtherIDNumber = @from AND Doc_MC = @mc AND Doc_Dept = @dept;COMMIT;",
+                new List<string> { "@from", "@to", "@mc", "@dept" }, new List<object> { numberFROM, numberTO, mc, dept }).status_;
+            if (result.StartsWith("Error"))
+                return myReturn + "\n" + result;
+
+            // The stored files are renamed after the database, with the same "-number-"
+            // replacement as the SQL, so the file names match the new Doc_Name values.
+            string notRenamed = "";
+            foreach (DataRow dr in docsToMove.Rows)
+            {
+                string oldFileName = dr["Doc_Name"].ToString();
+                if (new files_ftp.ftp_MoveRename_Doc(oldFileName, oldFileName.Replace("-" + numberFROM + "-", "-" + numberTO + "-"), dept, mc)._Status != "Success")
+                    notRenamed += "\n" + oldFileName + " was not renamed.";
+            }
+            return "SUCCESS!  " + unit + " Number " + numberFROM + " to " + numberTO + " succeeded!" + notRenamed;
+        }
 
         /// <summary>
         /// One line for each missing item, or "" when the vehicle can be saved.
