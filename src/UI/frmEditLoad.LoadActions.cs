@@ -406,7 +406,8 @@ namespace SyneRex.UI
                     return;
                 }
 
-                makeEdits.change_load_number(load_number, newValue);
+                if (makeEdits.change_load_number(load_number, newValue) == "Success")
+                    frmELNEBEX.load_number_for_edit = cmbEditLoadNumber.Text = newValue;
             }
 
             frmELNEBEX.msgPlaceHolderNewValue = "";

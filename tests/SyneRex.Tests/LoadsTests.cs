@@ -282,7 +282,8 @@ namespace SyneRex.Tests
             Seed();
             Load("Q500");
             Load("Q501");
-            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber = 'Q501'", "@mc", MC);
+            Load("Q502");
+            TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo = @mc AND LoadNumber IN ('Q501', 'Q502')", "@mc", MC);
             TestDb.Exec("INSERT INTO tblNotes (NoteText, LoadNumber, MC_Number) VALUES ('n', 'Q500', @mc); INSERT INTO tblTestDocs (Doc_Name, LoadNumber, Doc_MC, Doc_Title, DocKey) VALUES ('1-Q500-BOL.pdf', 'Q500', @mc, 'BOL', CONCAT(@mc, '_Q500_BOL'))", "@mc", MC);
             Ui.Run(() =>
             {
@@ -297,6 +298,31 @@ namespace SyneRex.Tests
             Assert.Null(Value("Q500", "LoadNumber"));
             Assert.Equal("Q501", TestDb.Scalar("SELECT LoadNumber FROM tblNotes WHERE MC_Number = @mc AND NoteText = 'n' AND LoadNumber = 'Q501'", "@mc", MC));
             Assert.Equal("1-Q501-BOL.pdf", TestDb.Scalar("SELECT Doc_Name FROM tblTestDocs WHERE Doc_MC = @mc AND LoadNumber = 'Q501'", "@mc", MC));
+            // The edit-load window renames the load it shows and goes on showing it by its new number.
+            Ui.Run(() =>
+            {
+                var f = new frmEditLoad();
+                f.Show();
+                var number = Ui.Get<ComboBox>(f, "cmbEditLoadNumber");
+                number.Text = "Q501";
+                Ui.Call(f, "cmbEditLoadNumber_Leave", f, EventArgs.Empty);
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    var d = Application.OpenForms.OfType<frmInputCommands>().FirstOrDefault();
+                    if (d == null || !d.Visible) return;
+                    t.Stop();
+                    Ui.Get<TextBox>(d, "txtInputCommand").Text = "CHANGE";
+                    Ui.Get<TextBox>(d, "txtInputNewValue").Text = "Q502";
+                    Ui.Click(d, "btnInputOk");
+                };
+                t.Start();
+                Ui.Call(f, "btn_LoadsChangeNumber_Click", f, EventArgs.Empty);
+                Assert.Equal("Q502", number.Text);
+                Assert.Equal("Q502", frmELNEBEX.load_number_for_edit);
+                f.Close();
+            });
+            Assert.Equal("Q502", Value("Q502", "LoadNumber"));
         }
 
         [Fact]
