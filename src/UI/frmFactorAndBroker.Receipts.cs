@@ -409,6 +409,7 @@ namespace SyneRex.UI
                                 totFactFeeAmount    += thisFactFeeAmount;
                                 totFundedViaByFactoring += thisFundedViaByFactoring;
                                 totFundedViaBroker  += thisFundedViaBroker;
+                                totReserve_rcvd     += thisReserveRcvd;
 
                                 dr.HeaderCell.Style.BackColor = Color.LightGray;
 
@@ -520,7 +521,7 @@ namespace SyneRex.UI
                         }
                 }
 
-                totFundedViaByFactoring = totInvAmount - totFactFeeAmount - totFundedViaByFactoring;
+                totFundedViaByFactoring = totInvAmount - totFactFeeAmount - totFundedViaByFactoring - totReserve_rcvd;
                 totFundedViaBroker = totInvAmount - totFundedViaBroker;
 
                 factorReceiptBalance    = totFundedViaByFactoring;

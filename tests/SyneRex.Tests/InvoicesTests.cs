@@ -395,6 +395,17 @@ namespace SyneRex.Tests
             }, csv);
             Assert.Equal(new DateTime(2025, 2, 3), Convert.ToDateTime(Load("PAY-1")["LoadBrokerAmountReceiptDate"]));
             Assert.Contains("PAY-1", File.ReadAllText(csv));
+
+            // Once factored, the reserve received counts in the factoring balance, as on the row.
+            TestDb.Exec("UPDATE tblLoads1 SET LoadFactoredDate = @d, LoadFactoredAmount = 1100, LoadFactoredAmountFee = 33, LoadFactoredAmountReceipt = 957, LoadReserveAmountReceipt = 110 WHERE LoadThisCo = @mc AND LoadNumber = 'PAY-1'", "@d", today, "@mc", MC);
+            Answering("", () =>
+            {
+                var form = new frmFactorAndBroker();
+                form.Show();
+                Ui.Call(form, "showFactorAndBroker", "", new List<string> { "PAY-1" }, true);
+                Assert.Equal("Factoring Receipts Balance : $ 0.00", Ui.Get<Label>(form, "label171").Text);
+                form.Close();
+            });
         }
 
         [Fact]
