@@ -125,7 +125,6 @@ namespace SyneRex.UI
 
                     // The wait label stays visible until the worker completes.
                     lblSettingUpPleaseWait.Visible = false;
-                    btnLogin.Enabled = true;
                     lblSettingUpPleaseWait.Visible = true;
 
                     BackgroundWorker bw1 = new BackgroundWorker();
@@ -181,18 +180,18 @@ namespace SyneRex.UI
                         // The MC number comes from typed text, so it is escaped before it goes
                         // into the query.
                         DataTable API = getData.get_dt("SELECT * FROM tblAPI WHERE MC_Number = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(frmELNEBEX._MC) + "'");
-                        // With no row, API_Key keeps whatever value it held before.
-                        if (API.Rows.Count > 0)
-                        {
-                            frmELNEBEX.API_Key = API.Rows[0]["API"].ToString();
-                        }
+                        // With no row, API_Key is cleared so the previous carrier's key is not used.
+                        frmELNEBEX.API_Key = API.Rows.Count > 0 ? API.Rows[0]["API"].ToString() : "";
                         
                     };
                     bw1.RunWorkerCompleted += (s, ee) =>
                     {
                         lblSettingUpPleaseWait.Visible = false;
+                        btnLogin.Enabled = true;
+                        if (ee.Error != null)
+                            BusinessLogic.messages.showAlert.msg_Info("The carrier could not be set up.\n\n" + ee.Error.Message, "SWITCH CARRIER FAILED");
                         // This runs on the UI thread after DoWork, so the Loads and Load_Documents
-                        // tables fetched in the worker are ready here.
+                        // tables fetched in the worker are ready here unless it failed before them.
                         frmLogin.mLoads = getData.getTableData("Loads");
                         frmLogin.mDocs = getData.getTableData("Load_Documents");
                     };

@@ -85,7 +85,9 @@ namespace SyneRex.Tests
             TestDb.Exec("INSERT INTO tblPwaosrsd (UserName, Password, UserLevel, MC, Locked) VALUES ('cy','pw','Admin','700011','No'),('cy','pw','Admin','700012','No')");
             TestDb.Exec("DELETE FROM tblLoads1 WHERE LoadThisCo IN ('700011','700012')");
             TestDb.Exec("INSERT INTO tblLoads1 (LoadNumber, LoadThisCo, loadKey, LoadDate) VALUES ('B-1','700012','700012B-1',CURDATE())");
+            TestDb.Exec("DELETE FROM tblAPI WHERE MC_Number IN ('700011','700012')");
             TestSession.LogIn("700011", "Alpha Freight");
+            frmELNEBEX.API_Key = "key-700011";
 
             Ui.Run(() =>
             {
@@ -98,10 +100,41 @@ namespace SyneRex.Tests
                 carriers.SelectedValue = "700012";
                 Ui.Get<TextBox>(sw, "txtLoginUserName").Text = "cy";
                 Ui.Get<TextBox>(sw, "txtLoginPassword").Text = "pw";
+                // Login stays disabled while the setup runs, so a second click cannot start a second setup.
+                var login = Ui.Get<Button>(sw, "btnLogin");
+                bool clickableDuringSetup = false;
+                var t = new Timer { Interval = 10 };
+                t.Tick += (s, e) => clickableDuringSetup |= Ui.Get<Label>(sw, "lblSettingUpPleaseWait").Visible && login.Enabled;
+                t.Start();
                 Ui.Click(sw, "btnLogin");
+                t.Stop();
                 Assert.True(Ui.PumpUntil(() => frmELNEBEX._MC == "700012" && frmLogin.mLoads != null && frmLogin.mLoads.Rows.Count == 1));
                 Assert.Equal("B-1", frmLogin.mLoads.Rows[0]["LoadNumber"].ToString());
                 Assert.EndsWith("700012", frmELNEBEX.doc_Destination);
+                Assert.Equal("", frmELNEBEX.API_Key);
+                Assert.False(clickableDuringSetup);
+                Assert.True(login.Enabled);
+                sw.Close();
+            });
+        }
+
+        [Fact]
+        public void Switch_carrier_to_a_carrier_without_company_info_tells_the_user()
+        {
+            TestDb.Exec("DELETE FROM tblThisCo WHERE MC_Number = '700013'");
+            TestDb.Exec("DELETE FROM tblPwaosrsd WHERE MC = '700013'");
+            TestDb.Exec("INSERT INTO tblPwaosrsd (UserName, Password, UserLevel, MC, Locked) VALUES ('cy','pw','Admin','700013','No')");
+            TestSession.LogIn("700011", "Alpha Freight");
+            Ui.Run(() =>
+            {
+                var sw = new frmSwitchMC();
+                sw.Show();
+                Ui.Pump(200);
+                Ui.Get<TextBox>(sw, "txtLoginMCNumber").Text = "700013";
+                Ui.Get<TextBox>(sw, "txtLoginUserName").Text = "cy";
+                Ui.Get<TextBox>(sw, "txtLoginPassword").Text = "pw";
+                var seen = Messages(() => Ui.Click(sw, "btnLogin"));
+                Assert.Contains(seen, m => m.StartsWith("The carrier could not be set up."));
                 sw.Close();
             });
         }
