@@ -215,8 +215,7 @@ namespace SyneRex.UI
 
                     //get api key here
                     var dtAPI = getData.get_dt($"SELECT * FROM tblAPI WHERE MC_Number = '{sqlText(frmELNEBEX._MC)}'");
-                    if (dtAPI.Rows.Count > 0)
-                        frmELNEBEX.API_Key = dtAPI.Rows[0]["API"].ToString();
+                    frmELNEBEX.API_Key = dtAPI.Rows.Count > 0 ? dtAPI.Rows[0]["API"].ToString() : "";
 
                     //download loads and docs to memory
                     mLoads = getData.getTableData("Loads");
