@@ -357,7 +357,8 @@ namespace SyneRex.Tests
         {
             // The ELD service stand-in (stubs/KeepTruckin) answers from this data: Dan drives T790 at
             // 75 mi/hour with 20 minutes left before his required break, and logged a loading off
-            // duty today; Ann O'Neil, whose ELD id the office has not entered, drives at 80.
+            // duty today and an unloading off duty still in progress; Ann O'Neil, whose ELD id the
+            // office has not entered, drives at 80.
             string data = Path.Combine(Path.GetTempPath(), "kt790"), root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "stubs", "KeepTruckin"))) root = Path.GetDirectoryName(root);
             Directory.CreateDirectory(data);
@@ -370,7 +371,8 @@ namespace SyneRex.Tests
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             File.WriteAllText(Path.Combine(data, "logs.json"), $"[{{\"id\": 7905, \"date\": \"{today}\", \"driver_first_name\": \"DAN\", \"driver_last_name\": \"DRIVER\"," +
                 $" \"driver\": {{\"id\": 7901, \"username\": \"dan790\", \"email\": \"dan@790009.test\"}}, \"events\": [{{\"event\": {{\"type\": \"off_duty\", \"notes\": \"Loading\"," +
-                $" \"location\": \"Dallas, TX\", \"start_time\": \"{today}T08:00:00\", \"end_time\": \"{today}T09:00:00\"}}}}]}}]");
+                $" \"location\": \"Dallas, TX\", \"start_time\": \"{today}T08:00:00\", \"end_time\": \"{today}T09:00:00\"}}}}, {{\"event\": {{\"type\": \"off_duty\"," +
+                $" \"notes\": \"Unloading\", \"location\": \"Tulsa, OK\", \"start_time\": \"{today}T00:05:00\", \"end_time\": null}}}}]}}]");
             var kt = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3",
                 $"\"{root}/stubs/KeepTruckin/kt_server.py\" --port 8095 --data \"{data}\"") { UseShellExecute = false });
             string baseUrl = BusinessLogic.LogBooks.KeepTruckin.KeepTruckingAPI.baseURL, apiKey = frmELNEBEX.API_Key;
@@ -394,6 +396,9 @@ namespace SyneRex.Tests
             Assert.Contains(notices, n => n.StartsWith("BREAK Watch"));
             // Dan's log is found by his ELD id and by his email: its off-duty loading is texted once.
             Assert.Single(speedAndTime.newEmailsTextsToSend, n => n.id_number == "D790" && n.textMessage.Contains("When loading, duty status should be 'on_duty'"));
+            // The unloading still in progress has its summary row and its text all the same.
+            Assert.Single(speedAndTime.newEmailsTextsToSend, n => n.id_number == "D790" && n.textMessage.Contains("When unloading, duty status should be 'on_duty'"));
+            Assert.Contains(frmELNEBEX.previewTextEmails, r => r.StartsWith("Unload") && r.Contains("Tulsa, OK"));
             // Ann is found by her name, apostrophe and all.
             Assert.Contains(speedAndTime.newEmailsTextsToSend, n => n.id_number == "D791" && n.textSubject == "Speed Watch (80.0 mi/hour)");
             Assert.Equal(speedAndTime.newEmailsTextsToSend.Count, frmELNEBEX.previewTextEmail.Rows.Count);

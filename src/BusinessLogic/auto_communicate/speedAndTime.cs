@@ -1056,8 +1056,10 @@ namespace SyneRex.BusinessLogic.auto_communicate
 											{
 												try
 												{
+													// An event still in progress has no end time yet; its row runs to now.
+													DateTime endTime = string.IsNullOrWhiteSpace(evt.eventt.end_time) ? DateTime.Now : DateTime.Parse(evt.eventt.end_time);
 													string unformattedUnLoadRow =
-														$"{new spaceFormat("Unload", 8).RetStringWithSpaces_PostStr} | {new spaceFormat(driver_id, 10).RetStringWithSpaces_PostStr} | {new spaceFormat(evt.eventt.type, 12).RetStringWithSpaces_PostStr} | {new spaceFormat(DateTime.Parse(evt.eventt.start_time).ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(DateTime.Parse(evt.eventt.end_time).ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(time.get_duration_from_seconds_2(DateTime.Parse(evt.eventt.start_time), DateTime.Parse(evt.eventt.end_time)), 10).RetStringWithSpaces_PreStr} | {new spaceFormat(evt.eventt.location, 85).RetStringWithSpaces_PostStr} | {new spaceFormat(driverFirstName, 25).RetStringWithSpaces_PostStr}";
+														$"{new spaceFormat("Unload", 8).RetStringWithSpaces_PostStr} | {new spaceFormat(driver_id, 10).RetStringWithSpaces_PostStr} | {new spaceFormat(evt.eventt.type, 12).RetStringWithSpaces_PostStr} | {new spaceFormat(DateTime.Parse(evt.eventt.start_time).ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(endTime.ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(time.get_duration_from_seconds_2(DateTime.Parse(evt.eventt.start_time), endTime), 10).RetStringWithSpaces_PreStr} | {new spaceFormat(evt.eventt.location, 85).RetStringWithSpaces_PostStr} | {new spaceFormat(driverFirstName, 25).RetStringWithSpaces_PostStr}";
 
 													if (!unloadRows.Contains(unformattedUnLoadRow))
 													{
@@ -1114,8 +1116,9 @@ namespace SyneRex.BusinessLogic.auto_communicate
 											{
 												try
 												{
+													DateTime endTime = string.IsNullOrWhiteSpace(evt.eventt.end_time) ? DateTime.Now : DateTime.Parse(evt.eventt.end_time);
 													string unformattedLoadRow =
-														$"{new spaceFormat("Load", 8).RetStringWithSpaces_PostStr} | {new spaceFormat(driver_id, 10).RetStringWithSpaces_PostStr} | {new spaceFormat(evt.eventt.type, 12).RetStringWithSpaces_PostStr} | {new spaceFormat(DateTime.Parse(evt.eventt.start_time).ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(DateTime.Parse(evt.eventt.end_time).ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(time.get_duration_from_seconds_2(DateTime.Parse(evt.eventt.start_time), DateTime.Parse(evt.eventt.end_time)), 10).RetStringWithSpaces_PreStr} | {new spaceFormat(evt.eventt.location, 85).RetStringWithSpaces_PostStr} | {new spaceFormat(driverFirstName, 25).RetStringWithSpaces_PostStr}";
+														$"{new spaceFormat("Load", 8).RetStringWithSpaces_PostStr} | {new spaceFormat(driver_id, 10).RetStringWithSpaces_PostStr} | {new spaceFormat(evt.eventt.type, 12).RetStringWithSpaces_PostStr} | {new spaceFormat(DateTime.Parse(evt.eventt.start_time).ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(endTime.ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(time.get_duration_from_seconds_2(DateTime.Parse(evt.eventt.start_time), endTime), 10).RetStringWithSpaces_PreStr} | {new spaceFormat(evt.eventt.location, 85).RetStringWithSpaces_PostStr} | {new spaceFormat(driverFirstName, 25).RetStringWithSpaces_PostStr}";
 
 													if (!loadRows.Contains(unformattedLoadRow))
 													{
@@ -1263,8 +1266,9 @@ namespace SyneRex.BusinessLogic.auto_communicate
 										{
 											try
 											{
+												DateTime endTime = string.IsNullOrWhiteSpace(evt.eventt.end_time) ? DateTime.Now : DateTime.Parse(evt.eventt.end_time);
 												string unformattedFuelRow =
-													$"{new spaceFormat("Fuel", 8).RetStringWithSpaces_PostStr} | {new spaceFormat(driver_id, 10).RetStringWithSpaces_PostStr} | {new spaceFormat(evt.eventt.type, 12).RetStringWithSpaces_PostStr} | {new spaceFormat(DateTime.Parse(evt.eventt.start_time).ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(DateTime.Parse(evt.eventt.end_time).ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(time.get_duration_from_seconds_2(DateTime.Parse(evt.eventt.start_time), DateTime.Parse(evt.eventt.end_time)), 10).RetStringWithSpaces_PreStr} | {new spaceFormat(evt.eventt.location, 85).RetStringWithSpaces_PostStr} | {new spaceFormat(driverFirstName, 25).RetStringWithSpaces_PostStr}";
+													$"{new spaceFormat("Fuel", 8).RetStringWithSpaces_PostStr} | {new spaceFormat(driver_id, 10).RetStringWithSpaces_PostStr} | {new spaceFormat(evt.eventt.type, 12).RetStringWithSpaces_PostStr} | {new spaceFormat(DateTime.Parse(evt.eventt.start_time).ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(endTime.ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(time.get_duration_from_seconds_2(DateTime.Parse(evt.eventt.start_time), endTime), 10).RetStringWithSpaces_PreStr} | {new spaceFormat(evt.eventt.location, 85).RetStringWithSpaces_PostStr} | {new spaceFormat(driverFirstName, 25).RetStringWithSpaces_PostStr}";
 
 												if (!fuelRows.Contains(unformattedFuelRow))
 												{
@@ -1320,8 +1324,9 @@ namespace SyneRex.BusinessLogic.auto_communicate
 										{
 											try
 											{
+												DateTime endTime = string.IsNullOrWhiteSpace(evt.eventt.end_time) ? DateTime.Now : DateTime.Parse(evt.eventt.end_time);
 												string unformattedServiceRow =
-													$"{new spaceFormat("Service", 8).RetStringWithSpaces_PostStr} | {new spaceFormat(driver_id, 10).RetStringWithSpaces_PostStr} | {new spaceFormat(evt.eventt.type, 12).RetStringWithSpaces_PostStr} | {new spaceFormat(DateTime.Parse(evt.eventt.start_time).ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(DateTime.Parse(evt.eventt.end_time).ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(time.get_duration_from_seconds_2(DateTime.Parse(evt.eventt.start_time), DateTime.Parse(evt.eventt.end_time)), 10).RetStringWithSpaces_PreStr} | {new spaceFormat(evt.eventt.location, 85).RetStringWithSpaces_PostStr} | {new spaceFormat(driverFirstName, 25).RetStringWithSpaces_PostStr}";
+													$"{new spaceFormat("Service", 8).RetStringWithSpaces_PostStr} | {new spaceFormat(driver_id, 10).RetStringWithSpaces_PostStr} | {new spaceFormat(evt.eventt.type, 12).RetStringWithSpaces_PostStr} | {new spaceFormat(DateTime.Parse(evt.eventt.start_time).ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(endTime.ToString("MM/dd/yyyy hh:mm tt"), 22).RetStringWithSpaces_PreStr} | {new spaceFormat(time.get_duration_from_seconds_2(DateTime.Parse(evt.eventt.start_time), endTime), 10).RetStringWithSpaces_PreStr} | {new spaceFormat(evt.eventt.location, 85).RetStringWithSpaces_PostStr} | {new spaceFormat(driverFirstName, 25).RetStringWithSpaces_PostStr}";
 
 												if (!serviceRows.Contains(unformattedServiceRow))
 												{
