@@ -505,6 +505,21 @@ namespace SyneRex.Tests
                 form.Close();
             });
             Assert.Equal(0.0, Convert.ToDouble(Load("T-112ABCDEF")["LoadBrokerAmountReceipt"]));
+
+            // A sheet whose paid date cannot be read stops the upload, and the user is told so.
+            var shown = new List<string>();
+            sheet = Sheet("amazon-payments.xlsx", "Payment Details",
+                new object[] { "Invoice", "Block ID", "Trip ID", "Load ID", "Gross Pay", "Status" },
+                new object[] { "AZ-2", "", "T-112ABCDEF", "112ABCDEF", "$780.00", "Paid 31/05/2025" });
+            Answering("", () =>
+            {
+                var form = new frmFactorAndBroker();
+                form.Show();
+                Ui.Get<TabControl>(form, "tabControl3").SelectedTab = Ui.Get<TabPage>(form, "tabPage12");
+                Ui.Click(form, "btnFactoringAndBrokerPmtsAmazonPmts");
+                form.Close();
+            }, sheet, d => shown.Add(d is frmMyMessageBox m ? Ui.Get<TextBox>(m, "txtMessage").Text : d.Text));
+            Assert.Contains(shown, t => t.StartsWith("Amazon payments stopped: "));
         }
 
         /// <summary>A one-sheet spreadsheet in the temp folder with these rows.</summary>

@@ -1242,9 +1242,9 @@ namespace SyneRex.BusinessLogic.read_documents
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                SyneRex.BusinessLogic.messages.showAlert.msg_Info("Amazon payments stopped: " + ex.Message, "Show Error");
             }
             finally
             {
