@@ -493,14 +493,15 @@ namespace SyneRex.Tests
             string sheet = Sheet("amazon-payments.xlsx", "Payment Details",
                 new object[] { "Invoice", "Block ID", "Trip ID", "Load ID", "Gross Pay", "Status" },
                 new object[] { "AZ-1", "", "T-112ABCDEF", "112ABCDEF", "$780.00", "Paid " + DateTime.Today.ToString("MM/dd/yyyy") });
-            Answering("", () =>
+            Action upload = () =>
             {
                 var form = new frmFactorAndBroker();
                 form.Show();
                 Ui.Get<TabControl>(form, "tabControl3").SelectedTab = Ui.Get<TabPage>(form, "tabPage12");
                 Ui.Click(form, "btnFactoringAndBrokerPmtsAmazonPmts");
                 form.Close();
-            }, sheet);
+            };
+            Answering("", upload, sheet);
             Assert.Equal(780.0, Convert.ToDouble(Load("T-112ABCDEF")["LoadBrokerAmountReceipt"]));
             Assert.Equal(780.0, Convert.ToDouble(TestDb.Scalar("SELECT pmtAmount FROM tblBrokerFactoringPmtsMain WHERE MC_Number = @mc AND LoadNumber = 'T-112ABCDEF' AND Payer = 'Broker'", "@mc", MC)));
 
@@ -522,14 +523,7 @@ namespace SyneRex.Tests
             sheet = Sheet("amazon-payments.xlsx", "Payment Details",
                 new object[] { "Invoice", "Block ID", "Trip ID", "Load ID", "Gross Pay", "Status" },
                 new object[] { "AZ-2", "", "T-112ABCDEF", "112ABCDEF", "$780.00", "Paid 31/05/2025" });
-            Answering("", () =>
-            {
-                var form = new frmFactorAndBroker();
-                form.Show();
-                Ui.Get<TabControl>(form, "tabControl3").SelectedTab = Ui.Get<TabPage>(form, "tabPage12");
-                Ui.Click(form, "btnFactoringAndBrokerPmtsAmazonPmts");
-                form.Close();
-            }, sheet, d => shown.Add(d is frmMyMessageBox m ? Ui.Get<TextBox>(m, "txtMessage").Text : d.Text));
+            Answering("", upload, sheet, d => shown.Add(d is frmMyMessageBox m ? Ui.Get<TextBox>(m, "txtMessage").Text : d.Text));
             Assert.Contains(shown, t => t.StartsWith("Amazon payments stopped: "));
         }
 
